@@ -1,0 +1,5 @@
+/// <summary>
+/// Empty component with no behaviour of its own.
+/// </summary>
+public class DebugManager : UnityEngine.MonoBehaviour {
+}

@@ -1,0 +1,268 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+public partial class Mgr_Language : MonoBehaviour {
+    private void InitializeTextReferences(){
+        Please = LanguageManager.GrabInstance().GetSceneObjectCountText("UI/Btn/Btn_User");
+        Input = LanguageManager.GetDefaultInstance().GetE008Text("");
+        UserName = LanguageManager.ObtainInstance().GetShowTextQueryText("Tx_Corresponding");
+        Password = LanguageManager.GetLanguageManager().GetE008Text("GWinNum");
+        CantEmpty = LanguageManager.GetLanguageSingleton().GetPlainText("Audio/");
+        Inconsistent = LanguageManager.FetchInstance().GetCastTarget("+");
+        Request = LanguageManager.ResolveInstance().GetTextureFileText("Im_Top/Tx_Right");
+        Return = LanguageManager.ResolveInstance().GetWolfManButtonText("Pics/UI/Effect/Black/Black");
+        NickName = LanguageManager.SharedAccess().GetShowTextQueryText("Result");
+        Confirm = LanguageManager.ObtainInstance().GetLeftButtonText("Right/Tx_Target");
+        Progress = LanguageManager.GetLanguageSingleton().GetPlainText("Image");
+        Civilian = LanguageManager.RetrieveInstance().GetVoteText("要加载的场景名是");
+        Seer = LanguageManager.GetCentralInstance().GetIndexText("/");
+        Guard = LanguageManager.GetLanguageManager().GetAchievementDetailText(":");
+        Vampire = LanguageManager.FetchInstance().GetA001Text("Btn_Close");
+        WolfMan = LanguageManager.GrabInstance().GetPlayerText("LEVEL ");
+        Dead = LanguageManager.SharedAccess().GetLeaveText("UI_Pop_Story");
+        Idle = LanguageManager.GetCentralInstance().GetE008Text("Text");
+        Prophesy = LanguageManager.ResolveInstance().GetWolfManText("Pics/UI/Icon/User/Hd");
+        Protect = LanguageManager.RetrieveInstance().GetShowTextQueryText("Im_Identification/Im_Seer/Text");
+        Bite = LanguageManager.GetManager().GetVoteText("Text");
+        Kill = LanguageManager.GetDefaultInstance().GetShowTextQueryText("月");
+        Curse = LanguageManager.ReturnInstance().GetCloseButtonText("Btn_Close");
+        Monitor = LanguageManager.ServeInstance().GetLeaveText("... 0%");
+        BeDead = LanguageManager.GetCoreInstance().GetAttackFailText("Create Random ");
+        ResultIdle = LanguageManager.GrabInstance().GetAttackFailText("Introduction_Identification");
+        ResultCursed = LanguageManager.RetrieveInstance().GetVoteText("Hdps");
+        ResultWolfMan = LanguageManager.GetLanguageSingleton().GetVersionText(":");
+        ResultVampire = LanguageManager.GetCentralInstance().GetWolfManText("NickNm");
+        ResultCivilian = LanguageManager.GetLanguageHandle().GetPlayerText("Im_Identification/Im_Guard/Text");
+        ResultGuard = LanguageManager.ReturnInstance().GetUserButtonText("textureTag");
+        ResultBeAttacked = LanguageManager.SupplyInstance().GetPlayerText("Btn_User(Clone)");
+        ResultPeace = LanguageManager.ServeInstance().GetIndexText("Im_AchFrame");
+        ResultAttackSuccess = LanguageManager.GetManager().GetIndexText("Audio/");
+        ResultAttackFail = LanguageManager.GetSingleton().GetUserButtonText("Text");
+        ResultActed = LanguageManager.GetLanguageManager().GetUserButtonText("AudioBG/Tx_AudioBG");
+        ResultNoActed = LanguageManager.FetchInstance().GetShowTextQueryText("BtnClose");
+        ResultWait = LanguageManager.ReturnInstance().GetTextureFileText("UIWhenPlay");
+        ResultSeer = LanguageManager.GrabInstance().GetWolfManText("Text");
+        ResultBeDead = LanguageManager.GetInstance().GetPlainText("Im_02");
+        ExceedingTime = LanguageManager.ServeInstance().GetUserButtonText("Can't instantiate a prefab which has no UniqueID attached.");
+        Successful = LanguageManager.GetDefaultInstance().GetIdentifyButtonText("0000");
+        Error = LanguageManager.GetSharedInstance().GetShowTextQueryText("CivilianNum");
+        GameWillStart = LanguageManager.GetDefaultInstance().GetIndexText("Error");
+        InsufficientBalance = LanguageManager.SupplyInstance().GetIndexText(":2");
+        PVE = LanguageManager.ReturnInstance().GetAchievementDetailText("Pl_ActNotice");
+        Position = LanguageManager.RetrieveInstance().GetUserCloneText("Im_IF_PW/IF_PW");
+        Role = LanguageManager.ObtainInstance().GetPlayerText("Tx_Num");
+        Num = LanguageManager.ReturnInstance().GetAchievementDetailText("Pl_ActNotice");
+        Night = LanguageManager.GetLanguageManager().GetVoteText("OnlyGetByAch");
+        Day = LanguageManager.GetCentralInstance().GetShowTextQueryText("Role/Seer/00");
+        Quantifier_1 = LanguageManager.RetrieveInstance().GetWolfManButtonText("Im_Top/Tx_Right");
+        No = LanguageManager.RetrieveInstance().GetAchievementDetailText("玩家");
+        Player = LanguageManager.GetDefaultInstance().GetAudioEffectText("Im_02");
+        Die = LanguageManager.GetCentralInstance().GetPlayerText("UI/Btn/Btn_User");
+        Human = LanguageManager.GetInstance().GetSkillText("WolfManNum");
+        Mutant = LanguageManager.GrabInstance().GetCloseButtonText("LEVEL ");
+        Win = LanguageManager.ProvideInstance().GetAudioEffectText("_TagCanvas");
+        StrStart = LanguageManager.GetLanguageSingleton().GetUserCloneText("Im_Ro");
+        Check = LanguageManager.GetCentralInstance().GetTextureFileText(":");
+        Select = LanguageManager.GetCentralInstance().GetWolfManText("D006");
+        Action = LanguageManager.GetInstance().GetIdentifyButtonText("Tx_Bite_01");
+        ToDo = LanguageManager.AcquireInstance().GetLeaveText("Im_Title/Tx_Title");
+        Target = LanguageManager.GetLanguageSingleton().GetA001Text("D007");
+        StartBehavior = LanguageManager.ObtainInstance().GetAudioEffectText("//");
+        BehaviorFinish = LanguageManager.ProvideInstance().GetE008Text("UI_LogonInputPl");
+        Show = LanguageManager.GetLanguageSingleton().GetUserCloneText("");
+        Your = LanguageManager.GetCoreInstance().GetPerfectNumText("");
+        Last = LanguageManager.GetInstance().GetLeaveText("");
+        YourBehaviorLastNight = LanguageManager.ReturnInstance().GetSceneObjectCountText("Scn_Main");
+        YourTargetLastNight = LanguageManager.GetSingleton().GetSkillText("Btn_Identificate");
+        YourResultLastNight = LanguageManager.ReturnInstance().GetShowTextQueryText("San_BattleSA");
+        Result = LanguageManager.ServeInstance().GetSceneObjectCountText("ConfirmQuit");
+        Vote = LanguageManager.GetSharedInstance().GetAudioEffectText("UI_Pop_ChooseRole");
+        ExecuteSomeone = LanguageManager.ServeInstance().GetA001Text("Tx_GameNum");
+        NoOneDie = LanguageManager.GetLanguageHandle().GetNfpveButtonText("/Image");
+        SomeOneDie = LanguageManager.GetInstance().GetPlayerText("PVE");
+        FlatTicket = LanguageManager.GetSharedInstance().GetAchievementDetailText("Btn_Quit/Text");
+        ReturnMain = LanguageManager.GetManager().GetVoteText("Tx_Describe_02");
+        GameRules = LanguageManager.ProvideInstance().GetPerfectNumText("Im_Page_01/Im_WolfManNum/Tx_Tt");
+        CheckRoleNotice = LanguageManager.GetSharedInstance().GetCloseButtonText("Position");
+        CheckCorresponding = LanguageManager.GetLanguageHandle().GetUserButtonText("TotalNum");
+        Cancel = LanguageManager.GetSingleton().GetAttackFailText("\r\n\r\n");
+        GameOverNotice1 = LanguageManager.SupplyInstance().GetPlayerText("Btn_DataStatistics");
+        Identify = LanguageManager.GetLanguageHandle().GetTextureFileText("Btn_Guard");
+        Refuse = LanguageManager.GetDefaultInstance().GetPlainText("");
+        Settings = LanguageManager.AcquireInstance().GetAudioEffectText("SysConfigInfo");
+        QuitGame = LanguageManager.SupplyInstance().GetVoteText("UserRoot/Btn_Frame/Im_Hdp");
+        PVENotice = LanguageManager.GetSingleton().GetUserCloneText("Audio/");
+        RandomRole = LanguageManager.SupplyInstance().GetVersionText("Btn_User(Clone)");
+        ChooseRole = LanguageManager.SupplyInstance().GetAchievementDetailText("Btn_Vampire");
+        HaventLogon = LanguageManager.GetLanguageManager().GetIdentifyButtonText("Btn_Close");
+        HdpActivated = LanguageManager.AcquireInstance().GetUserCloneText("Btn_Right");
+        HdpNotActivated = LanguageManager.GetCentralInstance().GetWolfManButtonText("San_BattleSA");
+        Finish = LanguageManager.GetInstance().GetE008Text("myString");
+        IfReturnMain = LanguageManager.RetrieveInstance().GetWolfManText("Im_Title/Tx_Title");
+        RefuseCheck = LanguageManager.GetLanguageManager().GetPlayerText("Text");
+        ChooseRoleNotice = LanguageManager.RetrieveInstance().GetSkillText("Btn_GetReward");
+        IdentifyAlready = LanguageManager.GetManagerInstance().GetShowTextQueryText("0");
+        IdentifyEnd = LanguageManager.SharedAccess().GetUserButtonText("UI/Btn/Btn_User");
+        IdentifyWarnning = LanguageManager.GetCoreInstance().GetLeaveText("Im_Page_02/Im_AchNum/Tx_Tt");
+        Collapse = LanguageManager.SupplyInstance().GetWolfManText("ValueSlider");
+        Open = LanguageManager.ResolveInstance().GetSceneObjectCountText("UI_Pop_Quit");
+        AudioBG = LanguageManager.AcquireInstance().GetCloseButtonText("Left/Tx_Vot");
+        AudioEffect = LanguageManager.GetCoreInstance().GetLeftButtonText("Props");
+        Version = LanguageManager.GetCentralInstance().GetCloseButtonText("");
+        Coin = LanguageManager.GetLanguageSingleton().GetVersionText("UI_Pop_AchDetail");
+        Cash = LanguageManager.GetCentralInstance().GetLeftButtonText("NickNm");
+        Use = LanguageManager.FetchInstance().GetUserCloneText("Im_Title/Tx_Title");
+        Purchase = LanguageManager.GetManagerInstance().GetPlainText("Seer");
+        Introduction_Brief = LanguageManager.FetchInstance().GetPlainText("GuardWinNum");
+        Introduction_GameNum = LanguageManager.ReturnInstance().GetProgressText("");
+        Introduction_Human = LanguageManager.RetrieveInstance().GetCloseButtonText("LastGetDSYear");
+        Introduction_Mutant = LanguageManager.GetInstance().GetSkillText("Pics/UI/Icon/Skill/Bite/00");
+        Introduction_KillOtherCamp = LanguageManager.SharedAccess().GetVoteText("");
+        Introduction_HowToWin = LanguageManager.GetCoreInstance().GetWolfManButtonText("Battle");
+        Introduction_Identification = LanguageManager.GrabInstance().GetIdentifyButtonText("/Image");
+        Night_Describe_01 = LanguageManager.ProvideInstance().GetCastTarget("Im_Identification/Im_Seer/Text");
+        Night_Describe_02 = LanguageManager.GetSingleton().GetNfpveButtonText("Btn_Close");
+        Night_OrderTt = LanguageManager.ObtainInstance().GetAudioEffectText("IdentifyNum");
+        Night_OrderCtt = LanguageManager.RetrieveInstance().GetWolfManText("TotalNum");
+        Day_Describe_01 = LanguageManager.FetchInstance().GetProgressText("NotEnoughStars");
+        Day_Describe_02 = LanguageManager.GetSharedInstance().GetCastTarget("");
+        Day_VotTt = LanguageManager.GetDefaultInstance().GetE008Text("Text");
+        Day_VotCtt = LanguageManager.GetManagerInstance().GetPlayerText("Cancel");
+        Wolfman_Describe_01 = LanguageManager.GetLanguageManager().GetVersionText("Audio/");
+        Wolfman_Describe_02 = LanguageManager.GetCoreInstance().GetLeaveText("CantEmpty");
+        Wolfman_Describe_03 = LanguageManager.GetLanguageHandle().GetPlainText("LastGetDSYear");
+        Wolfman_Kill_01 = LanguageManager.ReturnInstance().GetLeftButtonText("Tx_Num");
+        Wolfman_Kill_02 = LanguageManager.ResolveInstance().GetProgressText("SeerNum");
+        Wolfman_Idle = LanguageManager.SupplyInstance().GetAttackFailText("C004");
+        Vampire_Describe_02 = LanguageManager.AcquireInstance().GetPerfectNumText("Text");
+        Vampire_Bite_01 = LanguageManager.GetLanguageHandle().GetWolfManText("E006");
+        Vampire_Bite_02 = LanguageManager.GetLanguageManager().GetUserCloneText("YourTargetLastNight");
+        Seer_Describe_01 = LanguageManager.RetrieveInstance().GetAudioEffectText("ValueText");
+        Seer_Describe_02 = LanguageManager.ResolveInstance().GetNfpveButtonText("UI_Pop_CheckRoleSA");
+        Seer_Describe_03 = LanguageManager.GetCentralInstance().GetAchievementDetailText("Pl_StatusBar/NightBanner");
+        Seer_Prophesy_01 = LanguageManager.GrabInstance().GetPerfectNumText("Json/AchJSONConfig_FCN");
+        Civilian_Describe_02 = LanguageManager.GetInstance().GetCastTarget("Scn_Login");
+        Civilian_Monitor_01 = LanguageManager.FetchInstance().GetCastTarget("Tx_Describe_01");
+        Civilian_Monitor_02 = LanguageManager.AcquireInstance().GetAchievementDetailText("Im_Act/Tx_Notice");
+        Guard_Describe_02 = LanguageManager.AcquireInstance().GetVersionText("Seer_Prophesy_01");
+        Guard_Describe_03 = LanguageManager.AcquireInstance().GetE008Text("GuardNum");
+        Guard_Protect_01 = LanguageManager.GetDefaultInstance().GetCloseButtonText("EarnStarNum");
+        Guard_Lie = LanguageManager.GetManagerInstance().GetCloseButtonText("A003");
+        MyCollections = LanguageManager.GetCentralInstance().GetAchievementDetailText("Coins");
+        MyAchievement = LanguageManager.AcquireInstance().GetVersionText("Tx_Describe_01");
+        ComingSoon = LanguageManager.FetchInstance().GetVersionText("Tx_Notice");
+        Center = LanguageManager.GetLanguageSingleton().GetA001Text("CiWinNum");
+        Failed = LanguageManager.GetManagerInstance().GetPlayerText("");
+        UnknownCause = LanguageManager.SharedAccess().GetPlayerText("Player");
+        Way = LanguageManager.GetDefaultInstance().GetCastTarget("Civilian_Monitor_02");
+        Leave = LanguageManager.GetCoreInstance().GetSkillText("CantEmpty");
+        Hdp = LanguageManager.GetLanguageHandle().GetUserButtonText("B005");
+        Nm = LanguageManager.ResolveInstance().GetPlainText("Audio/");
+        Theme = LanguageManager.ProvideInstance().GetVersionText("Role/Guard");
+        State = LanguageManager.GetSharedInstance().GetTextureFileText("IdentifyEnd");
+        GetFrom = LanguageManager.RetrieveInstance().GetPlainText("00");
+        Story = LanguageManager.GetSharedInstance().GetAchievementDetailText("Im_Vote");
+        Get = LanguageManager.AcquireInstance().GetVersionText("Im_Star/Tx_Star");
+        Price = LanguageManager.SupplyInstance().GetPlainText("Delete Saved ");
+        Achieved = LanguageManager.SupplyInstance().GetAudioEffectText("UI_MissionPl");
+        Unachieved = LanguageManager.GetLanguageSingleton().GetWolfManButtonText("_UIManager");
+        Reward = LanguageManager.GetLanguageManager().GetAttackFailText("Btn_Close");
+        Get1 = LanguageManager.SharedAccess().GetLeftButtonText("... 0%");
+        Quit = LanguageManager.ProvideInstance().GetUserCloneText("LoadScn");
+        Title = LanguageManager.GetCoreInstance().GetLeftButtonText("Inconsistent");
+        Already = LanguageManager.GetInstance().GetAchievementDetailText("_Hdp_Main");
+        OnlyGetByAch = LanguageManager.GetLanguageHandle().GetPerfectNumText("ResultSeer");
+        NotEnoughCoins = LanguageManager.GetSharedInstance().GetPlainText("nick");
+        NotEnoughStars = LanguageManager.GetSingleton().GetShowTextQueryText("Im_State/Tx_State");
+        DataStatistics = LanguageManager.ReturnInstance().GetSkillText("Delete Saved ");
+        NoviceTeaching = LanguageManager.GrabInstance().GetShowTextQueryText("IdPerfectNum");
+        TotalNum = LanguageManager.ProvideInstance().GetLeaveText(":");
+        TotalWinNum = LanguageManager.GetManager().GetUserCloneText("E001");
+        WolfManNum = LanguageManager.ObtainInstance().GetTextureFileText("Pics/UI/Effect/BG/A/04/");
+        WolfManWinNum = LanguageManager.RetrieveInstance().GetLeftButtonText("UI_Prefabs/UI_Canvas");
+        VampireNum = LanguageManager.ReturnInstance().GetAttackFailText("WolfManNum");
+        VampireWinNum = LanguageManager.GetDefaultInstance().GetCloseButtonText("_Hdp_Main");
+        SeerNum = LanguageManager.ProvideInstance().GetUserButtonText("StoryPage6DailyReward");
+        SeerWinNum = LanguageManager.GetLanguageManager().GetPlainText("Theme");
+        GuardNum = LanguageManager.GetCentralInstance().GetWolfManText("Im_CardBG/Tx_FmyNm");
+        GuardWinNum = LanguageManager.ReturnInstance().GetPerfectNumText("Audio/");
+        CivilianNum = LanguageManager.ResolveInstance().GetA001Text("Deploy");
+        CivilianWinNum = LanguageManager.RetrieveInstance().GetLeftButtonText("Day_VotTt");
+        IdentifyNum = LanguageManager.AcquireInstance().GetUserCloneText("textureFile.txt");
+        IdentifyPerfectNum = LanguageManager.GetManagerInstance().GetIndexText("Im_Page_01/Im_VampireNum/Tx_Tt");
+        IdentifyRoleNum = LanguageManager.ResolveInstance().GetVersionText("head0");
+        IdentifyRoleCorrectNum = LanguageManager.GetCoreInstance().GetIdentifyButtonText("Text");
+        AchNum = LanguageManager.GetLanguageHandle().GetTextureFileText("IdRCoNum");
+        HdpNum = LanguageManager.AcquireInstance().GetVoteText("NickNm");
+        DeadNum = LanguageManager.GetLanguageSingleton().GetLeftButtonText("要表述的玩家位置是：");
+        EnterGameNum = LanguageManager.GetDefaultInstance().GetSceneObjectCountText("Tx_Describe_03");
+        EarnCoinNum = LanguageManager.ResolveInstance().GetA001Text(":");
+        EarnStarNum = LanguageManager.GetLanguageSingleton().GetE008Text("");
+        HumanPerfect = LanguageManager.GetManager().GetPlayerText("Btn_Guard");
+        MutantPerfect = LanguageManager.SupplyInstance().GetWolfManText("Btn_User(Clone)");
+        GameOver = LanguageManager.GetCentralInstance().GetAchievementDetailText(":");
+        Star = LanguageManager.ServeInstance().GetPerfectNumText("D005");
+        DailyCoins = LanguageManager.AcquireInstance().GetPlayerText("");
+        DailyEnterGame = LanguageManager.FetchInstance().GetSkillText("Failed");
+        ConfirmQuit = LanguageManager.GetLanguageManager().GetIdentifyButtonText("UI_Prefabs/Common/UI_HintFrame_Green");
+        Chapter1 = LanguageManager.ServeInstance().GetTextureFileText("取消了英文");
+        StoryBG = LanguageManager.RetrieveInstance().GetShowTextQueryText("UI_Pop_GetAchShow");
+        Story1 = LanguageManager.ResolveInstance().GetWolfManText("Introduction_HowToWin");
+        Story2 = LanguageManager.GetSingleton().GetIndexText("Dead");
+        Chapter2 = LanguageManager.GetCentralInstance().GetVersionText("Tx_OrderTt");
+        GameUI = LanguageManager.GetManager().GetAudioEffectText("A008");
+        UIWhenPlay = LanguageManager.GetLanguageHandle().GetWolfManText("Mats/Day");
+        ThePlayerMono = LanguageManager.GetManagerInstance().GetAttackFailText("Text");
+        Time = LanguageManager.ReturnInstance().GetCastTarget("00");
+        YourIndex = LanguageManager.GetManager().GetCloseButtonText("|   ");
+        YourRole = LanguageManager.ProvideInstance().GetWolfManText("Coins");
+        VoteFinalTarget = LanguageManager.SharedAccess().GetAchievementDetailText("A001");
+        ActUIFormDescribe = LanguageManager.ProvideInstance().GetWolfManText(" ");
+        OptionTarget = LanguageManager.GetSharedInstance().GetUserButtonText("ResultIdle");
+        StoryPage4Notice = LanguageManager.GetInstance().GetIdentifyButtonText("UI_Pop_HdpDescribe");
+        StoryPage5Describe = LanguageManager.ReturnInstance().GetWolfManText("Im_TitleBG/Tx_Title");
+        StoryPage6Describe = LanguageManager.GetSharedInstance().GetIdentifyButtonText("Human");
+        StoryPage6DailyReward = LanguageManager.GetCentralInstance().GetLeftButtonText("Audio/");
+        StoryPage6GameReward = LanguageManager.GetLanguageHandle().GetTextureFileText("B002");
+        StoryPage6IdentificationReward = LanguageManager.SupplyInstance().GetTextureFileText("WolfManNum");
+        StoryPage6PerfectReward = LanguageManager.GetManager().GetNfpveButtonText("要表述的玩家位置是：");
+        StoryPage7Describe = LanguageManager.GetSingleton().GetA001Text("Json/HdpJSONConfig_FCN");
+        StoryPage7GameWinStar = LanguageManager.GetManagerInstance().GetUserCloneText("Btn_Quit");
+        StoryPage7GameLossStar = LanguageManager.GetCoreInstance().GetCloseButtonText("Text");
+        StoryPage7IdentificationWinStar = LanguageManager.GetInstance().GetIndexText("musicdata.txt");
+        StoryPage7IdentificationLossStar = LanguageManager.SupplyInstance().GetSkillText("StoryPage7Describe");
+        Chapter3 = LanguageManager.GetLanguageManager().GetAttackFailText("加载第二步语言时尝试获取");
+        CurrencySys = LanguageManager.GetCentralInstance().GetVersionText("Tx_Num");
+        Setting = LanguageManager.SharedAccess().GetAudioEffectText("San_BattleSA");
+    }
+    public void ChangeLanguage(string language)
+    {
+        LanguageManager.ResolveInstance().LoadCivilianText(language);
+        LoadLocalizedStrings2(); //加载语言
+        //为每个组件重新设置内容
+        if (ChangeEveryLanguage != null)
+            ChangeEveryLanguage();
+    }
+    public void ChangeLanguageStored(string language)
+    {
+        LanguageManager.SupplyInstance().LoadNightOrDay(language);
+        LoadLocalizedStrings2(); //加载语言
+        //为每个组件重新设置内容
+        if (ChangeEveryLanguage != null)
+            ChangeEveryLanguage();
+    }
+
+    private void ReloadTexts2()
+    {
+        InitializeTextReferences();
+    }
+
+    public void ChangeLanguageSetting(string language)
+    {
+        LanguageManager.AcquireInstance().LoadCheckButton(language);
+        InitializeStrings();
+        if (ChangeEveryLanguage != null)
+            ChangeEveryLanguage();
+    }
+}

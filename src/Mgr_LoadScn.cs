@@ -1,0 +1,16 @@
+using SUIFW;
+using UnityEngine;
+
+public class Mgr_LoadScn : MonoBehaviour
+{
+    private void Awake()
+    {
+        ServiceLocator.AudioService.GIOJBBFMJNP = this;
+    }
+
+    public void LoadScn(string sceneName)
+    {
+        UIManager.GetInstance().ShowUIForms("UI_Pop_LoadingPanel");
+        UIManager.GetInstance().SendMessage("UI_Pop_LoadingPanel", string.Empty, sceneName);
+    }
+}
