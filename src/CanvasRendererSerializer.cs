@@ -11,7 +11,7 @@ public class CanvasRendererSerializer : ES2Type
     /// One of several Create entry points with identical bodies. Each obtains the component via
     /// GetOrCreate, reads one HideFlags into it and returns that same instance.
     /// </summary>
-    public override object CreateCanvasRenderer5(ES2Reader reader)
+    public object CreateCanvasRenderer5(ES2Reader reader)
     {
         // Populates through Read(reader, c) rather than reading inline, so this entry point
         // follows any change to the shared populate step automatically.
@@ -22,7 +22,7 @@ public class CanvasRendererSerializer : ES2Type
     /// <summary>
     /// Inline copy of Write. It emits the single HideFlags value that every Read variant expects.
     /// </summary>
-    public override void WriteHideFlags5(object obj, ES2Writer writer)
+    public void WriteHideFlags5(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         // Writes the flags value directly as HideFlags, so the matching Read<HideFlags> gets the
@@ -33,7 +33,7 @@ public class CanvasRendererSerializer : ES2Type
     /// Inline copy of Read(reader, object). It consumes one HideFlags and must stay in step with
     /// every Write variant.
     /// </summary>
-    public override void ReadHideFlags3(ES2Reader reader, object c)
+    public void ReadHideFlags3(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         // If the stream holds a different type at this position, the typed read does not yield the
@@ -41,187 +41,187 @@ public class CanvasRendererSerializer : ES2Type
         // wider value.
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer24(ES2Reader reader)
+    public object CreateCanvasRenderer24(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void ReadHideFlags9(ES2Reader reader, object c)
+    public void ReadHideFlags9(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer18(ES2Reader reader)
+    public object CreateCanvasRenderer18(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void ReadHideFlags21(ES2Reader reader, object c)
+    public void ReadHideFlags21(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer25(ES2Reader reader)
+    public object CreateCanvasRenderer25(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override object CreateCanvasRenderer12(ES2Reader reader)
+    public object CreateCanvasRenderer12(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void WriteHideFlags32(object obj, ES2Writer writer)
+    public void WriteHideFlags32(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override object CreateCanvasRenderer14(ES2Reader reader)
+    public object CreateCanvasRenderer14(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void WriteHideFlags29(object obj, ES2Writer writer)
+    public void WriteHideFlags29(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void ReadHideFlags20(ES2Reader reader, object c)
+    public void ReadHideFlags20(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void WriteHideFlags30(object obj, ES2Writer writer)
+    public void WriteHideFlags30(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override object CreateCanvasRenderer19(ES2Reader reader)
+    public object CreateCanvasRenderer19(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override object CreateCanvasRenderer29(ES2Reader reader)
+    public object CreateCanvasRenderer29(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void ReadHideFlags22(ES2Reader reader, object c)
+    public void ReadHideFlags22(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void ReadHideFlags13(ES2Reader reader, object c)
+    public void ReadHideFlags13(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void ReadHideFlags27(ES2Reader reader, object c)
+    public void ReadHideFlags27(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void ReadHideFlags29(ES2Reader reader, object c)
+    public void ReadHideFlags29(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer13(ES2Reader reader)
+    public object CreateCanvasRenderer13(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void WriteHideFlags20(object obj, ES2Writer writer)
+    public void WriteHideFlags20(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags27(object obj, ES2Writer writer)
+    public void WriteHideFlags27(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags19(object obj, ES2Writer writer)
+    public void WriteHideFlags19(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void ReadHideFlags26(ES2Reader reader, object c)
+    public void ReadHideFlags26(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer23(ES2Reader reader)
+    public object CreateCanvasRenderer23(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
 
     }
-    public override object CreateCanvasRenderer8(ES2Reader reader)
+    public object CreateCanvasRenderer8(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void ReadHideFlags23(ES2Reader reader, object c)
+    public void ReadHideFlags23(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer11(ES2Reader reader)
+    public object CreateCanvasRenderer11(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override object CreateCanvasRenderer7(ES2Reader reader)
+    public object CreateCanvasRenderer7(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void ReadHideFlags14(ES2Reader reader, object c)
+    public void ReadHideFlags14(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer1(ES2Reader reader)
+    public object CreateCanvasRenderer1(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void ReadHideFlags12(ES2Reader reader, object c)
+    public void ReadHideFlags12(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void WriteHideFlags22(object obj, ES2Writer writer)
+    public void WriteHideFlags22(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override object CreateCanvasRenderer15(ES2Reader reader)
+    public object CreateCanvasRenderer15(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void ReadHideFlags17(ES2Reader reader, object c)
+    public void ReadHideFlags17(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer3(ES2Reader reader)
+    public object CreateCanvasRenderer3(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
@@ -230,7 +230,7 @@ public class CanvasRendererSerializer : ES2Type
     /// <summary>
     /// Same as the other Create entry points; only the local name differs.
     /// </summary>
-    public override object CreateCanvasRenderer26(ES2Reader reader)
+    public object CreateCanvasRenderer26(ES2Reader reader)
     {
         CanvasRenderer h = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, h);
@@ -261,56 +261,56 @@ public class CanvasRendererSerializer : ES2Type
         // component.
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void WriteHideFlags1(object obj, ES2Writer writer)
+    public void WriteHideFlags1(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags17(object obj, ES2Writer writer)
+    public void WriteHideFlags17(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags23(object obj, ES2Writer writer)
+    public void WriteHideFlags23(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override object CreateCanvasRenderer17(ES2Reader reader)
+    public object CreateCanvasRenderer17(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override object CreateCanvasRenderer10(ES2Reader reader)
+    public object CreateCanvasRenderer10(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void ReadHideFlags15(ES2Reader reader, object c)
+    public void ReadHideFlags15(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer21(ES2Reader reader)
+    public object CreateCanvasRenderer21(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override object CreateCanvasRenderer16(ES2Reader reader)
+    public object CreateCanvasRenderer16(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void WriteHideFlags18(object obj, ES2Writer writer)
+    public void WriteHideFlags18(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void ReadHideFlags16(ES2Reader reader, object c)
+    public void ReadHideFlags16(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
@@ -318,13 +318,13 @@ public class CanvasRendererSerializer : ES2Type
     /// <summary>
     /// Same as the other Create entry points; only the local name differs.
     /// </summary>
-    public override object CreateCanvasRenderer22(ES2Reader reader)
+    public object CreateCanvasRenderer22(ES2Reader reader)
     {
         CanvasRenderer h = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, h);
         return h;
     }
-    public override void ReadHideFlags19(ES2Reader reader, object c)
+    public void ReadHideFlags19(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
@@ -332,32 +332,32 @@ public class CanvasRendererSerializer : ES2Type
     /// <summary>
     /// Same body as the other ReadHideFlagsN overrides; only the local names differ.
     /// </summary>
-    public override void ReadHideFlags18(ES2Reader reader, object target)
+    public void ReadHideFlags18(ES2Reader reader, object target)
     {
         CanvasRenderer h = (CanvasRenderer)target;
         h.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void WriteHideFlags7(object obj, ES2Writer writer)
+    public void WriteHideFlags7(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags24(object obj, ES2Writer writer)
+    public void WriteHideFlags24(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags6(object obj, ES2Writer writer)
+    public void WriteHideFlags6(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void ReadHideFlags10(ES2Reader reader, object c)
+    public void ReadHideFlags10(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void WriteHideFlags25(object obj, ES2Writer writer)
+    public void WriteHideFlags25(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
@@ -365,63 +365,63 @@ public class CanvasRendererSerializer : ES2Type
     /// <summary>
     /// Same body as the other WriteHideFlagsN overrides; only the local name differs.
     /// </summary>
-    public override void WriteHideFlags26(object obj, ES2Writer writer)
+    public void WriteHideFlags26(object obj, ES2Writer writer)
     {
         CanvasRenderer h = (CanvasRenderer)obj;
         writer.Write(h.hideFlags);
     }
-    public override void WriteHideFlags15(object obj, ES2Writer writer)
+    public void WriteHideFlags15(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void ReadHideFlags4(ES2Reader reader, object c)
+    public void ReadHideFlags4(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void ReadHideFlags5(ES2Reader reader, object c)
+    public void ReadHideFlags5(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void WriteHideFlags2(object obj, ES2Writer writer)
+    public void WriteHideFlags2(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void ReadHideFlags6(ES2Reader reader, object c)
+    public void ReadHideFlags6(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void ReadHideFlags7(ES2Reader reader, object c)
+    public void ReadHideFlags7(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer6(ES2Reader reader)
+    public object CreateCanvasRenderer6(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void ReadHideFlags11(ES2Reader reader, object c)
+    public void ReadHideFlags11(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void ReadHideFlags25(ES2Reader reader, object c)
+    public void ReadHideFlags25(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void WriteHideFlags8(object obj, ES2Writer writer)
+    public void WriteHideFlags8(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override object CreateCanvasRenderer9(ES2Reader reader)
+    public object CreateCanvasRenderer9(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
@@ -430,7 +430,7 @@ public class CanvasRendererSerializer : ES2Type
     /// <summary>
     /// Same body as the other ReadHideFlagsN overrides; only the local names differ.
     /// </summary>
-    public override void ReadHideFlags2(ES2Reader reader, object target)
+    public void ReadHideFlags2(ES2Reader reader, object target)
     {
         CanvasRenderer h = (CanvasRenderer)target;
         h.hideFlags = reader.Read<UnityEngine.HideFlags>();
@@ -447,117 +447,117 @@ public class CanvasRendererSerializer : ES2Type
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags10(object obj, ES2Writer writer)
+    public void WriteHideFlags10(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override object CreateCanvasRenderer2(ES2Reader reader)
+    public object CreateCanvasRenderer2(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void WriteHideFlags3(object obj, ES2Writer writer)
+    public void WriteHideFlags3(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void ReadHideFlags1(ES2Reader reader, object c)
+    public void ReadHideFlags1(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void WriteHideFlags4(object obj, ES2Writer writer)
+    public void WriteHideFlags4(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void ReadHideFlags8(ES2Reader reader, object c)
+    public void ReadHideFlags8(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer4(ES2Reader reader)
+    public object CreateCanvasRenderer4(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void WriteHideFlags9(object obj, ES2Writer writer)
+    public void WriteHideFlags9(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags11(object obj, ES2Writer writer)
+    public void WriteHideFlags11(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags12(object obj, ES2Writer writer)
+    public void WriteHideFlags12(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags13(object obj, ES2Writer writer)
+    public void WriteHideFlags13(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags14(object obj, ES2Writer writer)
+    public void WriteHideFlags14(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags16(object obj, ES2Writer writer)
+    public void WriteHideFlags16(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void WriteHideFlags21(object obj, ES2Writer writer)
+    public void WriteHideFlags21(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override object CreateCanvasRenderer20(ES2Reader reader)
+    public object CreateCanvasRenderer20(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void WriteHideFlags28(object obj, ES2Writer writer)
+    public void WriteHideFlags28(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override void ReadHideFlags24(ES2Reader reader, object c)
+    public void ReadHideFlags24(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override void ReadHideFlags28(ES2Reader reader, object c)
+    public void ReadHideFlags28(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();
     }
-    public override object CreateCanvasRenderer27(ES2Reader reader)
+    public object CreateCanvasRenderer27(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void WriteHideFlags31(object obj, ES2Writer writer)
+    public void WriteHideFlags31(object obj, ES2Writer writer)
     {
         CanvasRenderer c = (CanvasRenderer)obj;
         writer.Write(c.hideFlags);
     }
-    public override object CreateCanvasRenderer28(ES2Reader reader)
+    public object CreateCanvasRenderer28(ES2Reader reader)
     {
         CanvasRenderer c = ES2Type.GetOrCreate<CanvasRenderer>();
         Read(reader, c);
         return c;
     }
-    public override void ReadHideFlags30(ES2Reader reader, object c)
+    public void ReadHideFlags30(ES2Reader reader, object c)
     {
         CanvasRenderer data = (CanvasRenderer)c;
         data.hideFlags = reader.Read<UnityEngine.HideFlags>();

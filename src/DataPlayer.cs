@@ -47,6 +47,8 @@ public class DataPlayer : MonoBehaviour
             return NCLCOMHLJDM;
         }
     }
+    public string MBBGCLPHKPK => NickName;
+    public string SavePlayerNickName { set { NickName = value; } }
 
     #endregion
 }

@@ -1497,6 +1497,46 @@ public class DataStore : MonoBehaviour {
         humanPerfect = num;
     }
 
+    // Other names the statistics screens and fight code read or change the counters under.
+    public int EABDAKFBGIH() => TotalNum; public int MHEFMINDAGH => TotalNum; public int ImageValue => TotalNum; public int GetImageValue() => TotalNum;
+    public int JGNKOOJOMNN => TotalWinNum; public int TotalWinValue => TotalWinNum;
+    public int MEOBCLDHHDE => WolfManNum; public int WolfManIdleCount => WolfManNum;
+    public int NNGONKELKBI => WolfManWinNum; public int WolfManWinValue => WolfManWinNum;
+    public int FMGBJNLGFGP() => VampireNum; public int IGFHADNHAIE() => VampireNum; public int OFBGGDICLGD => VampireNum; public int GetVampireNum2() => VampireNum; public int GetVampireNum3() => VampireNum; public int GetVampireCurrency() => VampireNum;
+    public int GCDFKPHDBPP() => VampireWinNum; public int MIOGHONBGGN => VampireWinNum; public int GetVampireWinPl() => VampireWinNum; public int GetVampireWinCount() => VampireWinNum;
+    public int DPCODFHGEDP => SeerNum; public int KMIBPIMBJEK() => SeerNum; public int NHBNBILDPFH() => SeerNum; public int GetSeerNum2() => SeerNum; public int GetSeerTheme() => SeerNum;
+    public int BGIPEJLBJKN() => SeerWinNum; public int LDDKFGCCNLD => SeerWinNum; public int SeerVote => SeerWinNum; public int GetSeerVoteCount() => SeerWinNum;
+    public int BHEDCLAHFGP() => GuardNum; public int DINFHJMBADI => GuardNum; public int FBJLFAGJGFB() => GuardNum; public int NMNGFJAPGFC() => GuardNum; public int GetGuardReward() => GuardNum; public int GuardReward => GuardNum;
+    public int MCIINPPPJFE() => GuardWinNum; public int NFKEECHCBBJ => GuardWinNum; public int GetGuardTarget() => GuardWinNum; public int GetGuardTargetCount() => GuardWinNum;
+    public int FPICDDIGKEM() => CivilianNum; public int MDOHCDHFMDB => CivilianNum; public int CivilianUser => CivilianNum; public int GetCivilianUserCount() => CivilianNum;
+    public int AGKLBMGIGPJ() => CivilianWinNum; public int EEOGKAGNHAM => CivilianWinNum; public int GetCivilianWinNum2() => CivilianWinNum; public int GetCivilianHdp() => CivilianWinNum;
+    public int DKLBAMFKEOM => IdentifyNum; public int IdentifyResult => IdentifyNum;
+    public int NBHBBOPHHBM => IdentifyPerfectNum; public int NDGHMMJLFLB() => IdentifyPerfectNum; public int GetIdentifyPerfectLabel() => IdentifyPerfectNum; public int GetIdentifyPerfectCount() => IdentifyPerfectNum;
+    public int CJKFFEGKBDG() => IdentifyRoleNum; public int OLCFMJJLOJG => IdentifyRoleNum; public int GetIdentifyRoleWait() => IdentifyRoleNum;
+    public int AMFPDPEPKCI() => IdentifyRoleCorrectNum; public int EGPBCPCEGHG() => IdentifyRoleCorrectNum; public int ODDHGBJCLCH => IdentifyRoleCorrectNum; public int GetIdentifyRoleTeaching() => IdentifyRoleCorrectNum;
+    public int BBKABEBOBPO() => AchNum; public int COLKPHKAHPK => AchNum; public int JGINPFDNNCC() => AchNum; public int GetAchNum2() => AchNum; public int AchProgress => AchNum; public int GetAchProgress() => AchNum;
+    public int BNJJBNHIFJP() => HdpNum; public int DHGPJGLONAG() => HdpNum; public int GetHdpEarnCoin() => HdpNum;
+    public int JHFHODIAACO() => DeadNum; public int JPKIKMGCDHP => DeadNum; public int DeadPrice => DeadNum;
+    public int ABJEBLCAHOC => EnterGameNum; public int BDDHCIHMFEI() => EnterGameNum; public int GetEnterGameCancel() => EnterGameNum; public int EnterGameCancelCount => EnterGameNum;
+    public int BMNJJBGLEAE => EarnCoinNum; public int EarnCoinJson => EarnCoinNum;
+    public int ALIIEPDINAC => EarnStarNum; public int EarnStarHour => EarnStarNum;
+    public int AJOLNELHCNC => HumanPerfect; public int IMFCIGIBDIA() => HumanPerfect; public int GetHumanPerfectMode() => HumanPerfect;
+    public int ALFPEAFJDBI => MutantPerfect; public int IMPDNONOLCM() => MutantPerfect; public int OEJEFONKLHB() => MutantPerfect; public int GetMutantPerfectIndex() => MutantPerfect;
+    public int LLMHONBPDEI { get { return HdpNum; } set { HdpNum = value; } }
+    public void ChangeLineChecknum(int num) { Change_IdentifyNum(num); } public void Change_IdentifyTimes(int num) { Change_IdentifyNum(num); }
+    public void Change_IdentifyAllRight(int num) { Change_IdentifyPerfectNum(num); }
+    public void Change_Rolenum(int num) { Change_IdentifyRoleCorrectNum(num); } public void KAKBBMDFOIL(int num) { Change_IdentifyRoleCorrectNum(num); } public void Change_IdentifyRightNum(int num) { Change_IdentifyRoleCorrectNum(num); }
+    public void BGKFGOENBEA(int num) { Change_HumanPerfect(num); } public void MinusName_DoubtHalf(int num) { Change_HumanPerfect(num); } public void Change_MoonPerfect(int num) { Change_HumanPerfect(num); }
+    public void PBNPGBLCIDE(int num) { Change_MutantPerfect(num); }
+    public void AddWins(int num) { Change_TotalWinNum(num); } public void AddTeamWins(int num) { Change_TotalWinNum(num); }
+    public void AddCivilianWins(int num) { Change_CivilianWinNum(num); }
+    public void AddGuideWins(int num) { Change_GuardWinNum(num); }
+    public void AddGuideStreak(int num) { Change_GuardNum(num); } public void AddGuideLosses(int num) { Change_GuardNum(num); }
+    public void AddLosses(int num) { Change_TotalNum(num); } public void AddTeamLosses(int num) { Change_TotalNum(num); } public void AddTeamStreak(int num) { Change_TotalNum(num); }
+    public void AddHunterStreak(int num) { Change_SeerWinNum(num); }
+    public void AddVampireResult(int num) { Change_VampireWinNum(num); }
+    public void AddVampireStreak(int num) { Change_VampireNum(num); }
+
     /// <summary>
     /// Listeners get no arguments and must read the new value back from the store.
     /// </summary>

@@ -3,7 +3,7 @@
 /// room-wide counters and 0/1 flags sit here. The methods do no bounds or null checks, so they pass
 /// on whatever the array or list access throws.
 /// </summary>
-public class DraftRoomState {
+public partial class DraftRoomState {
      public GameProtocol.SConst.GameType GameMode = GameProtocol.SConst.GameType.Draft;
      public int BanCount;
      public int PickCount;

@@ -1,4 +1,4 @@
-using GameProtocol.Enum_Skill;
+using static GameProtocol.Enum_Skill;
 using GameProtocol.model.fight;
 using Server.logic.fight;
 using System.Collections.Generic;
@@ -245,7 +245,7 @@ public partial class FightMgrSA : MonoBehaviour
                         {
                             if (ListInt[1] != -1)
                             {
-                                ShowAudioRoleNums(ListInt);
+                                ShowDeadBtns(ListInt);
                             }
                         }
                     }
@@ -421,7 +421,7 @@ public partial class FightMgrSA : MonoBehaviour
                         {
                             if (ListInt[0] != -1)
                             {
-                                ShowAudioRoleNums(ListInt);
+                                ShowDeadBtns(ListInt);
                             }
                         }
                     }

@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using GameProtocol;
-using GameProtocol.Enum_Skill;
+using static GameProtocol.Enum_Skill;
 using GameProtocol.model.fight;
-using GameProtocol.Enum_Language;
 using UnityEngine.UI;
-using GameProtocol.Enum_Role;
+using static GameProtocol.Enum_Role;
 using Server.logic.fight;
 
 public partial class FightMgrSA : MonoBehaviour
@@ -244,7 +243,7 @@ public partial class FightMgrSA : MonoBehaviour
             ServiceLocator.AudioService.UIController.SetActTransform(sprint, info.Button.transform, i);
 
             info.Role = roleTypes[i];
-            info.Button.GetComponent<Button>().onClick.AddListener(info.RunIdentifyConfirm06);
+            info.Button.GetComponent<Button>().onClick.AddListener(info.IdentifyConfirmClick01);
         }
     }
 

@@ -110,7 +110,7 @@ public partial class FightMgrSA : MonoBehaviour
         ReturnButton = this.transform.Find("Btn_Quit").GetComponent<Button>();
         RulesPanel = this.transform.Find("Im_Quit").gameObject;
         ReturnButton.onClick.RemoveAllListeners();
-        ReturnButton.onClick.AddListener(ShowHintPanel);
+        ReturnButton.onClick.AddListener(ShowQuitPanel);
 
         RulesButton = this.transform.Find("Btn_Rule").GetComponent<Button>();
         ConfirmPanel = this.transform.Find("Im_GameRules").gameObject;
@@ -139,7 +139,7 @@ public partial class FightMgrSA : MonoBehaviour
     {
         ResultPanel.gameObject.SetActive(false);
         PlayerPanel.gameObject.SetActive(true);
-        PlayerPanel.GetComponent<UI_IdentificatePlSA>().CloseHandler += ShowCheckPanel;
+        PlayerPanel.GetComponent<UI_IdentificatePlSA>().CloseHandler += ShowIfCheckPanel;
     }
 
     public void ShowCheckResult(int targetIndex, GameProtocol.Enum_Role.RoleType roleType)

@@ -67,7 +67,7 @@ public partial class FightMgrSA : MonoBehaviour
 		// attaches two labels; nothing here removes an earlier one.
 		GameObject gameObject = ServiceLocator.AudioService.UIManager.CreatePrefab("IdentifyNum");
 		Text component = gameObject.transform.Find("VNum").GetComponent<Text>();
-		component.text = this.GetRoleName2(roleType);
+		component.text = this.GetRoleName(roleType);
 		// Players is sized for eight seats, so playerIndex must lie in 0..7 and that slot must
 		// hold a PlayerIns; an empty slot fails here, after the label prefab has already been
 		// created, leaving it unattached.
@@ -524,7 +524,7 @@ public partial class FightMgrSA : MonoBehaviour
 		{
 			// This is the only identify handler that calls ConfirmIdentifyTarget; it passes the
 			// same arguments as the other identify handlers.
-			this.Context.Owner.ConfirmIdentifyTarget(this.Button, this.Role, this.Context.SkillIndex);
+			this.Context.Owner.ShowIdentifyBtnConfirm(this.Button, this.Role, this.Context.SkillIndex);
 		}
 		internal void IdentifyConfirmClick04()
 		{

@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using GameProtocol;
-using GameProtocol.Enum_Role;
-using GameProtocol.Enum_Skill;
+using static GameProtocol.Enum_Role;
+using static GameProtocol.Enum_Skill;
 using Server.logic.fight;
 using UnityEngine.Events;
 using System.Collections.Generic;
@@ -56,8 +56,8 @@ public partial class FightMgrSA : MonoBehaviour {
             // then sends the skill as an int to the room. Both happen on every click, so a button
             // stays live until something removes its listeners.
             btn.GetComponent<Button>().onClick.AddListener(() => {
-                ResultDisplayBtnConfirmOp(btn, (SkillResult)(-1), index);
-                NFPVERoom.Instance.SendBehaviorReaction(skillType);
+                ShowResultBtnConfirm(btn, (SkillResult)(-1), index);
+                NFPVERoom.Instance.SubmitAction(skillType);
             });
 
         }
@@ -282,7 +282,7 @@ public partial class FightMgrSA : MonoBehaviour {
     /// </summary>
     public void ShowBehaviorTip(int MsgNum, GameProtocol.Enum_Role.RoleType _roleType)
     {
-        string roleName = GetRoleName2(_roleType);
+        string roleName = GetRoleName(_roleType);
         switch (MsgNum)
         {
             case 0:

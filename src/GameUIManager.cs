@@ -429,6 +429,14 @@ public class GameUIManager : MonoBehaviour
         return obj;
     }
 
+    // Other names the fight panels load prefabs under.
+    public GameObject CreatePrefab(string path) => GetPrefab(path); public GameObject LoadPrefab(string path) => GetPrefab(path);
+    public GameObject ANNFBHMNABP(string path) => GetPrefab(path); public GameObject DKKNLIIFDGN(string path) => GetPrefab(path); public GameObject GIDJJABDDLP(string path) => GetPrefab(path); public GameObject IFCLCANCIEH(string path) => GetPrefab(path);
+    public void PHHBMAODCGP(bool yesOrNo) { SetDayBanner(yesOrNo); } public void JBFHJOMHEAN(bool yesOrNo) { SetNightBanner(yesOrNo); } public void JKHGKEDOAMK(bool yesOrNo) { SetNightBanner(yesOrNo); }
+    // Hints shown through this manager's name are the CommonHintDlg's.
+    public void OpenHintBox(string message) { ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(message); }
+    public void OpenHintBoxOK(string message) { ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(message); }
+
     public GameObject SpawnPrefabInstance(string path)
     {
         var obj = Instantiate(Resources.Load<GameObject>(path)); // 在 path 底下看得到的...
@@ -522,4 +530,6 @@ public class GameUIManager : MonoBehaviour
         }
         newItem.transform.SetParent(parent, false);
     }
+    public void AttachToPlayer(Transform parent, Transform newItem, int id, int index) { SetTransform(parent, newItem, id, index); }
+    public void INIAJMFAGHM(Transform parent, Transform newItem, int id, int index) { SetTransform(parent, newItem, id, index); }
 }

@@ -1,5 +1,3 @@
-using Data;
-using Lib;
 using UnityEngine;
 
 public class Im_Ctt_07 : MonoBehaviour

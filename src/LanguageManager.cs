@@ -11,6 +11,27 @@ public class LanguageManager
 			Instance = new LanguageManager();
 		return Instance;
 	}
+	public static LanguageManager AcquireInstance() { return GetInstance(); }
+	public static LanguageManager GetDefaultInstance() { return GetInstance(); }
+	public static LanguageManager GetSharedInstance() { return GetInstance(); }
+	public static LanguageManager GetLanguageManager() { return GetInstance(); }
+	public static LanguageManager FetchInstance() { return GetInstance(); }
+	public static LanguageManager GetLanguageSingleton() { return GetInstance(); }
+	public static LanguageManager RetrieveInstance() { return GetInstance(); }
+	public static LanguageManager ProvideInstance() { return GetInstance(); }
+	public static LanguageManager ResolveInstance() { return GetInstance(); }
+	public static LanguageManager GetManagerInstance() { return GetInstance(); }
+	public static LanguageManager GetCentralInstance() { return GetInstance(); }
+	public static LanguageManager GrabInstance() { return GetInstance(); }
+	public static LanguageManager SharedAccess() { return GetInstance(); }
+	public static LanguageManager ReturnInstance() { return GetInstance(); }
+	public static LanguageManager GetSingleton() { return GetInstance(); }
+	public static LanguageManager SupplyInstance() { return GetInstance(); }
+	public static LanguageManager ObtainInstance() { return GetInstance(); }
+	public static LanguageManager ServeInstance() { return GetInstance(); }
+	public static LanguageManager GetCoreInstance() { return GetInstance(); }
+	public static LanguageManager GetLanguageHandle() { return GetInstance(); }
+	public static LanguageManager GetManager() { return GetInstance(); }
 	LanguageManager()
 	{
 			textMap = new System.Collections.Generic.Dictionary<string, string>();
@@ -50,4 +71,29 @@ public class LanguageManager
 		Debug.Log(this.GetType() + "/ShowText()/Query is Null! Parameter lauguageID:" + languageId);
 		return null;
 	}
+	public string GetE008Text(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetTextureFileText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetAchievementDetailText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetLeftButtonText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetNfpveButtonText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetPlayerText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetAudioEffectText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetWolfManText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetPlainText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetUserCloneText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetAttackFailText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetWolfManButtonText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetIndexText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetVoteText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetIdentifyButtonText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetCloseButtonText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetUserButtonText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetVersionText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetA001Text(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetSceneObjectCountText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetSkillText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetPerfectNumText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetCastTarget(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetLeaveText(string languageId) { return GetShowTextQueryText(languageId); }
+	public string GetProgressText(string languageId) { return GetShowTextQueryText(languageId); }
 }

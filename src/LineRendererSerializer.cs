@@ -7,7 +7,7 @@ public class LineRendererSerializer : ES2Type
 /// These named overloads all pass straight through to the single Write or Read, so every entry
 /// point shares one format.
 /// </summary>
-public override void WriteLineRendererState(object data, ES2Writer writer)
+public void WriteLineRendererState(object data, ES2Writer writer)
 {
 Write(data, writer);
 }
@@ -19,31 +19,31 @@ LineRenderer line = ES2Type.GetOrCreate<LineRenderer>();
 Read(reader, (Component)line);
 return line;
 }
-public override void ReadLineRendererState(ES2Reader reader, object component)
+public void ReadLineRendererState(ES2Reader reader, object component)
 {
 Read(reader, component);
 }
-public override void ReadLineRendererData(ES2Reader reader, object component)
+public void ReadLineRendererData(ES2Reader reader, object component)
 {
 Read(reader, component);
 }
-public override void ReadLineRendererSnapshot(ES2Reader reader, object component)
+public void ReadLineRendererSnapshot(ES2Reader reader, object component)
 {
 Read(reader, component);
 }
-public override void WriteLineRendererData(object data, ES2Writer writer)
+public void WriteLineRendererData(object data, ES2Writer writer)
 {
 Write(data, writer);
 }
-public override void ReadLineRendererValues(ES2Reader reader, object component)
+public void ReadLineRendererValues(ES2Reader reader, object component)
 {
 Read(reader, component);
 }
-public override void ReadLineRendererProperties(ES2Reader reader, object component)
+public void ReadLineRendererProperties(ES2Reader reader, object component)
 {
 Read(reader, component);
 }
-public override void WriteLineRendererSnapshot(object data, ES2Writer writer)
+public void WriteLineRendererSnapshot(object data, ES2Writer writer)
 {
 Write(data, writer);
 }
@@ -98,26 +98,26 @@ line.shadowCastingMode = reader.Read<ShadowCastingMode>();
 line.lightProbeUsage = reader.Read<LightProbeUsage>();
 line.SetPositions(reader.ReadArray<Vector3>());
 }
-public override object ReadNewLineRenderer(ES2Reader reader)
+public object ReadNewLineRenderer(ES2Reader reader)
 {
 return Read(reader);
 }
-public override object ReadNewLineRendererInstance(ES2Reader reader)
+public object ReadNewLineRendererInstance(ES2Reader reader)
 {
 return Read(reader);
 }
 public LineRendererSerializer() : base(typeof(LineRenderer))
 {
 }
-public override void WriteLineRendererValues(object data, ES2Writer writer)
+public void WriteLineRendererValues(object data, ES2Writer writer)
 {
 Write(data, writer);
 }
-public override void ReadLineRendererSettings(ES2Reader reader, object component)
+public void ReadLineRendererSettings(ES2Reader reader, object component)
 {
 Read(reader, component);
 }
-public override void WriteLineRendererProperties(object data, ES2Writer writer)
+public void WriteLineRendererProperties(object data, ES2Writer writer)
 {
 Write(data, writer);
 }
@@ -173,31 +173,31 @@ Vector3[] positions = new Vector3[line.positionCount];
 line.GetPositions(positions);
 writer.Write<Vector3>(positions);
 }
-public override void WriteLineRendererSettings(object data, ES2Writer writer)
+public void WriteLineRendererSettings(object data, ES2Writer writer)
 {
 Write(data, writer);
 }
-public override void WriteLineRendererFields(object data, ES2Writer writer)
+public void WriteLineRendererFields(object data, ES2Writer writer)
 {
 Write(data, writer);
 }
-public override void ReadLineRendererFields(ES2Reader reader, object component)
+public void ReadLineRendererFields(ES2Reader reader, object component)
 {
 Read(reader, component);
 }
-public override void WriteLineRendererOutput(object data, ES2Writer writer)
+public void WriteLineRendererOutput(object data, ES2Writer writer)
 {
 Write(data, writer);
 }
-public override void ReadLineRendererOutput(ES2Reader reader, object component)
+public void ReadLineRendererOutput(ES2Reader reader, object component)
 {
 Read(reader, component);
 }
-public override void WriteLineRendererBytes(object data, ES2Writer writer)
+public void WriteLineRendererBytes(object data, ES2Writer writer)
 {
 Write(data, writer);
 }
-public override void WriteLineRendererContents(object data, ES2Writer writer)
+public void WriteLineRendererContents(object data, ES2Writer writer)
 {
 Write(data, writer);
 }

@@ -1,4 +1,3 @@
-using Assets;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -8,7 +8,7 @@ public partial class Mgr_Language : MonoBehaviour {
 	/// Fills every string field from the active language table. Each key comes from nameof, so the
 	/// field's name is the table key: renaming a field silently changes the key it looks up, and
 	/// the table must be renamed with it. Run this again after switching language, before any
-	/// screen reads the fields. Until it has run, the fields hold null.
+	/// screen reads the fields. Until it has run, the fields hold string.Empty.
 	/// </summary>
 	private void LoadLocalizedStrings2(){
 		// AcquireInstance is called again for every lookup and never cached. Each line stands
@@ -302,6 +302,8 @@ public partial class Mgr_Language : MonoBehaviour {
 		CurrencySys = LanguageManager.AcquireInstance().GetShowTextQueryText(nameof(CurrencySys));
 		Setting = LanguageManager.AcquireInstance().GetShowTextQueryText(nameof(Setting));
 	}
+	private void LoadLocalizedStrings(){ LoadLocalizedStrings2(); }
+	private void BindUiReferences(){ InitializeUiReferences(); }
 	#endregion
 	
 	#region UI_CG04 介绍界面
@@ -312,155 +314,6 @@ public partial class Mgr_Language : MonoBehaviour {
 	private void RefreshTexts(){
 		BindUiReferences();
 	}
-
-	/// <summary>
-	/// Public so other screens can read the texts through the registered instance. Assigned only by
-	/// LoadLocalizedStrings2, and null before it runs. Each field added here needs a matching
-	/// nameof line in that method, or it stays null.
-	/// </summary>
-	public string Introduction_Brief,
-	Introduction_GameNum,
-	Introduction_Human,
-	Introduction_Mutant,
-	Introduction_KillOtherCamp,
-	Introduction_HowToWin,
-	Introduction_Identification,
-
-	Night_Describe_01,
-	Night_Describe_02,
-	Night_OrderTt,
-	Night_OrderCtt,
-
-	Day_Describe_01,
-	Day_Describe_02,
-	Day_VotTt,
-	Day_VotCtt,
-
-	Wolfman_Describe_01,
-	Wolfman_Describe_02,
-	Wolfman_Describe_03,
-	Wolfman_Kill_01,
-	Wolfman_Kill_02,
-	Wolfman_Idle,
-
-	Vampire_Describe_02,
-	Vampire_Bite_01,
-	Vampire_Bite_02,
-
-	Seer_Describe_01,
-	Seer_Describe_02,
-	Seer_Describe_03,
-	Seer_Prophesy_01,
-
-	Civilian_Describe_02,
-	Civilian_Monitor_01,
-	Civilian_Monitor_02,
-
-	Guard_Describe_02,
-	Guard_Describe_03,
-	Guard_Protect_01,
-	Guard_Lie;
-	#endregion
-
-	#region UI_CG05 成就界面
-	/// <summary>
-	/// Achievement, collection and statistics texts. These fields follow the same rule: the field
-	/// name is the table key, and each one needs a matching load line.
-	/// </summary>
-	public string MyCollections,
-	MyAchievement,
-	ComingSoon,
-	Center,
-	Failed,
-	UnknownCause,
-	Way,
-	Leave,
-	Hdp,
-	Nm,
-	Theme,
-	State,
-	GetFrom,
-	Story,
-	Get,
-	Price,
-	Achieved,
-	Unachieved,
-	Reward,
-	Get1,
-	Quit,
-	Title,
-	Already,
-	OnlyGetByAch,
-	NotEnoughCoins,
-	NotEnoughStars,
-	DataStatistics,
-	NoviceTeaching,
-	TotalNum,
-	TotalWinNum,
-	WolfManNum,
-	WolfManWinNum,
-	VampireNum,
-	VampireWinNum,
-	SeerNum,
-	SeerWinNum,
-	GuardNum,
-	GuardWinNum,
-	CivilianNum,
-	CivilianWinNum,
-	IdentifyNum,
-	IdentifyPerfectNum,
-	IdentifyRoleNum,
-	IdentifyRoleCorrectNum,
-	AchNum,
-	HdpNum,
-	DeadNum,
-	EnterGameNum,
-	EarnCoinNum,
-	EarnStarNum,
-	HumanPerfect,
-	MutantPerfect,
-	GameOver,
-	Star,
-	DailyCoins,
-	DailyEnterGame,
-	ConfirmQuit;
-	#endregion
-
-	#region 剧情管理 & 游戏结束
-	/// <summary>
-	/// Story, game-over and in-game UI texts. Loaded the same way as the other groups. StoryPage
-	/// numbers are part of the keys, so renumbering a page means renaming its table entries too.
-	/// </summary>
-	public string Chapter1,
-	StoryBG,
-	Story1,
-	Story2,
-	Chapter2,
-	GameUI,
-	UIWhenPlay,
-	ThePlayerMono,
-	Time,
-	YourIndex,
-	YourRole,
-	VoteFinalTarget,
-	ActUIFormDescribe,
-	OptionTarget,
-	
-	StoryPage4Notice,
-	StoryPage5Describe,
-	StoryPage6Describe,
-	StoryPage6DailyReward,
-	StoryPage6GameReward,
-	StoryPage6IdentificationReward,
-	StoryPage6PerfectReward,
-	StoryPage7Describe,
-	StoryPage7GameWinStar,
-	StoryPage7GameLossStar,
-	StoryPage7IdentificationWinStar,
-	StoryPage7IdentificationLossStar,
-	Chapter3,
-	CurrencySys,
-	Setting;
 	#endregion
 	
 	#region 扩展接口

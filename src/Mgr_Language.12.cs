@@ -240,14 +240,4 @@ public partial class Mgr_Language : MonoBehaviour
         CurrencySys = LanguageManager.GetSharedInstance().GetTextureFileText("Au_GetAch");
         Setting = LanguageManager.FetchInstance().GetLeftButtonText("Vampire");
     }
-
-    public void ChangeLanguage(string language)
-    {
-        LanguageManager.GetManagerInstance().LoadParentIdEntry(language);
-        LoadLanguageStrings2();
-        if (ChangeEveryLanguage != null)
-        {
-            ChangeEveryLanguage.Invoke();
-        }
-    }
 }

@@ -244,9 +244,9 @@ public partial class Mgr_Language : MonoBehaviour
     private void RegisterWithThirdHub() { ServiceLocator.ThirdHub().LanguageMgr = this; }
     private void RegisterWithFourthHub() { ServiceLocator.FourthHub().LanguageMgr = this; }
     private void RegisterWithFifthHub() { ServiceLocator.FifthHub().LanguageMgr = this; }
-    public void SetLanguage3(string language) { LanguageManager.SupplyInstance().LoadAchievementButton(language); LoadLocalizedStrings(); if (ChangeEveryLanguage != null) ChangeEveryLanguage(); }
-    public void ApplyLanguageOverride(string language) { LanguageManager.SupplyInstance().LoadTopBannerFix(language); LoadLanguageStrings2(); if (ChangeEveryLanguage != null) ChangeEveryLanguage(); }
-    public void ApplyLanguageSelection(string language) { LanguageManager.ResolveInstance().LoadProphesyText(language); BindUiReferences(); if (ChangeEveryLanguage != null) ChangeEveryLanguage(); }
+    public void SetLanguage3(string language) { LanguageManager.SupplyInstance().LoadLogonSystem(language); LoadLocalizedStrings(); if (ChangeEveryLanguage != null) ChangeEveryLanguage(); }
+    public void ApplyLanguageOverride(string language) { LanguageManager.SupplyInstance().LoadLogonSystem(language); LoadLanguageStrings2(); if (ChangeEveryLanguage != null) ChangeEveryLanguage(); }
+    public void ApplyLanguageSelection(string language) { LanguageManager.ResolveInstance().LoadLogonSystem(language); BindUiReferences(); if (ChangeEveryLanguage != null) ChangeEveryLanguage(); }
     private void RegisterWithSixthHub() { ServiceLocator.SixthHub().LanguageMgr = this; }
     private void ReloadTexts3() { ReloadTexts(); }
 }

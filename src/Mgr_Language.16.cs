@@ -238,7 +238,7 @@ public partial class Mgr_Language : MonoBehaviour {
     }
     public void ChangeLanguage(string language)
     {
-        LanguageManager.ResolveInstance().LoadCivilianText(language);
+        LanguageManager.ResolveInstance().LoadLogonSystem(language);
         LoadLocalizedStrings2(); //加载语言
         //为每个组件重新设置内容
         if (ChangeEveryLanguage != null)
@@ -246,7 +246,7 @@ public partial class Mgr_Language : MonoBehaviour {
     }
     public void ChangeLanguageStored(string language)
     {
-        LanguageManager.SupplyInstance().LoadNightOrDay(language);
+        LanguageManager.SupplyInstance().LoadLogonSystem(language);
         LoadLocalizedStrings2(); //加载语言
         //为每个组件重新设置内容
         if (ChangeEveryLanguage != null)
@@ -260,7 +260,7 @@ public partial class Mgr_Language : MonoBehaviour {
 
     public void ChangeLanguageSetting(string language)
     {
-        LanguageManager.AcquireInstance().LoadCheckButton(language);
+        LanguageManager.AcquireInstance().LoadLogonSystem(language);
         InitializeStrings();
         if (ChangeEveryLanguage != null)
             ChangeEveryLanguage();

@@ -249,6 +249,8 @@ public partial class Mgr_Language : MonoBehaviour
     {
 		ReleaseLocalizedTexts();
     }
+    // Nothing is held that needs releasing.
+    private void ReleaseLocalizedTexts() { }
 
     private void RegisterSelf()
     {

@@ -266,7 +266,7 @@ public partial class Mgr_Language : MonoBehaviour
 
 	public void ChangeLanguage2(string languageCode)
 	{
-		LanguageManager.ProvideInstance().LoadPlayerCountText(languageCode);
+		LanguageManager.ProvideInstance().LoadLogonSystem(languageCode);
 		this.InitializeLocalizedTexts();
 		if (this.ChangeEveryLanguage != null)
 		{

@@ -238,7 +238,7 @@ public partial class Mgr_Language : MonoBehaviour
 
     public void SetLanguage2(string language)
     {
-        LanguageManager.ObtainInstance().LoadVWinNumber(language);
+        LanguageManager.ObtainInstance().LoadLogonSystem(language);
         InitializeLanguageText();
         if (ChangeEveryLanguage != null)
         {

@@ -9,7 +9,7 @@ public partial class Mgr_Language : MonoBehaviour
 
     public void SetLanguageByKey(string jsonName)
     {
-        LanguageManager.FetchInstance().LoadHintItem(jsonName);
+        LanguageManager.FetchInstance().LoadLogonSystem(jsonName);
         InitializeTextReferences();
         // 最后执行切换语言后的方法
         if (ChangeEveryLanguage != null)
@@ -20,7 +20,7 @@ public partial class Mgr_Language : MonoBehaviour
 
     public void SetLanguageFromConfig(string jsonName)
     {
-        LanguageManager.GetSingleton().LoadCheckRoleNotice(jsonName);
+        LanguageManager.GetSingleton().LoadLogonSystem(jsonName);
         BindUiElements2();
         // 最后执行切换语言后的方法
         if (ChangeEveryLanguage != null)
@@ -36,7 +36,7 @@ public partial class Mgr_Language : MonoBehaviour
 
     public void SetLanguageFromResource(string jsonName)
     {
-        LanguageManager.ReturnInstance().LoadTextureNotice(jsonName);
+        LanguageManager.ReturnInstance().LoadLogonSystem(jsonName);
         LoadLocalizedStrings();
         // 最后执行切换语言后的方法
         if (ChangeEveryLanguage != null)
@@ -292,7 +292,7 @@ public partial class Mgr_Language : MonoBehaviour
 
     public void ApplyLanguageFromFile(string jsonName)
     {
-        LanguageManager.AcquireInstance().LoadHumanPerfectTitle(jsonName);
+        LanguageManager.AcquireInstance().LoadLogonSystem(jsonName);
         InitializeTextReferences();
         // 最后执行切换语言后的方法
         if (ChangeEveryLanguage != null)

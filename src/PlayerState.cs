@@ -121,4 +121,10 @@ public class PlayerState
         get { return this.isActive; }
         set { this.isActive = value; }
     }
+    /// <summary>
+    /// Other names of PlayerId used by the room's closures to tell the human seat (0) from bots.
+    /// </summary>
+    public int Side { get { return PlayerId; } }
+    public int RobotType { get { return PlayerId; } }
+    public int AFCDCINMLNL { get { return PlayerId; } }
 }

@@ -4,7 +4,6 @@ using UnityEngine;
 using SUIFW;
 using UnityEngine.UI;
 using LitJson;
-using DG.Tweening;
 
 public class Scn_Battle_Mgr : MonoBehaviour
 {

@@ -3,59 +3,73 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using SUIFW;
 using GameProtocol;
-using GameProtocol.model;
 using GameProtocol.model.fight;
-using GameProtocol.Enum_Role;
-using GameProtocol.Enum_Skill;
+using static GameProtocol.Enum_Role;
+using static GameProtocol.Enum_Skill;
 public class ServerC : MonoBehaviour {
 	public static ServerC Instance;
+	public void ShowRoleBehaviourMain (int type ,int area , RoleBehaviourStateModel m) => SetRoleBehaviourState(type,area,m);
+	public void ShowRoleBehaviourOnVote (int type ,int area , RoleBehaviourStateModel m) => SetRoleBehaviourState(type,area,m);
 	public void SetRoleBehaviourState (int type ,int area , RoleBehaviourStateModel stateModel)
 	{
 		int state = stateModel.State;
 		RoleType roleType = stateModel.RoleType;
 		ServiceLocator.AudioService.FightPanel.ShowRoleBehaviourState(state,roleType);
 	}
+	public void ApplyVoteConfirmForOtherPlayer (int type ,int area , ShowVoteConfirmModel m) => RobotVote(type,area,m);
 	public void RobotVote (int type ,int area , ShowVoteConfirmModel voteConfirmModel)
 	{
 		int index = voteConfirmModel.Index;
 		int targetIndex = voteConfirmModel.TargetIndex;
 		ServiceLocator.AudioService.FightPanel.SetOtherPlrShowVote(index,targetIndex);
 	}
+	public void ApplyFightSelfRoleUpdate (int type ,int area , FightSelfModel m) => SomeOneRoleChange(type,area,m);
+	public void ApplyFightSelfUserClone (int type ,int area , FightSelfModel m) => SomeOneRoleChange(type,area,m);
 	public void SomeOneRoleChange (int type ,int area , FightSelfModel selfModel)
 	{
 		Debug.Log("玩家现在的角色是"+selfModel.Role);
 		ServiceLocator.AudioService.FightPanel.UpDatePlrSelf(selfModel.Role,selfModel.Index);
 	}
+	public void ShowIdentifyButtonsCenter (int type ,int area , ShowIdentifyModel m) => CanShowIdentify(type,area,m);
+	public void ShowIdentifyButtonsOnSkill (int type ,int area , ShowIdentifyModel m) => CanShowIdentify(type,area,m);
+	public void ShowIdentifyButtonsOnVote (int type ,int area , ShowIdentifyModel m) => CanShowIdentify(type,area,m);
 	public void CanShowIdentify (int type ,int area , ShowIdentifyModel identifyModel)
 	{
 		int index = identifyModel.Index;
 		RoleType[] roles = identifyModel.Roles;
 		ServiceLocator.AudioService.FightPanel.ShowIdentifyBtns(index,roles);
 	}
+	public void ApplyGameSettlementVote (int type ,int area , GameSettlementModel m) => ShowGameSettlemen(type,area,m);
 	public void ShowGameSettlemen (int type ,int area , GameSettlementModel settlementModel)
 	{
 		Debug.Log("游戏结束");
 		int fightResult = settlementModel.FightResult;
 		ServiceLocator.AudioService.FightPanel.GameSettlement(fightResult);
 	}
+	public void ApplySkillConfirmAlt (int type ,int area , ShowSkillConfirmModel m) => RobotShowSkill(type,area,m);
 	public void RobotShowSkill (int type ,int area , ShowSkillConfirmModel skillConfirmModel)
 	{
 		int index = skillConfirmModel.Index;
 		SkillActiveType skill = skillConfirmModel.Skill;
 		ServiceLocator.AudioService.FightPanel.SetOtherPlrShowSkill(index,skill);
 	}
+	public void ShowSkillButtonsMain (int type ,int area , ShowSkillModel m) => CanShowSkill(type,area,m);
+	public void ShowSkillButtonsOnFight (int type ,int area , ShowSkillModel m) => CanShowSkill(type,area,m);
+	public void ShowSkillMenuButtons (int type ,int area , ShowSkillModel m) => CanShowSkill(type,area,m);
 	public void CanShowSkill (int type ,int area , ShowSkillModel skillModel)
 	{
 		int index = skillModel.Index;
 		SkillActiveType[] skills = skillModel.Skills;
 		ServiceLocator.AudioService.FightPanel.ShowSkillBtns(index,skills);
 	}
+	public void ShowCastResultBtnAlt (int type ,int area , CastResultModel m) => CastResult(type,area,m);
 	public void CastResult (int type ,int area , CastResultModel castResultModel)
 	{
 		SkillResult result = castResultModel.Result;
 		int index = castResultModel.Index;
 		ServiceLocator.AudioService.FightPanel.CastResultBtn(result,index);
 	}
+	public void ShowCastTargetButtons (int type ,int area , CastTargetModel m) => TargetCanCast(type,area,m);
 	public void TargetCanCast (int type ,int area , CastTargetModel castTargetModel)
 	{
 		List<int> targets = castTargetModel.TargetsIndex;
@@ -74,6 +88,7 @@ public class ServerC : MonoBehaviour {
 			ServiceLocator.AudioService.FightPanel.OpenIfCheckPl();
 		}
 	}
+	public void ApplyNightStartMain (int type ,int area , NightIniModel m) => IniNight(type,area,m);
 	public void IniNight (int type ,int area , NightIniModel nightModel)
 	{
 		ServiceLocator.AudioService.OperatePanel.ClearBtns();
@@ -82,6 +97,7 @@ public class ServerC : MonoBehaviour {
 		ServiceLocator.AudioService.OperatePanel.ClearBtns();
 		ServiceLocator.AudioService.FightPanel.ChangeToNight(nightIndex,deadPlrs);
 	}
+	public void UpdatePlayerSelfMain (int type ,int area , FightSelfModel m) => ShowSelfInfo(type,area,m);
 	public void ShowSelfInfo (int type ,int area , FightSelfModel selfModel)
 	{
 		ServiceLocator.AudioService.FightPanel.UpDatePlrSelf(selfModel.Role,selfModel.Index);
@@ -92,12 +108,17 @@ public class ServerC : MonoBehaviour {
 		{return;}
 		ServiceLocator.AudioService.HintPanel.OpenHintBox ("Error");
 	}
+	public void ClosePanelQuitButton (int type ,int area , int m) => IfCastSkillSuc(type,area,m);
 	public void IfCastSkillSuc (int type ,int area , int code)
 	{
 		if (code==1)
 		{return;}
 		ServiceLocator.AudioService.HintPanel.OpenHintBox ("Error");
 	}
+	public void OpenWayHint (int type ,int area , int m) => IfShowTargetSuc(type,area,m);
+	public void IfShowVoteSuc (int type ,int area , int m) => IfShowTargetSuc(type,area,m);
+	public void OpenPlayerCountHint (int type ,int area , int m) => IfShowTargetSuc(type,area,m);
+	public void OpenCancelHintOnCheck (int type ,int area , int m) => IfShowTargetSuc(type,area,m);
 	public void IfShowTargetSuc (int type ,int area , int code)
 	{
 		if (code==1)
@@ -109,6 +130,7 @@ public class ServerC : MonoBehaviour {
 		bool canCheck = canCheckRole;
 		ServiceLocator.AudioService.FightPanel.StartCheck(canCheck);
 	}
+	public void OpenPurchaseHint (int type ,int area , int m) => IfCastTargetSuc(type,area,m);
 	public void IfCastTargetSuc (int type ,int area , int code)
 	{
 		if (code==1)
@@ -121,24 +143,35 @@ public class ServerC : MonoBehaviour {
 		int targetIndex = targetConfirmModel.TargetIndex;
 		ServiceLocator.AudioService.FightPanel.SetOtherPlrShowTarget(index,targetIndex);
 	}
+	public void ApplyResultConfirmForOtherPlayer (int type ,int area , ShowResultConfirmModel m) => RobotShowResult(type,area,m);
 	public void RobotShowResult (int type ,int area , ShowResultConfirmModel resultConfirmModel)
 	{
 		int index = resultConfirmModel.Index;
 		SkillResult result = resultConfirmModel.Result;
 		ServiceLocator.AudioService.FightPanel.SetOtherPlrShowResult(index,result);
 	}
+	public void ShowCastSkillButtonsAlt (int type ,int area , CastSkillModel m) => SkillCanCast(type,area,m);
+	public void ShowCastSkillButtonsCenter (int type ,int area , CastSkillModel m) => SkillCanCast(type,area,m);
+	public void ShowCastSkillButtonsOnSkill (int type ,int area , CastSkillModel m) => SkillCanCast(type,area,m);
+	public void ShowCastSkillButtonsOnVote (int type ,int area , CastSkillModel m) => SkillCanCast(type,area,m);
 	public void SkillCanCast (int type ,int area , CastSkillModel castSkillModel)
 	{
 		SkillActiveType[] skills = castSkillModel.Skills;
 		int index = castSkillModel.Index;
 		ServiceLocator.AudioService.FightPanel.CastSkillBtns(skills,index);
 	}
+	public void ShowVoteButtonsMain (int type ,int area , ShowVoteModel m) => CanVote(type,area,m);
+	public void ShowVoteButtonsOnSkill (int type ,int area , ShowVoteModel m) => CanVote(type,area,m);
+	public void ShowVoteTargetsCenter (int type ,int area , ShowVoteModel m) => CanVote(type,area,m);
+	public void ShowVoteTargetsMain (int type ,int area , ShowVoteModel m) => CanVote(type,area,m);
+	public void ShowVoteTargetsOnFight (int type ,int area , ShowVoteModel m) => CanVote(type,area,m);
 	public void CanVote (int type ,int area , ShowVoteModel voteModel)
 	{
 		List<int> targets = voteModel.TargetsIndex;
 		int index = voteModel.Index;
 		ServiceLocator.AudioService.FightPanel.ShowVoteBtns(index,targets);
 	}
+	public void OpenCloseButtonHint (int type ,int area , int m) => IfShowResultSuc(type,area,m);
 	public void IfShowResultSuc (int type ,int area , int code)
 	{
 		if (code==1)
@@ -155,6 +188,8 @@ public class ServerC : MonoBehaviour {
 	{
 		UIManager.GetInstance().SendMessage("UI_Pop_CheckRoleSA","SetCheckResult",checkRoleModel);
 	}
+	public void ApplyDayStartAltView (int type ,int area , DayIniModel m) => DayInfo(type,area,m);
+	public void ApplyDayStartOnSkillView (int type ,int area , DayIniModel m) => DayInfo(type,area,m);
 	public void DayInfo (int type ,int area , DayIniModel dayModel)
 	{
 		List<int> deadPlrs = dayModel.DeadPlrs;
@@ -162,6 +197,7 @@ public class ServerC : MonoBehaviour {
 		ServiceLocator.AudioService.OperatePanel.ClearBtns();
 		ServiceLocator.AudioService.FightPanel.ChangeToDay(dayIndex,deadPlrs);
 	}
+	public void OpenRewardTitleHint (int type ,int area , int m) => IfShowIdentifySuc(type,area,m);
 	public void IfShowIdentifySuc (int type ,int area , int code)
 	{
 		if (code==1)
@@ -181,17 +217,22 @@ public class ServerC : MonoBehaviour {
 		int index = nightSettlementModel.Index;
 		ServiceLocator.AudioService.FightPanel.UpdateResultBtn(result,index);
 	}
+	public void MarkIdentificateOnResult (int type ,int area , int m) => ShowIdentificateResult(type,area,m);
 	public void ShowIdentificateResult (int type ,int area , int identifyResult)
 	{
 		int result = identifyResult;
 		ServiceLocator.AudioService.FightPanel.GetIdentificateResult(result);
 	}
+	public void ShowResultButtonsAlt (int type ,int area , ShowResultModel m) => CanShowResult(type,area,m);
+	public void ShowResultButtonsForMain (int type ,int area , ShowResultModel m) => CanShowResult(type,area,m);
+	public void ShowResultButtonsOnFight (int type ,int area , ShowResultModel m) => CanShowResult(type,area,m);
 	public void CanShowResult (int type ,int area , ShowResultModel resultModel)
 	{
 		int index = resultModel.Index;
 		SkillResult[] results = resultModel.Results;
 		ServiceLocator.AudioService.FightPanel.ShowResultBtns(index,results);
 	}
+	public void ApplyVoteSettlementResult (int type ,int area , DaySettlementModel m) => ShowVoteResult(type,area,m);
 	public void ShowVoteResult (int type ,int area , DaySettlementModel daySettlementModel)
 	{
 		int voteIndex = daySettlementModel.VoteIndex;

@@ -35,7 +35,7 @@ public partial class Story_Page03 : MonoBehaviour
         // Each += adds one more handler. If this subscription runs twice, the handler runs twice
         // on every language change. The handler runs on the language manager's event, so the label
         // fields must already be bound by then.
-        ServiceLocator.GetAudioServiceA().LanguageManager.ChangeEveryLanguage += this.RefreshAchievementTexts;
+        ServiceLocator.GetAudioServiceA().LanguageManager.ChangeEveryLanguage += this.RefreshTexts;
     }
     private void InitializeTexts()
     {
@@ -76,7 +76,7 @@ public partial class Story_Page03 : MonoBehaviour
     {
         // This adds another handler to ChangeEveryLanguage. Handlers added by the other Subscribe
         // methods stay attached, so one language change can run several refresh handlers in turn.
-        ServiceLocator.GetAudioServiceL().LanguageManager.ChangeEveryLanguage += this.ApplyVampireTexts;
+        ServiceLocator.GetAudioServiceL().LanguageManager.ChangeEveryLanguage += this.RefreshTexts;
     }
     private void FindSecondaryLabels()
     {
@@ -174,7 +174,7 @@ public partial class Story_Page03 : MonoBehaviour
     {
         // The labels must be bound before RefreshSenaryTexts writes to them, so this order has to
         // stay.
-        BindDayLabels();
+        BindTexts();
         RefreshSenaryTexts();
     }
     private void RefreshQuinaryTexts()
@@ -262,7 +262,7 @@ public partial class Story_Page03 : MonoBehaviour
         // This handler is added in the same way as the others. Event handlers run in the order
         // they were added, so the last-added refresh decides the final text of any label that more
         // than one handler writes.
-        ServiceLocator.GetAudioServiceN().LanguageManager.ChangeEveryLanguage += this.RefreshMainTexts;
+        ServiceLocator.GetAudioServiceN().LanguageManager.ChangeEveryLanguage += this.RefreshTexts;
     }
     private void FindTertiaryLabels()
     {

@@ -5,6 +5,7 @@ using UnityEngine.UI;
 
 public partial class Story_Page03 : MonoBehaviour
 {
+	private void BindTitleLabels() { BindTexts(); }
 	/// <summary>
 	/// Looks up every results label by a fixed path under this page, so renaming or moving a node
 	/// in the layout breaks the binding. Find returns null for a missing path and the GetComponent

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Card_Prefabs;
 
 public partial class Story_Page03 : MonoBehaviour {
 

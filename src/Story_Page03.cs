@@ -59,7 +59,7 @@ public partial class Story_Page03 : MonoBehaviour
 	private void InitializeView()
 	{
 		// This runs first so the fields point at live Text components before any text is assigned.
-		this.BindMusicLabels();
+		this.BindTexts();
 		// This fills the labels once for the language that is current now. Later changes reach the
 		// labels only through the language change subscriptions.
 		this.RefreshSeptenaryTexts();
@@ -125,7 +125,7 @@ public partial class Story_Page03 : MonoBehaviour
 		// Each += adds another entry to the event. Calling this method twice makes the handler run
 		// twice on every language change. The delegate holds a reference to this component, so the
 		// manager keeps the component reachable until the handler is removed with -=.
-		ServiceLocator.GetAudioService08().LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.RefreshStatusTexts);
+		ServiceLocator.GetAudioService08().LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.RefreshTexts);
 	}
 
 	/// <summary>
@@ -194,7 +194,7 @@ public partial class Story_Page03 : MonoBehaviour
 		// This must finish without throwing. Otherwise ApplyPlayerTexts never runs and the labels
 		// keep their previous text.
 		this.BindTitleLabels();
-		this.ApplyPlayerTexts();
+		this.RefreshTexts();
 	}
 
 	/// <summary>
@@ -338,7 +338,7 @@ public partial class Story_Page03 : MonoBehaviour
 	{
 		// If this binding throws, RefreshSeerTexts is skipped and the labels keep their previous
 		// text.
-		this.BindSettingsLabels();
+		this.BindTexts();
 		this.RefreshSeerTexts();
 	}
 

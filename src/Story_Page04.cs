@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Card_Prefabs;
 
 public class Story_Page04 : MonoBehaviour {
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
-public class TargetSelector
+public partial class TargetSelector
 {
     /// <summary>
     /// Returns a random entry of options, and for the Counter_Magic roles may override it from the

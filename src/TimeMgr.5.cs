@@ -383,7 +383,7 @@ public partial class TimeMgr : MonoBehaviour {
         for (int i = 1; i < ResetServerTimeSet.Count; i += 1)
         {
             SelectionState temptime = ResetServerTimeSet[i];
-            bool bret = IsGreaterOrEqual(TargetTime, temptime);
+            bool bret = IsEqualDate(TargetTime, temptime);
             if (bret == false)
             {
                 iret = i;
@@ -831,7 +831,7 @@ public partial class TimeMgr : MonoBehaviour {
         for (int i = 0; i < ResetServerTimeSet.Count; i++)
         {
             SelectionState temptime = ResetServerTimeSet[i];
-            bool bret = DIFCGPGAKNC(TargetTime, temptime);
+            bool bret = AreTimesEqual(TargetTime, temptime);
             if (bret == false)
             {
                 iret = i;

@@ -510,7 +510,7 @@ public partial class TimeMgr : MonoBehaviour
         for (int i = 1; i < stamps.Count; i++)
         {
             SelectionState date = stamps[i];
-            bool boolData = IsAtOrAfter(stamp, date);
+            bool boolData = IsLaterThan(stamp, date);
             if (boolData == false)
             {
                 day = i;
@@ -534,7 +534,7 @@ public partial class TimeMgr : MonoBehaviour
         for (int i = 1; i < stamps.Count; i++)
         {
             SelectionState date = stamps[i];
-            bool boolData = IsBeforeStamp(stamp, date);
+            bool boolData = IsEarlierThan(stamp, date);
             if (boolData == false)
             {
                 day = i;
@@ -556,7 +556,7 @@ public partial class TimeMgr : MonoBehaviour
     {
         int Hour = 0;
         //活动开始时间
-        SelectionState oldHour = CaptureTimeStamp();
+        SelectionState oldHour = CaptureTimestamp();
         //当前时间
         SelectionState nowDate = ServiceLocator.GetInstance().Clock.GetServerTime();
         // Only the hour fields are compared here. Year, month and day do not enter this first
@@ -719,7 +719,7 @@ public partial class TimeMgr : MonoBehaviour
             newTime.Column = 1;
             newTime.Length = 115;
             oldTime = AddDateStamps(nowDate, newTime);
-            Hour = EstimateTransitionCost(oldHour, oldTime);
+            Hour = CalculateTimeDistance(oldHour, oldTime);
         }
         return Hour;
     }
@@ -995,23 +995,6 @@ public partial class TimeMgr : MonoBehaviour
     {
         Instance = this;
         EmptyHandlerA();
-    }
-
-    /// <summary>
-    /// 获取当前时间
-    /// </summary>
-    public SelectionState GetCurrentTime()
-    {
-        SelectionState dateTime = new SelectionState();
-        int nowYear = DateTime.Now.Year;
-        int nowMonth = DateTime.Now.Month;
-        int nowDay = DateTime.Now.Day;
-        int nowHour = DateTime.Now.Hour;
-        dateTime.Row = nowYear;
-        dateTime.SelectedIndex = nowMonth;
-        dateTime.Column = nowDay;
-        dateTime.Length = nowHour;
-        return dateTime;
     }
 
     private void SetupOnEnable()

@@ -326,7 +326,7 @@ public partial class TimeMgr : MonoBehaviour
     private void AwakeSingleton()
     {
         Instance = this;
-        EmptyHandlerB();
+        ReservedEmptyHook();
     }
 
     private void ResetRoutine()
@@ -388,7 +388,7 @@ public partial class TimeMgr : MonoBehaviour
             offset.SelectedIndex = 1;
             offset.Column = 0;
             offset.Length = 101;
-            nextReset = AddAndNormalize(resetTime, offset);
+            nextReset = AddDates(resetTime, offset);
             hours = ScoreTransition(now, nextReset);
         }
         return hours;
@@ -402,7 +402,7 @@ public partial class TimeMgr : MonoBehaviour
     private void AwakeFallback()
     {
         Instance = this;
-        NoOpHandler();
+        ClearPendingState();
     }
 
     /// <summary>

@@ -22,7 +22,8 @@ public class UI_Fix_MScnTopBanner : BaseUIForm
         ServiceLocator.AudioService.Currency.ChangeStar += new Mgr_Currency.ChangeHandler(RefreshStar);
         ServiceLocator.AudioService.Hdp.ChangeHdp += new HdpManager.HdpChangedHandler(RefreshHdp);
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshQuitText);
-        ServiceLocator.AudioService.PlayerData.ChangeNickName += new DataPlayer.NickNameChangedHandler(RefreshNickName);
+        ServiceLocator.AudioService.DataPlayer.ChangeNickName += new DataPlayer.NickNameChangedHandler(RefreshNickName);
+        RefreshCoin(); RefreshStar(); RefreshHdp(); RefreshNickName();
     }
 
     void InitComponents()
@@ -93,6 +94,6 @@ public class UI_Fix_MScnTopBanner : BaseUIForm
 
     void RefreshNickName()
     {
-        NickName.text = ServiceLocator.AudioService.PlayerData.NickName;
+        NickName.text = ServiceLocator.AudioService.DataPlayer.NickName;
     }
 }

@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using GameProtocol;
-using GameMessage.CS2C.CustomOption;
-using Server.logic.club;
-using Server.logic.Account;
 
 /// <summary>
 /// Popup asking whether to check an identity; each choice reports to the room once and then hides

@@ -1,4 +1,3 @@
-using Server.logic.fight;
 using UnityEngine;
 using UnityEngine.UI;
 

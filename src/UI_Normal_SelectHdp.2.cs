@@ -110,13 +110,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 {
                     hdp2.transform.Find("UI/Btn/Btn_Hdp").GetComponent<Text>().text = ServiceLocator.ObtainInstance().CurrentLanguageModel.HdpActivated;
                     hdp2.transform.Find("Can't instantiate a prefab which has no UniqueID attached.").GetComponent<Text>().color = Color.green;
-                    hdp2.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ShowVersionText));
+                    hdp2.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
                 else
                 {
                     hdp2.transform.Find("IdentifyRoleNum").GetComponent<Text>().text = ServiceLocator.RetrieveInstance().CurrentLanguageModel.HdpNotActivated;
                     hdp2.transform.Find("Im_Ro_07/Im_Num/Tx_Num").GetComponent<Text>().color = Color.red;
-                    hdp2.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ShowLeftResult));
+                    hdp2.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
             }
         }
@@ -213,7 +213,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 {
                     hdp4.transform.Find("StageBG").GetComponent<Text>().text = ServiceLocator.AcquireInstance().CurrentLanguageModel.HdpActivated;
                     hdp4.transform.Find(":").GetComponent<Text>().color = Color.green;
-                    hdp4.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ShowActivationText));
+                    hdp4.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
                 else
                 {
@@ -318,7 +318,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 {
                     hdp6.transform.Find("LEVEL ").GetComponent<Text>().text = ServiceLocator.DefaultInstance().CurrentLanguageModel.HdpNotActivated;
                     hdp6.transform.Find("没有读到信息").GetComponent<Text>().color = Color.red;
-                    hdp6.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ShowAgentListIdle));
+                    hdp6.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
             }
         }
@@ -515,7 +515,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
         {
             Destroy(image.gameObject);
         }
-        BuildHdpGridC();
+        BuildHdpGridFive();
     }
     private void SubscribeHdpChangesAndClear()
     {

@@ -99,7 +99,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
         {
             Destroy(imageList[i].gameObject);
         }
-        BuildHdpRowsB();
+        BuildHdpRows();
     }
 
     void BuildHdpGridSix()
@@ -207,7 +207,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                         ServiceLocator.QueryServices().LanguageManager.HdpNotActivated;
                     hdpObject.transform.Find("CurrentHdp").GetComponent<Text>().color = Color.red;
 
-                    hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.ResetB011Label);
+                    hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.OnHdpDescribeClick);
                 }
             }
         }
@@ -497,7 +497,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 {
                     hObj.transform.Find("Tx_Notice").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hObj.transform.Find("Tx_Notice").GetComponent<Text>().color = Color.green;
-                    hObj.GetComponent<Button>().onClick.AddListener(hdpBind.OpenHdpDescribeDirect);
+                    hObj.GetComponent<Button>().onClick.AddListener(hdpBind.OnHdpDescribeClick);
                 }
                 else
                 {

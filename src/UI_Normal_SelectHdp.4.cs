@@ -7,8 +7,8 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     {
         // A fixed panel with reverse change mode and lucency transparency; ListRoot points at the
         // "Failed" child, so every populate method parents rows there.
-        CurrentUIType().UIPanelMode = PanelMode.Fixed;
-        CurrentUIType().UIChangeMode = ChangeMode.ReverseChange;
+        CurrentUIType.UIPanelMode = PanelMode.Fixed;
+        CurrentUIType.UIChangeMode = ChangeMode.ReverseChange;
         GetUIType().UITransparency = TransparencyLevel.Lucency;
         // ListRoot must be set before any populate or clear method runs, since each one parents to
         // or searches under it.
@@ -300,14 +300,14 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				{
 					btnHdp.transform.Find("Btn_User(Clone)").GetComponent<Text>().text = ServiceLocator.CurrentInstance().LanguageManager.HdpActivated;
 					btnHdp.transform.Find("游戏结束").GetComponent<Text>().color = Color.green;
-					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowCivilianAudio);
+					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 
 				}
 				else
 				{
 					btnHdp.transform.Find("UIMdr_SdPsnDsr").GetComponent<Text>().text = ServiceLocator.FindInstance().LanguageManager.HdpNotActivated;
 					btnHdp.transform.Find("Audio/").GetComponent<Text>().color = Color.red;
-					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowThreeUserButton);
+					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 				}
 			}
 		}
@@ -429,13 +429,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				{
 					btnHdp.transform.Find("Im_IfChoose/Btn_Choose/Text").GetComponent<Text>().text = ServiceLocator.ActiveInstance().LanguageManager.HdpActivated;
 					btnHdp.transform.Find("A006").GetComponent<Text>().color = Color.green;
-					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowCurrentHdpAchievements);
+					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 				}
 				else
 				{
 					btnHdp.transform.Find("UI_Pop_HdpDescribe").GetComponent<Text>().text = ServiceLocator.PrimaryInstance().LanguageManager.HdpNotActivated;
 					btnHdp.transform.Find("Btn_User(Clone)").GetComponent<Text>().color = Color.red;
-					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowStateCaption);
+					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 				}
 			}
 		}

@@ -12,6 +12,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
         ClearChildImagesThenReset();
     }
 
+    void OnHdpsChangedA() { ClearChildImagesThenReset(); }
+    void ClearExtraRows() { ClearHdpRows(); }
+    void ClearRowsAndRebuild() { ClearRowImagesAndRebuild(); }
+    void ClearRowsThenRefresh() { ClearImageChildrenAndRebuild(); }
+    void ClearRowsThenLoad() { ClearAllAndFinish(); }
+    void BuildHdpRowsD() { BuildHdpRowsDefault(); }
+
     /// <summary>
     /// Each call adds another subscription to ChangeHdps, so the handler runs once for every call
     /// made. The manager's event also keeps this form referenced for as long as the subscription
@@ -34,7 +41,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     void BindBattleHdpChanges()
     {
         ServiceLocator.FindServices().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(ClearImageChildrenAndRebuild);
-        ClearHdpCardsA();
+        ClearHdpGrid();
     }
 
     /// <summary>
@@ -400,16 +407,32 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 {
                     goUser.transform.Find("UIMdr_Cnt").GetComponent<Text>().text = ServiceLocator.AccessServices().LanguageInfo.HdpNotActivated;
                     goUser.transform.Find("Im_Page_02/Im_IdentifyRoleCorrectNum/Tx_Tt").GetComponent<Text>().color = Color.red;
-                    goUser.GetComponent<Button>().onClick.AddListener(card.CloseRoleButton);
+                    goUser.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
             }
         }
     }
 
-    private sealed partial class GridHdpEntry
+    /// <summary>The partial row's binding: a GridHdpEntry whose model is called Model.</summary>
+    private sealed class HdpCardActions : GridHdpEntry
+    {
+        internal HdpModel Model { get { return Hdp; } set { Hdp = value; } }
+    }
+
+    private partial class GridHdpEntry
     {
         internal HdpModel Hdp;
         internal UI_Normal_SelectHdp Form;
+        internal void ShowDescribeBox() { OnHdpDescribeClick(); }
+        internal void ShowHdpDescribeBox() { OnHdpDescribeClick(); }
+        internal void ShowCloseButtonText() { OnHdpDescribeClick(); }
+        internal void ShowIdentityTitle() { OnHdpDescribeClick(); }
+        internal void ResetMoveOut() { OnHdpDescribeClick(); }
+        internal void ShowVampireNickName() { OnHdpDescribeClick(); }
+        internal void ShowNumberHint() { OnHdpDescribeClick(); }
+        internal void ShowGuardWinNotice() { OnHdpDescribeClick(); }
+        internal void ShowSuccessResult() { OnHdpDescribeClick(); }
+        internal void ShowLoginHdp() { OnHdpDescribeClick(); }
 
         /// <summary>
         /// The not-activated handlers show the localized hint first, then open a form and pass Hdp

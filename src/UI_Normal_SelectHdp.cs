@@ -134,13 +134,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 {
                     obj.transform.Find("GameOver").GetComponent<Text>().text = ServiceLocator.GetDefault().Texts.HdpActivated;
                     obj.transform.Find("UserName").GetComponent<Text>().color = Color.green;
-                    obj.GetComponent<Button>().onClick.AddListener(card.ResetStoryTwo);
+                    obj.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
                 else
                 {
                     obj.transform.Find("StoryBG").GetComponent<Text>().text = ServiceLocator.GetMain().Texts.HdpNotActivated;
                     obj.transform.Find("Btn").GetComponent<Text>().color = Color.red;
-                    obj.GetComponent<Button>().onClick.AddListener(card.ShowHdpConfigDescribe);
+                    obj.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
 
             }

@@ -50,7 +50,7 @@ public class UI_Pop_AchDetail : BaseUIForm
     void WordShow()
     {
         AchModel tmpAchModel = AchievementManager.GetSharedInstance13().FindAchievementById1(m_ID);
-        bool isAchieved = ServiceLocator.AudioService.PlayerData.IfAlreadyAchieved(m_ID);
+        bool isAchieved = ServiceLocator.AudioService.AchManager.IfAlreadyAchieved(m_ID);
         string achSpritePath = UiResourceKeys.FetchInstance().BuildAchievementIconPath(m_ID, isAchieved);
         Sprite tmpsprite = Resources.Load<Sprite>(achSpritePath);
         m_Icon.sprite = tmpsprite;
@@ -69,7 +69,7 @@ public class UI_Pop_AchDetail : BaseUIForm
             m_StateText.text = ServiceLocator.AudioService.LanguageManager.Achieved;
             m_StateText.color = Color.green;
 
-            bool getReawrd = ServiceLocator.AudioService.PlayerData.IfAlreadyGetReward(m_ID);
+            bool getReawrd = ServiceLocator.AudioService.AchManager.IfAlreadyGetReward(m_ID);
             Debug.Log(m_ID + " " + getReawrd);
             if (getReawrd)
             {
@@ -100,7 +100,7 @@ public class UI_Pop_AchDetail : BaseUIForm
 
         ServiceLocator.AudioService.Player2.PlayAudioEffect(buttonAudioPath);
 
-        ServiceLocator.AudioService.PlayerData.Get_AchReward(m_ID);
+        ServiceLocator.AudioService.AchManager.Get_AchReward(m_ID);
         GetItemEffect("Btn_GetReward");
         m_RewardBtnText.text = ServiceLocator.AudioService.LanguageManager.Already + ServiceLocator.AudioService.LanguageManager.Get1;
         m_RewardBtnText.color = new Color(0.32941177f, 0.34117648f, 0.34117648f, 1.0f);

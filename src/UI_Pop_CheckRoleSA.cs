@@ -1,11 +1,10 @@
 using UnityEngine;
 using UnityEngine.UI;
 using GameProtocol;
-using GameProtocol.Enum_Role;
+using static GameProtocol.Enum_Role;
 using GameProtocol.model.fight;
 using SUIFW;
 using Server.logic.fight;
-using Server.logic;
 
 public class UI_Pop_CheckRoleSA : BaseUIForm
 {

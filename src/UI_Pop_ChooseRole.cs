@@ -158,8 +158,8 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 		Btn_ClickAudio ();
 		// Only a coin balance of at least 1 pays for the pick, so this path never takes the
 		// balance below zero; for example, 3 coins become 2.
-		if (ServiceLocator.AudioService.PlayerData.Coin >= 1)
-			ServiceLocator.AudioService.PlayerData.Change_Coin(-1);    //减金币数量
+		if (ServiceLocator.AudioService.CurrencyManager.Coin >= 1)
+			ServiceLocator.AudioService.CurrencyManager.Change_Coin(-1);    //减金币数量
 		else
 		{
 			// With 0 coins the hint opens and the method returns before the role is recorded or
@@ -178,8 +178,8 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 	private void btn_Guard(){
 
 		Btn_ClickAudio ();
-		if (ServiceLocator.AudioService.PlayerData.Coin >= 1)
-			ServiceLocator.AudioService.PlayerData.Change_Coin(-1);    //减金币数量
+		if (ServiceLocator.AudioService.CurrencyManager.Coin >= 1)
+			ServiceLocator.AudioService.CurrencyManager.Change_Coin(-1);    //减金币数量
 		else
 		{
 			ServiceLocator.AudioService.DPeizhiang.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
@@ -192,8 +192,8 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 	//狼人
 	private void btn_WolfMan(){
 		Btn_ClickAudio ();
-		if (ServiceLocator.AudioService.PlayerData.Coin >= 1)
-			ServiceLocator.AudioService.PlayerData.Change_Coin(-1);    //减金币数量
+		if (ServiceLocator.AudioService.CurrencyManager.Coin >= 1)
+			ServiceLocator.AudioService.CurrencyManager.Change_Coin(-1);    //减金币数量
 		else
 		{
 			ServiceLocator.AudioService.DPeizhiang.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
@@ -206,8 +206,8 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 	//平民
 	private void btn_CivilianMan(){
 		Btn_ClickAudio ();
-		if (ServiceLocator.AudioService.PlayerData.Coin >= 1)
-			ServiceLocator.AudioService.PlayerData.Change_Coin(-1);    //减金币数量
+		if (ServiceLocator.AudioService.CurrencyManager.Coin >= 1)
+			ServiceLocator.AudioService.CurrencyManager.Change_Coin(-1);    //减金币数量
 		else
 		{
 			ServiceLocator.AudioService.DPeizhiang.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
@@ -220,8 +220,8 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 	//吸血鬼
 	private void btn_Vampire(){
 		Btn_ClickAudio ();
-		if (ServiceLocator.AudioService.PlayerData.Coin >= 1)
-			ServiceLocator.AudioService.PlayerData.Change_Coin(-1);    //减金币数量
+		if (ServiceLocator.AudioService.CurrencyManager.Coin >= 1)
+			ServiceLocator.AudioService.CurrencyManager.Change_Coin(-1);    //减金币数量
 		else
 		{
 			ServiceLocator.AudioService.DPeizhiang.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);

@@ -98,7 +98,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         string audioName = "Tx_Ctt" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.GETACH];
         ServiceLocator.AudioService.Player2.PlayAudioEffect(audioName);
 
-        RefreshCurrentPage();
+        RefreshPageOneValues();
     }
 
     void PlayProtectAndNext(GameObject clickedObject)
@@ -106,7 +106,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         string audioName = "Guard_Protect_01" + ResourceRegistry.GetInstance23().ScreenTitlesByKey[UiTextConfig.AudioKind.PROTECT];
         ServiceLocator.AudioService.Player2.PlayAudioEffect(audioName);
 
-        ShowGuardPage();
+        InitPageLanguage();
     }
 
     /// <summary>

@@ -136,7 +136,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
     }
     void OnBackClicked2() {
-        RefreshAltStatisticsB();
+        RefreshStatistics();
     }
     /// <summary>
     /// Hides the current page and advances the index. From the last page it jumps to index 1, not

@@ -89,4 +89,10 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         ServiceLocator.AudioService.Player2.PlayAudioEffect(text);
         CloseUIForm();
     }
+
+    private void BIECMGBCBAO() { CloseUIForm(); }
+    private void RegisterResultButtonListeners() { RegisterButtonListeners(); }
+    private void RefreshExtendedStats() { RefreshOtherStats(); }
+    private void ShowDeadPreviousPage(GameObject go) { ShowPreviousPage(go); }
+    private void OnClipNextClicked(GameObject go) { OnNextPageClicked(go); }
 }

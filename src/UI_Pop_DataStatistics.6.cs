@@ -85,7 +85,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         // Uses KJEOHMHCHNE rather than IGJNGLIENIE for this control.
         KJEOHMHCHNE("Achieved", OnNoMaterialClicked);
         IGJNGLIENIE("Btn_GetReward", ShowDeadPreviousPage);
-        IGJNGLIENIE("Pl_ActNotice", OnPageNextClicked);
+        IGJNGLIENIE("Pl_ActNotice", OnNextPageClicked);
     }
 
     //各UI控件的对象

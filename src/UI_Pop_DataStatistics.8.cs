@@ -118,7 +118,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
     private void ConfigureFormAppearance()
     {
         // Form type, show mode and transparency are set before the controls and buttons are bound.
-        GetUIType().FormType = PanelMode.Overlay;
+        GetUIType().FormType = PanelMode.PopUp;
         GetUIType2().ShowMode = ChangeMode.Normal;
         GetUIType3().LucencyType = TransparencyLevel.Translucence;
         BindPageControls();
@@ -131,7 +131,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
         // Impenetrable.
         GetUIType().FormType = PanelMode.PopUp;//变成弹窗
         GetUIType().ShowMode = ChangeMode.ReverseChange;
-        GetUIType4().LucencyType = TransparencyLevel.Impenetrable;
+        GetUIType4().LucencyType = TransparencyLevel.ImPenetrable;
 
         BindFirstControls();
         RegisterEventTriggers();
@@ -228,7 +228,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
         // The click sound is started before the wolf-man panel opens.
         string audioStr = "Btn_WolfMan" + ResourceRegistry.GetInstance41().ScreenTitlesByKey[UiTextConfig.AudioKind.NULL];
         ServiceLocator.GetInstance30().GCDICDHLIJL.PlayEffectAudio3(audioStr);
-        ShowWolfManPanel();
+        InitializeWolfManLanguage();
     }
 
     private void HandlePreviousPageClick(GameObject go)
@@ -260,7 +260,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
         // The click sound is started before the audio panel opens.
         string audioStr = "Audio/" + ResourceRegistry.GetInstance30().ScreenTitlesByKey[UiTextConfig.AudioKind.Level_Fail];
         ServiceLocator.GetInstance8().GCDICDHLIJL.PlayEffectAudio5(audioStr);
-        ShowAudioPanel();
+        HandleRecordsRefreshOnShow();
     }
 
     private void HandleGuardDescribeClick(GameObject go)

@@ -190,7 +190,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         ServiceLocator.GMKGIJLJDEG().GCDICDHLIJL.IAGOLMANJDD(voicePath);
         #endregion
 
-        CJONHKJMOBP();
+        CloseUIForm();
     }
     /// <summary>
     /// 星星点击事件

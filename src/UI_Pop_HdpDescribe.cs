@@ -73,7 +73,7 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 
 	private void OnCloseClicked(GameObject clickedObject)
 	{
-		string clipPath = "Audio/" + ResourceRegistry.Audio.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
+		string clipPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
 		ServiceLocator.AudioService.Player2.PlayAudioEffect(clipPath);
 		BHPJHNIDGBI();
 	}
@@ -113,7 +113,7 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 		DDBEECOFPFL("Btn_Option");
 		GFGLDKKDADC("Btn_Option", delegate(GameObject clickedObject)
 		{
-			string clipPath = "Audio/" + ResourceRegistry.Audio.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
+			string clipPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
 			ServiceLocator.AudioService.Player2.PlayAudioEffect(clipPath);
 			if (isOwned)
 			{

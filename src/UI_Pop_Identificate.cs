@@ -1,4 +1,4 @@
-using GameProtocol.Enum_Role;
+using static GameProtocol.Enum_Role;
 using UI=UnityEngine.UI;
 
 /// <summary>

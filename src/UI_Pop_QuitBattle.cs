@@ -76,6 +76,6 @@ void Start()
  {
   string random = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
   ServiceLocator.AudioService.Player2.PlayAudioEffect(random);
-  Cance();
+  CloseUIForm();
  }
 }

@@ -25,7 +25,9 @@ public class UiTextConfig
         MAINBACKGROUDMUSIC,
         BUTTONCLIP,
         GAMEEND,
-        GETACH
+        GETACH,
+        PAGETURN, Recharge, Complete, BUTTON, PROTECT, PAGEBACK, UI3_Effect_Quit, UI3_Jump_Page,
+        UI3_Mobile_Permission, EVT_CLICK1, Close, Level_Fail, SendCode
     }
     public enum ItemKind
     {
@@ -42,7 +44,8 @@ public class UiTextConfig
         MATCHPANEL,
         CARDOTHER_TP,
         UIFIGHT_TP,
-        TPSETTLMENT
+        TPSETTLMENT,
+        Popup
     }
     public enum ResourceKind
     {

@@ -1,3 +1,4 @@
+using MaskTransparency = TransparencyLevel;
 using UnityEngine;
 using UnityEngine.UI;
 namespace SUIFW

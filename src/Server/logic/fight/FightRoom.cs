@@ -35,8 +35,8 @@ namespace Server.logic.fight
         /// class.
         /// </summary>
         protected List<int> ReadyIds = new List<int>();
-        public FightCache Ins_Cache_Fight = new FightCache();
-        protected FightRoomHelper RoomHelper = new FightRoomHelper();
+        public DraftRoomState Ins_Cache_Fight = new DraftRoomState();
+        protected TargetSelector RoomHelper = new TargetSelector();
 
         /// <summary>
         /// The public virtual hooks are empty here, so a derived room overrides only the events its

@@ -1,4 +1,4 @@
-using GameProtocol.Enum_Skill;
+using static GameProtocol.Enum_Skill;
 using GameProtocol.model.fight;
 
 namespace Server.logic.fight

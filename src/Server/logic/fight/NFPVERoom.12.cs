@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using GameProtocol.Enum_Skill;
+using static GameProtocol.Enum_Skill;
 using GameProtocol.model.fight;
 using UnityEngine;
 
@@ -10,6 +10,14 @@ namespace Server.logic.fight
     {
         private sealed partial class FightActionContext
         {
+			internal int Index;
+			internal NFPVERoom Room;
+			internal PlayerState Player;
+			internal ShowResultModel ResultModel;
+			internal SkillResult[] Results;
+			// A seat that is out records no result and the fight moves on.
+			internal void ApplyResultJ() { ApplyBuffAndCheckFight(); }
+			internal void ApplyResultD() { ApplyBuffAndCheckFight(); }
 			internal void BroadcastResultOrForwardFirst()
 			{
 				// Seat 0 is shown on this screen; every other seat is handed to the room instead.

@@ -1,7 +1,4 @@
 using GameProtocol;
-using GameProtocol.Enum_Skill;
-using GameProtocol.model;
-using GameProtocol.model.fight;
 using System;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-using GameProtocol.Enum_Skill;
+using static GameProtocol.Enum_Skill;
 using GameProtocol.model.fight;
 using System.Collections.Generic;
 
@@ -16,7 +16,7 @@ namespace Server.logic.fight
         /// none checks them for null, so set them before calling. ApplyCache methods need Room and
         /// Room.Ins_Cache_Fight; SendVote methods need Mode.
         /// </summary>
-        private sealed class NightActionContext
+        private sealed partial class NightActionContext
         {
             internal int Index;
             internal PlayerState Mode;
@@ -517,15 +517,8 @@ namespace Server.logic.fight
         /// and Room, are read on each call without null checks, so they must be set before any
         /// method runs.
         /// </summary>
-        private sealed class ResultDispatcher
+        private sealed partial class ResultDispatcher
         {
-            internal SkillResult Result;
-
-            /// <summary>
-            /// Each call may replace Context.ResultModel, so dispatchers that share one Context
-            /// overwrite one another's model. Only the last model sent stays on the context.
-            /// </summary>
-            internal NFPVERoom.FightActionContext Context;
 
             internal void SendResultBroadcastOneKmff()
             {

@@ -1,12 +1,4 @@
-using DG.Tweening;
-using GameLogic.game.fight.cache;
-using GameLogic.game.fight.skills;
-using GameLogic.game.fight.skills.instant;
-using GameLogic.game.fight.utils;
 using GameProtocol;
-using GameProtocol.model.cote;
-using GameProtocol.model.fight;
-using GAnimation;
 using System;
 using UnityEngine;
 using UnityEngine.UI;

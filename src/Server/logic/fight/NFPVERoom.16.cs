@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GameProtocol;
-using GameProtocol.config;
 using GameProtocol.model.fight;
 using UnityEngine;
 
@@ -16,28 +15,8 @@ namespace Server.logic.fight
 		/// offer and the owning room. Each method writes one choice into the room's cached fight
 		/// data and then moves the cast on by calling CastTargetBtns with the same CastIndex.
 		/// </summary>
-		private sealed class CastSkillContext
+		private sealed partial class CastSkillContext
 		{
-			
-			/// <summary>
-			/// The cast slot in the cached fight data. Every cache write and every follow-up call
-			/// in this class is keyed by it, so it must stay fixed for the whole cast.
-			/// </summary>
-			internal int CastIndex;
-
-			
-			internal FightPlayer Caster;
-
-			
-			/// <summary>
-			/// The same array reference is handed to CastSkillModel and to ChooseSkillTarget. No
-			/// copy is made here, so changing the array later also changes what both of them see.
-			/// </summary>
-			internal Enum_Skill.SkillActiveType[] Skills;
-
-			
-			internal NFPVERoom Room;
-
 			
 			internal void ApplyDirectSkillKind0()
 			{
@@ -328,7 +307,7 @@ namespace Server.logic.fight
 		/// result each slot gets in the cached fight data, and then runs the next step for this
 		/// cast.
 		/// </summary>
-		private sealed class CastCallContext
+		private sealed partial class CastCallContext
 		{
 			
 			internal int CastIndex;
@@ -356,7 +335,7 @@ namespace Server.logic.fight
 			internal CastTargetModel TargetModel;
 
 			
-			internal FightPlayer Caster;
+			internal PlayerState Caster;
 
 			
 			/// <summary>

@@ -1,13 +1,9 @@
 using GameProtocol;
-using GameProtocol.model;
 using GameProtocol.model.fight;
-using Server.core;
-using Server.logic.fight.HumanSkill;
-using Server.logic.fight.MutantSkill;
-using Server.util;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using FightPlayer = PlayerState;
 
 namespace Server.logic.fight
 {
@@ -134,22 +130,11 @@ namespace Server.logic.fight
             ServerC.Instance.ShowIdentificateResult(3, -49, GoodNum);
         }
 
-        public void ShowTargetConfirm(ShowTargetConfirmModel stcModel)
-        {
-            int thisid = PlayerIndex;
-            // The human player's seat acts on the target index carried by the confirm model.
-            int targetid = stcModel.TargetIndex;
-
-            ApplyFightAction(thisid, targetid);
-
-            ServerC.Instance.OpenWayHint(5, -9, 0);
-        }
-
-        private RoleInfo GetRoleByPlaceId(int pid)
+        private RoleSetupBase GetRoleByPlaceId(int pid)
         {
             FightPlayer plr = Ins_Cache_Fight.Slots[pid];
             Enum_Role.RoleType rt = plr.Role;
-            RoleInfo role = DicRole[rt];
+            RoleSetupBase role = DicRole[rt];
             return role;
         }
 
@@ -172,7 +157,7 @@ namespace Server.logic.fight
             }
         }
 
-        public override void GetDP(Enum_Role.RoleType roleType, int Index)
+        public void GetDP(Enum_Role.RoleType roleType, int Index)
         {
             FightPlayer plr = Ins_Cache_Fight.Slots[Index];
             // Only the human slot, with PlayerId 0, gets its role update pushed to the screen; bot
@@ -192,7 +177,7 @@ namespace Server.logic.fight
             // The shown result is worked out from the full result list for this seat together with
             // the current fight cache. The same value is sent to the screen and then passed on to
             // ToBlackExchange.
-            Enum_Skill.SkillResult showresult = RoomHelper.GetShowResult(Index, Results, Ins_Cache_Fight);
+            Enum_Skill.SkillResult showresult = RoomHelper.PickSkillResult(Index, Results, Ins_Cache_Fight);
 
             ShowResultConfirmModel srcModel = new ShowResultConfirmModel();
             srcModel.Result = showresult;
@@ -334,7 +319,7 @@ namespace Server.logic.fight
             ChosenRole = Static_FNGlobal.PVE_Choose;
             // A new FightCache is made for every match, so nothing from an earlier match carries
             // over into the seat slots or phase lists.
-            Ins_Cache_Fight = new FightCache();
+            Ins_Cache_Fight = new DraftRoomState();
             InitSettledFlags(num);
             // Portrait ids for the bots are fetched once and later indexed by slot number, so the
             // list needs at least num entries.

@@ -3,6 +3,7 @@ using GameProtocol;
 using GameProtocol.model.fight;
 using System.Collections;
 using System.Collections.Generic;
+using FightPlayer = PlayerState;
 
 namespace Server.logic.fight {
     public partial class NFPVERoom : FightRoom {
@@ -12,9 +13,9 @@ namespace Server.logic.fight {
         /// all three together.
         /// </summary>
         public NFPVERoom() {
-            DicRole = new Dictionary<Enum_Role.RoleType, RoleInfo>();
+            DicRole = new Dictionary<Enum_Role.RoleType, RoleSetupBase>();
             DicSkill = new Dictionary<Enum_Skill.SkillActiveType, SkillOutcomeBase>();
-            Ins_Identifications = new IdentificationData();
+            Ins_Identifications = new FlagSet();
             AvailableSeats = new List<int> { 0, 1, 2, 3, 4, 5, 6, 7 };
             RolePool = new List<int> { 0, 1, 2, 3, 4, 5, 6, 7 };
             MaxPlr = 8;
@@ -121,7 +122,7 @@ namespace Server.logic.fight {
             // The index works as both a seat and a role index, so it must be within
             // AllRoleFightModels.
             FightPlayer Self = Ins_Cache_Fight.AllRoleFightModels[role];
-            if (Self.Seat == CurrentActor) {
+            if ((int)Self.Seat == CurrentActor) {
                 return;
             }
             FightPlayer Other = Ins_Cache_Fight.AllRoleFightModels[CurrentActor];
@@ -155,47 +156,47 @@ namespace Server.logic.fight {
             switch (mTarget.Role) {
                 case Enum_Role.RoleType.CornRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.GetSunModule().PlayerData.CastSunShine(1);
-                        ServiceLocator.GetStarModule().PlayerData.AddDualBless(1);
+                        ServiceLocator.GetSunModule().Wallet.CastSunShine(1);
+                        ServiceLocator.GetStarModule().Wallet.AddDualBless(1);
                     } else {
-                        ServiceLocator.GetRedModule().PlayerData.CastRedHot(5);
-                        ServiceLocator.GetMoonModule().PlayerData.AddDualBless(-1);
+                        ServiceLocator.GetRedModule().Wallet.CastRedHot(5);
+                        ServiceLocator.GetMoonModule().Wallet.AddDualBless(-1);
                     }
                     break;
                 case Enum_Role.RoleType.SunRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.GetRainModule().PlayerData.CastCryRain(8);
-                        ServiceLocator.GetPowerModule().PlayerData.EffectRainRedHotPower(1);
+                        ServiceLocator.GetRainModule().Wallet.CastCryRain(8);
+                        ServiceLocator.GetPowerModule().Wallet.EffectRainRedHotPower(1);
                     } else {
-                        ServiceLocator.GetEvilModule().PlayerData.CastSunShine(8);
-                        ServiceLocator.GetDangerModule().PlayerData.ChangeRedHotPower(-1);
+                        ServiceLocator.GetEvilModule().Wallet.CastSunShine(8);
+                        ServiceLocator.GetDangerModule().Wallet.ChangeRedHotPower(-1);
                     }
                     break;
                 case Enum_Role.RoleType.MoonRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.GetWindModule().PlayerData.CastWind(6);
-                        ServiceLocator.GetWindPowerModule().PlayerData.Change_WindPower(0);
+                        ServiceLocator.GetWindModule().Wallet.CastWind(6);
+                        ServiceLocator.GetWindPowerModule().Wallet.Change_WindPower(0);
                     } else {
-                        ServiceLocator.GetDangerModule().PlayerData.EffectWindPower(5);
-                        ServiceLocator.GetEvilPowerModule().PlayerData.Change_EvilPower(-1);
+                        ServiceLocator.GetDangerModule().Wallet.EffectWindPower(5);
+                        ServiceLocator.GetEvilPowerModule().Wallet.Change_EvilPower(-1);
                     }
                     break;
                 case Enum_Role.RoleType.MutantRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.GetNormalModule().PlayerData.CastCryRain(7);
-                        ServiceLocator.GetStarModule().PlayerData.Change_Star(1);
+                        ServiceLocator.GetNormalModule().Wallet.CastCryRain(7);
+                        ServiceLocator.GetStarModule().Wallet.Change_Star(1);
                     } else {
-                        ServiceLocator.GetStormModule().PlayerData.CastWind(7);
-                        ServiceLocator.GetDarkModule().PlayerData.Change_EvilPower(-1);
+                        ServiceLocator.GetStormModule().Wallet.CastWind(7);
+                        ServiceLocator.GetDarkModule().Wallet.Change_EvilPower(-1);
                     }
                     break;
                 case Enum_Role.RoleType.NormalMutant:
                     if (role_client_index == 1) {
-                        ServiceLocator.GetMutantModule().PlayerData.CastStar(8);
-                        ServiceLocator.GetSatelliteModule().PlayerData.Change_StarRainPower(0);
+                        ServiceLocator.GetMutantModule().Wallet.CastStar(8);
+                        ServiceLocator.GetSatelliteModule().Wallet.Change_StarRainPower(0);
                     } else {
-                        ServiceLocator.GetSatelliteModule().PlayerData.EffectWindPower(8);
-                        ServiceLocator.AudioService.PlayerData.CastEvilSatelliteFire(-1);
+                        ServiceLocator.GetSatelliteModule().Wallet.EffectWindPower(8);
+                        ServiceLocator.AudioService.Wallet.CastEvilSatelliteFire(-1);
                     }
                     break;
                 default:
@@ -224,7 +225,7 @@ namespace Server.logic.fight {
             }
 
             FightPlayer Self = Ins_Cache_Fight.AllRoleFightModels[role];
-            if (Self.Seat == CurrentActor) {
+            if ((int)Self.Seat == CurrentActor) {
                 return;
             }
             FightPlayer Other = Ins_Cache_Fight.AllRoleFightModels[CurrentActor];
@@ -272,8 +273,8 @@ namespace Server.logic.fight {
             // other total, including negatives, goes to the last branch.
             if (rightCount == 8) {
                 ServiceLocator.GetIdentifyModule().Record.Change_IdentifyAllRight(1);
-                ServiceLocator.GetRedModule().PlayerData.ChangeGold(-71);
-                ServiceLocator.GetWindModule().PlayerData.Change_StarRainPower(1);
+                ServiceLocator.GetRedModule().Wallet.ChangeGold(-71);
+                ServiceLocator.GetWindModule().Wallet.Change_StarRainPower(1);
                 ServiceLocator.GetDangerModule().Prefs.SetTrue("Im_IfCheck");
                 FightPlayer actor = Ins_Cache_Fight.AllRoleFightModels[CurrentActor];
                 // The perfect-identify record depends on the actor's role and on IdentifyStage:
@@ -308,12 +309,12 @@ namespace Server.logic.fight {
                         break;
                 }
             } else if (rightCount == 6) {
-                ServiceLocator.GetBaseModule().PlayerData.CastCryRain(rightCount);
-                ServiceLocator.GetMutantModule().PlayerData.Change_WindPower(-1);
+                ServiceLocator.GetBaseModule().Wallet.CastCryRain(rightCount);
+                ServiceLocator.GetMutantModule().Wallet.Change_WindPower(-1);
                 // Only the near-perfect result refreshes the identification data.
-                RefreshIdentification();
+                NoOpRefresh();
             } else {
-                ServiceLocator.GetRedModule().PlayerData.EffectWindPower(rightCount);
+                ServiceLocator.GetRedModule().Wallet.EffectWindPower(rightCount);
             }
             // Recorded with score rather than rightCount, so a wrong guess never lowers it. For
             // example, 5 correct and 3 wrong gives score 5 and rightCount 2.
@@ -325,7 +326,7 @@ namespace Server.logic.fight {
         /// Called once per actor when it finishes. Each role has its own done counter, and the
         /// group advances only when the counter equals its list size.
         /// </summary>
-        public override void OnRoleActionDone(int index) {
+        public override void OnCardsCleared(int index) {
             if (IsFightOver) {
                 return;
             }
@@ -556,13 +557,13 @@ namespace Server.logic.fight {
         /// Bots confirm an identity. The confirmation is broadcast first, then applied to the room.
         /// </summary>
         void ShowRandomIdentify(int role_index, Enum_Role.RoleType[] Identifications) {
-            Enum_Role.RoleType withRole = RoomHelper.GetIdentification(role_index, Identifications, Ins_Cache_Fight);
+            Enum_Role.RoleType withRole = RoomHelper.PickRole(role_index, Identifications, Ins_Cache_Fight);
             ShowIdentifyConfirmModel model = new ShowIdentifyConfirmModel();
             model.Role = withRole;
             model.Index = role_index;
             ServerC.Instance.RobotShowIdentify(7, -37, model);
 
-            RobotIdentification(role_index, withRole);
+            ApplyIdentifyRole(role_index, withRole);
         }
 
         /// <summary>
@@ -582,7 +583,7 @@ namespace Server.logic.fight {
         public void OnTargetConfirmed(ShowTargetConfirmModel model) {
             int player_pos = PlayerIndex;
             int target_pos = model.TargetIndex;
-            ShowSkillIntentCoroutine(player_pos, target_pos);
+            ApplyFightAction(player_pos, target_pos);
             ServerC.Instance.OpenWayHint(1, -122, 1);
         }
 
@@ -627,7 +628,7 @@ namespace Server.logic.fight {
         /// other players before it is applied.
         /// </summary>
         void ShowSkillResultConfirm(int index, Enum_Skill.SkillResult[] results) {
-            Enum_Skill.SkillResult mResult = RoomHelper.GetResult(index, results, Ins_Cache_Fight);
+            Enum_Skill.SkillResult mResult = RoomHelper.SelectSkillResult(index, results, Ins_Cache_Fight);
             ShowResultConfirmModel model = new ShowResultConfirmModel();
             model.Result = mResult;
             model.Index = index;
@@ -663,7 +664,7 @@ namespace Server.logic.fight {
         /// Overload of the cast that takes a result instead of a skill. Like the other cast
         /// helpers, it re-runs CheckFight right after so the turn flow can move on.
         /// </summary>
-        void ApplySkillResult(int role, Enum_Skill.SkillResult result) {
+        void ToBlackExchange(int role, Enum_Skill.SkillResult result) {
             Ins_Cache_Fight.CastSkill(role, Ins_Cache_Fight.PlayerPos, result);
             CheckFight();
         }

@@ -1,3 +1,4 @@
+using FightPlayer = PlayerState;
 namespace Server.logic.fight {
 
 	//设计为利用fightroom业务逻辑中的信息，完成pve对局中的业务控制
@@ -78,7 +79,7 @@ namespace Server.logic.fight {
 		//确认发出投票
 		private void ShowVoteTargetAndApply(int index, System.Collections.Generic.List<int> candidates) {
 			//选出投票目标
-			int vote_select = RoomHelper.ILCMMDPGLFO(index, candidates, Ins_Cache_Fight);
+			int vote_select = RoomHelper.PickTarget(index, candidates, Ins_Cache_Fight);
 
 			//视图层的投票表现
 			GameProtocol.model.fight.ShowVoteConfirmModel temp2 = new GameProtocol.model.fight.ShowVoteConfirmModel();//用于传递的实例
@@ -105,7 +106,7 @@ namespace Server.logic.fight {
 		//确认发出投票
 		private void ShowRobotTargetChoice(int index, System.Collections.Generic.List<int> candidates) {
 			//选出投票目标
-			int vote_select = RoomHelper.KBDONGKNHFB(index, candidates, Ins_Cache_Fight);
+			int vote_select = RoomHelper.ChooseSkillTarget(index, candidates, Ins_Cache_Fight);
 
 			//视图层的投票表现
 			GameProtocol.model.fight.ShowTargetConfirmModel temp2 = new GameProtocol.model.fight.ShowTargetConfirmModel();//用于传递的实例
@@ -267,7 +268,7 @@ namespace Server.logic.fight {
    Instance2.ScheduleTaskEleven(AA2, 171L);
   }
 		//同步通知玩家的阵营状态发生改变
-		public override void NotifyRoleAssigned(GameProtocol.Enum_Role.RoleType roleType, int index){
+		public void NotifyRoleAssigned(GameProtocol.Enum_Role.RoleType roleType, int index){
     //读取缓存数据
     FightPlayer p_r = Ins_Cache_Fight.PJNFGLHHAGP[index];
     // Role assignment is pushed only to the entry with PlayerId 0.
@@ -281,7 +282,7 @@ namespace Server.logic.fight {
    }
 		private void TallyVotesAndExecute() {
 			//赋初始值
-			HDIDGBJMPED ();
+			IfCallOut ();
 			// There is one tally slot per player. Slot 0 stays 0 because both loops below start at
 			// 1.
 			int[] temp2 = new int[Ins_Cache_Fight.PJNFGLHHAGP.Length];//每个选项得票数的保存
@@ -406,7 +407,7 @@ namespace Server.logic.fight {
 				
 				//重置认证惩罚
 				ServiceLocator.NFCGAIGBCDI().IEHMNHPIEON.GKOBKKONABO(-1);
-				this.PKPGGFHMKFP();
+				this.CheckD003Achievement();
 			}
 			else
 			{
@@ -578,7 +579,7 @@ namespace Server.logic.fight {
 			int speak_select;//记录发言目标
 
 			//选出发言目标
-			speak_select = RoomHelper.CCDELCDBKCE(candidates, index, Ins_Cache_Fight);
+			speak_select = RoomHelper.SelectTargetByRules(candidates, index, Ins_Cache_Fight);
 
 			//数据层记入
 			ExecuteSkill (index, speak_select);
@@ -638,7 +639,7 @@ namespace Server.logic.fight {
 		//确认发出投票
 		private void RobotVoteTarget(int index, System.Collections.Generic.List<int> candidates) {
 			//选出投票目标
-			int vote_select = RoomHelper.ODFODCFODAF(index, candidates, Ins_Cache_Fight);
+			int vote_select = RoomHelper.PickTarget(index, candidates, Ins_Cache_Fight);
 
 			//视图层的投票表现
 			GameProtocol.model.fight.ShowVoteConfirmModel temp2 = new GameProtocol.model.fight.ShowVoteConfirmModel();//用于传递的实例
@@ -679,7 +680,7 @@ namespace Server.logic.fight {
 			ServiceLocator.FPCNNNFHEHB().BBGHLGJPBMC.MILAEMLFFEM();
 		}
 		//成就机制END
-		public override void NotifyVoteResult(int voteIndex) {
+		public void NotifyVoteResult(int voteIndex) {
 			//发送投票结果
 			GameProtocol.model.fight.DaySettlementModel temp = new GameProtocol.model.fight.DaySettlementModel();
 			temp.VoteIndex = voteIndex;
@@ -699,12 +700,12 @@ namespace Server.logic.fight {
 		public void ChooseIfIdentificate(bool choose) {
 			//表现层
 			int player_identify = this.PlayerIndex;
-			FEDICKEFHFK(choose, this.ActiveSeat, player_identify);
+			IfCanVote_Message(choose, this.ActiveSeat, player_identify);
 		}
 		//确认发出技能
 		private void ShowRobotSkillChoice(int index, GameProtocol.Enum_Skill.SkillActiveType[] skills) {
 			//选出技能
-			GameProtocol.Enum_Skill.SkillActiveType vote_skill =RoomHelper.PICAAAHFBPH (index, skills);
+			GameProtocol.Enum_Skill.SkillActiveType vote_skill =RoomHelper.PickRandomActiveSkill (index, skills);
 
 			//视图层的技能表现
 			GameProtocol.model.fight.ShowSkillConfirmModel temp2 = new GameProtocol.model.fight.ShowSkillConfirmModel();//用于传递的实例
@@ -774,7 +775,7 @@ namespace Server.logic.fight {
     Instance.AddSchedule(AA, 100L);
     return;
    }
-   RoleInfo XXX2 = GetRoleOfSeat(XXX.SeatIndex);
+   RoleSetupBase XXX2 = GetRoleOfSeat(XXX.SeatIndex);
    XXX.RoleTypes = XXX2.RoleTypes;
    TimeManager Instance2 = ServiceLocator.AudioService.DINHBDAEONE;
    TimeManager.ScheduledCallback AA2 = new TimeManager.ScheduledCallback(XXX.SendIdentifyNineteenth);
@@ -804,7 +805,7 @@ namespace Server.logic.fight {
 		}
 		//成就机制END
 		private void RunNightStart() {
-			EJBNIGEJPPI();
+			ProcessRoleSkillStage();
 		}
 		private void CheckSkillResult6Achievement() {//成就机制BEGIN
 			

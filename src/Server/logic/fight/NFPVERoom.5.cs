@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using FightPlayer = PlayerState;
 //全身屋 人类vs异种生物
 namespace Server.logic.fight
 {
@@ -22,7 +23,7 @@ namespace Server.logic.fight
         /// Sends the same bite payload once per mutant seat (Chimera or Zombie) whose IsReady is
         /// false. With two such seats the message goes out twice, and with none it is never sent.
         /// </summary>
-        public override void NotifyBittenTargets(int targetIndex, int bittenNum)
+        public void NotifyBittenTargets(int targetIndex, int bittenNum)
         {
             GameProtocol.model.fight.BittenInfoModel bittenInfo = new GameProtocol.model.fight.BittenInfoModel();
             bittenInfo.BittenTargetIndex = targetIndex;
@@ -271,7 +272,7 @@ namespace Server.logic.fight
             }
         }
 
-        public override void NightAct(int Index)
+        public override void OnCardsLocked(int Index)
         {
 
             if (IsFightOver)
@@ -427,13 +428,13 @@ namespace Server.logic.fight
         public void SetPlayerReady(bool isReady)
         {
             int index = PlayerIndex;
-            ApplyReady(isReady, ActiveSeat, index);
+            IfCanVote_Message(isReady, ActiveSeat, index);
         }
 
         private void ConfirmVote(int Index, List<int> voteList)
         {
             // The resolved target is broadcast to the other players before it is applied locally.
-            int targetIndex = RoomHelper.ResolveVoteTarget(Index, voteList, Ins_Cache_Fight);
+            int targetIndex = RoomHelper.PickTarget(Index, voteList, Ins_Cache_Fight);
 
             GameProtocol.model.fight.ShowVoteConfirmModel showIdentifyConfirmModel = new GameProtocol.model.fight.ShowVoteConfirmModel();
             showIdentifyConfirmModel.TargetIndex = targetIndex;
@@ -469,7 +470,7 @@ namespace Server.logic.fight
         {
             // The skill is resolved from the offered list, broadcast, and only then applied
             // through ApplySkillAndEnd.
-            GameProtocol.Enum_Skill.SkillActiveType skill = RoomHelper.ResolveSkill(Index, skills);
+            GameProtocol.Enum_Skill.SkillActiveType skill = RoomHelper.SelectRandomSkillType(Index, skills);
 
             GameProtocol.model.fight.ShowSkillConfirmModel showSkillConfirmModel = new GameProtocol.model.fight.ShowSkillConfirmModel();
             showSkillConfirmModel.Skill = skill;

@@ -192,7 +192,7 @@ namespace Server.logic.fight
 			}
 		}
 
-		public override void EndFight(int result)
+		public override void OnManaChanged(int result)
 		{
 			// IdentifyStage keeps the result so the title achievement check can branch on 0 or 1.
 			IdentifyStage = result;
@@ -308,12 +308,12 @@ namespace Server.logic.fight
 			// day and acts on the current Day.
 			if (Ins_Cache_Fight.Phase == 5)
 			{
-				ProcessNightStage();
+				ResolveNightOutcome();
 				CheckVictory();
 			}
 			else
 			{
-				PrepareDayStage();
+				ResetDayState();
 				DayAct(Ins_Cache_Fight.Day);
 			}
 		}
@@ -504,7 +504,7 @@ namespace Server.logic.fight
 			for (int i = 1; i < Ins_Cache_Fight.Players.Length; i++)
 			{
 				PlayerState player = Ins_Cache_Fight.Players[i];
-				if (player.get_IsActive())
+				if (player.IsActive)
 				{
 					if (player.Role == Enum_Role.RoleType.GUIDE || player.Role == Enum_Role.RoleType.VAMPIRE)
 					{
@@ -569,7 +569,7 @@ namespace Server.logic.fight
 
 		private void ChooseSkillTarget(Enum_Skill.SkillActiveType[] skills, int seat)
 		{
-			Enum_Skill.SkillActiveType skill = RoomHelper.PickSkill(skills, seat, Ins_Cache_Fight);
+			Enum_Skill.SkillActiveType skill = RoomHelper.PickActiveSkill(skills, seat, Ins_Cache_Fight);
 			ChooseSkillTarget(seat, skill);
 		}
 
@@ -723,7 +723,7 @@ namespace Server.logic.fight
 			ShowRoleCheck(imageMode, playerIndex, imageName);
 		}
 
-		public override void ShowDayResult(int voteIndex)
+		public void ShowDayResult(int voteIndex)
 		{
 			GameProtocol.model.fight.DaySettlementModel daySettlementModel = new GameProtocol.model.fight.DaySettlementModel();
 			daySettlementModel.VoteIndex = voteIndex;
@@ -734,7 +734,7 @@ namespace Server.logic.fight
 		{
 			int playerIndex = PlayerIndex;
 			bool doCheck = check;
-			ApplyCheckState(doCheck, ActiveSeat, playerIndex);
+			IfCanVote_Message(doCheck, ActiveSeat, playerIndex);
 		}
 
 		private void CheckSpecialTitleAchievement()
@@ -780,7 +780,7 @@ namespace Server.logic.fight
 			}
 			else
 			{
-				ProcessDayStage();
+				ToNextDay();
 			}
 			// The stage just processed may end the fight, and then no restart is scheduled.
 			if (IsFightOver)

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using FightPlayer = PlayerState;
 
 namespace Server.logic.fight
 {
@@ -143,7 +144,7 @@ namespace Server.logic.fight
                 ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ApplyNiaiSkillSeven), 100L);
                 return;
             }
-            RoleInfo result = GetRoleOfSeat(context.CastIndex);
+            RoleSetupBase result = GetRoleOfSeat(context.CastIndex);
             context.Skills = result.SkillTypes;
             ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.SendSkillCanCastFour), 500L);
         }
@@ -204,7 +205,7 @@ namespace Server.logic.fight
 
         private void ShowIdentifyResult(int casterIndex, Enum_Role.RoleType[] roles)
         {
-            Enum_Role.RoleType identifyRole = RoomHelper.ResolveIdentifiedRole(casterIndex, roles, Ins_Cache_Fight);
+            Enum_Role.RoleType identifyRole = RoomHelper.SelectRole(casterIndex, roles, Ins_Cache_Fight);
             ShowIdentifyConfirmModel model = new ShowIdentifyConfirmModel();
             model.Role = identifyRole;
             model.Index = casterIndex;
@@ -568,7 +569,7 @@ namespace Server.logic.fight
         /// done count level with that group's index list moves the round on, so each group advances
         /// exactly once per round; a count that overshoots the list size never matches again.
         /// </summary>
-        public override void OnRoleBehaviourDone(int playerIndex)
+        public override void OnCardsRevealed(int playerIndex)
         {
             if (IsFightOver)
             {
@@ -666,7 +667,7 @@ namespace Server.logic.fight
         /// Phase values 0 to 3 and 5 each map to one button or timer view; any other phase shows
         /// nothing.
         /// </summary>
-        public override void ShowPhaseButtons(int playerIndex)
+        public override void OnCardsDiscardedAll(int playerIndex)
         {
             if (IsFightOver)
             {
@@ -774,7 +775,7 @@ namespace Server.logic.fight
         /// statistics, rewards and round checks run at most once for the current actor, even if the
         /// end is reported again.
         /// </summary>
-        public override void OnGameEnd(int fightResult)
+        public override void OnBuffRemoved(int fightResult)
         {
             IdentifyStage = fightResult;
             IsFightOver = false;
@@ -841,6 +842,10 @@ namespace Server.logic.fight
             internal object current;
             internal bool isDisposed;
             internal int state;
+
+            object IEnumerator.Current { get { return ObjectCurrent(); } }
+            object IEnumerator<object>.Current { get { return GenericCurrent(); } }
+            public void Dispose() { Dispose2(); }
 
             public void Dispose2()
             {

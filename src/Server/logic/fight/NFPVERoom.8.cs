@@ -1,13 +1,9 @@
 using System;
-using GameProtocol.info;
 using GameProtocol.model.fight;
 using GameProtocol;
 using UnityEngine;
-using Server.tool;
-using GameProtocol.model;
-using Server.logic.manager;
-using GameProtocol.Enum_Role;
-using GameProtocol.Enum_Skill;
+using static GameProtocol.Enum_Role;
+using static GameProtocol.Enum_Skill;
 
 namespace Server.logic.fight
 {
@@ -15,6 +11,10 @@ namespace Server.logic.fight
     {
         private sealed partial class RoleIdentifyContext
         {
+            internal int SeatIndex;
+            internal NFPVERoom Room;
+            internal PlayerState Player;
+            internal RoleType[] RoleTypes;
             /// <summary>
             /// The seat with PlayerId 0 gets buttons it can press. Any other seat never sees
             /// buttons, and the room settles its role straight away from the same RoleTypes list.
@@ -546,7 +546,7 @@ namespace Server.logic.fight
         private sealed partial class RoomContext
         {
             internal int SeatIndex;
-            internal FightPlayer Actor;
+            internal PlayerState Actor;
             internal ShowSkillModel ShowModel;
             internal SkillActiveType[] SkillTypes;
             /// <summary>

@@ -1,8 +1,4 @@
 using GameProtocol;
-using GameProtocol.model;
-using GameProtocol.model.fight;
-using Server.logic.card;
-using Server.room;
 
 namespace Server.logic.fight
 {

@@ -2,9 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using GameProtocol;
 using GameProtocol.model.fight;
-using Server.model.SqlEntity;
-using GameProtocol.Enum_Bag;
 using System;
+using FightPlayer = PlayerState;
 
 namespace Server.logic.fight
 {
@@ -27,9 +26,9 @@ namespace Server.logic.fight
         private int IdentifyStage = 0;     // 记录游戏结束时胜利的阵营(0村民 1狼人)
 
         public static NFPVERoom Instance;
-        public Dictionary<Enum_Role.RoleType, RoleInfo> DicRole;
+        public Dictionary<Enum_Role.RoleType, RoleSetupBase> DicRole;
         public Dictionary<Enum_Skill.SkillActiveType, SkillOutcomeBase> DicSkill;
-        public IdentificationData Ins_Identifications;
+        public FlagSet Ins_Identifications;
 
 
         private List<int> AvailableSeats;
@@ -62,7 +61,7 @@ namespace Server.logic.fight
 
             // A fresh cache is created for every match, so slots, counters and flags never carry
             // over from an earlier one.
-            Ins_Cache_Fight = new FightCache();
+            Ins_Cache_Fight = new DraftRoomState();
             InitSettledFlags(playerCount);
 
             // 获取各玩家头像ID
@@ -313,7 +312,7 @@ namespace Server.logic.fight
             }
         }
 
-        private RoleInfo GetRoleHandler(int index)
+        private RoleSetupBase GetRoleHandler(int index)
         {
             FightPlayer player = Ins_Cache_Fight.Slots[index];
             return DicRole[player.Role];
@@ -431,7 +430,7 @@ namespace Server.logic.fight
         /// 显示选项选择的木板，如投票，技能等
         /// </summary>
         /// <param name="index"></param>
-        public override void ShowStageButtons(int index)
+        public override void OnCardsDealt(int index)
         {
             // Once the match is decided, no further choice boards are shown.
             if(IsFightOver){
@@ -490,7 +489,7 @@ namespace Server.logic.fight
                 // keeps both up to date.
                 nightIniModel.NightIndex = Ins_Cache_Fight.ReadyCount;
 
-                List<int> deadPlrs = GetDeadPlayerIndexes();
+                List<int> deadPlrs = GetDeadPlrs();
                 nightIniModel.DeadPlrs = deadPlrs;
                 
                 ServerC.Instance.ApplyNightStartMain(0, 41, nightIniModel);
@@ -499,7 +498,7 @@ namespace Server.logic.fight
                 // 先把上一个循环的死亡玩家调整为死亡
                 Ins_Cache_Fight.ApplyStepPreset2();
 
-                StartNightActions();
+                RunNightStart();
                 return;
             }
 
@@ -508,7 +507,7 @@ namespace Server.logic.fight
             Ins_Cache_Fight.ApplyRoundPreset6();
 
 
-            List<int> deadPlrs2 = GetDeadPlayerIndexes();
+            List<int> deadPlrs2 = GetDeadPlrs();
             DayIniModel DayIniModel = new DayIniModel();
             DayIniModel.DayIndex = Ins_Cache_Fight.PickCount;
             DayIniModel.DeadPlrs = deadPlrs2;
@@ -749,7 +748,7 @@ namespace Server.logic.fight
         {
             // RoomHelper picks the target from the death list, and the cast then resolves it like
             // any other target.
-            int targetIndex = RoomHelper.PickTarget(deathList, index, Ins_Cache_Fight);
+            int targetIndex = RoomHelper.PickSafeTarget(deathList, index, Ins_Cache_Fight);
             ExecuteSkillCast(index, targetIndex);
         }
 
@@ -768,7 +767,7 @@ namespace Server.logic.fight
             int playerIndex = PlayerIndex;
             bool decision = agree;
             
-            ConfirmDecision(decision, ActiveSeat, playerIndex);
+            IfCanVote_Message(decision, ActiveSeat, playerIndex);
         }
 
         private void CheckTutorialHint()
@@ -912,7 +911,7 @@ namespace Server.logic.fight
             OnRoundFinish();
         }
 
-        public override void ShowDaySettlement(int voteIndex)
+        public void ShowDaySettlement(int voteIndex)
         {
             DaySettlementModel DaySettlementModel = new DaySettlementModel();
             DaySettlementModel.VoteIndex = voteIndex;

@@ -1,12 +1,4 @@
 using GameProtocol;
-using GameProtocol.model;
-using GameProtocol.model.fight;
-using Server.Config;
-using Server.logic.card;
-using Server.logic.card.bean;
-using Server.Data;
-using Server.logic.common;
-using Server.logic.duel;
 using UnityEngine;
 
 namespace Server.logic.fight
