@@ -27,21 +27,21 @@ public static class Player
     }
 
     // The SUIFW canvas of an app's first scene (the prefab holds Normal, Fixed, PopUp, ScriptsMgr, _UIMaskPanel).
-    static void Canvas()
+    static GameObject Canvas()
     {
         var canvas = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI_Prefabs/UI_Canvas"));
         canvas.tag = "_TagCanvas";
         Child(canvas, "UICamera", typeof(Camera)).tag = "_TagUICamera";
+        return canvas;
     }
 
-    // What the game's prefabs hold that a placeholder lacks: the pages of the rules and the story, the language
-    // toggles wired to the form's methods, the nickname input field.
+    // What the game's prefabs hold that a placeholder lacks: the pages of the rules, the story and the statistics,
+    // the language toggles wired to the form's methods, the nickname input field, the avatar row's five cells.
     static void Prefab(GameObject p)
     {
-        var names = new[] { typeof(IntroductionTextPanel), typeof(NightContentView), typeof(DayContentView), typeof(WolfmanIntroPanel),
-            typeof(Im_Ctt_05), typeof(RoleInfoPanel), typeof(Im_Ctt_07), typeof(RoleCardPanel) };
         if (p.name == "UI_Pop_GameRules")
-            p.GetComponent<UI_Pop_GameRules>().Rules = names.Select((t, i) => Page(p, "Im_Cnnt/Im_Ctt_0" + (i + 1), t, i == 0)).ToArray();
+            p.GetComponent<UI_Pop_GameRules>().Rules = new[] { typeof(IntroductionTextPanel), typeof(NightContentView), typeof(DayContentView),
+                typeof(WolfmanIntroPanel), typeof(Im_Ctt_05), typeof(RoleInfoPanel), typeof(Im_Ctt_07), typeof(RoleCardPanel) }.Select((t, i) => Page(p, "Im_Cnnt/Im_Ctt_0" + (i + 1), t, i == 0)).ToArray();
         else if (p.name == "UI_Pop_Story")
             p.GetComponent<UI_Pop_Story>().Pages = Enumerable.Range(1, 7).Select(i =>
                 Page(p, "Story_Page0" + i, Type.GetType("Story_Page0" + i + ", Assembly-CSharp"), i == 1).transform).ToArray();
@@ -53,6 +53,10 @@ public static class Player
                 var call = tg.gameObject.AddComponent<PrefabToggleCall>();
                 call.target = p.GetComponent<UI_Pop_SelectLanguage>(); call.method = "Choose" + l;
             }
+        else if (p.name == "UI_Pop_DataStatistics")
+            p.transform.Find("Im_Page_02").gameObject.SetActive(false);
+        else if (p.name == "Im_HdpRow")
+            p.GetComponent<Im_HdpRow>().HdpObjects = Enumerable.Range(1, 5).Select(i => p.transform.Find("Hdp_0" + i).gameObject).ToArray();
         else if (p.name == "UI_Pop_NickNm")
             p.transform.Find("IF_NickNm").GetComponent<InputField>().textComponent = p.transform.Find("IF_NickNm/Text").GetComponent<Text>();
     }
@@ -71,7 +75,10 @@ public static class Player
         Engine.PrefabLoaded = Prefab;
         Engine.RegisterScene("Scn_Logo", 0, () =>
         {
-            Canvas();
+            var bar = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Pl_StatusBar"));
+            bar.name = "Pl_StatusBar";
+            bar.transform.SetParent(Canvas().transform);
+            bar.transform.Find("DayBanner"); bar.transform.Find("NightBanner");
             var main = Root("MainMgr", null, typeof(MainMgr));
             foreach (var t in new[] { typeof(GameLevelManager), typeof(Mgr_LoadScn), typeof(MusicManger), typeof(Mgr_Language),
                 typeof(Mgr_Save), typeof(Mgr_Currency), typeof(Mgr_Ach), typeof(DataStore), typeof(DataPlayer), typeof(HdpManager),
@@ -90,11 +97,14 @@ public static class Player
             var sky = Root("NightAndDay", "NightAndDay", typeof(SkyboxController));
             sky.GetComponent<SkyboxController>().m_LightAndSkyList = new[] { "Night", "Day" }
                 .Select(n => new LightAndSky { m_Name = n, m_Light = Child(sky, n, typeof(Light)).GetComponent<Light>() }).ToArray();
-            // NightOrDay and the seats hold children (texts, heads): placeholders make them on demand.
-            foreach (var n in new[] { "NightOrDay" }.Concat(Enumerable.Range(0, 8).Select(i => i.ToString("00"))))
+            var day = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("NightOrDay"));
+            day.name = day.tag = "NightOrDay";
+            // A seat: name, number, head, the bite mark (plain objects: GameUIManager.ClearBtns removes every child with a Button).
+            for (int i = 0; i < 8; i++)
             {
-                var go = UnityEngine.Object.Instantiate(Resources.Load<GameObject>(n));
-                go.name = n; go.tag = n;
+                var seat = Root(i.ToString("00"), i.ToString("00"));
+                Child(seat, "Tx_Nm", typeof(Text)); Child(seat, "Tx_Num", typeof(Text)); Child(seat, "Im_Hd", typeof(Image));
+                Child(Child(Child(seat, "Im_BG", typeof(Image)), "Im_Bitten", typeof(Image)), "Text", typeof(Text));
             }
         });
     }
@@ -178,7 +188,7 @@ public static class Player
         {
             if (GameObject.Find("SampleManagers") != null) return;
             var m = Root("SampleManagers");
-            foreach (var t in new[] { typeof(GameLevelManager), typeof(MusicManger), typeof(Mgr_Language) }) Child(m, t.Name, t);
+            foreach (var t in new[] { typeof(GameLevelManager), typeof(ResourcesManager), typeof(MusicManger), typeof(Mgr_Language) }) Child(m, t.Name, t);
         }
         Engine.RegisterScene("Test_SystemUI", 5, () =>
         {
@@ -187,7 +197,12 @@ public static class Player
             Child(panel, "ButtonAdd", typeof(Button)); Child(panel, "ButtonClose", typeof(Button)); Child(panel, "Text", typeof(Text));
             Add<test>(panel);
         });
-        Engine.RegisterScene("Test_AchPopup", 6, () => { Managers(); Root("Canvas", "_TagCanvas"); Root("test1", null, typeof(test1)); });
+        Engine.RegisterScene("Test_AchPopup", 6, () =>
+        {
+            Managers();
+            if (GameObject.FindGameObjectWithTag("_TagCanvas") == null) Canvas();
+            Root("test1", null, typeof(test1));
+        });
     }
 
     public static void StartSamples()
@@ -304,14 +319,20 @@ public static class Player
                 break;
             default: return "unknown command: " + words[0];
         }
-        Engine.RunUntilIdle();
-        return Changes(before, Screen());
+        var shown = new List<string>();   // what a hint or a step showed on the way
+        for (int i = 0; i < 200 && Engine.RunUntilIdle(10) == 10; i++) shown.Add(Screen());
+        return Changes(before, Screen(), shown);
     }
 
-    static string Changes(string before, string after)
+    static string Body(string l) => l.Substring(l.IndexOf(' ') + 1);
+
+    static string Changes(string before, string after, List<string> shown)
     {
-        var old = new HashSet<string>(before.Split('\n').Select(l => l.Substring(l.IndexOf(' ') + 1)));
-        var lines = after.Split('\n').Where(l => l.Length > 0 && !old.Contains(l.Substring(l.IndexOf(' ') + 1))).ToList();
+        var old = new HashSet<string>(before.Split('\n').Select(Body));
+        var now = after.Split('\n').Where(l => l.Length > 0).ToList();
+        var lines = now.Where(l => !old.Contains(Body(l))).ToList();
+        var last = new HashSet<string>(now.Select(Body));
+        lines.AddRange(shown.SelectMany(s => s.Split('\n')).Select(Body).Where(b => b.Length > 0 && !old.Contains(b) && !last.Contains(b)).Distinct().Select(b => "(shown, then gone) " + b));
         return lines.Count == 0 ? "(no change)" : string.Join("\n", lines);
     }
 }

@@ -7,23 +7,25 @@ public partial class DraftRoomState {
      public PlayerState[] FightPlrs { get { return Slots; } }
      public PlayerState[] PJNFGLHHAGP { get { return Slots; } }
      public PlayerState[] Players { get { return Slots; } }
-     public int ActiveIndex, CastSkillIndex, CivilianDoneCount, CornDoneCount, CurExecuteStepIndex, CurRoundDayIndex, CurRoundIndex, CurTurnIndex, CurrentRound, DLLEHCAICNP, Day, EGBKKDABLIL, EPBDAOEGEBP, FEANIKEFNDC, FinishedRoleGroups, GuardDoneCount, KFFHEAHMMIG, KLPFMFICIGP, MoonDoneCount, MutantDoneCount, NormalMutantDoneCount, ODLMBJKPBLK, PFPCAGKEMOA, Phase, PlayerPos, RolePos, Round, SeerDoneCount, SkillSlot, State, StepIndex, SunDoneCount, VampireDoneCount, WolfDoneCount;
-     public bool IfNight, IsNight;
+     public int ActiveIndex, CastSkillIndex, CivilianDoneCount, CornDoneCount, CurRoundDayIndex, CurRoundIndex, CurTurnIndex, CurrentRound, DLLEHCAICNP, Day, EGBKKDABLIL, EPBDAOEGEBP, FEANIKEFNDC, FinishedRoleGroups, GuardDoneCount, KFFHEAHMMIG, KLPFMFICIGP, MoonDoneCount, MutantDoneCount, NormalMutantDoneCount, ODLMBJKPBLK, PFPCAGKEMOA, Phase, PlayerPos, RolePos, Round, SeerDoneCount, SkillSlot, State, StepIndex, SunDoneCount, VampireDoneCount, WolfDoneCount;
+     public bool IfNight { get { return IsActive; } set { IsActive = value; } }
+     public bool IsNight { get { return IsActive; } set { IsActive = value; } }
+     public int CurExecuteStepIndex { get { return TurnOrder; } set { TurnOrder = value; } }
      public System.Collections.Generic.List<int> AJLIIOGMBHJ = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> COJGCGOEKNH = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> CivilianIndexes = new System.Collections.Generic.List<int>();
-     public System.Collections.Generic.List<int> CornClodList = new System.Collections.Generic.List<int>();
+     public System.Collections.Generic.List<int> CornClodList { get { return CivilianIndexes; } }
      public System.Collections.Generic.List<int> DEHPDKHOCOC = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> EDDFEBIIBIE = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> GuardIndexes = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> KDGGPMDNFHF = new System.Collections.Generic.List<int>();
-     public System.Collections.Generic.List<int> MoonClodList = new System.Collections.Generic.List<int>();
-     public System.Collections.Generic.List<int> MutantList = new System.Collections.Generic.List<int>();
-     public System.Collections.Generic.List<int> NormalMutantList = new System.Collections.Generic.List<int>();
+     public System.Collections.Generic.List<int> MoonClodList { get { return ReserveList; } }
+     public System.Collections.Generic.List<int> MutantList { get { return EDDFEBIIBIE; } }
+     public System.Collections.Generic.List<int> NormalMutantList { get { return AJLIIOGMBHJ; } }
      public System.Collections.Generic.List<int> Role6Seats = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> SeerIndexes = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> SelectedSeats = new System.Collections.Generic.List<int>();
-     public System.Collections.Generic.List<int> SunClodList = new System.Collections.Generic.List<int>();
+     public System.Collections.Generic.List<int> SunClodList { get { return SelectedSeats; } }
      public System.Collections.Generic.List<int> VampireIndexes = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> WolfIndexes = new System.Collections.Generic.List<int>();
      public void SetFightPlr(PlayerState player,int slot) {

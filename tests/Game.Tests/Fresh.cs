@@ -11,6 +11,7 @@ public static class Fresh
     public static string Save(string dir = null)
     {
         Engine.Reset();
+        MessageHub.ClearAll();
         dir = dir ?? Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
         Environment.SetEnvironmentVariable("GAME_DATA", dir);
