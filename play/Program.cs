@@ -143,14 +143,14 @@ public static class Player
     // Sample and test scenes (issue 12): one scene a sample, with the objects and inspector fields its scripts use.
     public static void RegisterSamples()
     {
-        GameObject Prefab(string n) { var p = Resources.Load<GameObject>("Samples/" + n); p.GetComponent<ES2UniqueID>().prefabName = n; return p; }
+        GameObject Unique(string n) { var p = Resources.Load<GameObject>("Samples/" + n); p.GetComponent<ES2UniqueID>().prefabName = n; return p; }
         T Add<T>(GameObject go) where T : Component => go.AddComponent<T>();
         Engine.RegisterScene("ES2_UniqueObjects", 0, () =>
         {
             var scene = new[] { "Cube", "Sphere", "Capsule" }.Select(n => Root(n, null, typeof(ES2UniqueID))).ToArray();
             var mgr = Add<UniqueObjectManager>(Root("UniqueObjectManager", null, typeof(UniqueSaveManager), typeof(UniqueGameLogic)));
             mgr.sceneObjects = scene;
-            mgr.prefabs = new[] { Prefab("RedCube"), Prefab("BlueSphere") };
+            mgr.prefabs = new[] { Unique("RedCube"), Unique("BlueSphere") };
         });
         Engine.RegisterScene("ES2_Prefabs", 1, () => Add<PrefabManager>(Root("PrefabManager")).prefab = Resources.Load<GameObject>("Samples/Cube"));
         Engine.RegisterScene("ES2_WebTexture", 2, () =>
@@ -248,22 +248,22 @@ public static class Player
             for (int i = 0; i < t.childCount; i++) Walk(t.GetChild(i), path);
         }
         foreach (var r in Engine.RootObjects.ToList()) Walk(r.transform, null);
+        foreach (var b in Engine.GuiButtons.Distinct()) list.Add((null, "GUI/" + b + " [button]"));   // OnGUI buttons
         return list;
     }
 
     public static string Screen() =>
         string.Join("\n", Elements().Select((e, i) => (i + 1) + ". " + e.line));
 
-    static GameObject Target(string what, out string error)
+    static GameObject Target(string what, out string error) => Target(what, out error, out _);
+
+    static GameObject Target(string what, out string error, out string gui)
     {
         var all = Elements();
-        error = null;
-        if (int.TryParse(what, out int n))
-        {
-            if (n >= 1 && n <= all.Count) return all[n - 1].go;
-            error = "no element " + n; return null;
-        }
-        var hits = all.Where(e => e.line.Split(' ')[0] == what || e.line.Split(' ')[0].EndsWith("/" + what)).ToList();
+        error = gui = null;
+        var hits = int.TryParse(what, out int n) ? all.Skip(n - 1).Take(n >= 1 ? 1 : 0).ToList()
+            : all.Where(e => e.line.Split(' ')[0] == what || e.line.Split(' ')[0].EndsWith("/" + what) || e.line == "GUI/" + what + " [button]").ToList();
+        if (hits.Count == 1 && hits[0].go == null) gui = hits[0].line.Substring(4, hits[0].line.Length - 13);
         if (hits.Count == 1) return hits[0].go;
         error = (hits.Count == 0 ? "unknown: " : "ambiguous: ") + what;
         return null;
@@ -293,9 +293,10 @@ public static class Player
             case "click":
             case "toggle":
                 if (words.Length < 2) return "usage: " + words[0] + " N|PATH";
-                go = Target(words[1], out err);
-                if (go == null) return err;
-                Click(go);
+                go = Target(line.Trim().Substring(words[0].Length).Trim(), out err, out string gui);
+                if (gui != null) Engine.ClickGui(gui);
+                else if (go == null) return err;
+                else Click(go);
                 break;
             case "type":
                 if (words.Length < 2) return "usage: type N|PATH TEXT";

@@ -41,6 +41,7 @@ namespace SUIFW
 		{
 			if (string.IsNullOrEmpty(uiFormName))
 			{
+				Debug.Log("ShowUIForms: empty form name");
 				return;
 			}
 			BaseUIForm baseUIForm = this.LoadFormsToAllUIFormsCatch(uiFormName);

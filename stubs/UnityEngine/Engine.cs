@@ -37,11 +37,13 @@ namespace UnityEngine
             foreach (GameObject g in objects) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
             objects.Clear(); behaviours.Clear(); doomed.Clear(); routines.Clear(); invokes.Clear(); loads.Clear(); scenes.Clear();
             tick = 3; quit = false;
-            Time.Reset(); Input.Reset(); Resources.Reset(); Random.InitState(0);
+            Time.Reset(); Input.Reset(); Resources.Reset(); Random.InitState(0); GUI.shown.Clear(); GUI.clicked = null;
         }
 
         public static bool QuitRequested { get { return quit; } }
         public static void PressKey(KeyCode k) { Input.Press(k); }
+        public static IList<string> GuiButtons { get { return GUI.shown; } }
+        public static void ClickGui(string text) { GUI.clicked = text; }
         public static IEnumerable<GameObject> RootObjects { get { return Live().Where(g => g.transform.parent == null); } }
         internal static GameObject[] Live() { return objects.Where(g => !g.destroyed).ToArray(); }
 
@@ -65,6 +67,7 @@ namespace UnityEngine
                     Call(i.mb, i.name);
                 }
             Each("LateUpdate");
+            GUI.drawn = new List<string>(); Each("OnGUI"); GUI.shown = GUI.drawn; GUI.clicked = null;
             tick++; Resume(3);
             while (doomed.Count > 0) { Object o = doomed[0]; doomed.RemoveAt(0); DestroyNow(o); }
             foreach (AsyncOperation op in loads.ToArray())
@@ -81,7 +84,7 @@ namespace UnityEngine
         {
             int n = 0;
             do { Frame(); n++; }
-            while (n < maxFrames && !quit && (routines.Count > 0 || invokes.Count > 0 || loads.Count > 0 || doomed.Count > 0 || behaviours.Exists(mb => !mb.started && Runs(mb))));
+            while (n < maxFrames && !quit && (Input.Pending || routines.Count > 0 || invokes.Count > 0 || loads.Count > 0 || doomed.Count > 0 || behaviours.Exists(mb => !mb.started && Runs(mb))));
             return n;
         }
 

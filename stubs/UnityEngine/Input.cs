@@ -23,6 +23,7 @@ namespace UnityEngine
 
         internal static void Press(KeyCode k) { pressed.Add(k); }
         internal static void Step() { up = down; down = pressed; pressed = new HashSet<KeyCode>(); }
+        internal static bool Pending { get { return pressed.Count > 0 || down.Count > 0; } }
         internal static void Reset() { pressed.Clear(); down.Clear(); up.Clear(); }
     }
 }

@@ -139,6 +139,9 @@ namespace UnityEngine
 
     public static class GUI
     {
-        public static bool Button(Rect position, string text) { return false; }
+        internal static System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>(), drawn = new System.Collections.Generic.List<string>();
+        internal static string clicked;
+        // True for the one OnGUI pass after the player clicks the button of that text.
+        public static bool Button(Rect position, string text) { drawn.Add(text); if (text != clicked) return false; clicked = null; return true; }
     }
 }
