@@ -209,7 +209,7 @@ public static class Player
     {
         RegisterSamples();
         SceneManager.LoadScene(0);
-        Engine.RunUntilIdle();
+        Engine.Frame();   // the first scene's scripts never rest: one frame shows what it loaded
     }
 
     // The open scene's objects, as a 3D sample shows them: path, position, scale, "(off)" when inactive.
@@ -262,7 +262,7 @@ public static class Player
         var all = Elements();
         error = gui = null;
         var hits = int.TryParse(what, out int n) ? all.Skip(n - 1).Take(n >= 1 ? 1 : 0).ToList()
-            : all.Where(e => e.line.Split(' ')[0] == what || e.line.Split(' ')[0].EndsWith("/" + what) || e.line == "GUI/" + what + " [button]").ToList();
+            : all.Where(e => e.line.Split(' ')[0] == what || e.line.Split(' ')[0].EndsWith("/" + what) || e.line == "GUI/" + what + " [button]" || e.line == what + " [button]").ToList();
         if (hits.Count == 1 && hits[0].go == null) gui = hits[0].line.Substring(4, hits[0].line.Length - 13);
         if (hits.Count == 1) return hits[0].go;
         error = (hits.Count == 0 ? "unknown: " : "ambiguous: ") + what;
@@ -333,6 +333,8 @@ public static class Player
         var now = after.Split('\n').Where(l => l.Length > 0).ToList();
         var lines = now.Where(l => !old.Contains(Body(l))).ToList();
         var last = new HashSet<string>(now.Select(Body));
+        var gone = old.Where(b => b.Length > 0 && !last.Contains(b)).ToList();
+        lines.AddRange(gone.Count > 10 ? new[] { "(gone: " + gone.Count + " elements)" } : gone.Select(b => "(gone) " + b));
         lines.AddRange(shown.SelectMany(s => s.Split('\n')).Select(Body).Where(b => b.Length > 0 && !old.Contains(b) && !last.Contains(b)).Distinct().Select(b => "(shown, then gone) " + b));
         return lines.Count == 0 ? "(no change)" : string.Join("\n", lines);
     }
@@ -353,7 +355,7 @@ public static class Program
         string app = args.Length > 0 ? args[0] : "game";
         if (app == "game") Player.StartGame();
         else if (app == "prototype") Player.StartPrototype();
-        else if (app == "samples") { Player.StartSamples(); AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (!Engine.QuitRequested) Application.Quit(); }; }
+        else if (app == "samples") Player.StartSamples();
         else { Console.Error.WriteLine("usage: play game|prototype|samples"); return 2; }
         Console.WriteLine(Player.Screen());
         string line;
@@ -362,6 +364,7 @@ public static class Program
             if (line.Trim() == "quit") break;
             Console.WriteLine(Player.Do(line));
         }
+        if (!Engine.QuitRequested) Application.Quit();   // closing the player, as Unity does
         return 0;
     }
 }

@@ -7,18 +7,28 @@ public partial class DraftRoomState {
      public PlayerState[] FightPlrs { get { return Slots; } }
      public PlayerState[] PJNFGLHHAGP { get { return Slots; } }
      public PlayerState[] Players { get { return Slots; } }
-     public int ActiveIndex, CastSkillIndex, CivilianDoneCount, CornDoneCount, CurRoundDayIndex, CurRoundIndex, CurTurnIndex, CurrentRound, DLLEHCAICNP, Day, EGBKKDABLIL, EPBDAOEGEBP, FEANIKEFNDC, FinishedRoleGroups, GuardDoneCount, KFFHEAHMMIG, KLPFMFICIGP, MoonDoneCount, MutantDoneCount, NormalMutantDoneCount, ODLMBJKPBLK, PFPCAGKEMOA, Phase, PlayerPos, RolePos, Round, SeerDoneCount, SkillSlot, State, StepIndex, SunDoneCount, VampireDoneCount, WolfDoneCount;
+     public int ActiveIndex, CastSkillIndex, CivilianDoneCount, CornDoneCount, CurRoundDayIndex, CurTurnIndex, CurrentRound, DLLEHCAICNP, GuardDoneCount, MoonDoneCount, MutantDoneCount, NormalMutantDoneCount, PFPCAGKEMOA, PlayerPos, RolePos, Round, SeerDoneCount, SkillSlot, State, StepIndex, SunDoneCount, VampireDoneCount, WolfDoneCount;
+     public int Phase { get { return TurnOrder; } set { TurnOrder = value; } }
+     public int Day { get { return IsSecondPass; } set { IsSecondPass = value; } }
+     public int CurRoundIndex { get { return ReadyCount; } set { ReadyCount = value; } }
+     public int ODLMBJKPBLK { get { return RolePos; } set { RolePos = value; } }
+     public int FinishedRoleGroups { get { return RolePos; } set { RolePos = value; } }
+     public int KLPFMFICIGP { get { return CornDoneCount; } set { CornDoneCount = value; } }
+     public int EGBKKDABLIL { get { return SunDoneCount; } set { SunDoneCount = value; } }
+     public int KFFHEAHMMIG { get { return MoonDoneCount; } set { MoonDoneCount = value; } }
+     public int EPBDAOEGEBP { get { return MutantDoneCount; } set { MutantDoneCount = value; } }
+     public int FEANIKEFNDC { get { return NormalMutantDoneCount; } set { NormalMutantDoneCount = value; } }
      public bool IfNight { get { return IsActive; } set { IsActive = value; } }
      public bool IsNight { get { return IsActive; } set { IsActive = value; } }
      public int CurExecuteStepIndex { get { return TurnOrder; } set { TurnOrder = value; } }
      public System.Collections.Generic.List<int> AJLIIOGMBHJ = new System.Collections.Generic.List<int>();
-     public System.Collections.Generic.List<int> COJGCGOEKNH = new System.Collections.Generic.List<int>();
+     public System.Collections.Generic.List<int> COJGCGOEKNH { get { return ReserveList; } }
      public System.Collections.Generic.List<int> CivilianIndexes = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> CornClodList { get { return CivilianIndexes; } }
-     public System.Collections.Generic.List<int> DEHPDKHOCOC = new System.Collections.Generic.List<int>();
+     public System.Collections.Generic.List<int> DEHPDKHOCOC { get { return SelectedSeats; } }
      public System.Collections.Generic.List<int> EDDFEBIIBIE = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> GuardIndexes = new System.Collections.Generic.List<int>();
-     public System.Collections.Generic.List<int> KDGGPMDNFHF = new System.Collections.Generic.List<int>();
+     public System.Collections.Generic.List<int> KDGGPMDNFHF { get { return CivilianIndexes; } }
      public System.Collections.Generic.List<int> MoonClodList { get { return ReserveList; } }
      public System.Collections.Generic.List<int> MutantList { get { return EDDFEBIIBIE; } }
      public System.Collections.Generic.List<int> NormalMutantList { get { return AJLIIOGMBHJ; } }

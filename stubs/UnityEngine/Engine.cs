@@ -67,7 +67,9 @@ namespace UnityEngine
                     Call(i.mb, i.name);
                 }
             Each("LateUpdate");
-            GUI.drawn = new List<string>(); Each("OnGUI"); GUI.shown = GUI.drawn; GUI.clicked = null;
+            bool click = GUI.clicked != null;   // a click repaints once more, as the mouse event does
+            for (int pass = click ? 2 : 1; pass > 0; pass--) { GUI.drawn = new List<string>(); Each("OnGUI"); }
+            GUI.shown = GUI.drawn; GUI.clicked = null;
             tick++; Resume(3);
             while (doomed.Count > 0) { Object o = doomed[0]; doomed.RemoveAt(0); DestroyNow(o); }
             foreach (AsyncOperation op in loads.ToArray())

@@ -1,7 +1,6 @@
 // Issue 12: the sample and test scenes' scripts run (scenes as play/ registers them for `samples`).
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -46,12 +45,10 @@ public class SampleTests
     }
 
     [Fact]
-    public void PrefabCopiesAreSavedAndLoaded()
+    public void PrefabCopiesAreSavedLoadedAndDeleted()
     {
         string dir = Open("ES2_Prefabs");
-        var mgr = GameObject.Find("PrefabManager").GetComponent<PrefabManager>();
-        MethodInfo create = typeof(PrefabManager).GetMethod("CreateRandomPrefab", BindingFlags.Instance | BindingFlags.NonPublic);
-        create.Invoke(mgr, null); create.Invoke(mgr, null);
+        Player.Do("click Create Random Cube"); Player.Do("click 1");
         Vector3 pos = GameObject.Find("Cube(Clone)").transform.localPosition;
         Application.Quit();
         Close();
@@ -60,6 +57,9 @@ public class SampleTests
         var copies = Engine.RootObjects.Where(g => g.name == "Cube(Clone)").ToList();
         Assert.Equal(2, copies.Count);
         Assert.Equal(pos, copies[0].transform.localPosition);
+        Player.Do("click Delete Saved Cube");
+        Assert.False(File.Exists(Path.Combine(dir, "SavedPrefabs.txt")));
+        Assert.Null(GameObject.Find("Cube(Clone)"));
     }
 
     [Fact]
@@ -75,32 +75,32 @@ public class SampleTests
     }
 
     [Fact]
-    public void DemoSetsTheAnimatorAndSwitchesToMoveOutAfterTheCooldown()
+    public void DemoButtonSwitchesBetweenMoveInAndMoveOutAfterTheCooldown()
     {
         Open("GUIAnim_Demo");
         Assert.Equal(1f, GUIAnimSystemFREE.Instance.m_GUISpeed);
         Assert.False(GUIAnimSystemFREE.Instance.m_AutoAnimation);
-        var demo = GameObject.Find("Demo").GetComponent<Demo>();
-        FieldInfo timer = typeof(Demo).GetField("m_Timer", BindingFlags.Instance | BindingFlags.NonPublic);
-        timer.SetValue(demo, 4f); // what the MoveIn button sets (an OnGUI button: no console click)
+        Player.Do("click MoveIn");
+        Player.Do("wait 1");
+        Assert.DoesNotContain("GUI/Move", Player.Screen());   // hidden for the 4 s after a click
+        Player.Do("wait 3.1");
+        Assert.Equal("1. GUI/MoveOut [button]", Player.Screen());
+        Player.Do("click 1");
         Player.Do("wait 4.1");
-        Assert.False((bool)typeof(Demo).GetField("m_IsMoveIn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(demo));
+        Assert.Equal("1. GUI/MoveIn [button]", Player.Screen());
     }
 
     [Fact]
     public void SkyboxKeysCycleThePresets()
     {
         Open("FantasySkybox");
-        Engine.RunUntilIdle();
         Assert.Equal("01 of 04", Text("Text_ItemNum"));
         Assert.Equal("Night", Text("Text_Details"));
         Player.Do("key E");
-        Engine.Frame();
         Assert.Equal("02 of 04", Text("Text_ItemNum"));
         Assert.Equal("Sky_Day", RenderSettings.skybox.name);
         Assert.True(GameObject.Find("SkyboxController").transform.Find("Light_Day").gameObject.activeSelf);
-        Player.Do("key Q"); Engine.Frame();
-        Player.Do("key Q"); Engine.Frame();
+        Player.Do("key Q"); Player.Do("key Q");
         Assert.Equal("04 of 04", Text("Text_ItemNum"));
     }
 

@@ -308,12 +308,12 @@ namespace Server.logic.fight
 			// day and acts on the current Day.
 			if (Ins_Cache_Fight.Phase == 5)
 			{
-				ResolveNightOutcome();
+				CountVotes();
 				CheckVictory();
 			}
 			else
 			{
-				ResetDayState();
+				ToDay();
 				DayAct(Ins_Cache_Fight.Day);
 			}
 		}
