@@ -117,7 +117,7 @@ public partial class Story_Page03 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Signing up here means RefreshStatusTexts runs every time the language manager raises
+	/// Signing up here means RefreshTexts runs every time the language manager raises
 	/// ChangeEveryLanguage.
 	/// </summary>
 	private void SubscribeFirstLanguageChange()
@@ -191,7 +191,7 @@ public partial class Story_Page03 : MonoBehaviour
 	/// </summary>
 	private void RefreshRewardView()
 	{
-		// This must finish without throwing. Otherwise ApplyPlayerTexts never runs and the labels
+		// This must finish without throwing. Otherwise RefreshTexts never runs and the labels
 		// keep their previous text.
 		this.BindTitleLabels();
 		this.RefreshTexts();

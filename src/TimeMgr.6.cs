@@ -693,7 +693,7 @@ public partial class TimeMgr : MonoBehaviour
 
     /// <summary>
     /// Follows the same pattern as GetRemainingHoursToReset. The differences are a 115-hour offset,
-    /// AddDateStamps, EstimateTransitionCost, and the server clock read through
+    /// AddDateStamps, CalculateTimeDistance, and the server clock read through
     /// GetShared().GetServerStamp().
     /// </summary>
     public int GetRemainingHoursToClose()

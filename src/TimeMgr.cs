@@ -321,7 +321,7 @@ public partial class TimeMgr : MonoBehaviour
 
     #region UnityFunctions
     /// <summary>
-    /// Sets the shared Instance before EmptyHandlerB runs, so that call can already reach Instance.
+    /// Sets the shared Instance before ReservedEmptyHook runs, so that call can already reach Instance.
     /// </summary>
     private void AwakeSingleton()
     {
@@ -397,7 +397,7 @@ public partial class TimeMgr : MonoBehaviour
 
     #region help functions
     /// <summary>
-    /// Sets the shared Instance before NoOpHandler runs, so that call can already reach Instance.
+    /// Sets the shared Instance before ClearPendingState runs, so that call can already reach Instance.
     /// </summary>
     private void AwakeFallback()
     {

@@ -168,12 +168,12 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         MutantPerfectText.text = ServiceLocator.GetInstance17().LanguageManager.MutantPerfect;
     }
     /// <summary>
-    /// Re-reads every record value from PlayerData. Some values come through getter methods and
+    /// Re-reads every record value from DataStore. Some values come through getter methods and
     /// others through fields or properties, but each label ends up showing one count.
     /// </summary>
     private void RefreshPlayerRecordTexts()
     {
-        // This is the first label in the block. A null PlayerData or text field would throw here
+        // This is the first label in the block. A null DataStore or text field would throw here
         // before any label is updated.
         ImageValueText.text = ServiceLocator.GetInstance11().DataStore.TotalNum.ToString();
         TotalWinValueText.text = ServiceLocator.GetInstance4().DataStore.GetTotalWinNum().ToString();

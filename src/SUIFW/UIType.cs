@@ -6,7 +6,6 @@ namespace SUIFW
 		public global::PanelMode PanelMode = global::PanelMode.Normal;
 		public global::ChangeMode ChangeMode = global::ChangeMode.Normal;
 		public global::TransparencyLevel TransparencyLevel = global::TransparencyLevel.Lucency;
-		public bool IsClearStack = false;
 		private void Set(System.Enum value)
 		{
 			if (value is global::PanelMode) { this.PanelMode = (global::PanelMode)value; }

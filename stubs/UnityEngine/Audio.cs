@@ -3,7 +3,7 @@ namespace UnityEngine
 {
     public class AudioClip : Object { }
 
-    public class AudioSource : Behaviour
+    public class AudioSource : Component
     {
         private bool playing;
         public AudioClip clip { get; set; }

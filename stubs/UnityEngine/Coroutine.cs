@@ -1,13 +1,11 @@
-// Stands in for Unity's coroutine types: Coroutine, YieldInstruction, WaitForSeconds, WaitForFixedUpdate,
+// Stands in for Unity's coroutine types: Coroutine, WaitForSeconds, WaitForFixedUpdate,
 // WaitForEndOfFrame and AsyncOperation (a scene load, see SceneManager); Engine runs them.
 using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class YieldInstruction { }
-
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal MonoBehaviour owner;
@@ -17,16 +15,16 @@ namespace UnityEngine
         internal bool done;
     }
 
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
+    public sealed class WaitForFixedUpdate { }
+    public sealed class WaitForEndOfFrame { }
 
-    public class AsyncOperation : YieldInstruction
+    public class AsyncOperation
     {
         internal string scene;
         public bool isDone { get; internal set; }

@@ -1,5 +1,5 @@
 // Player host API (not part of Unity; used by play/Program.cs and the tests) and the runtime of the Unity stand-in:
-// lifecycle calls found by reflection, the frame loop with fixed time steps, coroutines, Invoke, scenes, destroys.
+// lifecycle calls found by reflection, the frame loop with fixed time steps, coroutines, scenes, destroys.
 // Random is seeded from the clock at start and with 0 by Reset(), so a test run repeats.
 using System;
 using System.Collections;
@@ -11,14 +11,12 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        class Invocation { public MonoBehaviour mb; public string name; public double at; public float repeat; }
         class SceneEntry { public string name; public int index; public Action build; }
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         static readonly List<Object> doomed = new List<Object>();
         static readonly List<Coroutine> routines = new List<Coroutine>();
-        static readonly List<Invocation> invokes = new List<Invocation>();
         static readonly List<AsyncOperation> loads = new List<AsyncOperation>();
         static readonly List<SceneEntry> scenes = new List<SceneEntry>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
@@ -35,7 +33,7 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (GameObject g in objects) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
-            objects.Clear(); behaviours.Clear(); doomed.Clear(); routines.Clear(); invokes.Clear(); loads.Clear(); scenes.Clear();
+            objects.Clear(); behaviours.Clear(); doomed.Clear(); routines.Clear(); loads.Clear(); scenes.Clear();
             tick = 3; quit = false;
             Time.Reset(); Input.Reset(); Resources.Reset(); Random.InitState(0); GUI.shown.Clear(); GUI.clicked = null;
         }
@@ -60,12 +58,6 @@ namespace UnityEngine
             }
             tick++; Each("FixedUpdate"); Resume(1);
             tick++; Each("Update"); Resume(2);
-            foreach (Invocation i in invokes.ToArray())
-                if (invokes.Contains(i) && Time.now + 1e-6 >= i.at)
-                {
-                    if (i.repeat > 0) i.at += i.repeat; else invokes.Remove(i);
-                    Call(i.mb, i.name);
-                }
             Each("LateUpdate");
             bool click = GUI.clicked != null;   // a click repaints once more, as the mouse event does
             for (int pass = click ? 2 : 1; pass > 0; pass--) { GUI.drawn = new List<string>(); Each("OnGUI"); }
@@ -86,12 +78,12 @@ namespace UnityEngine
         {
             int n = 0;
             do { Frame(); n++; }
-            while (n < maxFrames && !quit && (Input.Pending || routines.Count > 0 || invokes.Count > 0 || loads.Count > 0 || doomed.Count > 0 || behaviours.Exists(mb => !mb.started && Runs(mb))));
+            while (n < maxFrames && !quit && (Input.Pending || routines.Count > 0 || loads.Count > 0 || doomed.Count > 0 || behaviours.Exists(mb => !mb.started && Runs(mb))));
             return n;
         }
 
         // lifecycle
-        static bool Runs(MonoBehaviour mb) { return !mb.destroyed && mb.awoken && mb.on && mb.go.live; }
+        static bool Runs(MonoBehaviour mb) { return !mb.destroyed && mb.awoken && mb.go.live; }
         static void Each(string msg) { foreach (MonoBehaviour mb in behaviours.ToArray()) if (mb.started && Runs(mb)) Call(mb, msg); }
 
         static MethodInfo Method(Type t, string name)
@@ -116,7 +108,7 @@ namespace UnityEngine
             mb.awoken = true;
             behaviours.Add(mb);
             Call(mb, "Awake");
-            if (mb.on && !mb.destroyed && mb.go.live) Call(mb, "OnEnable");
+            if (!mb.destroyed && mb.go.live) Call(mb, "OnEnable");
         }
 
         internal static void Activate(GameObject g, bool on)
@@ -124,8 +116,8 @@ namespace UnityEngine
             foreach (Component c in g.components.ToArray())
                 if (c is MonoBehaviour mb && !mb.destroyed)
                 {
-                    if (on) { if (!mb.awoken) Awaken(mb); else if (mb.on) Call(mb, "OnEnable"); }
-                    else if (mb.awoken) { if (mb.on) Call(mb, "OnDisable"); StopCoroutines(mb); }
+                    if (on) { if (!mb.awoken) Awaken(mb); else Call(mb, "OnEnable"); }
+                    else if (mb.awoken) { Call(mb, "OnDisable"); StopCoroutines(mb); }
                 }
             foreach (Transform ch in g.transform.children.ToArray()) if (ch.go.self && !ch.go.destroyed) Activate(ch.go, on);
         }
@@ -151,7 +143,7 @@ namespace UnityEngine
             else if (o is Component c)
             {
                 if (c is Transform) return;
-                if (c is MonoBehaviour mb && mb.awoken) { if (mb.on && c.go.live) Call(mb, "OnDisable"); Call(mb, "OnDestroy"); Forget(mb); }
+                if (c is MonoBehaviour mb && mb.awoken) { if (c.go.live) Call(mb, "OnDisable"); Call(mb, "OnDestroy"); Forget(mb); }
                 c.destroyed = true;
                 c.go.components.Remove(c);
             }
@@ -167,9 +159,9 @@ namespace UnityEngine
             objects.Remove(g);
         }
 
-        static void Forget(MonoBehaviour mb) { behaviours.Remove(mb); StopCoroutines(mb); CancelInvoke(mb, null); }
+        static void Forget(MonoBehaviour mb) { behaviours.Remove(mb); StopCoroutines(mb); }
 
-        // coroutines and Invoke
+        // coroutines
         internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
         {
             if (routine == null) { Debug.LogError("Coroutine routine is null"); return null; }
@@ -220,12 +212,6 @@ namespace UnityEngine
             foreach (Coroutine c in routines) if (c.owner == (object)mb) c.done = true;
         }
 
-        internal static void AddInvoke(MonoBehaviour mb, string name, float time, float repeat)
-        {
-            invokes.Add(new Invocation { mb = mb, name = name, at = Time.now + time, repeat = repeat });
-        }
-        internal static void CancelInvoke(MonoBehaviour mb, string name) { invokes.RemoveAll(i => i.mb == (object)mb && (name == null || i.name == name)); }
-
         // scenes
         internal static AsyncOperation LoadScene(string name, int index, bool async)
         {
@@ -261,7 +247,7 @@ namespace UnityEngine
             map[s] = g;
             map[s.transform] = g.transform;
             foreach (Component c in s.components)
-                if (!(c is Transform) && !c.destroyed) { Component n = g.NewComponent(c.GetType()); map[c] = n; if (c is Behaviour b) ((Behaviour)n).on = b.on; }
+                if (!(c is Transform) && !c.destroyed) { Component n = g.NewComponent(c.GetType()); map[c] = n; }
             foreach (Transform ch in s.transform.children)
                 if (!ch.destroyed) { GameObject k = Copy(ch.go, map); k.transform.SetParent(g.transform, false); k.self = ch.go.self; }
             return g;
@@ -269,13 +255,13 @@ namespace UnityEngine
 
         static void CopyFields(object a, object b, Dictionary<Object, Object> map, int depth)
         {
-            for (Type t = a.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(object); t = t.BaseType)
+            for (Type t = a.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Component) && t != typeof(object); t = t.BaseType)
             {
                 bool stub = t.Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (t == typeof(Transform) && !f.FieldType.IsValueType) continue;
-                    if (!stub && !(f.IsPublic && !f.IsInitOnly && !f.IsNotSerialized) && f.GetCustomAttribute<SerializeField>() == null) continue;
+                    if (!stub && !(f.IsPublic && !f.IsInitOnly && !f.IsNotSerialized)) continue;
                     if (TryCopy(f.GetValue(a), stub, map, depth, out object v)) f.SetValue(b, v);
                 }
             }

@@ -1,4 +1,4 @@
-// Stands in for Unity's UnityEngine.JsonUtility.FromJson: public fields (and [SerializeField] ones) only, handed on to Newtonsoft.Json;
+// Stands in for Unity's UnityEngine.JsonUtility.FromJson: public fields only, handed on to Newtonsoft.Json;
 // keys missing from the text keep the field initialisers.
 using System;
 using System.Collections.Generic;
@@ -18,7 +18,7 @@ namespace UnityEngine
                 var list = new List<MemberInfo>();
                 for (Type b = t; b != null && b != typeof(object); b = b.BaseType)
                     list.AddRange(b.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                        .Where(f => !f.IsNotSerialized && (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null)));
+                        .Where(f => !f.IsNotSerialized && f.IsPublic));
                 return list;
             }
             protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization ms)

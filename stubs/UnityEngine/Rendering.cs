@@ -97,10 +97,10 @@ namespace UnityEngine
 
     public class CanvasRenderer : Component { }
     public class Collider : Component { }
-    public class Canvas : Behaviour { }
-    public class Light : Behaviour { }
+    public class Canvas : Component { }
+    public class Light : Component { }
 
-    public class Camera : Behaviour
+    public class Camera : Component
     {
         public float depth { get; set; }
     }
@@ -111,7 +111,7 @@ namespace UnityEngine
     }
 
     // No clip is loaded: every state plays as a one-second clip, from the first look after its object was off.
-    public class Animator : Behaviour
+    public class Animator : Component
     {
         private float startTime;
         private int lastFrame = -2;

@@ -5,11 +5,10 @@ namespace UnityEngine
     {
         internal static double now;
         public static float time { get { return (float)now; } }
-        public static float deltaTime { get { return 0.02f * timeScale; } }
+        public static float deltaTime { get { return 0.02f; } }
         public static float fixedDeltaTime { get { return 0.02f; } }
-        public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
         internal static void Step() { frameCount++; now += deltaTime; }
-        internal static void Reset() { now = 0; frameCount = 0; timeScale = 1f; }
+        internal static void Reset() { now = 0; frameCount = 0; }
     }
 }

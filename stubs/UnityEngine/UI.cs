@@ -1,18 +1,15 @@
 // Stands in for Unity's UnityEngine.UI widgets: plain state holders whose events fire as in Unity; nothing is drawn.
 using UnityEngine.Events;
-using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    public abstract class Graphic : UIBehaviour
+    public abstract class Graphic : MonoBehaviour
     {
         public Color color { get; set; } = Color.white;
         public Material material { get; set; }
     }
 
-    public abstract class MaskableGraphic : Graphic { }
-
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         public string text { get; set; } = "";
         public TextAnchor alignment { get; set; }
@@ -21,23 +18,19 @@ namespace UnityEngine.UI
         public FontStyle fontStyle { get; set; }
     }
 
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         public Sprite sprite { get; set; }
     }
 
-    public class Selectable : UIBehaviour { }
-
-    public class Button : Selectable
+    public class Button : MonoBehaviour
     {
-        public class ButtonClickedEvent : UnityEvent { }
-        public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
+        public UnityEvent onClick { get; } = new UnityEvent();
     }
 
-    public class Toggle : Selectable
+    public class Toggle : MonoBehaviour
     {
-        public class ToggleEvent : UnityEvent<bool> { }
-        public ToggleEvent onValueChanged = new ToggleEvent();
+        public UnityEvent<bool> onValueChanged = new UnityEvent<bool>();
         private bool m_IsOn;
         public bool isOn
         {
@@ -46,14 +39,14 @@ namespace UnityEngine.UI
         }
     }
 
-    public class InputField : Selectable
+    public class InputField : MonoBehaviour
     {
         public Text textComponent;
         string m_Text = "";
         public string text { get { return m_Text; } set { m_Text = value; if (textComponent != null) textComponent.text = value; } }
     }
 
-    public class Slider : Selectable
+    public class Slider : MonoBehaviour
     {
         public float value { get; set; }
     }
