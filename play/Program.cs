@@ -312,7 +312,7 @@ public static class Player
                 break;
             case "wait":
                 float secs = words.Length > 1 && float.TryParse(words[1], out float s) ? s : 1f;
-                for (float t = 0; t < secs && !Engine.QuitRequested; t += Time.fixedDeltaTime) Engine.Frame();
+                for (float t = 0; t < secs && !Engine.QuitRequested; t += Time.fixedDeltaTime) { if (Scheduled()) System.Threading.Thread.Sleep(20); Engine.Frame(); }
                 break;
             case "scene":
                 if (words.Length < 2) return Objects();
@@ -321,8 +321,22 @@ public static class Player
             default: return "unknown command: " + words[0];
         }
         var shown = new List<string>();   // what a hint or a step showed on the way
-        for (int i = 0; i < 200 && Engine.RunUntilIdle(10) == 10; i++) shown.Add(Screen());
+        for (int i = 0; i < 200 && (Engine.RunUntilIdle(10) == 10 || Scheduled()); i++)
+        {
+            if (Scheduled()) System.Threading.Thread.Sleep(200);   // TimeManager keeps the real clock: let it pass
+            shown.Add(Screen());
+        }
         return Changes(before, Screen(), shown);
+    }
+
+    // Steps the game's TimeManager has scheduled by the wall clock and not yet run.
+    public static bool Scheduled()
+    {
+        var tm = ServiceLocator.AudioService.DINHBDAEONE;
+        if (tm == null) return false;
+        var f = typeof(TimeManager).GetField("schedules", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        var p = typeof(TimeManager).GetField("pendingRemovals", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        return ((System.Collections.IDictionary)f.GetValue(tm)).Count > ((System.Collections.IList)p.GetValue(tm)).Count;
     }
 
     static string Body(string l) => l.Substring(l.IndexOf(' ') + 1);
