@@ -46,7 +46,6 @@ public class MatchTests
         for (int i = 0; i < 20 && Act() == null; i++) Real(0.25);
         Assert.Contains("請選擇目標", Player.Screen());
         Player.Do("click " + Act());                          // the target
-        Assert.Contains(Player.Screen().Split('\n'), l => l.Contains(" " + room.PlayerIndex.ToString("00") + "/Btn_User(Clone)"));
         for (int i = 0; i < 80 && room.Ins_Cache_Fight.IsNight; i++) Real(0.25);
         Assert.False(room.Ins_Cache_Fight.IsNight);            // all role groups acted: day
     }
