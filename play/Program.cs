@@ -57,6 +57,13 @@ public static class Player
             p.transform.Find("Im_Page_02").gameObject.SetActive(false);
         else if (p.name == "Im_HdpRow")
             p.GetComponent<Im_HdpRow>().HdpObjects = Enumerable.Range(1, 5).Select(i => p.transform.Find("Hdp_0" + i).gameObject).ToArray();
+        else if (p.name == "UI_Normal_BattleSAScn")   // the battle's panels and their scripts, hidden but the action panel
+        {
+            foreach (var (path, t) in new[] { ("GameOverPanel", typeof(UI_GameOverSA)), ("Im_Identificate", typeof(UI_IdentificatePlSA)),
+                ("Im_IfCheck", typeof(UI_IfCheckSA)), ("Im_Quit", typeof(UI_QuitSA)), ("Im_Check", null), ("Im_Act/Pl_ActNotice", typeof(UI_ActNotice)) })
+                Page(p, path, t, false);
+            p.transform.Find("Im_Act").gameObject.AddComponent<UI_Act>();
+        }
         else if (p.name == "UI_Pop_NickNm")
             p.transform.Find("IF_NickNm").GetComponent<InputField>().textComponent = p.transform.Find("IF_NickNm/Text").GetComponent<Text>();
     }
@@ -64,7 +71,7 @@ public static class Player
     static GameObject Page(GameObject p, string path, Type script, bool on)
     {
         var g = p.transform.Find(path).gameObject;
-        g.AddComponent(script);
+        if (script != null) g.AddComponent(script);
         g.SetActive(on);
         return g;
     }

@@ -7,7 +7,22 @@ public partial class DraftRoomState {
      public PlayerState[] FightPlrs { get { return Slots; } }
      public PlayerState[] PJNFGLHHAGP { get { return Slots; } }
      public PlayerState[] Players { get { return Slots; } }
-     public int ActiveIndex, CastSkillIndex, CivilianDoneCount, CornDoneCount, CurRoundDayIndex, CurTurnIndex, CurrentRound, DLLEHCAICNP, GuardDoneCount, MoonDoneCount, MutantDoneCount, NormalMutantDoneCount, PFPCAGKEMOA, PlayerPos, RolePos, Round, SeerDoneCount, SkillSlot, State, StepIndex, SunDoneCount, VampireDoneCount, WolfDoneCount;
+     public int CivilianDoneCount, CurTurnIndex, GuardDoneCount, PFPCAGKEMOA, SeerDoneCount, SkillSlot, State, StepIndex, VampireDoneCount, WolfDoneCount;
+     // The night's role-group position and per-group done counts: the fields the night preset (ApplyStepPreset5) clears.
+     public int RolePos { get { return IsBanPhase; } set { IsBanPhase = value; } }
+     public int CornDoneCount { get { return IsPickPhase; } set { IsPickPhase = value; } }
+     public int SunDoneCount { get { return AllowBan; } set { AllowBan = value; } }
+     public int MoonDoneCount { get { return AllowPick; } set { AllowPick = value; } }
+     public int MutantDoneCount { get { return AllowSwap; } set { AllowSwap = value; } }
+     public int NormalMutantDoneCount { get { return AllowReset; } set { AllowReset = value; } }
+     // The day's claims and votes sit at the day index (PickCount), the night's acts at the night index (ReadyCount).
+     public int CurRoundDayIndex { get { return PickCount; } set { PickCount = value; } }
+     public int PlayerPos { get { return PickCount; } }
+     public int DLLEHCAICNP { get { return PickCount; } }
+     public int ActiveIndex { get { return PickCount; } }
+     public int CurrentRound { get { return PickCount; } }
+     public int CastSkillIndex { get { return ReadyCount; } }
+     public int Round { get { return ReadyCount; } }
      public int Phase { get { return TurnOrder; } set { TurnOrder = value; } }
      public int Day { get { return IsSecondPass; } set { IsSecondPass = value; } }
      public int CurRoundIndex { get { return ReadyCount; } set { ReadyCount = value; } }
@@ -58,55 +73,55 @@ public partial class DraftRoomState {
      public void ResetAIState() {
      }
      public void ApplyBuff(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
-        Slots[playerIndex].LastResults.Insert(index, result);
+        Slots[playerIndex].SkillResults.Insert(index, result);
      }
      public void ApplyCurse(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
-        Slots[playerIndex].LastResults.Insert(index, result);
+        Slots[playerIndex].SkillResults.Insert(index, result);
      }
      public void ApplyDamage(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
-        Slots[playerIndex].LastResults.Insert(index, result);
+        Slots[playerIndex].SkillResults.Insert(index, result);
      }
      public void ApplyDispel(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void ApplyEffectA(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
-        Slots[playerIndex].LastResults.Insert(index, result);
+        Slots[playerIndex].SkillResults.Insert(index, result);
      }
      public void ApplyEffectB(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
-        Slots[playerIndex].LastResults.Insert(index, result);
+        Slots[playerIndex].SkillResults.Insert(index, result);
      }
      public void ApplyEvade(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void ApplyFreeze(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void ApplyHeal(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
-        Slots[playerIndex].LastResults.Insert(index, result);
+        Slots[playerIndex].SkillResults.Insert(index, result);
      }
      public void ApplyHit(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void ApplyLock(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void ApplyLoss(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
-        Slots[playerIndex].LastResults.Insert(index, result);
+        Slots[playerIndex].SkillResults.Insert(index, result);
      }
      public void ApplyNullify(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void ApplyPoison(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
-        Slots[playerIndex].LastResults.Insert(index, result);
+        Slots[playerIndex].SkillResults.Insert(index, result);
      }
      public void ApplyRecovery(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
-        Slots[playerIndex].LastResults.Insert(index, result);
+        Slots[playerIndex].SkillResults.Insert(index, result);
      }
      public void ApplyShield(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
-        Slots[playerIndex].LastResults.Insert(index, result);
+        Slots[playerIndex].SkillResults.Insert(index, result);
      }
      public void ApplyValue(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void BHBLBILLABB(int playerIndex,int index,int value) {
         Slots[playerIndex].TargetIds.Insert(index, value);
@@ -118,16 +133,16 @@ public partial class DraftRoomState {
         Slots[playerIndex].TargetIds.Insert(index, value);
      }
      public void CMPJEINGAFG(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) {
-        Slots[playerIndex].ActiveSkills.Insert(index, skill);
+        Slots[playerIndex].EquippedSkills.Insert(index, skill);
      }
      public void CMPJEINGAFG(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) {
         Slots[playerIndex].TargetRoles.Insert(index, role);
      }
      public void CastSkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) {
-        Slots[playerIndex].ActiveSkills.Insert(index, skill);
+        Slots[playerIndex].EquippedSkills.Insert(index, skill);
      }
      public void CastSkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
-        Slots[playerIndex].LastResults.Insert(index, result);
+        Slots[playerIndex].SkillResults.Insert(index, result);
      }
      public void DBPGEGOBFHH(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
         Slots[playerIndex].LastResults.Insert(index, result);
@@ -139,22 +154,22 @@ public partial class DraftRoomState {
         Slots[playerIndex].LastResults.Insert(index, result);
      }
      public void DPEEEIHEJPC(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void EEANPHPELKK(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void EIKJFGJOGFD(int playerIndex,int index,int value) {
         Slots[playerIndex].TargetIds.Insert(index, value);
      }
      public void FDCKGNPCCFC(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void GBIMEEJGALJ(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
         Slots[playerIndex].LastResults.Insert(index, result);
      }
      public void GBLBMNHKBCM(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) {
-        Slots[playerIndex].ActiveSkills.Insert(index, skill);
+        Slots[playerIndex].EquippedSkills.Insert(index, skill);
      }
      public void GGKFEOEIDFI(int playerIndex,int index,int value) {
         Slots[playerIndex].TargetIds.Insert(index, value);
@@ -163,7 +178,7 @@ public partial class DraftRoomState {
         Slots[playerIndex].TargetIds.Insert(index, value);
      }
      public void HIGFKAMPFEI(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void IKJBMGCBPGP(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
         Slots[playerIndex].LastResults.Insert(index, result);
@@ -175,7 +190,7 @@ public partial class DraftRoomState {
         Slots[playerIndex].LastResults.Insert(index, result);
      }
      public void JOOKBBMCPHE(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) {
-        Slots[playerIndex].ActiveSkills.Insert(index, skill);
+        Slots[playerIndex].EquippedSkills.Insert(index, skill);
      }
      public void KEOLHFNGOEC(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
         Slots[playerIndex].LastResults.Insert(index, result);
@@ -184,7 +199,7 @@ public partial class DraftRoomState {
         Slots[playerIndex].TargetIds.Insert(index, value);
      }
      public void LOFECEMOPEA(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) {
-        Slots[playerIndex].ActiveSkills.Insert(index, skill);
+        Slots[playerIndex].EquippedSkills.Insert(index, skill);
      }
      public void MGBDKKMNLCC(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
         Slots[playerIndex].LastResults.Insert(index, result);
@@ -199,10 +214,10 @@ public partial class DraftRoomState {
         Slots[playerIndex].LastResults.Insert(index, result);
      }
      public void NBIMAHMHPKF(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void NDOAJJPHFLI(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void NIAIEPAHHEK(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
         Slots[playerIndex].LastResults.Insert(index, result);
@@ -217,7 +232,7 @@ public partial class DraftRoomState {
         Slots[playerIndex].LastResults.Insert(index, result);
      }
      public void OKKNKFBLNED(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].ChosenIds.Insert(index, value);
      }
      public void PAIOAGIHPBL(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
         Slots[playerIndex].LastResults.Insert(index, result);
@@ -229,7 +244,7 @@ public partial class DraftRoomState {
         Slots[playerIndex].TargetIds.Insert(index, value);
      }
      public void SetDayAction(int playerIndex,int index,int value) {
-        Slots[playerIndex].TargetIds.Insert(index, value);
+        Slots[playerIndex].Targets.Insert(index, value);
      }
      public void SetResult(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) {
         Slots[playerIndex].LastResults.Insert(index, result);

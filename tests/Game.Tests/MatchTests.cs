@@ -1,18 +1,17 @@
-// Issue 10 (a PVE match): setup, the night's skill and target, the vote tally and the rules under them.
+// Issue 10 (a PVE match): from the PVE panel through nights and days to game over, and the rules under it.
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
+using GameProtocol;
 using Server.logic.fight;
 using UnityEngine;
 using Xunit;
 
 public class MatchTests
 {
-    // TimeManager schedules by the wall clock: frames are run in real time.
-    static void Real(double s) { var end = DateTime.Now.AddSeconds(s); while (DateTime.Now < end) { Engine.Frame(); Thread.Sleep(5); } }
-    static object Call(object o, string m) => o.GetType().GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, Type.EmptyTypes, null).Invoke(o, null);
-    static string Act() => Player.Elements().Select((e, i) => (e, i)).Where(x => x.e.line.Contains("/Im_Act/Pl/Btn_User(Clone) [button]")).Select(x => (x.i + 1).ToString()).FirstOrDefault();
+    static object Call(object o, string m, params object[] a) => o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).First(x => x.Name == m && x.GetParameters().Length == a.Length).Invoke(o, a);
+    // The human's options: the buttons under the action panel.
+    static int[] Options() => Player.Elements().Select((e, i) => (e.line, i: i + 1)).Where(e => e.line.Contains("/Im_Act/Pl/") && e.line.EndsWith("[button]")).Select(e => e.i).ToArray();
 
     static NFPVERoom Match()
     {
@@ -20,34 +19,71 @@ public class MatchTests
         Player.StartGame();
         Player.Do("click Btn_NFPVE");
         Player.Do("click Btn_Random");
-        Real(1);
         return NFPVERoom.Instance;
     }
 
+    static T Get<T>(NFPVERoom r, string f) => (T)typeof(NFPVERoom).GetField(f, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(r);
+    static bool Mutant(PlayerState s) => s.Role == Enum_Role.RoleType.Vampire || s.Role == Enum_Role.RoleType.WolfMan;
+
+    // Night 1 and day 1 are played by clicks; then (to keep the test short) the mutants fall, and the
+    // day's tally ends the match through the win check into the game-over panel.
     [Fact]
-    public void SetupSeatsEightPlayersAndShowsOwnRole()
+    public void AMatchPlaysFromThePvePanelToGameOver()
     {
         var room = Match();
         var c = room.Ins_Cache_Fight;
         Assert.Equal(8, c.Slots.Count(s => s != null));
-        Assert.Single(c.Slots, s => s.PlayerId == 0);
-        Assert.True(c.IsNight);
-        var screen = Player.Screen();
-        Assert.Contains("Pl_Cnt/Im_Ro/Tx_Num \"位置:" + (room.PlayerIndex + 1) + "\"", screen);
-        for (int i = 0; i < 8; i++) Assert.Contains(i.ToString("00") + "/Tx_Num \"位置" + (i + 1) + "\"", screen);
+        Assert.Contains("Pl_Cnt/Im_Ro/Tx_Num \"位置:" + (room.PlayerIndex + 1) + "\"", Player.Screen());
+        for (int i = 0; i < 200 && !Get<bool>(room, "IsFightOver"); i++)
+        {
+            if (c.PickCount == 0 && !c.IsNight && c.TurnOrder == 4) foreach (var s in c.Slots.Where(Mutant)) s.IsActive = false;
+            var o = Options();
+            Player.Do(o.Length > 0 ? "click " + o[0] : "wait 0.5");
+        }
+        Assert.True(Get<bool>(room, "IsFightOver"), $"stalled: night={c.IsNight} step={c.TurnOrder} pass={c.IsSecondPass}");
+        Assert.Equal(0, Get<int>(room, "IdentifyStage"));
+        Assert.Equal(1, c.ReadyCount);
+        Assert.Contains("GameOverPanel/Text", Player.Screen());
+    }
+
+    static NFPVERoom Seats(params Enum_Role.RoleType[] alive)
+    {
+        var room = Match();
+        var c = room.Ins_Cache_Fight;
+        for (int i = 0; i < 8; i++) { c.Slots[i].IsActive = i < alive.Length; if (i < alive.Length) c.Slots[i].Role = alive[i]; }
+        return room;
     }
 
     [Fact]
-    public void NightSkillThenTargetThenTheDayClaimsBegin()
+    public void WinCheckEndsWithFewerThanTwoHumansOrNoMutants()
+    {
+        var room = Seats(Enum_Role.RoleType.Civilian, Enum_Role.RoleType.WolfMan);
+        Call(room, "CheckVictory");
+        Assert.True(Get<bool>(room, "IsFightOver"));
+        Assert.Equal(1, Get<int>(room, "IdentifyStage"));
+        room = Seats(Enum_Role.RoleType.Seer, Enum_Role.RoleType.Guard);
+        Call(room, "CheckVictory");
+        Assert.True(Get<bool>(room, "IsFightOver"));
+        Assert.Equal(0, Get<int>(room, "IdentifyStage"));
+        room = Seats(Enum_Role.RoleType.Civilian, Enum_Role.RoleType.Seer, Enum_Role.RoleType.Vampire);
+        bool night = room.Ins_Cache_Fight.IsNight;
+        Call(room, "CheckVictory");
+        Assert.False(Get<bool>(room, "IsFightOver"));
+        Assert.NotEqual(night, room.Ins_Cache_Fight.IsNight);
+    }
+
+    [Fact]
+    public void AKillFailsOnAGuardedSeat()
     {
         var room = Match();
-        for (int i = 0; i < 40 && Act() == null; i++) Real(0.25);
-        Player.Do("click " + Act());                          // the skill
-        for (int i = 0; i < 20 && Act() == null; i++) Real(0.25);
-        Assert.Contains("請選擇目標", Player.Screen());
-        Player.Do("click " + Act());                          // the target
-        for (int i = 0; i < 80 && room.Ins_Cache_Fight.IsNight; i++) Real(0.25);
-        Assert.False(room.Ins_Cache_Fight.IsNight);            // all role groups acted: day
+        var c = room.Ins_Cache_Fight;
+        foreach (var s in c.Slots) { s.IsActive = true; s.TargetIds.Clear(); s.ActiveSkills.Clear(); s.TargetIds.Add(-1); s.ActiveSkills.Add(Enum_Skill.SkillActiveType.Monitor); }
+        c.Slots[1].TargetIds[0] = 3; c.Slots[1].ActiveSkills[0] = Enum_Skill.SkillActiveType.HUNTER1;
+        c.Slots[2].TargetIds[0] = 3; c.Slots[2].ActiveSkills[0] = Enum_Skill.SkillActiveType.GUARDIAN1;
+        var kill = new SkillResultTableHandler();
+        Assert.Equal(Enum_Skill.SkillResult.AttackFail, kill.RollFearOutcome(1, 3, 0));
+        c.Slots[2].TargetIds[0] = 4;
+        Assert.Equal(Enum_Skill.SkillResult.AttackSuccess, kill.RollFearOutcome(1, 3, 0));
     }
 
     [Fact]

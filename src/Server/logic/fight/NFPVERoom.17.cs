@@ -11,9 +11,15 @@ namespace Server.logic.fight
         /// the guard's settlement reads it; a negative target means no one was chosen.
         /// </summary>
         // The closures' robot branches hand the offered results to the robot pick under these names.
-        private void ShowSkillResultQueued(int index, Enum_Skill.SkillResult[] results) { ShowSkillResultConfirm(index, results); }
-        private void GGFMGLHIPNJ(int index, Enum_Skill.SkillResult[] results) { ShowSkillResultConfirm(index, results); }
+        private void ShowSkillResultQueued(int index, Enum_Skill.SkillResult[] results) { IfShowResult(index, results); }
+        private void GGFMGLHIPNJ(int index, Enum_Skill.SkillResult[] results) { IfShowResult(index, results); }
         private void ApplySkillResults(int index, Enum_Skill.SkillResult[] results) { IfShowResult(index, results); }
+
+        private void ShowRobotTarget(int index, int target)
+        {
+            ServerC.Instance.RobotShowTarget(4, 4122, new ShowTargetConfirmModel { TargetIndex = target, Index = index });
+            ApplyFightAction(index, target);
+        }
 
         private void RecordSkillTarget(int casterIndex, int targetIndex)
         {
@@ -39,8 +45,9 @@ namespace Server.logic.fight
                 Room.ApplyFightAction(Index, -1);
             }
 
-            internal void ShowTargetsC() { ShowTargets(); }
-            internal void ShowTargetsA() { ShowTargets(); }
+            // One preset target (the night's own): a bot claims it as it is.
+            internal void ShowTargetsC() { if (Player.PlayerId == 0) ShowTargets(); else Room.ShowRobotTarget(Index, TargetIndices[0]); }
+            internal void ShowTargetsA() { ShowTargetsC(); }
             internal void ShowTargetsP() { ShowTargets(); }
 
             private void ShowTargets()

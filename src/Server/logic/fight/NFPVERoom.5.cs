@@ -490,7 +490,7 @@ namespace Server.logic.fight
         {
             int index = PlayerIndex;
             GameProtocol.Enum_Skill.SkillResult result = showResultConfirmModel.Result;
-            ApplySkillResult(index, result);
+            ToBlackExchange(index, result);
 
             ServerC.Instance.IfShowResultSuc(
                 4,

@@ -240,9 +240,8 @@ namespace Server.logic.fight
 			{
 				return;
 			}
-			// ChosenIds is indexed by the current round, so it must hold an entry for every round
-			// up to Round, or this indexer throws.
-			if (player2.ChosenIds[Ins_Cache_Fight.Round] == target)
+			// The vote of this day, at the day index.
+			if (player2.ChosenIds[Ins_Cache_Fight.PickCount] == target)
 			{
 				ServiceLocator.AudioService.Achievements.Check_B008();
 			}
@@ -278,7 +277,7 @@ namespace Server.logic.fight
 			{
 				return;
 			}
-			if (player2.ChosenIds[Ins_Cache_Fight.Round] == target)
+			if (player2.ChosenIds[Ins_Cache_Fight.PickCount] == target)
 			{
 				ServiceLocator.AudioService.Achievements.Check_B006();
 			}
@@ -422,7 +421,7 @@ namespace Server.logic.fight
 			{
 				return;
 			}
-			if (player2.ChosenIds[Ins_Cache_Fight.Round] == target)
+			if (player2.ChosenIds[Ins_Cache_Fight.PickCount] == target)
 			{
 				ServiceLocator.GetManager().Achievements.CheckVoteKill();
 			}
