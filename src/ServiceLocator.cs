@@ -271,6 +271,7 @@ public class ServiceLocator
     private DataStore _data;
     public DataStore ODKOECCIKHC { get => _data; set => _data = value; }
     public DataStore DataStore { get => _data; set => _data = value; }
+    public DataStore PlayerData { get => _data; set => _data = value; }
     public DataStore Statistics { get => _data; set => _data = value; }
     public DataStore StatisticsData { get => _data; set => _data = value; }
     public DataStore PlayerStats { get => _data; set => _data = value; }

@@ -48,30 +48,30 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     {
         // Each count is turned into text with the default ToString, so the label shows the plain
         // number as stored, and zero shows as "0".
-        ImageValueText.text = ServiceLocator.GetInstance9().DataStore.TotalNum.ToString();
-        TotalWinValueText.text = ServiceLocator.GetInstance36().DataStore.TotalWinNum.ToString();
-        WolfManIdleText.text = ServiceLocator.GetInstance41().DataStore.WolfManNum.ToString();
-        WolfManWinValueText.text = ServiceLocator.GetInstance25().DataStore.WolfManWinNum.ToString();
-        VampireCurrencyText.text = ServiceLocator.GetInstance15().DataStore.GetVampireNum().ToString();
-        VampireWinPlText.text = ServiceLocator.GetInstance3().DataStore.GetVampireWinNum().ToString();
-        SeerThemeText.text = ServiceLocator.GetInstance9().DataStore.GetSeerNum().ToString();
-        SeerVoteText.text = ServiceLocator.GetInstance11().DataStore.SeerWinNum.ToString();
-        GuardRewardText.text = ServiceLocator.GetInstance23().DataStore.GuardNum.ToString();
-        GuardTargetText.text = ServiceLocator.GetInstance32().DataStore.GetGuardWinNum().ToString();
-        CivilianUserText.text = ServiceLocator.GetInstance31().DataStore.CivilianNum.ToString();
-        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.GetCivilianWinNum().ToString();
-        IdentifyResultText.text = ServiceLocator.GetInstance25().DataStore.IdentifyNum.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.GetInstance34().DataStore.IdentifyPerfectNum.ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.GetInstance34().DataStore.GetIdentifyRoleNum().ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.GetInstance11().DataStore.GetIdentifyRoleCorrectNum().ToString();
-        AchProgressText.text = ServiceLocator.GetInstance2().DataStore.AchNum.ToString();
-        HdpEarnCoinText.text = ServiceLocator.GetInstance2().DataStore.GetHdpNum().ToString();
-        DeadPriceText.text = ServiceLocator.GetInstance8().DataStore.DeadNum.ToString();
-        EnterGameCancelText.text = ServiceLocator.GetInstance34().DataStore.GetEnterGameNum().ToString();
-        EarnCoinJsonText.text = ServiceLocator.GetInstance34().DataStore.EarnCoinNum.ToString();
-        EarnStarHourText.text = ServiceLocator.GetInstance3().DataStore.EarnStarNum.ToString();
-        HumanPerfectModeText.text = ServiceLocator.GetInstance38().DataStore.GetHumanPerfect().ToString();
-        MutantPerfectIndexText.text = ServiceLocator.GetInstance41().DataStore.MutantPerfect.ToString();
+        ImageValueText.text = ServiceLocator.GetInstance9().PlayerData.TotalNum.ToString();
+        TotalWinValueText.text = ServiceLocator.GetInstance36().PlayerData.TotalWinNum.ToString();
+        WolfManIdleText.text = ServiceLocator.GetInstance41().PlayerData.WolfManNum.ToString();
+        WolfManWinValueText.text = ServiceLocator.GetInstance25().PlayerData.WolfManWinNum.ToString();
+        VampireCurrencyText.text = ServiceLocator.GetInstance15().PlayerData.GetVampireNum().ToString();
+        VampireWinPlText.text = ServiceLocator.GetInstance3().PlayerData.GetVampireWinNum().ToString();
+        SeerThemeText.text = ServiceLocator.GetInstance9().PlayerData.GetSeerNum().ToString();
+        SeerVoteText.text = ServiceLocator.GetInstance11().PlayerData.SeerWinNum.ToString();
+        GuardRewardText.text = ServiceLocator.GetInstance23().PlayerData.GuardNum.ToString();
+        GuardTargetText.text = ServiceLocator.GetInstance32().PlayerData.GetGuardWinNum().ToString();
+        CivilianUserText.text = ServiceLocator.GetInstance31().PlayerData.CivilianNum.ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.PlayerData.GetCivilianWinNum().ToString();
+        IdentifyResultText.text = ServiceLocator.GetInstance25().PlayerData.IdentifyNum.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.GetInstance34().PlayerData.IdentifyPerfectNum.ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.GetInstance34().PlayerData.GetIdentifyRoleNum().ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.GetInstance11().PlayerData.GetIdentifyRoleCorrectNum().ToString();
+        AchProgressText.text = ServiceLocator.GetInstance2().PlayerData.AchNum.ToString();
+        HdpEarnCoinText.text = ServiceLocator.GetInstance2().PlayerData.GetHdpNum().ToString();
+        DeadPriceText.text = ServiceLocator.GetInstance8().PlayerData.DeadNum.ToString();
+        EnterGameCancelText.text = ServiceLocator.GetInstance34().PlayerData.GetEnterGameNum().ToString();
+        EarnCoinJsonText.text = ServiceLocator.GetInstance34().PlayerData.EarnCoinNum.ToString();
+        EarnStarHourText.text = ServiceLocator.GetInstance3().PlayerData.EarnStarNum.ToString();
+        HumanPerfectModeText.text = ServiceLocator.GetInstance38().PlayerData.GetHumanPerfect().ToString();
+        MutantPerfectIndexText.text = ServiceLocator.GetInstance41().PlayerData.MutantPerfect.ToString();
     }
     /// <summary>
     /// Thin wrapper so a refresh of the record values can be hooked up by name without exposing the
@@ -168,37 +168,37 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         MutantPerfectText.text = ServiceLocator.GetInstance17().LanguageManager.MutantPerfect;
     }
     /// <summary>
-    /// Re-reads every record value from DataStore. Some values come through getter methods and
+    /// Re-reads every record value from PlayerData. Some values come through getter methods and
     /// others through fields or properties, but each label ends up showing one count.
     /// </summary>
     private void RefreshPlayerRecordTexts()
     {
-        // This is the first label in the block. A null DataStore or text field would throw here
+        // This is the first label in the block. A null PlayerData or text field would throw here
         // before any label is updated.
-        ImageValueText.text = ServiceLocator.GetInstance11().DataStore.TotalNum.ToString();
-        TotalWinValueText.text = ServiceLocator.GetInstance4().DataStore.GetTotalWinNum().ToString();
-        WolfManIdleText.text = ServiceLocator.GetInstance15().DataStore.WolfManNum.ToString();
-        WolfManWinValueText.text = ServiceLocator.GetInstance11().DataStore.WolfManWinNum.ToString();
-        VampireCurrencyText.text = ServiceLocator.GetInstance32().DataStore.GetVampireNum2().ToString();
-        VampireWinPlText.text = ServiceLocator.GetInstance6().DataStore.VampireWinNum.ToString();
-        SeerThemeText.text = ServiceLocator.GetInstance37().DataStore.GetSeerNum2().ToString();
-        SeerVoteText.text = ServiceLocator.GetInstance34().DataStore.GetSeerWinNum().ToString();
-        GuardRewardText.text = ServiceLocator.GetInstance3().DataStore.GetGuardNum().ToString();
-        GuardTargetText.text = ServiceLocator.GetInstance30().DataStore.GetGuardWinNum().ToString();
-        CivilianUserText.text = ServiceLocator.GetInstance31().DataStore.CivilianNum.ToString();
-        CivilianHdpText.text = ServiceLocator.GetInstance6().DataStore.GetCivilianWinNum2().ToString();
-        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.IdentifyNum.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.GetInstance25().DataStore.IdentifyPerfectNum.ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.GetInstance14().DataStore.IdentifyRoleNum.ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.GetInstance23().DataStore.GetIdentifyRoleCorrectNum().ToString();
-        AchProgressText.text = ServiceLocator.GetInstance41().DataStore.GetAchNum().ToString();
-        HdpEarnCoinText.text = ServiceLocator.GetInstance41().DataStore.HdpNum.ToString();
-        DeadPriceText.text = ServiceLocator.AudioService.DataStore.DeadNum.ToString();
-        EnterGameCancelText.text = ServiceLocator.GetInstance2().DataStore.GetEnterGameNum().ToString();
-        EarnCoinJsonText.text = ServiceLocator.GetInstance37().DataStore.EarnCoinNum.ToString();
-        EarnStarHourText.text = ServiceLocator.GetInstance38().DataStore.EarnStarNum.ToString();
-        HumanPerfectModeText.text = ServiceLocator.GetInstance39().DataStore.HumanPerfect.ToString();
-        MutantPerfectIndexText.text = ServiceLocator.GetInstance41().DataStore.GetMutantPerfect().ToString();
+        ImageValueText.text = ServiceLocator.GetInstance11().PlayerData.TotalNum.ToString();
+        TotalWinValueText.text = ServiceLocator.GetInstance4().PlayerData.GetTotalWinNum().ToString();
+        WolfManIdleText.text = ServiceLocator.GetInstance15().PlayerData.WolfManNum.ToString();
+        WolfManWinValueText.text = ServiceLocator.GetInstance11().PlayerData.WolfManWinNum.ToString();
+        VampireCurrencyText.text = ServiceLocator.GetInstance32().PlayerData.GetVampireNum2().ToString();
+        VampireWinPlText.text = ServiceLocator.GetInstance6().PlayerData.VampireWinNum.ToString();
+        SeerThemeText.text = ServiceLocator.GetInstance37().PlayerData.GetSeerNum2().ToString();
+        SeerVoteText.text = ServiceLocator.GetInstance34().PlayerData.GetSeerWinNum().ToString();
+        GuardRewardText.text = ServiceLocator.GetInstance3().PlayerData.GetGuardNum().ToString();
+        GuardTargetText.text = ServiceLocator.GetInstance30().PlayerData.GetGuardWinNum().ToString();
+        CivilianUserText.text = ServiceLocator.GetInstance31().PlayerData.CivilianNum.ToString();
+        CivilianHdpText.text = ServiceLocator.GetInstance6().PlayerData.GetCivilianWinNum2().ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.PlayerData.IdentifyNum.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.GetInstance25().PlayerData.IdentifyPerfectNum.ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.GetInstance14().PlayerData.IdentifyRoleNum.ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.GetInstance23().PlayerData.GetIdentifyRoleCorrectNum().ToString();
+        AchProgressText.text = ServiceLocator.GetInstance41().PlayerData.GetAchNum().ToString();
+        HdpEarnCoinText.text = ServiceLocator.GetInstance41().PlayerData.HdpNum.ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.PlayerData.DeadNum.ToString();
+        EnterGameCancelText.text = ServiceLocator.GetInstance2().PlayerData.GetEnterGameNum().ToString();
+        EarnCoinJsonText.text = ServiceLocator.GetInstance37().PlayerData.EarnCoinNum.ToString();
+        EarnStarHourText.text = ServiceLocator.GetInstance38().PlayerData.EarnStarNum.ToString();
+        HumanPerfectModeText.text = ServiceLocator.GetInstance39().PlayerData.HumanPerfect.ToString();
+        MutantPerfectIndexText.text = ServiceLocator.GetInstance41().PlayerData.GetMutantPerfect().ToString();
     }
     /// <summary>
     /// Sets the initial captions used by BindLanguageAndRefresh before it subscribes to language
@@ -247,29 +247,29 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// </summary>
     private void FillPlayerRecordTextsAlt()
     {
-        ImageValueText.text = ServiceLocator.GetInstance23().DataStore.TotalNum.ToString();
-        TotalWinValueText.text = ServiceLocator.GetInstance17().DataStore.TotalWinNum.ToString();
-        WolfManIdleText.text = ServiceLocator.GetInstance31().DataStore.WolfManNum.ToString();
-        WolfManWinValueText.text = ServiceLocator.GetInstance1().DataStore.WolfManWinNum.ToString();
-        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.GetVampireNum3().ToString();
-        VampireWinPlText.text = ServiceLocator.GetInstance38().DataStore.GetVampireWinNum().ToString();
-        SeerThemeText.text = ServiceLocator.GetInstance28().DataStore.SeerNum.ToString();
-        SeerVoteText.text = ServiceLocator.GetInstance22().DataStore.GetSeerWinNum().ToString();
-        GuardRewardText.text = ServiceLocator.GetInstance1().DataStore.GetGuardNum().ToString();
-        GuardTargetText.text = ServiceLocator.GetInstance35().DataStore.GuardWinNum.ToString();
-        CivilianUserText.text = ServiceLocator.GetInstance3().DataStore.GetCivilianNum().ToString();
-        CivilianHdpText.text = ServiceLocator.GetInstance31().DataStore.CivilianWinNum.ToString();
-        IdentifyResultText.text = ServiceLocator.GetInstance17().DataStore.IdentifyNum.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.GetInstance36().DataStore.GetIdentifyPerfectNum().ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.GetInstance41().DataStore.IdentifyRoleNum.ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.GetInstance11().DataStore.IdentifyRoleCorrectNum.ToString();
-        AchProgressText.text = ServiceLocator.GetInstance2().DataStore.GetAchNum2().ToString();
-        HdpEarnCoinText.text = ServiceLocator.GetInstance22().DataStore.HdpNum.ToString();
-        DeadPriceText.text = ServiceLocator.GetInstance28().DataStore.GetDeadNum().ToString();
-        EnterGameCancelText.text = ServiceLocator.GetInstance28().DataStore.GetEnterGameNum().ToString();
-        EarnCoinJsonText.text = ServiceLocator.GetInstance41().DataStore.EarnCoinNum.ToString();
-        EarnStarHourText.text = ServiceLocator.GetInstance32().DataStore.EarnStarNum.ToString();
-        HumanPerfectModeText.text = ServiceLocator.GetInstance17().DataStore.HumanPerfect.ToString();
-        MutantPerfectIndexText.text = ServiceLocator.GetInstance34().DataStore.MutantPerfect.ToString();
+        ImageValueText.text = ServiceLocator.GetInstance23().PlayerData.TotalNum.ToString();
+        TotalWinValueText.text = ServiceLocator.GetInstance17().PlayerData.TotalWinNum.ToString();
+        WolfManIdleText.text = ServiceLocator.GetInstance31().PlayerData.WolfManNum.ToString();
+        WolfManWinValueText.text = ServiceLocator.GetInstance1().PlayerData.WolfManWinNum.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.PlayerData.GetVampireNum3().ToString();
+        VampireWinPlText.text = ServiceLocator.GetInstance38().PlayerData.GetVampireWinNum().ToString();
+        SeerThemeText.text = ServiceLocator.GetInstance28().PlayerData.SeerNum.ToString();
+        SeerVoteText.text = ServiceLocator.GetInstance22().PlayerData.GetSeerWinNum().ToString();
+        GuardRewardText.text = ServiceLocator.GetInstance1().PlayerData.GetGuardNum().ToString();
+        GuardTargetText.text = ServiceLocator.GetInstance35().PlayerData.GuardWinNum.ToString();
+        CivilianUserText.text = ServiceLocator.GetInstance3().PlayerData.GetCivilianNum().ToString();
+        CivilianHdpText.text = ServiceLocator.GetInstance31().PlayerData.CivilianWinNum.ToString();
+        IdentifyResultText.text = ServiceLocator.GetInstance17().PlayerData.IdentifyNum.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.GetInstance36().PlayerData.GetIdentifyPerfectNum().ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.GetInstance41().PlayerData.IdentifyRoleNum.ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.GetInstance11().PlayerData.IdentifyRoleCorrectNum.ToString();
+        AchProgressText.text = ServiceLocator.GetInstance2().PlayerData.GetAchNum2().ToString();
+        HdpEarnCoinText.text = ServiceLocator.GetInstance22().PlayerData.HdpNum.ToString();
+        DeadPriceText.text = ServiceLocator.GetInstance28().PlayerData.GetDeadNum().ToString();
+        EnterGameCancelText.text = ServiceLocator.GetInstance28().PlayerData.GetEnterGameNum().ToString();
+        EarnCoinJsonText.text = ServiceLocator.GetInstance41().PlayerData.EarnCoinNum.ToString();
+        EarnStarHourText.text = ServiceLocator.GetInstance32().PlayerData.EarnStarNum.ToString();
+        HumanPerfectModeText.text = ServiceLocator.GetInstance17().PlayerData.HumanPerfect.ToString();
+        MutantPerfectIndexText.text = ServiceLocator.GetInstance34().PlayerData.MutantPerfect.ToString();
     }
 }
