@@ -56,7 +56,10 @@ public static class Player
         else if (p.name == "UI_Pop_DataStatistics")
             p.transform.Find("Im_Page_02").gameObject.SetActive(false);
         else if (p.name == "Im_HdpRow")
+        {   // the row is an Image (Im_): UI_Normal_SelectHdp clears the grid by destroying Images
+            p.AddComponent<Image>();
             p.GetComponent<Im_HdpRow>().HdpObjects = Enumerable.Range(1, 5).Select(i => p.transform.Find("Hdp_0" + i).gameObject).ToArray();
+        }
         else if (p.name == "UI_Normal_BattleSAScn")   // the battle's panels and their scripts, hidden but the action panel
         {
             foreach (var (path, t) in new[] { ("GameOverPanel", typeof(UI_GameOverSA)), ("Im_Identificate", typeof(UI_IdentificatePlSA)),
@@ -366,7 +369,13 @@ public class PrefabToggleCall : MonoBehaviour
 {
     public MonoBehaviour target;
     public string method;
-    void Awake() { GetComponent<Toggle>().onValueChanged.AddListener((UnityEngine.Events.UnityAction<bool>)Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction<bool>), target, method)); }
+    void Awake()
+    {
+        var tg = GetComponent<Toggle>();
+        tg.onValueChanged.AddListener((UnityEngine.Events.UnityAction<bool>)Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction<bool>), target, method));
+        // the prefab's ToggleGroup: turning one on turns its siblings off
+        tg.onValueChanged.AddListener(on => { if (on) foreach (var o in transform.parent.GetComponentsInChildren<Toggle>()) if (o != tg) o.isOn = false; });
+    }
 }
 
 public static class Program

@@ -31,8 +31,8 @@ public class Story_Page05 : MonoBehaviour
 		seerText.text = ServiceLocator.AudioService.LanguageManager.Seer;
 		guardText.text = ServiceLocator.AudioService.LanguageManager.Guard;
 		civilianText.text = ServiceLocator.AudioService.LanguageManager.Civilian;
-		wolfManText.text = ServiceLocator.AudioService.LanguageManager.Vampire;
-		vampireText.text = ServiceLocator.AudioService.LanguageManager.WolfMan;
+		wolfManText.text = ServiceLocator.AudioService.LanguageManager.WolfMan;
+		vampireText.text = ServiceLocator.AudioService.LanguageManager.Vampire;
 		string please = ServiceLocator.AudioService.LanguageManager.Please;
 		string confirm = ServiceLocator.AudioService.LanguageManager.Confirm;
 		string num = ServiceLocator.AudioService.LanguageManager.Num;

@@ -4,12 +4,12 @@ namespace GameProtocol
     {
         public enum SkillActiveType
         {
-            Idle = 0, Enum_SkillActiveType_Chat = Idle,
+            Idle = 0, Enum_SkillActiveType_Chat = Idle, VAMPIRE1 = Idle,
             Prophesy = 1, Enum_SkillActiveType_Prophesy = Prophesy, Active = Prophesy, GUIDE2 = Prophesy,
             Protect = 2, Enum_SkillActiveType_Protect = Protect, Skill_S = Protect, GUARDIAN1 = Protect,
-            Bite = 3, Enum_SkillActiveType_Bite = Bite, _3 = Bite, VAMPIRE1 = Bite,
+            Bite = 3, Enum_SkillActiveType_Bite = Bite, _3 = Bite, VAMPIRE2 = Bite,
             Kill = 4, Enum_SkillActiveType_Kill = Kill, _4 = Kill, HUNTER1 = Kill,
-            Curse = 5, Enum_SkillActiveType_Curse = Curse, VAMPIRE2 = Curse,
+            Curse = 5, Enum_SkillActiveType_Curse = Curse,
             Monitor = 6, Enum_SkillActiveType_Monitor = Monitor, WITCH1 = Monitor, Skill_E = Monitor,
             BeDead = 7, Enum_SkillActiveType_BeDead = BeDead,
             Attack = 8, BIG_HURT, DONT, EXTRA_EMPTY, EXTRA_SELECT_LINE, EXTRA_SELECT_ROLE,

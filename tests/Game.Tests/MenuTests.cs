@@ -85,7 +85,7 @@ public class MenuTests
         Player.Do("click Btn_Language");
         Player.Do("click Tog_EN");
         Assert.EndsWith("\"Settings\"", Line("Btn_Settings/Text"));
-        Player.Do("click Tog_FCN");
+        Assert.EndsWith("[toggle off]", Line("Tog_FCN"));
         Player.Do("click Tog_FCN");
         Assert.EndsWith("\"設置\"", Line("Btn_Settings/Text"));
     }
@@ -119,6 +119,8 @@ public class MenuTests
         Assert.Contains(Hub.LanguageManager.CurrencySys, Line("Im_Chapter/Text"));
         Player.Do("click UI_Pop_Story(Clone)/Btn_Right");
         Assert.NotNull(Line("Story_Page01/Im_Describe/Text"));
+        for (int i = 0; i < 4; i++) Player.Do("click UI_Pop_Story(Clone)/Btn_Right");
+        Assert.EndsWith("\"" + Hub.LanguageManager.WolfMan + "\"", Line("Im_WolfMan/Text"));
     }
 
     [Fact]
@@ -134,6 +136,7 @@ public class MenuTests
         Assert.Equal(50, Saved<int>("Coins"));
         Player.Do("click Btn_Frame");
         Player.Do("click Btn_Frame");
+        Assert.Equal(10, Player.Elements().Count(e => e.line.Contains("Im_HdpRow(Clone)/Hdp_0") && e.line.EndsWith("[button]")));
         Tap("Hdp_02");
         Player.Do("click Btn_Option");
         Assert.Equal("0001", Saved<string>("CurrentHdp"));

@@ -36,7 +36,7 @@ namespace Server.logic.fight
             return false;
         }
 
-        protected static readonly Enum_Skill.SkillActiveType[] Attacks = { Enum_Skill.SkillActiveType.HUNTER1, Enum_Skill.SkillActiveType.VAMPIRE1 };
+        protected static readonly Enum_Skill.SkillActiveType[] Attacks = { Enum_Skill.SkillActiveType.HUNTER1, Enum_Skill.SkillActiveType.VAMPIRE2 };
     }
 
     /// <summary>Hunter's attack: fails on a guarded target.</summary>
@@ -49,9 +49,11 @@ namespace Server.logic.fight
         }
     }
 
-    /// <summary>Vampire's bite: fails on a guarded target.</summary>
-    public class SkillSlotTracker : SkillResultTableHandler
+    /// <summary>Idle: no target (CastTargetBtns skips it); the night's result is Idle.</summary>
+    public class SkillSlotTracker : SkillOutcomeBase
     {
+        public SkillSlotTracker() { Outcomes = new[] { Enum_Skill.SkillResult.Idle }; }
+        public override Enum_Skill.SkillResult RollFearOutcome(int casterIndex, int targetIndex, int round) { return Enum_Skill.SkillResult.Idle; }
     }
 
     /// <summary>Watch: tells whether the target used a skill on someone this night.</summary>
@@ -97,8 +99,8 @@ namespace Server.logic.fight
         }
     }
 
-    /// <summary>Vampire's second skill: tells whether the target was attacked.</summary>
-    public class SkillResultProvider : FightSkillHandler
+    /// <summary>Vampire's bite: fails on a guarded target.</summary>
+    public class SkillResultProvider : SkillResultTableHandler
     {
     }
 }
