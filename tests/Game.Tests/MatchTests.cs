@@ -46,6 +46,19 @@ public class MatchTests
         Assert.Contains("GameOverPanel/Text", Player.Screen());
     }
 
+    // The vampire's bite asks for a target (Vampire_Bite_02), as every night skill but Idle does.
+    [Fact]
+    public void AVampireChoosesWhomToBite()
+    {
+        Fresh.Save();
+        Player.StartGame();
+        foreach (var b in new[] { "Btn_NFPVE", "Btn_Choose", "Btn_Vampire" }) Player.Do("click " + b);
+        for (int i = 0; i < 40 && Options().Length == 0; i++) Player.Do("wait 0.5");
+        Assert.Contains("Im_Act/Pl/Btn_User(Clone)/Tx_Num \"咬噬\"", Player.Screen());
+        Player.Do("click " + Options()[0]);
+        Assert.Equal(7, Options().Length);
+    }
+
     static NFPVERoom Seats(params Enum_Role.RoleType[] alive)
     {
         var room = Match();
