@@ -1523,19 +1523,19 @@ public class DataStore : MonoBehaviour {
     public int AJOLNELHCNC => HumanPerfect; public int IMFCIGIBDIA() => HumanPerfect; public int GetHumanPerfectMode() => HumanPerfect;
     public int ALFPEAFJDBI => MutantPerfect; public int IMPDNONOLCM() => MutantPerfect; public int OEJEFONKLHB() => MutantPerfect; public int GetMutantPerfectIndex() => MutantPerfect;
     public int LLMHONBPDEI { get { return HdpNum; } set { HdpNum = value; } }
-    public void ChangeLineChecknum(int num) { Change_IdentifyNum(num); } public void Change_IdentifyTimes(int num) { Change_IdentifyNum(num); }
-    public void Change_IdentifyAllRight(int num) { Change_IdentifyPerfectNum(num); }
-    public void Change_Rolenum(int num) { Change_IdentifyRoleCorrectNum(num); } public void KAKBBMDFOIL(int num) { Change_IdentifyRoleCorrectNum(num); } public void Change_IdentifyRightNum(int num) { Change_IdentifyRoleCorrectNum(num); }
-    public void BGKFGOENBEA(int num) { Change_HumanPerfect(num); } public void MinusName_DoubtHalf(int num) { Change_HumanPerfect(num); } public void Change_MoonPerfect(int num) { Change_HumanPerfect(num); }
-    public void PBNPGBLCIDE(int num) { Change_MutantPerfect(num); }
-    public void AddWins(int num) { Change_TotalWinNum(num); } public void AddTeamWins(int num) { Change_TotalWinNum(num); }
-    public void AddCivilianWins(int num) { Change_CivilianWinNum(num); }
-    public void AddGuideWins(int num) { Change_GuardWinNum(num); }
-    public void AddGuideStreak(int num) { Change_GuardNum(num); } public void AddGuideLosses(int num) { Change_GuardNum(num); }
-    public void AddLosses(int num) { Change_TotalNum(num); } public void AddTeamLosses(int num) { Change_TotalNum(num); } public void AddTeamStreak(int num) { Change_TotalNum(num); }
-    public void AddHunterStreak(int num) { Change_SeerWinNum(num); }
-    public void AddVampireResult(int num) { Change_VampireWinNum(num); }
-    public void AddVampireStreak(int num) { Change_VampireNum(num); }
+    public void ChangeLineChecknum(int num) => Change_IdentifyNum(num); public void Change_IdentifyTimes(int num) => Change_IdentifyNum(num);
+    public void Change_IdentifyAllRight(int num) => Change_IdentifyPerfectNum(num);
+    public void Change_Rolenum(int num) => Change_IdentifyRoleCorrectNum(num); public void KAKBBMDFOIL(int num) => Change_IdentifyRoleCorrectNum(num); public void Change_IdentifyRightNum(int num) => Change_IdentifyRoleCorrectNum(num);
+    public void BGKFGOENBEA(int num) => Change_HumanPerfect(num); public void MinusName_DoubtHalf(int num) => Change_HumanPerfect(num); public void Change_MoonPerfect(int num) => Change_HumanPerfect(num);
+    public void PBNPGBLCIDE(int num) => Change_MutantPerfect(num);
+    public void AddWins(int num) => Change_TotalWinNum(num); public void AddTeamWins(int num) => Change_TotalWinNum(num);
+    public void AddCivilianWins(int num) => Change_CivilianWinNum(num);
+    public void AddGuideWins(int num) => Change_GuardWinNum(num);
+    public void AddGuideStreak(int num) => Change_GuardNum(num); public void AddGuideLosses(int num) => Change_GuardNum(num);
+    public void AddLosses(int num) => Change_TotalNum(num); public void AddTeamLosses(int num) => Change_TotalNum(num); public void AddTeamStreak(int num) => Change_TotalNum(num);
+    public void AddHunterStreak(int num) => Change_SeerWinNum(num);
+    public void AddVampireResult(int num) => Change_VampireWinNum(num);
+    public void AddVampireStreak(int num) => Change_VampireNum(num);
 
     /// <summary>
     /// Listeners get no arguments and must read the new value back from the store.

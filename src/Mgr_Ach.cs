@@ -510,8 +510,8 @@ public class Mgr_Ach : MonoBehaviour
         Black_AlreadyAchieved("E010");
     }
     // Other names the fight code calls the event checks under.
-    public void CheckSpecialTitle() { Check_E010(); } public void CheckDevelopReward() { Check_D003(); } public void Letdancepause() { Check_D003(); }
-    public void CheckTargetAchievement() { Check_B008(); } public void CheckVoteKill() { Check_B008(); } public void CheckWinAchievement() { Check_B010(); }
-    public void Check_Guard() { Check_B004(); } public void Check_Seer() { Check_C004(); } public void CheckSeerReward() { Check_C004(); } public void Check_AttackFail() { Check_C006(); }
-    public void MILAEMLFFEM() { Check_B001(); } public void COD_Finish() { Check_B012(); } public void UseFaultTolerantEffect() { Check_B002(); }
+    public void CheckSpecialTitle() => Check_E010(); public void CheckDevelopReward() => Check_D003(); public void Letdancepause() => Check_D003();
+    public void CheckTargetAchievement() => Check_B008(); public void CheckVoteKill() => Check_B008(); public void CheckWinAchievement() => Check_B010();
+    public void Check_Guard() => Check_B004(); public void Check_Seer() => Check_C004(); public void CheckSeerReward() => Check_C004(); public void Check_AttackFail() => Check_C006();
+    public void MILAEMLFFEM() => Check_B001(); public void COD_Finish() => Check_B012(); public void UseFaultTolerantEffect() => Check_B002();
 }

@@ -6,14 +6,10 @@ namespace Server.logic.fight
 {
     public partial class NFPVERoom
     {
-        /// <summary>
-        /// Notes on the target that the caster acted on it this night (night index -> caster), as
-        /// the guard's settlement reads it; a negative target means no one was chosen.
-        /// </summary>
         // The closures' robot branches hand the offered results to the robot pick under these names.
-        private void ShowSkillResultQueued(int index, Enum_Skill.SkillResult[] results) { IfShowResult(index, results); }
-        private void GGFMGLHIPNJ(int index, Enum_Skill.SkillResult[] results) { IfShowResult(index, results); }
-        private void ApplySkillResults(int index, Enum_Skill.SkillResult[] results) { IfShowResult(index, results); }
+        private void ShowSkillResultQueued(int index, Enum_Skill.SkillResult[] results) => IfShowResult(index, results);
+        private void GGFMGLHIPNJ(int index, Enum_Skill.SkillResult[] results) => IfShowResult(index, results);
+        private void ApplySkillResults(int index, Enum_Skill.SkillResult[] results) => IfShowResult(index, results);
 
         private void ShowRobotTarget(int index, int target)
         {
@@ -21,6 +17,10 @@ namespace Server.logic.fight
             ApplyFightAction(index, target);
         }
 
+        /// <summary>
+        /// Notes on the target that the caster acted on it this night (night index -> caster), as
+        /// the guard's settlement reads it; a negative target means no one was chosen.
+        /// </summary>
         private void RecordSkillTarget(int casterIndex, int targetIndex)
         {
             if (targetIndex < 0)
@@ -40,17 +40,12 @@ namespace Server.logic.fight
             internal List<int> TargetIndices;
             internal PlayerState Player;
 
-            internal void RemoveTargetBuffB()
-            {
-                Room.ApplyFightAction(Index, -1);
-            }
+            internal void RemoveTargetBuffB() => Room.ApplyFightAction(Index, -1);
 
             // One preset target (the night's own): a bot claims it as it is.
-            internal void ShowTargetsC() { if (Player.PlayerId == 0) ShowTargets(); else Room.ShowRobotTarget(Index, TargetIndices[0]); }
-            internal void ShowTargetsA() { ShowTargetsC(); }
-            internal void ShowTargetsP() { ShowTargets(); }
-
-            private void ShowTargets()
+            internal void ShowTargetsC() { if (Player.PlayerId == 0) ShowTargetsP(); else Room.ShowRobotTarget(Index, TargetIndices[0]); }
+            internal void ShowTargetsA() => ShowTargetsC();
+            internal void ShowTargetsP()
             {
                 if (Player.PlayerId == 0)
                 {

@@ -10,10 +10,7 @@ namespace Server.logic.fight
     {
         public Enum_Skill.SkillResult[] Outcomes;
 
-        public Enum_Skill.SkillResult CheckRangeOutcome(int casterIndex, int targetIndex, int roomId)
-        {
-            return RollFearOutcome(casterIndex, targetIndex, roomId);
-        }
+        public Enum_Skill.SkillResult CheckRangeOutcome(int casterIndex, int targetIndex, int roomId) => RollFearOutcome(casterIndex, targetIndex, roomId);
 
         public abstract Enum_Skill.SkillResult RollFearOutcome(int casterIndex, int targetIndex, int round);
 
