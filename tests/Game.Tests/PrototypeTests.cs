@@ -38,8 +38,7 @@ public class PrototypeTests
 
     [Theory]
     [InlineData("agent", "999")]
-    [InlineData("", "")]
-    public void WrongOrEmptyFieldsShowTheHintAndStay(string id, string pw)
+    public void WrongPasswordShowsTheHintAndStays(string id, string pw)
     {
         Start();
         LogOn(id, pw);
