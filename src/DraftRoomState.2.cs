@@ -63,35 +63,22 @@ public partial class DraftRoomState {
      /// The cache keeps no robot state of its own, so there is nothing to clear.
      /// </summary>
      public void ResetAIState() { }
-     public void ApplyBuff(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddSkillResult1(playerIndex, index, result);
      public void ApplyCurse(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddSkillResult1(playerIndex, index, result);
      public void ApplyDamage(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddSkillResult1(playerIndex, index, result);
      public void ApplyDispel(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
-     public void ApplyEffectA(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddSkillResult1(playerIndex, index, result);
-     public void ApplyEffectB(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddSkillResult1(playerIndex, index, result);
      public void ApplyEvade(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
      public void ApplyFreeze(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
-     public void ApplyHeal(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddSkillResult1(playerIndex, index, result);
      public void ApplyHit(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
      public void ApplyLock(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
-     public void ApplyLoss(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddSkillResult1(playerIndex, index, result);
-     public void ApplyNullify(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
-     public void ApplyPoison(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddSkillResult1(playerIndex, index, result);
-     public void ApplyRecovery(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddSkillResult1(playerIndex, index, result);
-     public void ApplyShield(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddSkillResult1(playerIndex, index, result);
-     public void ApplyValue(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
      public void BHBLBILLABB(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
      public void BIJGGGMAOMD(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
      public void CEALLANGKEH(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
      public void CMPJEINGAFG(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddActiveSkill1(playerIndex, index, skill);
      public void CMPJEINGAFG(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
-     public void CastSkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddActiveSkill1(playerIndex, index, skill);
-     public void CastSkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddSkillResult1(playerIndex, index, result);
      public void DBPGEGOBFHH(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
      public void DCJIMOPHHMM(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
      public void DDNHPPGHHHG(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
      public void DPEEEIHEJPC(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
-     public void EEANPHPELKK(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
      public void EIKJFGJOGFD(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
      public void FDCKGNPCCFC(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
      public void GBIMEEJGALJ(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
@@ -103,10 +90,7 @@ public partial class DraftRoomState {
      public void JFKOINOMIAI(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
      public void JLCGPDGFAJE(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
      public void JOOKBBMCPHE(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddActiveSkill1(playerIndex, index, skill);
-     public void KEOLHFNGOEC(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
      public void LNHCLDBAPJD(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void LOFECEMOPEA(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddActiveSkill1(playerIndex, index, skill);
-     public void MGBDKKMNLCC(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
      public void MIFHHNGPIJM(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
      public void MKPPGHFPFKM(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
      public void NBDCAHNPLDN(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
@@ -116,12 +100,7 @@ public partial class DraftRoomState {
      public void NIAIEPAHHEK(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
      public void NNNAPCEMOJE(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
      public void NOCIMHEDDFN(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void OKKNKFBLNED(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
      public void PAIOAGIHPBL(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void RecordResult(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void RecordTarget(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void SetDayAction(int playerIndex,int index,int value) => AddIntValue1(playerIndex, index, value);
-     public void SetResult(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
      public void SetRoleCached(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
      public void SetRoleChoice(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
      public void SetRoleDefault(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
@@ -129,13 +108,8 @@ public partial class DraftRoomState {
      public void SetRoleFinal(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
      public void SetRoleQueued(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
      public void SetRoleSelect(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
-     public void SetRoleTimed(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
-     public void SetSkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
-     public void SetSkillCached(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetSkillChoice(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
-     public void SetSkillDefault(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetSkillEarly(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
-     public void SetSkillFinal(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetSkillSelect(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetSkillTimed(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public int CurrentTurn;
@@ -149,6 +123,4 @@ public partial class DraftRoomState {
      public void SetInspectSkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetJointSkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetNightSkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
-     public void CGJENEPGKME(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
-     public void SetDirectSkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
 }

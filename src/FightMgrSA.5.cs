@@ -522,8 +522,6 @@ public partial class FightMgrSA : MonoBehaviour
 		}
 		internal void IdentifyConfirmClick03()
 		{
-			// This is the only identify handler that calls ConfirmIdentifyTarget; it passes the
-			// same arguments as the other identify handlers.
 			this.Context.Owner.ShowIdentifyBtnConfirm(this.Button, this.Role, this.Context.SkillIndex);
 		}
 		internal void IdentifyConfirmClick04()

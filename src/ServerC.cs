@@ -23,8 +23,6 @@ public class ServerC : MonoBehaviour {
 		int targetIndex = voteConfirmModel.TargetIndex;
 		ServiceLocator.AudioService.FightPanel.SetOtherPlrShowVote(index,targetIndex);
 	}
-	public void ApplyFightSelfRoleUpdate (int type ,int area , FightSelfModel m) => SomeOneRoleChange(type,area,m);
-	public void ApplyFightSelfUserClone (int type ,int area , FightSelfModel m) => SomeOneRoleChange(type,area,m);
 	public void SomeOneRoleChange (int type ,int area , FightSelfModel selfModel)
 	{
 		Debug.Log("玩家现在的角色是"+selfModel.Role);
@@ -39,14 +37,12 @@ public class ServerC : MonoBehaviour {
 		RoleType[] roles = identifyModel.Roles;
 		ServiceLocator.AudioService.FightPanel.ShowIdentifyBtns(index,roles);
 	}
-	public void ApplyGameSettlementVote (int type ,int area , GameSettlementModel m) => ShowGameSettlemen(type,area,m);
 	public void ShowGameSettlemen (int type ,int area , GameSettlementModel settlementModel)
 	{
 		Debug.Log("游戏结束");
 		int fightResult = settlementModel.FightResult;
 		ServiceLocator.AudioService.FightPanel.GameSettlement(fightResult);
 	}
-	public void ApplySkillConfirmAlt (int type ,int area , ShowSkillConfirmModel m) => RobotShowSkill(type,area,m);
 	public void RobotShowSkill (int type ,int area , ShowSkillConfirmModel skillConfirmModel)
 	{
 		int index = skillConfirmModel.Index;
@@ -62,7 +58,6 @@ public class ServerC : MonoBehaviour {
 		SkillActiveType[] skills = skillModel.Skills;
 		ServiceLocator.AudioService.FightPanel.ShowSkillBtns(index,skills);
 	}
-	public void ShowCastResultBtnAlt (int type ,int area , CastResultModel m) => CastResult(type,area,m);
 	public void CastResult (int type ,int area , CastResultModel castResultModel)
 	{
 		SkillResult result = castResultModel.Result;
@@ -97,7 +92,6 @@ public class ServerC : MonoBehaviour {
 		ServiceLocator.AudioService.OperatePanel.ClearBtns();
 		ServiceLocator.AudioService.FightPanel.ChangeToNight(nightIndex,deadPlrs);
 	}
-	public void UpdatePlayerSelfMain (int type ,int area , FightSelfModel m) => ShowSelfInfo(type,area,m);
 	public void ShowSelfInfo (int type ,int area , FightSelfModel selfModel)
 	{
 		ServiceLocator.AudioService.FightPanel.UpDatePlrSelf(selfModel.Role,selfModel.Index);
@@ -108,7 +102,6 @@ public class ServerC : MonoBehaviour {
 		{return;}
 		ServiceLocator.AudioService.HintPanel.OpenHintBox ("Error");
 	}
-	public void ClosePanelQuitButton (int type ,int area , int m) => IfCastSkillSuc(type,area,m);
 	public void IfCastSkillSuc (int type ,int area , int code)
 	{
 		if (code==1)
@@ -116,9 +109,6 @@ public class ServerC : MonoBehaviour {
 		ServiceLocator.AudioService.HintPanel.OpenHintBox ("Error");
 	}
 	public void OpenWayHint (int type ,int area , int m) => IfShowTargetSuc(type,area,m);
-	public void IfShowVoteSuc (int type ,int area , int m) => IfShowTargetSuc(type,area,m);
-	public void OpenPlayerCountHint (int type ,int area , int m) => IfShowTargetSuc(type,area,m);
-	public void OpenCancelHintOnCheck (int type ,int area , int m) => IfShowTargetSuc(type,area,m);
 	public void IfShowTargetSuc (int type ,int area , int code)
 	{
 		if (code==1)
@@ -143,7 +133,6 @@ public class ServerC : MonoBehaviour {
 		int targetIndex = targetConfirmModel.TargetIndex;
 		ServiceLocator.AudioService.FightPanel.SetOtherPlrShowTarget(index,targetIndex);
 	}
-	public void ApplyResultConfirmForOtherPlayer (int type ,int area , ShowResultConfirmModel m) => RobotShowResult(type,area,m);
 	public void RobotShowResult (int type ,int area , ShowResultConfirmModel resultConfirmModel)
 	{
 		int index = resultConfirmModel.Index;
@@ -171,7 +160,6 @@ public class ServerC : MonoBehaviour {
 		int index = voteModel.Index;
 		ServiceLocator.AudioService.FightPanel.ShowVoteBtns(index,targets);
 	}
-	public void OpenCloseButtonHint (int type ,int area , int m) => IfShowResultSuc(type,area,m);
 	public void IfShowResultSuc (int type ,int area , int code)
 	{
 		if (code==1)
@@ -188,8 +176,6 @@ public class ServerC : MonoBehaviour {
 	{
 		UIManager.GetInstance().SendMessage("UI_Pop_CheckRoleSA","SetCheckResult",checkRoleModel);
 	}
-	public void ApplyDayStartAltView (int type ,int area , DayIniModel m) => DayInfo(type,area,m);
-	public void ApplyDayStartOnSkillView (int type ,int area , DayIniModel m) => DayInfo(type,area,m);
 	public void DayInfo (int type ,int area , DayIniModel dayModel)
 	{
 		List<int> deadPlrs = dayModel.DeadPlrs;
@@ -197,7 +183,6 @@ public class ServerC : MonoBehaviour {
 		ServiceLocator.AudioService.OperatePanel.ClearBtns();
 		ServiceLocator.AudioService.FightPanel.ChangeToDay(dayIndex,deadPlrs);
 	}
-	public void OpenRewardTitleHint (int type ,int area , int m) => IfShowIdentifySuc(type,area,m);
 	public void IfShowIdentifySuc (int type ,int area , int code)
 	{
 		if (code==1)
@@ -217,7 +202,6 @@ public class ServerC : MonoBehaviour {
 		int index = nightSettlementModel.Index;
 		ServiceLocator.AudioService.FightPanel.UpdateResultBtn(result,index);
 	}
-	public void MarkIdentificateOnResult (int type ,int area , int m) => ShowIdentificateResult(type,area,m);
 	public void ShowIdentificateResult (int type ,int area , int identifyResult)
 	{
 		int result = identifyResult;
@@ -232,7 +216,6 @@ public class ServerC : MonoBehaviour {
 		SkillResult[] results = resultModel.Results;
 		ServiceLocator.AudioService.FightPanel.ShowResultBtns(index,results);
 	}
-	public void ApplyVoteSettlementResult (int type ,int area , DaySettlementModel m) => ShowVoteResult(type,area,m);
 	public void ShowVoteResult (int type ,int area , DaySettlementModel daySettlementModel)
 	{
 		int voteIndex = daySettlementModel.VoteIndex;

@@ -59,7 +59,7 @@ namespace Server.logic.fight
 				// The effect is applied from Index onto the cache's current ActiveIndex. C# allows
 				// casting any int to an enum, so a negative value compiles even if SkillResult
 				// names no such member.
-				Room.Ins_Cache_Fight.ApplyLoss(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)(-46));
+				Room.Ins_Cache_Fight.AddSkillResult1(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)(-46));
 				// The refresh runs after the cache change so the tick reads the updated state.
 				// Swapping the two lines would refresh from the old state.
 				Room.OnTimerTick();
@@ -72,7 +72,7 @@ namespace Server.logic.fight
 			}
 			internal void ApplyHealAndRefresh()
 			{
-				Room.Ins_Cache_Fight.ApplyHeal(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)118);
+				Room.Ins_Cache_Fight.AddSkillResult1(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)118);
 				// The fight ends only after the heal is written, so the final state includes it.
 				Room.OnFightEnd();
 			}
@@ -137,19 +137,19 @@ namespace Server.logic.fight
 			}
 			internal void ApplyEffectAndRefreshA()
 			{
-				Room.Ins_Cache_Fight.ApplyEffectA(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)(-48));
+				Room.Ins_Cache_Fight.AddSkillResult1(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)(-48));
 				// The vote is ended only after the effect lands on ActiveIndex.
 				Room.OnVoteEnd();
 			}
 			internal void ApplyEffectAndRefreshB()
 			{
-				Room.Ins_Cache_Fight.ApplyEffectB(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)(-54));
+				Room.Ins_Cache_Fight.AddSkillResult1(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)(-54));
 				// The card-played hook runs after the effect, so it observes the changed target.
 				Room.OnCardPlayed();
 			}
 			internal void ApplyBuffAndCheckFight()
 			{
-				Room.Ins_Cache_Fight.ApplyBuff(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)10);
+				Room.Ins_Cache_Fight.AddSkillResult1(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)10);
 				// The fight is checked right after the buff, so a state change caused by the buff
 				// is seen in the same call.
 				Room.CheckFight();
@@ -184,7 +184,7 @@ namespace Server.logic.fight
 			}
 			internal void ApplyShieldAndRefreshRoom()
 			{
-				Room.Ins_Cache_Fight.ApplyShield(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)(-115));
+				Room.Ins_Cache_Fight.AddSkillResult1(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)(-115));
 				// The round finishes after the shield is stored, so the shield is present when the
 				// next round starts.
 				Room.OnRoundFinish();
@@ -316,14 +316,14 @@ namespace Server.logic.fight
 			}
 			internal void ApplyPoisonAndCheckFight()
 			{
-				Room.Ins_Cache_Fight.ApplyPoison(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)(-23));
+				Room.Ins_Cache_Fight.AddSkillResult1(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)(-23));
 				// The fight is checked after the poison is applied, so its effect counts in this
 				// check.
 				Room.CheckFight();
 			}
 			internal void ApplyHealAndRefreshNext()
 			{
-				Room.Ins_Cache_Fight.ApplyRecovery(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)57);
+				Room.Ins_Cache_Fight.AddSkillResult1(Index, Room.Ins_Cache_Fight.ActiveIndex, (SkillResult)57);
 				// The round starts only after the recovery is stored on ActiveIndex.
 				Room.OnRoundStart();
 			}

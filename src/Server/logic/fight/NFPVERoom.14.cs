@@ -274,7 +274,7 @@ namespace Server.logic.fight
             internal void ApplyCacheEeanKpfp()
             {
                 int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.EEANPHPELKK(Index, HeroIndex, -1);
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnTimerTick();
             }
 
@@ -295,7 +295,7 @@ namespace Server.logic.fight
             internal void ApplyCacheOkknOinp()
             {
                 int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.OKKNKFBLNED(Index, HeroIndex, -1);
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnTurnFinish();
             }
 

@@ -286,7 +286,7 @@ namespace Server.logic.fight
             internal void ApplyNdoaAndEnd()
             {
                 int round = Room.Ins_Cache_Fight.CurrentRound;
-                Room.Ins_Cache_Fight.ApplyNullify(Index, round, -1);
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, round, -1);
                 Room.OnFightBegin();
             }
             /// <summary>
@@ -764,7 +764,7 @@ namespace Server.logic.fight
             internal void ApplyDicdSkillEight()
             {
                 int turn = Room.Ins_Cache_Fight.CurrentTurn;
-                Room.Ins_Cache_Fight.SetDirectSkill(CastIndex, turn, Enum_Skill.SkillActiveType.Silence);
+                Room.Ins_Cache_Fight.AddAltActiveSkill1(CastIndex, turn, Enum_Skill.SkillActiveType.Silence);
                 Room.CastTargetBtns(CastIndex);
             }
             internal void ApplyAleoSkillFour()

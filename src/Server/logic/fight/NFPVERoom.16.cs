@@ -185,7 +185,7 @@ namespace Server.logic.fight
 			internal void ApplyPierceSkillKind1()
 			{
 				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.CGJENEPGKME(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_SAME_ROLE);
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_SAME_ROLE);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
@@ -455,7 +455,7 @@ namespace Server.logic.fight
 			internal void ApplyResultSet4()
 			{
 				this.Room.Ins_Cache_Fight.CEALLANGKEH(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.KEOLHFNGOEC(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.INSPIRE);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.INSPIRE);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
@@ -610,7 +610,7 @@ namespace Server.logic.fight
 				this.TargetIndexes.Add(14);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
 				this.Room.Ins_Cache_Fight.CEALLANGKEH(this.CastIndex, this.TargetSlot, -81);
-				this.Room.Ins_Cache_Fight.MGBDKKMNLCC(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 

@@ -11,12 +11,6 @@ namespace Server.logic.fight
         private void GGFMGLHIPNJ(int index, Enum_Skill.SkillResult[] results) => IfShowResult(index, results);
         private void ApplySkillResults(int index, Enum_Skill.SkillResult[] results) => IfShowResult(index, results);
 
-        private void ShowRobotTarget(int index, int target)
-        {
-            ServerC.Instance.RobotShowTarget(4, 4122, new ShowTargetConfirmModel { TargetIndex = target, Index = index });
-            ApplyFightAction(index, target);
-        }
-
         /// <summary>
         /// Notes on the target that the caster acted on it this night (night index -> caster), as
         /// the guard's settlement reads it; a negative target means no one was chosen.
@@ -43,7 +37,12 @@ namespace Server.logic.fight
             internal void RemoveTargetBuffB() => Room.ApplyFightAction(Index, -1);
 
             // One preset target (the night's own): a bot claims it as it is.
-            internal void ShowTargetsC() { if (Player.PlayerId == 0) ShowTargetsP(); else Room.ShowRobotTarget(Index, TargetIndices[0]); }
+            internal void ShowTargetsC()
+            {
+                if (Player.PlayerId == 0) { ShowTargetsP(); return; }
+                ServerC.Instance.RobotShowTarget(4, 4122, new ShowTargetConfirmModel { TargetIndex = TargetIndices[0], Index = Index });
+                Room.ApplyFightAction(Index, TargetIndices[0]);
+            }
             internal void ShowTargetsA() => ShowTargetsC();
             internal void ShowTargetsP()
             {

@@ -167,7 +167,7 @@ namespace Server.logic.fight
                 FightSelfModel fsm = new FightSelfModel();
                 fsm.Role = roleType;
                 fsm.Index = Index;
-                ServerC.Instance.ApplyFightSelfRoleUpdate(5, 193, fsm);
+                ServerC.Instance.SomeOneRoleChange(5, 193, fsm);
             }
 
         }
@@ -685,7 +685,7 @@ namespace Server.logic.fight
                 DayIniModel dim = new DayIniModel();
                 dim.DayIndex = Ins_Cache_Fight.PickCount;
                 dim.DeadPlrs = deadPlrs;
-                ServerC.Instance.ApplyDayStartOnSkillView(3, -41, dim);
+                ServerC.Instance.DayInfo(3, -41, dim);
                 OnCardsDiscardedAll(1);
             }
         }

@@ -205,12 +205,12 @@ namespace Server.logic.fight {
         }
 
         void CastSkillForIndex(int role, Enum_Skill.SkillActiveType skill) {
-            Ins_Cache_Fight.CastSkill(role, Ins_Cache_Fight.PlayerPos, skill);
+            Ins_Cache_Fight.AddActiveSkill1(role, Ins_Cache_Fight.PlayerPos, skill);
             CheckFight();
         }
 
         void ApplyValueToPlayer(int role, int target) {
-            Ins_Cache_Fight.ApplyValue(role, Ins_Cache_Fight.PlayerPos, target);
+            Ins_Cache_Fight.AddCounterValue1(role, Ins_Cache_Fight.PlayerPos, target);
             CheckFight();
         }
 
@@ -632,7 +632,7 @@ namespace Server.logic.fight {
             ShowResultConfirmModel model = new ShowResultConfirmModel();
             model.Result = mResult;
             model.Index = index;
-            ServerC.Instance.ApplyResultConfirmForOtherPlayer(7, -200, model);
+            ServerC.Instance.RobotShowResult(7, -200, model);
 
             ApplySkillResult2(index, mResult);
         }
@@ -665,7 +665,7 @@ namespace Server.logic.fight {
         /// helpers, it re-runs CheckFight right after so the turn flow can move on.
         /// </summary>
         void ToBlackExchange(int role, Enum_Skill.SkillResult result) {
-            Ins_Cache_Fight.CastSkill(role, Ins_Cache_Fight.PlayerPos, result);
+            Ins_Cache_Fight.AddSkillResult1(role, Ins_Cache_Fight.PlayerPos, result);
             CheckFight();
         }
     }

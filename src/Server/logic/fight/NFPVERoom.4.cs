@@ -101,7 +101,7 @@ namespace Server.logic.fight {
 		    this.ChooseSkillTarget(num1, skill_type1);//施放技能方法
 
 		    //表现层
-		    ServerC.Instance.ClosePanelQuitButton(5, -192, 1);
+		    ServerC.Instance.IfCastSkillSuc(5, -192, 1);
 		}
 		//确认发出投票
 		private void ShowRobotTargetChoice(int index, System.Collections.Generic.List<int> candidates) {
@@ -277,7 +277,7 @@ namespace Server.logic.fight {
      GameProtocol.model.fight.FightSelfModel model = new GameProtocol.model.fight.FightSelfModel();
      model.Role = roleType;
      model.Index = index;
-     ServerC.Instance.ApplyFightSelfUserClone(7, -113, model);
+     ServerC.Instance.SomeOneRoleChange(7, -113, model);
     }
    }
 		private void TallyVotesAndExecute() {
@@ -416,7 +416,7 @@ namespace Server.logic.fight {
 			
 			// num2 is never changed from 0.
 			ServiceLocator.BDDIKNJHHHM().ODKOECCIKHC.KAKBBMDFOIL(num2);
-			ServerC.Instance.MarkIdentificateOnResult(3, -50, identify_correct);
+			ServerC.Instance.ShowIdentificateResult(3, -50, identify_correct);
 		}
 		//成就机制BEGIN
 		private void CheckSeatAchievement() {
@@ -695,7 +695,7 @@ namespace Server.logic.fight {
 			this.ApplyValueToPlayer(num1, num2);//数据方法
 
 			//表现层
-			ServerC.Instance.IfShowVoteSuc(4, 4129, 1);
+			ServerC.Instance.IfShowTargetSuc(4, 4129, 1);
 		}
 		public void ChooseIfIdentificate(bool choose) {
 			//表现层

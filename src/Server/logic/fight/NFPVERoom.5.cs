@@ -224,7 +224,7 @@ namespace Server.logic.fight
                 dayIniModel.DeadPlrs = alivePlrList;
 
 
-                ServerC.Instance.ApplyDayStartAltView(
+                ServerC.Instance.DayInfo(
                     6,
                     173,
                     dayIniModel);
@@ -462,7 +462,7 @@ namespace Server.logic.fight
         {
             // The action is stored under the current day index before CheckFight runs, so the
             // check already sees it.
-            Ins_Cache_Fight.SetDayAction(Index, Ins_Cache_Fight.CurRoundDayIndex, actionValue);
+            Ins_Cache_Fight.AddIntValue1(Index, Ins_Cache_Fight.CurRoundDayIndex, actionValue);
             CheckFight();
         }
 
@@ -476,7 +476,7 @@ namespace Server.logic.fight
             showSkillConfirmModel.Skill = skill;
             showSkillConfirmModel.Index = Index;
 
-            ServerC.Instance.ApplySkillConfirmAlt(6, 150, showSkillConfirmModel);
+            ServerC.Instance.RobotShowSkill(6, 150, showSkillConfirmModel);
 
             ApplySkillAndEnd(Index, skill);
         }

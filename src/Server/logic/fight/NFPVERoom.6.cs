@@ -303,7 +303,7 @@ namespace Server.logic.fight
 
 		private void RunPhaseStep()
 		{
-			// Phase 5 resolves the night and then checks for victory. Any other phase prepares the
+			// Phase 5 tallies the votes and then checks for victory. Any other phase prepares the
 			// day and acts on the current Day.
 			if (Ins_Cache_Fight.Phase == 5)
 			{
@@ -579,7 +579,7 @@ namespace Server.logic.fight
 		private void CastSkillForSeat(int seat, Enum_Skill.SkillActiveType skill)
 		{
 			int slot = Ins_Cache_Fight.SkillSlot;
-			Ins_Cache_Fight.SetSkill(seat, slot, skill);
+			Ins_Cache_Fight.AddAltActiveSkill1(seat, slot, skill);
 			CastTargetBtns(seat);
 		}
 

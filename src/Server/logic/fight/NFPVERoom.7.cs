@@ -200,7 +200,7 @@ namespace Server.logic.fight
 
             ApplyValueToPlayer(CASTERINDEX, TARGETINDEX);
 
-            ServerC.Instance.OpenPlayerCountHint(0, 183, 1);
+            ServerC.Instance.IfShowTargetSuc(0, 183, 1);
         }
 
         private void ShowIdentifyResult(int casterIndex, Enum_Role.RoleType[] roles)
@@ -337,14 +337,14 @@ namespace Server.logic.fight
             int GaveSkillIndex = casterIndex;
             // The target is recorded before the outcome roll, so RollFearOutcome can read it for
             // this step.
-            Ins_Cache_Fight.RecordTarget(casterIndex, CastSkillIndex, targetIndex);
+            Ins_Cache_Fight.AddScoreValue1(casterIndex, CastSkillIndex, targetIndex);
             FightPlayer CasterOld = Ins_Cache_Fight.Players[casterIndex];
             Enum_Skill.SkillActiveType skillActiveType = CasterOld.ActiveSkills[CastSkillIndex];
             SkillOutcomeBase CasterSkill = DicSkill[skillActiveType];
             int Round = RoomId;
             // RoomId is passed as the round value for the roll.
             Enum_Skill.SkillResult finalResult = CasterSkill.RollFearOutcome(GaveSkillIndex, targetIndex, Round);
-            Ins_Cache_Fight.RecordResult(GaveSkillIndex, CastSkillIndex, finalResult);
+            Ins_Cache_Fight.AddAltSkillResult1(GaveSkillIndex, CastSkillIndex, finalResult);
             // Only the player whose PlayerId is 0 gets the cast result on screen; the result is
             // recorded for every caster.
             if (CasterOld.PlayerId == 0)
@@ -352,7 +352,7 @@ namespace Server.logic.fight
                 CastResultModel castResult = new CastResultModel();
                 castResult.Result = finalResult;
                 castResult.Index = casterIndex;
-                ServerC.Instance.ShowCastResultBtnAlt(5, 166, castResult);
+                ServerC.Instance.CastResult(5, 166, castResult);
             }
             CheckRolesFinish(casterIndex);
         }
@@ -561,7 +561,7 @@ namespace Server.logic.fight
             int CASTERINDEX = PlayerIndex;
             Enum_Role.RoleType ROLE = identifyConfirm.Role;
             ApplyIdentifyRole(CASTERINDEX, ROLE);
-            ServerC.Instance.OpenRewardTitleHint(7, 169, 1);
+            ServerC.Instance.IfShowIdentifySuc(7, 169, 1);
         }
 
         /// <summary>
@@ -743,7 +743,7 @@ namespace Server.logic.fight
         /// </summary>
         private void ApplySkillResult2(int playerIndex, Enum_Skill.SkillResult skillResult)
         {
-            Ins_Cache_Fight.SetResult(playerIndex, Ins_Cache_Fight.StepIndex, skillResult);
+            Ins_Cache_Fight.AddAltSkillResult1(playerIndex, Ins_Cache_Fight.StepIndex, skillResult);
 
             OnCardDrawn();
         }
@@ -781,7 +781,7 @@ namespace Server.logic.fight
             IsFightOver = false;
             GameSettlementModel model = new GameSettlementModel();
             model.FightResult = fightResult;
-            ServerC.Instance.ApplyGameSettlementVote(8, 85, model);
+            ServerC.Instance.ShowGameSettlemen(8, 85, model);
             if (ConfirmedFlags[CurrentActor])
             {
                 return;

@@ -315,7 +315,7 @@ namespace Server.logic.fight
 
             internal void SetRoleTwoThenFinishRound()
             {
-                Room.Ins_Cache_Fight.SetRoleTimed(SeatIndex, Room.Ins_Cache_Fight.CurrentRound, RoleType.Mage);
+                Room.Ins_Cache_Fight.AddRoleType1(SeatIndex, Room.Ins_Cache_Fight.CurrentRound, RoleType.Mage);
                 Room.OnTimerExpired();
             }
 
@@ -606,7 +606,7 @@ namespace Server.logic.fight
             /// </summary>
             internal void SetSkillThreeThenFinishRound()
             {
-                Room.Ins_Cache_Fight.SetSkillFinal(SeatIndex, Room.Ins_Cache_Fight.CurrentRound, SkillActiveType.Skill_Heal);
+                Room.Ins_Cache_Fight.AddAltActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.CurrentRound, SkillActiveType.Skill_Heal);
                 Room.OnRoundFinish();
             }
 
@@ -741,7 +741,7 @@ namespace Server.logic.fight
 
             internal void SetSkillOneThenEndPhase()
             {
-                Room.Ins_Cache_Fight.SetSkillCached(SeatIndex, Room.Ins_Cache_Fight.CurrentRound, SkillActiveType.Skill_Attack);
+                Room.Ins_Cache_Fight.AddAltActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.CurrentRound, SkillActiveType.Skill_Attack);
                 Room.OnCardPlayed();
             }
 
@@ -757,7 +757,7 @@ namespace Server.logic.fight
             /// </summary>
             internal void SetSkillZeroThenFinishTurn()
             {
-                Room.Ins_Cache_Fight.SetSkillDefault(SeatIndex, Room.Ins_Cache_Fight.CurrentRound, SkillActiveType.None);
+                Room.Ins_Cache_Fight.AddAltActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.CurrentRound, SkillActiveType.None);
                 Room.OnVoteEnd();
             }
 

@@ -139,7 +139,7 @@ namespace Server.logic.fight
             /// </summary>
             internal void ApplyCacheSkill3AndRefresh()
             {
-                Room.Ins_Cache_Fight.LOFECEMOPEA(SeatIndex, Room.Ins_Cache_Fight.DLLEHCAICNP, GameProtocol.Enum_Skill.SkillActiveType.Rock_3);
+                Room.Ins_Cache_Fight.AddActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.DLLEHCAICNP, GameProtocol.Enum_Skill.SkillActiveType.Rock_3);
                 Room.OnCardDrawn();
             }
 

@@ -187,7 +187,7 @@ namespace Server.logic.fight
                     FightSelfModel fightSelfModel = new FightSelfModel();
                     fightSelfModel.Role = cacheFightUser.Role;
                     fightSelfModel.Index = (int)cacheFightUser.Seat;
-                    ServerC.Instance.UpdatePlayerSelfMain(7, -138, fightSelfModel);
+                    ServerC.Instance.ShowSelfInfo(7, -138, fightSelfModel);
                     continue;
                 }
             }
@@ -902,7 +902,7 @@ namespace Server.logic.fight
 
             ApplySkillResult(playerIndex, result);
             
-            ServerC.Instance.OpenCloseButtonHint(1, -98, 0);
+            ServerC.Instance.IfShowResultSuc(1, -98, 0);
         }
 
         private void ApplySkillResult(int index, Enum_Skill.SkillResult result)
@@ -915,7 +915,7 @@ namespace Server.logic.fight
         {
             DaySettlementModel DaySettlementModel = new DaySettlementModel();
             DaySettlementModel.VoteIndex = voteIndex;
-            ServerC.Instance.ApplyVoteSettlementResult(0, -169, DaySettlementModel);
+            ServerC.Instance.ShowVoteResult(0, -169, DaySettlementModel);
         }
 
         /// <summary>
@@ -950,7 +950,7 @@ namespace Server.logic.fight
             int num = PlayerIndex;
             int targetIndex = model.TargetIndex;
             ApplyValueToPlayer(num, targetIndex);
-            ServerC.Instance.OpenCancelHintOnCheck(0, -94, 1);
+            ServerC.Instance.IfShowTargetSuc(0, -94, 1);
         }
 
         private void ShowRoleCheck(int checkType, int index, int targetIndex)
