@@ -7,7 +7,7 @@ public partial class DraftRoomState {
      public PlayerState[] FightPlrs { get { return Slots; } }
      public PlayerState[] PJNFGLHHAGP { get { return Slots; } }
      public PlayerState[] Players { get { return Slots; } }
-     public int CivilianDoneCount, CurTurnIndex, GuardDoneCount, PFPCAGKEMOA, SeerDoneCount, SkillSlot, State, StepIndex, VampireDoneCount, WolfDoneCount;
+     public int CivilianDoneCount, CurTurnIndex, GuardDoneCount, PFPCAGKEMOA, SeerDoneCount, State, StepIndex, VampireDoneCount, WolfDoneCount;
      // The night's role-group position and per-group done counts: the fields the night preset (ApplyStepPreset5) clears.
      public int RolePos { get { return IsBanPhase; } set { IsBanPhase = value; } }
      public int CornDoneCount { get { return IsPickPhase; } set { IsPickPhase = value; } }
@@ -22,6 +22,8 @@ public partial class DraftRoomState {
      public int ActiveIndex { get { return PickCount; } }
      public int CurrentRound { get { return PickCount; } }
      public int CastSkillIndex { get { return ReadyCount; } }
+     public int SkillSlot { get { return ReadyCount; } }
+     public int CurrentTurn { get { return ReadyCount; } }
      public int Round { get { return ReadyCount; } }
      public int Phase { get { return TurnOrder; } set { TurnOrder = value; } }
      public int Day { get { return IsSecondPass; } set { IsSecondPass = value; } }
@@ -42,7 +44,7 @@ public partial class DraftRoomState {
      public System.Collections.Generic.List<int> CornClodList { get { return CivilianIndexes; } }
      public System.Collections.Generic.List<int> DEHPDKHOCOC { get { return SelectedSeats; } }
      public System.Collections.Generic.List<int> EDDFEBIIBIE = new System.Collections.Generic.List<int>();
-     public System.Collections.Generic.List<int> GuardIndexes = new System.Collections.Generic.List<int>();
+     public System.Collections.Generic.List<int> GuardIndexes { get { return ReserveList; } }
      public System.Collections.Generic.List<int> KDGGPMDNFHF { get { return CivilianIndexes; } }
      public System.Collections.Generic.List<int> MoonClodList { get { return ReserveList; } }
      public System.Collections.Generic.List<int> MutantList { get { return EDDFEBIIBIE; } }
@@ -112,7 +114,6 @@ public partial class DraftRoomState {
      public void SetSkillEarly(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetSkillSelect(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetSkillTimed(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
-     public int CurrentTurn;
      public void ALEOCHBAKGG(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void FHFOLAAGDCA(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void IJBPPGBOJEG(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);

@@ -85,6 +85,68 @@ public class MatchTests
         Assert.NotEqual(night, room.Ins_Cache_Fight.IsNight);
     }
 
+    // Issue 15: the night is settled once the werewolves have acted. The human guard protects a seat; when the
+    // werewolf's turn comes that seat is the only one left to bite, so the guard's result turns to "attacked".
+    [Fact]
+    public void AGuardedSeatAttackedThatNightEndsAttackedOnTheGuardsSeat()
+    {
+        Fresh.Save();
+        Player.StartGame();
+        foreach (var b in new[] { "Btn_NFPVE", "Btn_Choose", "Btn_Guard" }) Player.Do("click " + b);
+        var room = NFPVERoom.Instance;
+        var c = room.Ins_Cache_Fight;
+        for (int i = 0; i < 40 && Options().Length == 0; i++) Player.Do("wait 0.5");
+        Player.Do("click " + Options()[0]);                       // Protect
+        var seats = Player.Elements();
+        int wolf = c.NormalMutantList[0];
+        var option = Options().Select(o => (go: seats[o - 1].go, seat: int.Parse(seats[o].line.Split("位置")[1].TrimEnd('"')) - 1)).First(o => !Mutant(c.Slots[o.seat]));
+        Player.Click(option.go);
+        var others = Enumerable.Range(0, 8).Where(i => i != wolf && i != option.seat).ToList();
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (c.Slots[wolf].TargetIds.Count == 0 && clock.Elapsed.TotalSeconds < 40)
+        {
+            bool choosing = c.RolePos == 4 && c.Slots[wolf].ActiveSkills.Count == 0;
+            foreach (int i in others) c.Slots[i].IsActive = !choosing;
+            Engine.Frame();
+            System.Threading.Thread.Sleep(5);
+        }
+        Assert.Equal(option.seat, c.Slots[wolf].TargetIds[0]);
+        Assert.Equal(Enum_Skill.SkillResult.BeAttacked, c.Slots[room.PlayerIndex].LastResults[0]);
+        Assert.Contains(room.PlayerIndex.ToString("00") + "/Btn_User(Clone)/Btn_User(Clone)/Btn_User(Clone)/Tx_Num \"被襲擊了\"", Player.Screen());
+    }
+
+    // The rules under it: a watch reads "acted" unless the watched seat idled or watched, a seat that did not watch
+    // keeps its result; a guard reads "attacked" only when an attack hit the guarded seat, and one with no target idled.
+    [Fact]
+    public void TheNightsEndSettlesEachWatchAndGuard()
+    {
+        var room = Match();
+        var c = room.Ins_Cache_Fight;
+        var seat = Enumerable.Range(0, 8).Where(i => i != room.PlayerIndex).ToArray();   // the human's seat stays out
+        void Cast(int s, Enum_Skill.SkillActiveType skill, int target)
+        {
+            var p = c.Slots[seat[s]];
+            p.ActiveSkills.Clear(); p.TargetIds.Clear(); p.LastResults.Clear();
+            p.ActiveSkills.Add(skill); p.TargetIds.Add(target < 0 ? -1 : seat[target]); p.LastResults.Add(Enum_Skill.SkillResult.SELECT_SELF);
+        }
+        foreach (var s in c.Slots) s.RecordedPairs.Clear();
+        c.CivilianIndexes.Clear(); c.CivilianIndexes.AddRange(new[] { seat[0], seat[1], seat[2] });
+        c.ReserveList.Clear(); c.ReserveList.AddRange(new[] { seat[3], seat[4], seat[6] });
+        Cast(0, Enum_Skill.SkillActiveType.Monitor, 1);
+        Cast(1, Enum_Skill.SkillActiveType.Monitor, 5);
+        Cast(2, Enum_Skill.SkillActiveType.Poison, -1);
+        Cast(3, Enum_Skill.SkillActiveType.Protect, 6);
+        Cast(4, Enum_Skill.SkillActiveType.Protect, 0);
+        Cast(5, Enum_Skill.SkillActiveType.Bite, 6);
+        Cast(6, Enum_Skill.SkillActiveType.Protect, -1);
+        Call(room, "RecordSkillTarget", seat[5], seat[6]);
+        Call(room, "RecordSkillTarget", seat[4], seat[0]);   // a guard's own cast is no attack
+        Call(room, "SettleNight");
+        Assert.Equal(new[] { Enum_Skill.SkillResult.NoActed, Enum_Skill.SkillResult.Acted, Enum_Skill.SkillResult.SELECT_SELF,
+            Enum_Skill.SkillResult.BeAttacked, Enum_Skill.SkillResult.Peace, Enum_Skill.SkillResult.Idle },
+            new[] { 0, 1, 2, 3, 4, 6 }.Select(i => c.Slots[seat[i]].LastResults[0]));
+    }
+
     [Fact]
     public void AKillFailsOnAGuardedSeat()
     {

@@ -12,12 +12,13 @@ namespace Server.logic.fight
         private void ApplySkillResults(int index, Enum_Skill.SkillResult[] results) => IfShowResult(index, results);
 
         /// <summary>
-        /// Notes on the target that the caster acted on it this night (night index -> caster), as
+        /// Notes on the target that the caster attacked it this night (night index -> caster), as
         /// the guard's settlement reads it; a negative target means no one was chosen.
         /// </summary>
         private void RecordSkillTarget(int casterIndex, int targetIndex)
         {
-            if (targetIndex < 0)
+            Enum_Skill.SkillActiveType skill = Ins_Cache_Fight.Slots[casterIndex].ActiveSkills[Ins_Cache_Fight.ReadyCount];
+            if (targetIndex < 0 || (skill != Enum_Skill.SkillActiveType.Kill && skill != Enum_Skill.SkillActiveType.Bite))
                 return;
             Ins_Cache_Fight.Slots[targetIndex].RecordedPairs.Add(new Dictionary<int, int> { { Ins_Cache_Fight.ReadyCount, casterIndex } });
         }

@@ -521,8 +521,8 @@ namespace Server.logic.fight
                 {
                     FightPlayer target = Ins_Cache_Fight.Players[targetIndex];
 
-                    // RecordedPairs lists the skill-step to caster entries recorded against the
-                    // target. Any key equal to the current step means someone acted on the
+                    // RecordedPairs lists the skill-step to attacker entries recorded against the
+                    // target. Any key equal to the current step means someone attacked the
                     // protected player this step, which turns the result into BE_GUARD.
                     List<Dictionary<int, int>> BenGetSkills = target.RecordedPairs;
                     if (BenGetSkills.Count > 0)
