@@ -18,8 +18,14 @@ public class UI_IdentificatePlSA : MonoBehaviour
 
 	private void OnEnable()
 	{
-		// Each time the panel is shown it prompts from seat 1 again. Earlier guesses in the array
-		// are kept until they are overwritten.
+		// Each time the panel is shown (once a game) it prompts from seat 1 again with no guesses,
+		// and role buttons silenced by the last game's full set answer again.
+		if (this.currentIndex == 7)
+		{
+			this.closeButton.onClick.RemoveAllListeners();
+			this.AddListeners();
+		}
+		System.Array.Fill(this.selectedRoles, GameProtocol.Enum_Role.RoleType.SexPrefer);
 		this.currentIndex = 0;
 		this.RefreshPrompt();
 		// The act notice is only switched on here and never switched off in this class.
@@ -97,7 +103,7 @@ public class UI_IdentificatePlSA : MonoBehaviour
 	private void Close()
 	{
 		// Below seven, the panel is closed before the last seat was picked, so the partial guesses
-		// are sent here. Seats not yet picked still hold the placeholder role set in Awake. At
+		// are sent here. Seats not yet picked still hold the placeholder role set when shown. At
 		// seven, SelectRole may already have sent the full set, and it is not sent again.
 		if (this.currentIndex < 7)
 		{
@@ -156,7 +162,7 @@ public class UI_IdentificatePlSA : MonoBehaviour
 			identificationModel.Roles = this.selectedRoles;
 			Server.logic.fight.NFPVERoom.Instance.CastIdentification(identificationModel);
 			// After the full set is sent, the role buttons stop reacting, so further clicks cannot
-			// overwrite or resend guesses. They are only wired up again in Awake, not in OnEnable.
+			// overwrite or resend guesses. They are wired up again when the panel is next shown.
 			this.civilianButton.onClick.RemoveAllListeners();
 			this.guardButton.onClick.RemoveAllListeners();
 			this.seerButton.onClick.RemoveAllListeners();

@@ -347,7 +347,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     /// <summary>
     /// 隐藏鉴定询问界面
     /// </summary>
-    private void SetSkillShowOrNot()
+    public void SetSkillShowOrNot()
     {
         IfCheckPl.gameObject.SetActive(false);
     }
@@ -434,6 +434,13 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         // Needs an active object tagged "NightAndDay" that has a SkyboxController; without one,
         // GetComponent is called on null and this throws.
         SkyAndNight = GameObject.FindGameObjectWithTag("NightAndDay").GetComponent<SkyboxController>();
+        // The form is shown once a match: the last match's pending action buttons and vote result go.
+        if (Pl_Cnt != null)
+        {
+            foreach (Transform btn in Pl_Cnt) if (btn.GetComponent<Button>()) Destroy(btn.gameObject);
+            transform.Find("Pl_Cnt/Im_Vote/Tx_Index").GetComponent<Text>().text = string.Empty;
+            transform.Find("Pl_Cnt/Im_Vote/Tx_NickName").GetComponent<Text>().text = string.Empty;
+        }
     }
 
     /// <summary>

@@ -216,6 +216,7 @@ public class UI_Pop_CheckRoleSA : BaseUIForm
         NFPVERoom.Instance.CheckTargetRole(targetIndex);
         if (targetIndex == -1)
         {
+            ServiceLocator.AudioService.FightPanel.SetSkillShowOrNot();
             ServiceLocator.AudioService.mSceneMgr.LoadScn("Scn_Main");
             return;
         }

@@ -39,8 +39,9 @@ public class UI_QuitSA : MonoBehaviour {
     /// <summary>      //设置确认函数Btn_Yes函数.
     /// 按钮函数 点击退出按钮
     /// </summary>
-    static void Exit()
+    void Exit()
     {
+        this.gameObject.SetActive(false);//离开时关闭该面板，下一局不再显示。
         ServiceLocator.AudioService.GIOJBBFMJNP.LoadScn("Scn_Main");//通过调用LoadScn函数，进入主菜单场景。
         Debug.Log("返回主菜单");
     }

@@ -108,6 +108,36 @@ public class MatchEndTests
         Assert.Equal(0, Stats.TotalNum);
     }
 
+    // Issue 16: each match in one run starts clean (no role check or quit question, only its own action buttons),
+    // and the identification panel, silenced by the last full set, scores the new match's seats.
+    [Fact]
+    public void EachMatchInOneRunStartsCleanAndIdentifiesItsOwnSeats()
+    {
+        var room = Over();
+        Player.Do("click Btn_Identificate");
+        foreach (var r in Roles(room)) Player.Do("click " + Btn(r));
+        Player.Do("click Im_Identificate/Btn_Close");
+        Player.Do("click Btn_Check");
+        Player.Do("click UI_Pop_CheckRoleSA(Clone)/Btn_Close");
+        for (int match = 2; match <= 3; match++)
+        {
+            Player.Do("wait 3");
+            Player.Do("click Btn_NFPVE");
+            Player.Do("click Btn_Random");
+            var s = Player.Screen();
+            Assert.DoesNotContain("Im_IfCheck/Btn_Check", s);
+            Assert.DoesNotContain("Im_Quit", s);
+            Assert.Single(s.Split('\n'), l => l.Contains("/Im_Act/Pl/") && l.EndsWith("[button]"));
+            if (match == 2) { Player.Do("click UI_Normal_BattleSAScn(Clone)/Btn_Quit"); Player.Do("click Btn_Yes"); }
+        }
+        room = Over(NFPVERoom.Instance);
+        int coins = Wallet.Coin;
+        Player.Do("click Btn_Identificate");
+        foreach (var r in Roles(room)) Player.Do("click " + Btn(r));
+        Assert.Contains("Im_Identificate/Tx_Cnnt \"身份查驗已結束8\"", Player.Screen());
+        Assert.Equal(coins + 10, Wallet.Coin);
+    }
+
     [Fact]
     public void ActionPanelCollapsesAndOpens()
     {
