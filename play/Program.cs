@@ -94,6 +94,7 @@ public static class Player
                 typeof(Mgr_Save), typeof(Mgr_Currency), typeof(Mgr_Ach), typeof(DataStore), typeof(DataPlayer), typeof(HdpManager),
                 typeof(TimeManager), typeof(TimeMgr), typeof(ResourcesManager), typeof(CommonHintDlg), typeof(GameUIManager), typeof(Mgr_Progress) })
                 Child(main, t.Name, t);
+            foreach (var b in new[] { "DayBanner", "NightBanner" }) bar.transform.Find(b).gameObject.SetActive(false);   // as the scene holds them: the battle shows one
             Root("ImLogo", null, typeof(Image), typeof(ImLogo));
             Root("TxLogo", null, typeof(Text), typeof(TxLogo));
         });
@@ -119,14 +120,17 @@ public static class Player
         });
     }
 
+    // What the boot showed on the way to the first screen (a hint).
+    public static List<string> BootShown = new List<string>();
+
     // Boots the game as the logo scene would, then goes on to the main menu.
     public static void StartGame()
     {
         RegisterGame();
         SceneManager.LoadScene(0);
-        Engine.RunUntilIdle();
+        BootShown = Settle();
         ServiceLocator.AudioService.SceneLoader.LoadScn("Scn_Main");
-        Engine.RunUntilIdle();
+        BootShown.AddRange(Settle());
     }
 
     // The second app: logon (0), main panel (1), ID card (2).
@@ -330,13 +334,19 @@ public static class Player
                 break;
             default: return "unknown command: " + words[0];
         }
-        var shown = new List<string>();   // what a hint or a step showed on the way
+        return Changes(before, Screen(), Settle());
+    }
+
+    // Runs frames until the game is idle (or a bound); returns what a hint or a step showed on the way.
+    static List<string> Settle()
+    {
+        var shown = new List<string>();
         for (int i = 0; i < 200 && (Engine.RunUntilIdle(10) == 10 || Scheduled()); i++)
         {
             if (Scheduled()) System.Threading.Thread.Sleep(200);   // TimeManager keeps the real clock: let it pass
             shown.Add(Screen());
         }
-        return Changes(before, Screen(), shown);
+        return shown;
     }
 
     // Steps the game's TimeManager has scheduled by the wall clock and not yet run.
@@ -359,8 +369,18 @@ public static class Player
         var last = new HashSet<string>(now.Select(Body));
         var gone = old.Where(b => b.Length > 0 && !last.Contains(b)).ToList();
         lines.AddRange(gone.Count > 10 ? new[] { "(gone: " + gone.Count + " elements)" } : gone.Select(b => "(gone) " + b));
-        lines.AddRange(shown.SelectMany(s => s.Split('\n')).Select(Body).Where(b => b.Length > 0 && !old.Contains(b) && !last.Contains(b)).Distinct().Select(b => "(shown, then gone) " + b));
+        lines.AddRange(Passed(old, last, shown));
         return lines.Count == 0 ? "(no change)" : string.Join("\n", lines);
+    }
+
+    static IEnumerable<string> Passed(HashSet<string> old, HashSet<string> last, List<string> shown) =>
+        shown.SelectMany(s => s.Split('\n')).Select(Body).Where(b => b.Length > 0 && !old.Contains(b) && !last.Contains(b)).Distinct().Select(b => "(shown, then gone) " + b);
+
+    // The first screen, and what the start showed on the way to it.
+    public static string FirstScreen()
+    {
+        var now = Screen();
+        return string.Join("\n", new[] { now }.Concat(Passed(new HashSet<string>(), new HashSet<string>(now.Split('\n').Select(Body)), BootShown)));
     }
 }
 
@@ -387,7 +407,7 @@ public static class Program
         else if (app == "prototype") Player.StartPrototype();
         else if (app == "samples") Player.StartSamples();
         else { Console.Error.WriteLine("usage: play game|prototype|samples"); return 2; }
-        Console.WriteLine(Player.Screen());
+        Console.WriteLine(app == "game" ? Player.FirstScreen() : Player.Screen());
         string line;
         while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
         {

@@ -430,9 +430,15 @@ public class GameUIManager : MonoBehaviour
     }
 
     // Other names the fight panels load prefabs under.
-    public GameObject CreatePrefab(string path) => GetPrefab(path); public GameObject LoadPrefab(string path) => GetPrefab(path);
-    public GameObject ANNFBHMNABP(string path) => GetPrefab(path); public GameObject DKKNLIIFDGN(string path) => GetPrefab(path); public GameObject GIDJJABDDLP(string path) => GetPrefab(path); public GameObject IFCLCANCIEH(string path) => GetPrefab(path);
-    public void PHHBMAODCGP(bool yesOrNo) { SetDayBanner(yesOrNo); } public void JBFHJOMHEAN(bool yesOrNo) { SetNightBanner(yesOrNo); } public void JKHGKEDOAMK(bool yesOrNo) { SetNightBanner(yesOrNo); }
+    public GameObject CreatePrefab(string path) => GetPrefab(path);
+    public GameObject LoadPrefab(string path) => GetPrefab(path);
+    public GameObject ANNFBHMNABP(string path) => GetPrefab(path);
+    public GameObject DKKNLIIFDGN(string path) => GetPrefab(path);
+    public GameObject GIDJJABDDLP(string path) => GetPrefab(path);
+    public GameObject IFCLCANCIEH(string path) => GetPrefab(path);
+    public void PHHBMAODCGP(bool yesOrNo) { SetDayBanner(yesOrNo); }
+    public void JBFHJOMHEAN(bool yesOrNo) { SetNightBanner(yesOrNo); }
+    public void JKHGKEDOAMK(bool yesOrNo) { SetNightBanner(yesOrNo); }
     // Hints shown through this manager's name are the CommonHintDlg's.
     public void OpenHintBox(string message) { ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(message); }
     public void OpenHintBoxOK(string message) { ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(message); }

@@ -38,9 +38,20 @@ public class Mgr_Ach : MonoBehaviour
     }
     // Other names the fight code and the progress keys read the unlocked list under.
     public List<string> DHFHEIFLJDM { get { return AchievedIds; } set { AchievedIds = value; } }
-    public List<string> CompletedIds => AchievedIds; public List<string> UnlockedIds => AchievedIds; public List<string> Completed => AchievedIds; public List<string> DoneList => AchievedIds; public List<string> RoleTag => AchievedIds;
-    public List<string> GetUnlockedIds() => AchievedIds; public List<string> GetCompletedIds() => AchievedIds; public List<string> GetCompletedKeys() => AchievedIds; public List<string> GetFinishedKeys() => AchievedIds; public List<string> ListUnlocked() => AchievedIds;
-    public List<string> GetDoneList() => AchievedIds; public List<string> GetDoneNames() => AchievedIds; public List<string> CPOMCLIFBGL() => AchievedIds; public List<string> GetCommand() => AchievedIds;
+    public List<string> CompletedIds => AchievedIds;
+    public List<string> UnlockedIds => AchievedIds;
+    public List<string> Completed => AchievedIds;
+    public List<string> DoneList => AchievedIds;
+    public List<string> RoleTag => AchievedIds;
+    public List<string> GetUnlockedIds() => AchievedIds;
+    public List<string> GetCompletedIds() => AchievedIds;
+    public List<string> GetCompletedKeys() => AchievedIds;
+    public List<string> GetFinishedKeys() => AchievedIds;
+    public List<string> ListUnlocked() => AchievedIds;
+    public List<string> GetDoneList() => AchievedIds;
+    public List<string> GetDoneNames() => AchievedIds;
+    public List<string> CPOMCLIFBGL() => AchievedIds;
+    public List<string> GetCommand() => AchievedIds;
     List<string> alreadyAchieveAchieve = new List<string>();
     /// <summary>
     /// 判断  已经解锁
@@ -510,8 +521,17 @@ public class Mgr_Ach : MonoBehaviour
         Black_AlreadyAchieved("E010");
     }
     // Other names the fight code calls the event checks under.
-    public void CheckSpecialTitle() => Check_E010(); public void CheckDevelopReward() => Check_D003(); public void Letdancepause() => Check_D003();
-    public void CheckTargetAchievement() => Check_B008(); public void CheckVoteKill() => Check_B008(); public void CheckWinAchievement() => Check_B010();
-    public void Check_Guard() => Check_B004(); public void Check_Seer() => Check_C004(); public void CheckSeerReward() => Check_C004(); public void Check_AttackFail() => Check_C006();
-    public void MILAEMLFFEM() => Check_B001(); public void COD_Finish() => Check_B012(); public void UseFaultTolerantEffect() => Check_B002();
+    public void CheckSpecialTitle() => Check_E010();
+    public void CheckDevelopReward() => Check_D003();
+    public void Letdancepause() => Check_D003();
+    public void CheckTargetAchievement() => Check_B008();
+    public void CheckVoteKill() => Check_B008();
+    public void CheckWinAchievement() => Check_B010();
+    public void Check_Guard() => Check_B004();
+    public void Check_Seer() => Check_C004();
+    public void CheckSeerReward() => Check_C004();
+    public void Check_AttackFail() => Check_C006();
+    public void MILAEMLFFEM() => Check_B001();
+    public void COD_Finish() => Check_B012();
+    public void UseFaultTolerantEffect() => Check_B002();
 }

@@ -66,11 +66,24 @@ public class MusicManger : MonoBehaviour
         audio.Play();
     }
     // Other names the statistics screens play effects under.
-    public void OIEFFNMECDN(string path) { PlayAudioEffect(path); } public void IAGOLMANJDD(string path) { PlayAudioEffect(path); } public void GKDNLJPNCFK(string path) { PlayAudioEffect(path); } public void BFFDOJEHOLC(string path) { PlayAudioEffect(path); }
-    public void JPIPEOFOPLC(string path) { PlayAudioEffect(path); } public void MNKIJCEPFKG(string path) { PlayAudioEffect(path); } public void MIDBABFHILL(string path) { PlayAudioEffect(path); } public void PlayEffectAudio(string path) { PlayAudioEffect(path); }
-    public void PlayEffectAudio2(string path) { PlayAudioEffect(path); } public void PlayEffectAudio3(string path) { PlayAudioEffect(path); } public void PlayEffectAudio4(string path) { PlayAudioEffect(path); } public void PlayEffectAudio5(string path) { PlayAudioEffect(path); }
-    public void PlayEffectAudio6(string path) { PlayAudioEffect(path); } public void PlayAudioEffect1(string path) { PlayAudioEffect(path); } public void PlayAudioEffect2(string path) { PlayAudioEffect(path); } public void PlayAudioEffect3(string path) { PlayAudioEffect(path); }
-    public void PlayAudioEffect4(string path) { PlayAudioEffect(path); } public void PlayAudioEffect5(string path) { PlayAudioEffect(path); }
+    public void OIEFFNMECDN(string path) { PlayAudioEffect(path); }
+    public void IAGOLMANJDD(string path) { PlayAudioEffect(path); }
+    public void GKDNLJPNCFK(string path) { PlayAudioEffect(path); }
+    public void BFFDOJEHOLC(string path) { PlayAudioEffect(path); }
+    public void JPIPEOFOPLC(string path) { PlayAudioEffect(path); }
+    public void MNKIJCEPFKG(string path) { PlayAudioEffect(path); }
+    public void MIDBABFHILL(string path) { PlayAudioEffect(path); }
+    public void PlayEffectAudio(string path) { PlayAudioEffect(path); }
+    public void PlayEffectAudio2(string path) { PlayAudioEffect(path); }
+    public void PlayEffectAudio3(string path) { PlayAudioEffect(path); }
+    public void PlayEffectAudio4(string path) { PlayAudioEffect(path); }
+    public void PlayEffectAudio5(string path) { PlayAudioEffect(path); }
+    public void PlayEffectAudio6(string path) { PlayAudioEffect(path); }
+    public void PlayAudioEffect1(string path) { PlayAudioEffect(path); }
+    public void PlayAudioEffect2(string path) { PlayAudioEffect(path); }
+    public void PlayAudioEffect3(string path) { PlayAudioEffect(path); }
+    public void PlayAudioEffect4(string path) { PlayAudioEffect(path); }
+    public void PlayAudioEffect5(string path) { PlayAudioEffect(path); }
     #endregion
 
     #region Settings

@@ -26,8 +26,19 @@ public class UiTextConfig
         BUTTONCLIP,
         GAMEEND,
         GETACH,
-        PAGETURN, Recharge, Complete, BUTTON, PROTECT, PAGEBACK, UI3_Effect_Quit, UI3_Jump_Page,
-        UI3_Mobile_Permission, EVT_CLICK1, Close, Level_Fail, SendCode
+        PAGETURN,
+        Recharge,
+        Complete,
+        BUTTON,
+        PROTECT,
+        PAGEBACK,
+        UI3_Effect_Quit,
+        UI3_Jump_Page,
+        UI3_Mobile_Permission,
+        EVT_CLICK1,
+        Close,
+        Level_Fail,
+        SendCode
     }
     public enum ItemKind
     {

@@ -52,9 +52,10 @@ namespace SUIFW
 			switch (baseUIForm.CurrentUIType.ChangeMode)
 			{
 			case ChangeMode.Normal:
-				if (!this._DicCurrentShowUIForms.ContainsKey(uiFormName))
+				// A form still listed as showing but hidden (by a HideOther form) is shown again.
+				if (!this._DicCurrentShowUIForms.ContainsKey(uiFormName) || !baseUIForm.gameObject.activeSelf)
 				{
-					this._DicCurrentShowUIForms.Add(uiFormName, baseUIForm);
+					this._DicCurrentShowUIForms[uiFormName] = baseUIForm;
 					baseUIForm.Display();
 				}
 				break;

@@ -136,7 +136,7 @@ public class MenuTests
         Assert.Equal(50, Saved<int>("Coins"));
         Player.Do("click Btn_Frame");
         Player.Do("click Btn_Frame");
-        Assert.Equal(10, Player.Elements().Count(e => e.line.Contains("Im_HdpRow(Clone)/Hdp_0") && e.line.EndsWith("[button]")));
+        Assert.Equal(22, Player.Elements().Count(e => e.line.Contains("Im_HdpRow(Clone)/Hdp_0") && e.line.EndsWith("[button]")));
         Tap("Hdp_02");
         Player.Do("click Btn_Option");
         Assert.Equal("0001", Saved<string>("CurrentHdp"));

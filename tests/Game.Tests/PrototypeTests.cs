@@ -76,6 +76,7 @@ public class PrototypeTests
         Assert.Contains("Tx_Hgt \"178cm\"", s);
         Player.Do("click BtnBack");
         Assert.Contains("UI_MainScnPl(Clone)/Btn_IDCard", Player.Screen());
+        Assert.Contains("Tx_Nm \"Lin Chen\"", Player.Screen());   // the banner is back
         Assert.DoesNotContain("UI_CardPl", Player.Screen());
     }
 
