@@ -120,7 +120,7 @@ public static class Player
         });
     }
 
-    // What the boot showed on the way to the first screen (a hint).
+    // What the game's boot showed on the way to the first screen (a hint); the other apps show none.
     public static List<string> BootShown = new List<string>();
 
     // Boots the game as the logo scene would, then goes on to the main menu.
@@ -407,7 +407,7 @@ public static class Program
         else if (app == "prototype") Player.StartPrototype();
         else if (app == "samples") Player.StartSamples();
         else { Console.Error.WriteLine("usage: play game|prototype|samples"); return 2; }
-        Console.WriteLine(app == "game" ? Player.FirstScreen() : Player.Screen());
+        Console.WriteLine(Player.FirstScreen());
         string line;
         while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
         {
