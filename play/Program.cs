@@ -85,22 +85,23 @@ public static class Player
         Engine.PrefabLoaded = Prefab;
         Engine.RegisterScene("Scn_Logo", 0, () =>
         {
-            var bar = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Pl_StatusBar"));
-            bar.name = "Pl_StatusBar";
-            bar.transform.SetParent(Canvas().transform);
-            bar.transform.Find("DayBanner"); bar.transform.Find("NightBanner");
+            Canvas();
             var main = Root("MainMgr", null, typeof(MainMgr));
             foreach (var t in new[] { typeof(GameLevelManager), typeof(Mgr_LoadScn), typeof(MusicManger), typeof(Mgr_Language),
                 typeof(Mgr_Save), typeof(Mgr_Currency), typeof(Mgr_Ach), typeof(DataStore), typeof(DataPlayer), typeof(HdpManager),
-                typeof(TimeManager), typeof(TimeMgr), typeof(ResourcesManager), typeof(CommonHintDlg), typeof(GameUIManager), typeof(Mgr_Progress) })
+                typeof(TimeManager), typeof(TimeMgr), typeof(ResourcesManager), typeof(CommonHintDlg), typeof(Mgr_Progress) })
                 Child(main, t.Name, t);
-            foreach (var b in new[] { "DayBanner", "NightBanner" }) bar.transform.Find(b).gameObject.SetActive(false);   // as the scene holds them: the battle shows one
             Root("ImLogo", null, typeof(Image), typeof(ImLogo));
             Root("TxLogo", null, typeof(Text), typeof(TxLogo));
         });
         Engine.RegisterScene("Scn_Main", 1, () => Root("Scn_Main_Mgr", null, typeof(Scn_Main_Mgr)));
         Engine.RegisterScene("San_BattleSA", 2, () =>
         {
+            // The status bar and its manager, which finds the bar's day and night banners when it wakes.
+            var bar = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Pl_StatusBar"));
+            bar.name = "Pl_StatusBar";
+            bar.transform.Find("DayBanner"); bar.transform.Find("NightBanner");
+            Root("GameUIManager", null, typeof(GameUIManager));
             Root("Scn_BattleSA_Mgr", null, typeof(Scn_BattleSA_Mgr));
             Root("ServerC", null, typeof(ServerC));
             Root("NFPVERoom", null, typeof(Server.logic.fight.NFPVERoom));
@@ -334,7 +335,8 @@ public static class Player
                 break;
             default: return "unknown command: " + words[0];
         }
-        return Changes(before, Screen(), Settle());
+        var shown = Settle();
+        return Changes(before, Screen(), shown);
     }
 
     // Runs frames until the game is idle (or a bound); returns what a hint or a step showed on the way.

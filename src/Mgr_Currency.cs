@@ -135,11 +135,11 @@ public class Mgr_Currency : MonoBehaviour {
         if (amount > 0)
         {
             ServiceLocator.AudioService.AchievementManager.Change_EarnCoinNum(amount);
-            ServiceLocator.AudioService.UIManager.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.Coin + "+" + amount);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.Coin + "+" + amount);
         }
         else
         {
-            ServiceLocator.AudioService.UIManager.OpenHintBox(ServiceLocator.AudioService.LanguageManager.Coin + amount);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.Coin + amount);
         }
     }
 
@@ -194,11 +194,11 @@ public class Mgr_Currency : MonoBehaviour {
         if (amount > 0)
         {
             ServiceLocator.AudioService.AchievementManager.Change_EarnStarNum(amount);
-            ServiceLocator.AudioService.UIManager.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.Star + "+" + amount);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.Star + "+" + amount);
         }
         else
         {
-            ServiceLocator.AudioService.UIManager.OpenHintBox(ServiceLocator.AudioService.LanguageManager.Star + amount);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.Star + amount);
         }
     }
 
@@ -213,9 +213,9 @@ public class Mgr_Currency : MonoBehaviour {
             ServiceLocator.AudioService.CurrencyManager.DailyDate = TimeMgr.Instance.GetCurrentTime();
             Coin += 5;
             ServiceLocator.AudioService.AchievementManager.Change_EarnCoinNum(5);
-            ServiceLocator.AudioService.UIManager.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.DailyCoins + "5");
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.DailyCoins + "5");
             ServiceLocator.AudioService.AchievementManager.Change_EnterGameNum(1);
-            ServiceLocator.AudioService.UIManager.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.DailyEnterGame);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.DailyEnterGame);
             // DailyDate is set here and also before the coins are added, so ChangeGetDailyDate
             // fires twice per claim.
             DailyDate = TimeMgr.Instance.GetCurrentTime();

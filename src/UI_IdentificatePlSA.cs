@@ -19,10 +19,10 @@ public class UI_IdentificatePlSA : MonoBehaviour
 	private void OnEnable()
 	{
 		// Each time the panel is shown (once a game) it prompts from seat 1 again with no guesses,
-		// and role buttons silenced by the last game's full set answer again.
+		// and the buttons answer once again, whether the last game's full set silenced them or not.
 		if (this.currentIndex == 7)
 		{
-			this.closeButton.onClick.RemoveAllListeners();
+			foreach (Button button in new[] { this.closeButton, this.civilianButton, this.guardButton, this.seerButton, this.vampireButton, this.wolfManButton }) button.onClick.RemoveAllListeners();
 			this.AddListeners();
 		}
 		System.Array.Fill(this.selectedRoles, GameProtocol.Enum_Role.RoleType.SexPrefer);

@@ -74,6 +74,7 @@ public class MatchEndTests
         Player.Do("click Btn_ToMain");
         Player.Do("wait 3");
         Assert.Contains("Btn_NFPVE", Player.Screen());
+        Assert.DoesNotContain("Pl_StatusBar", Player.Screen());
     }
 
     [Fact]
@@ -96,7 +97,13 @@ public class MatchEndTests
     [Fact]
     public void QuitBattleGoesBackToTheMainMenu()
     {
-        Match();
+        Fresh.Save();
+        Player.StartGame();
+        Assert.DoesNotContain("Pl_StatusBar", Player.Screen());
+        Player.Do("click Btn_NFPVE");
+        // Issue 20: a command prints the screen as it stands once the game is idle; the status bar comes with the battle.
+        Assert.Contains(Player.Do("click Btn_Random").Split('\n'), l => !l.StartsWith("(") && l.EndsWith("UI_Normal_BattleSAScn(Clone)/Btn_Quit [button]"));
+        Assert.Contains("Pl_StatusBar/NightBanner", Player.Screen());
         Player.Do("click UI_Normal_BattleSAScn(Clone)/Btn_Quit");
         Assert.Contains("Im_Quit/Tx_Cnnt \"是否返回主界面\"", Player.Screen());
         Player.Do("click Btn_No");
@@ -105,11 +112,12 @@ public class MatchEndTests
         Player.Do("click Btn_Yes");
         Player.Do("wait 3");
         Assert.Contains("Btn_NFPVE", Player.Screen());
+        Assert.DoesNotContain("Pl_StatusBar", Player.Screen());
         Assert.Equal(0, Stats.TotalNum);
     }
 
     // Issue 16: each match in one run starts clean (no role check or quit question, only its own action buttons),
-    // and the identification panel, silenced by the last full set, scores the new match's seats.
+    // and the identification panel, silenced by the last full set or closed after seven picks (issue 21), scores the new match's seats.
     [Fact]
     public void EachMatchInOneRunStartsCleanAndIdentifiesItsOwnSeats()
     {
@@ -130,6 +138,12 @@ public class MatchEndTests
             Assert.Single(s.Split('\n'), l => l.Contains("/Im_Act/Pl/") && l.EndsWith("[button]"));
             if (match == 2) { Player.Do("click UI_Normal_BattleSAScn(Clone)/Btn_Quit"); Player.Do("click Btn_Yes"); }
         }
+        room = Over(NFPVERoom.Instance);
+        Player.Do("click Btn_Identificate");
+        foreach (var r in Roles(room).Take(7)) Player.Do("click " + Btn(r));   // issue 21: closed after seven picks
+        Player.Do("click Im_Identificate/Btn_Close");
+        Player.Do("click Btn_ToMain"); Player.Do("wait 3");
+        Player.Do("click Btn_NFPVE"); Player.Do("click Btn_Random");
         room = Over(NFPVERoom.Instance);
         int coins = Wallet.Coin;
         Player.Do("click Btn_Identificate");
