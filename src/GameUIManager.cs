@@ -439,9 +439,6 @@ public class GameUIManager : MonoBehaviour
     public void PHHBMAODCGP(bool yesOrNo) { SetDayBanner(yesOrNo); }
     public void JBFHJOMHEAN(bool yesOrNo) { SetNightBanner(yesOrNo); }
     public void JKHGKEDOAMK(bool yesOrNo) { SetNightBanner(yesOrNo); }
-    // Hints shown through this manager's name are the CommonHintDlg's.
-    public void OpenHintBox(string message) { ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(message); }
-    public void OpenHintBoxOK(string message) { ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(message); }
 
     public GameObject SpawnPrefabInstance(string path)
     {

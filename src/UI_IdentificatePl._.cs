@@ -110,7 +110,7 @@ public class UI_IdentificatePl : UnityEngine.MonoBehaviour
         // is never written past its end.
         if (currentIndex == 7)
         {
-            ServiceLocator.AudioService.UIManager.OpenHintBox(ServiceLocator.AudioService.LanguageManager.IdentifyAlready);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.IdentifyAlready);
             GameProtocol.model.fight.IdentificationModel model = new GameProtocol.model.fight.IdentificationModel();
             model.Roles = selectedRoles;
             // Removing the role listeners stops further clicks from overwriting seat 8 once every
