@@ -20,8 +20,13 @@ public class DayContentView : MonoBehaviour
     void Start()
     {
         // Runs after Awake's first fill; each later language change calls Update_Language again.
-        // No matching unsubscribe exists here.
+        // The matching unsubscribe is in OnDestroy.
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += Update_Language;
+    }
+
+    void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= Update_Language;
     }
 
     void Get_UI_Object()
