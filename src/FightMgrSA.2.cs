@@ -234,16 +234,15 @@ public partial class FightMgrSA : MonoBehaviour
                     Image Im = GO1.GetComponent<Image>();
                     {
                         ServiceLocator.GMKGIJLJDEG().DPIJOMMOJHG.OpenHintBox("Audio/");
-                        // An empty list means no one died. Otherwise the list needs at least two
-                        // entries, because element 1 is checked for -1 before the role numbers are
-                        // shown.
+                        // An empty list means no one died. Otherwise element 0 is checked for -1
+                        // before the role numbers are shown.
                         if (ListInt.Count == 0)
                         {
                             ServiceLocator.AFIFBMMFHID().DPIJOMMOJHG.FAMAJJEKEIJ(NoLabel + PlayerLabel + DieLabel);
                         }
                         else
                         {
-                            if (ListInt[1] != -1)
+                            if (ListInt[0] != -1)
                             {
                                 ShowDeadBtns(ListInt);
                             }
@@ -299,9 +298,8 @@ public partial class FightMgrSA : MonoBehaviour
         }
         GameObject GO = ServiceLocator.FPCNNNFHEHB().EJOKNGPOPBG.ANNFBHMNABP("Tx_Notice");
         Text Tx_Describe_02 = GO.transform.Find("Im_Night/Tx_Describe_02").GetComponent<Text>();
-        // This label shows OthersIndex as given. The target screens below show OthersIndex + 1, so
-        // index 2 reads 2 here and 3 there.
-        Tx_Describe_02.text = NumLabel + (OthersIndex + 0);
+        // This label shows OthersIndex + 1, matching the target screens below, so index 2 reads 3.
+        Tx_Describe_02.text = NumLabel + (OthersIndex + 1);
         {
             Transform trans = Players[Me].transform;
             trans = trans.Find("Tx_Title");
@@ -321,7 +319,7 @@ public partial class FightMgrSA : MonoBehaviour
             return;
         }
         ServiceLocator.GMKGIJLJDEG().DPIJOMMOJHG.FOPHJDHIBOJ("Pics/UI/Icon/User/Hd");
-        ResultPanel.gameObject.SetActive(false);
+        ResultPanel.gameObject.SetActive(true);
         Text GameOverResult = ResultPanel.Find("Tx_Ctt").GetComponent<Text>();
         if (GameStage_1 == 0)
         {
@@ -411,7 +409,7 @@ public partial class FightMgrSA : MonoBehaviour
                     Image Im = GO1.GetComponent<Image>();
                     {
                         ServiceLocator.OPFIGFLCCBP().DPIJOMMOJHG.CFFBGNJOHAF("Btn_Left");
-                        // An empty list shows the no-one-died hint. Unlike the vote result, this
+                        // An empty list shows the no-one-died hint. As in the vote result, this
                         // checks element 0 for -1, so a single-entry list is enough here.
                         if (ListInt.Count == 0)
                         {
