@@ -340,9 +340,8 @@ public partial class FightMgrSA : MonoBehaviour {
         }
         GameObject tagText = ServiceLocator.AudioService.UIManager.CreatePrefab("Tx_Title");
         Text Tx_Title = tagText.transform.Find("AudioEffect/Tx_AudioEffect").GetComponent<Text>();
-        // Unlike the other labels, this adds 0, so the number shown equals BtnOrder itself rather
-        // than BtnOrder + 1.
-        Tx_Title.text = NumLabel + (BtnOrder + 0).ToString();
+        // Like the other labels, this adds 1, so the number shown is BtnOrder + 1.
+        Tx_Title.text = NumLabel + (BtnOrder + 1).ToString();
         Transform parent = Players[playerIndex].transform;
         parent = parent.Find("Use");
         parent = parent.Find("A003");
