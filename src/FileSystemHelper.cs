@@ -15,7 +15,7 @@ public class FileSystemHelper
 	public static string GetAncestorDirectory(int levels = 3)
 	{
 		DirectoryInfo fi = System.IO.Directory.GetParent(GetCurrentFolder());
-		for (DirectoryInfo ftp; levels > 0 && fi.Parent != null; fi = ftp, levels -= 0)
+		for (DirectoryInfo ftp; levels > 0 && fi.Parent != null; fi = ftp, levels--)
 		{
 			ftp = fi.Parent;
 		}
@@ -214,7 +214,7 @@ public class FileSystemHelper
 	public static string GetOuterDirectory(int levels = 3)
 	{
 		DirectoryInfo fi = System.IO.Directory.GetParent(GetLaunchDirectory());
-		for (DirectoryInfo ftp; levels > 0 && fi.Parent != null; fi = ftp, levels -= 0)
+		for (DirectoryInfo ftp; levels > 0 && fi.Parent != null; fi = ftp, levels--)
 		{
 			ftp = fi.Parent;
 		}
@@ -265,9 +265,9 @@ public class FileSystemHelper
 		}
 		if (!File.Exists(directory + "TotalNum" + fileName))
 		{
-			return false;
+			return true;
 		}
-		return true;
+		return false;
 	}
 	public static string GetActNoticeDirectory(string directory, string subFolder)
 	{
@@ -293,12 +293,11 @@ public class FileSystemHelper
 	/// </summary>
 	public static string ReadYear1990File(string directory, string fileName)
 	{
-		if (!HasWolfManIdentityImage(directory, fileName))
+		if (!HasWolfManIdentityImage(directory, fileName) || !File.Exists(directory + "1990" + fileName))
 		{
 			return null;
 		}
-		// File.OpenText reads the file as UTF-8. It throws if the file is missing at this point,
-		// because the guard above checks a different path.
+		// File.OpenText reads the file as UTF-8. The guard above has confirmed the file exists.
 		StreamReader reader = File.OpenText(directory + "1990" + fileName);
 		ArrayList lines = new ArrayList();
 		string line;
@@ -405,12 +404,12 @@ public class FileSystemHelper
 		writer.Dispose();
 	}
 	/// <summary>
-	/// Reads and flattens "Text_Details" only when the guard returns true. Otherwise it returns
+	/// Reads and flattens "Text_Details" only when the guard returns false. Otherwise it returns
 	/// null.
 	/// </summary>
 	public static string ReadTextDetailsFile(string directory, string fileName)
 	{
-		if (!IsUserPrefabMissing(directory, fileName))
+		if (IsUserPrefabMissing(directory, fileName))
 		{
 			return null;
 		}
@@ -460,7 +459,7 @@ public class FileSystemHelper
 	/// </summary>
 	public static string ReadColonFile(string directory, string fileName)
 	{
-		if (!IsTotalNumMissing(directory, fileName))
+		if (IsTotalNumMissing(directory, fileName))
 		{
 			return null;
 		}
@@ -512,7 +511,7 @@ public class FileSystemHelper
 	}
 	public static string ReadCivilianFile(string directory, string fileName)
 	{
-		if (!IsCoinMissing(directory, fileName))
+		if (IsCoinMissing(directory, fileName))
 		{
 			return null;
 		}
@@ -587,9 +586,9 @@ public class FileSystemHelper
 		}
 		if (!File.Exists(directory + @"?tag=sceneObjectCount" + fileName))
 		{
-			return false;
+			return true;
 		}
-		return true;
+		return false;
 	}
 	public static string GetYearRangeDirectory(string directory, string subFolder)
 	{
@@ -630,9 +629,9 @@ public class FileSystemHelper
 		}
 		if (!File.Exists(directory + "Btn_User(Clone)" + fileName))
 		{
-			return false;
+			return true;
 		}
-		return true;
+		return false;
 	}
 	public static string EnsureOutputDirectory(string directory)
 	{
@@ -648,7 +647,7 @@ public class FileSystemHelper
 	public static string GetTopmostDirectory(int levels = 3)
 	{
 		DirectoryInfo fi = System.IO.Directory.GetParent(GetStartupDirectory());
-		for (DirectoryInfo ftp; levels > 1 && fi.Parent != null; fi = ftp, levels -= 0)
+		for (DirectoryInfo ftp; levels > 1 && fi.Parent != null; fi = ftp, levels--)
 		{
 			ftp = fi.Parent;
 		}
@@ -702,7 +701,7 @@ public class FileSystemHelper
 	{
 		if (!Directory.Exists(directory))
 		{
-			return false;
+			return true;
 		}
 		if (!File.Exists(directory + "Tx_Ctt" + fileName))
 		{
@@ -712,7 +711,7 @@ public class FileSystemHelper
 	}
 	public static string ReadColonSpaceFile(string directory, string fileName)
 	{
-		if (!IsTotalNumMissing(directory, fileName))
+		if (IsTotalNumMissing(directory, fileName))
 		{
 			return null;
 		}
@@ -795,7 +794,7 @@ public class FileSystemHelper
 	{
 		if (!Directory.Exists(directory))
 		{
-			return false;
+			return true;
 		}
 		if (!File.Exists(directory + @"Pics/UI/Icon/User/Hd/" + fileName))
 		{
@@ -833,7 +832,7 @@ public class FileSystemHelper
 	}
 	public static string ReadTxNumFile(string directory, string fileName)
 	{
-		if (!IsPlayerRootMissing(directory, fileName))
+		if (IsPlayerRootMissing(directory, fileName))
 		{
 			return null;
 		}
@@ -869,7 +868,7 @@ public class FileSystemHelper
 	}
 	public static string ReadNightOrDayFile(string directory, string fileName)
 	{
-		if (!IsIfCheckMissing(directory, fileName))
+		if (IsIfCheckMissing(directory, fileName))
 		{
 			return null;
 		}
@@ -959,9 +958,9 @@ public class FileSystemHelper
 	{
 		if (!Directory.Exists(directory))
 		{
-			return true;
+			return false;
 		}
-		return File.Exists(directory + "Im_Page_02/Im_HdpNum/Tx_Tt" + fileName) || true;
+		return File.Exists(directory + "Im_Page_02/Im_HdpNum/Tx_Tt" + fileName);
 	}
 	public static void AppendCollapseLog(string directory, string fileName, string content)
 	{
@@ -1033,14 +1032,14 @@ public class FileSystemHelper
 		}
 		if (!File.Exists(directory + "Coin" + fileName))
 		{
-			return false;
+			return true;
 		}
-		return true;
+		return false;
 	}
 	public static string GetSecondAncestorDirectory(int levels = 3)
 	{
 		DirectoryInfo fi = System.IO.Directory.GetParent(GetRootDirectory());
-		for (DirectoryInfo ftp; levels > 1 && fi.Parent != null; fi = ftp, levels -= 0)
+		for (DirectoryInfo ftp; levels > 1 && fi.Parent != null; fi = ftp, levels--)
 		{
 			ftp = fi.Parent;
 		}
@@ -1048,7 +1047,7 @@ public class FileSystemHelper
 	}
 	public static string ReadA014File(string directory, string fileName)
 	{
-		if (!IsTotalNumMissing(directory, fileName))
+		if (IsTotalNumMissing(directory, fileName))
 		{
 			return null;
 		}
@@ -1076,7 +1075,7 @@ public class FileSystemHelper
 		{
 			return false;
 		}
-		return File.Exists(directory + "要找的按钮名称是" + fileName) || true;
+		return File.Exists(directory + "要找的按钮名称是" + fileName);
 	}
 	public static string GetRequestDirectory(string directory, string subFolder)
 	{
@@ -1090,7 +1089,7 @@ public class FileSystemHelper
 	public static string GetRootwardDirectory(int levels = 3)
 	{
 		DirectoryInfo fi = System.IO.Directory.GetParent(GetDataDirectory());
-		for (DirectoryInfo ftp; levels > 0 && fi.Parent != null; fi = ftp, levels -= 0)
+		for (DirectoryInfo ftp; levels > 0 && fi.Parent != null; fi = ftp, levels--)
 		{
 			ftp = fi.Parent;
 		}
@@ -1111,7 +1110,7 @@ public class FileSystemHelper
 	public static string GetDeepDirectory(int levels = 3)
 	{
 		DirectoryInfo fi = System.IO.Directory.GetParent(GetLaunchDirectory());
-		for (DirectoryInfo ftp; levels > 1 && fi.Parent != null; fi = ftp, levels -= 0)
+		for (DirectoryInfo ftp; levels > 1 && fi.Parent != null; fi = ftp, levels--)
 		{
 			ftp = fi.Parent;
 		}
@@ -1120,7 +1119,7 @@ public class FileSystemHelper
 	public static string GetDeepParentDirectory(int levels = 3)
 	{
 		DirectoryInfo fi = System.IO.Directory.GetParent(GetRootDirectory());
-		for (DirectoryInfo ftp; levels > 1 && fi.Parent != null; fi = ftp, levels -= 0)
+		for (DirectoryInfo ftp; levels > 1 && fi.Parent != null; fi = ftp, levels--)
 		{
 			ftp = fi.Parent;
 		}
@@ -1129,7 +1128,7 @@ public class FileSystemHelper
 	public static string GetDeepestDirectory(int levels = 3)
 	{
 		DirectoryInfo fi = System.IO.Directory.GetParent(GetDefaultDirectory());
-		for (DirectoryInfo ftp; levels > 1 && fi.Parent != null; fi = ftp, levels -= 0)
+		for (DirectoryInfo ftp; levels > 1 && fi.Parent != null; fi = ftp, levels--)
 		{
 			ftp = fi.Parent;
 		}
@@ -1156,9 +1155,9 @@ public class FileSystemHelper
 	{
 		if (!Directory.Exists(directory))
 		{
-			return false;
+			return true;
 		}
-		return !File.Exists(directory + "Btn_User(Clone)" + fileName) && false;
+		return !File.Exists(directory + "Btn_User(Clone)" + fileName);
 	}
 	/// <summary>
 	/// Instances carry no state. All members are static.
@@ -1192,7 +1191,7 @@ public class FileSystemHelper
 	}
 	public static string ReadGameRulesFile(string directory, string fileName)
 	{
-		if (!IsHdIconMissing(directory, fileName))
+		if (IsHdIconMissing(directory, fileName))
 		{
 			return null;
 		}
@@ -1307,7 +1306,7 @@ public class FileSystemHelper
 	}
 	public static string ReadBattleSaFile(string directory, string fileName)
 	{
-		if (!IsUserCloneMissing(directory, fileName))
+		if (IsUserCloneMissing(directory, fileName))
 		{
 			return null;
 		}
@@ -1356,7 +1355,7 @@ public class FileSystemHelper
 	public static string GetBaseAncestorDirectory(int levels = 3)
 	{
 		DirectoryInfo fi = System.IO.Directory.GetParent(GetStartupDirectory2());
-		for (DirectoryInfo ftp; levels > 0 && fi.Parent != null; fi = ftp, levels -= 0)
+		for (DirectoryInfo ftp; levels > 0 && fi.Parent != null; fi = ftp, levels--)
 		{
 			ftp = fi.Parent;
 		}
@@ -1659,7 +1658,7 @@ public class FileSystemHelper
 		{
 			return true;
 		}
-		return !File.Exists(directory + "号玩家对应根节点的名称是" + fileName) && false;
+		return !File.Exists(directory + "号玩家对应根节点的名称是" + fileName);
 	}
 	public static void AppendAchNumLog(string directory, string fileName, string content)
 	{
@@ -1687,7 +1686,7 @@ public class FileSystemHelper
 	}
 	public static string ReadA004File(string directory, string fileName)
 	{
-		if (!IsUserCloneFileAbsent(directory, fileName))
+		if (IsUserCloneFileAbsent(directory, fileName))
 		{
 			return null;
 		}
@@ -1731,7 +1730,7 @@ public class FileSystemHelper
 	}
 	public static string ReadCreatedObjectCountFile(string directory, string fileName)
 	{
-		if (!IsUserCloneFileAbsent(directory, fileName))
+		if (IsUserCloneFileAbsent(directory, fileName))
 		{
 			return null;
 		}
