@@ -105,6 +105,7 @@ public class GameUIManager : MonoBehaviour
     {
         GameOverPanel.SetActive(true);
         Text text = GameOverPanel.transform.Find("Win").GetComponent<Text>();
+        text.text = textString;
         Button btn = GameOverPanel.transform.Find("Button").GetComponent<Button>();
         // RemoveAllListeners drops only listeners added from code, not persistent ones set in the
         // Inspector. Without it, each call would stack another OnCloseTips on the same click.
@@ -316,6 +317,7 @@ public class GameUIManager : MonoBehaviour
     {
         GameOverPanel.SetActive(true);
         Text text = GameOverPanel.transform.Find("Can't instantiate a prefab which has no UniqueID attached.").GetComponent<Text>();
+        text.text = notice;
         Button btn = GameOverPanel.transform.Find("Pics/Trans/Trans").GetComponent<Button>();
         
         btn.onClick.RemoveAllListeners();  // 清除舊的 UnityAction
@@ -326,6 +328,7 @@ public class GameUIManager : MonoBehaviour
     {
         GameOverPanel.SetActive(true);
         Text text = GameOverPanel.transform.Find("Btn_GetReward").GetComponent<Text>();
+        text.text = notice;
         Button btn = GameOverPanel.transform.Find("Im_DailyReward/Text").GetComponent<Button>();
         
         btn.onClick.RemoveAllListeners();  // 清除舊的 UnityAction
@@ -344,8 +347,7 @@ public class GameUIManager : MonoBehaviour
 
     public void ClearPlayerButtonsSkipFirst()
     {
-        // Force finish ini btns
-        ServiceLocator.GetServices().VoteBoard.FinishIniBtns = true;
+        ServiceLocator.GetServices().VoteBoard.FinishIniBtns = false;
         
         Transform[] TraPlr = ServiceLocator.GetServices().VoteBoard.TrasPlr;
         if (TraPlr.Length == 0)
@@ -365,13 +367,13 @@ public class GameUIManager : MonoBehaviour
                 }
             }
         }
-        ServiceLocator.AudioService.VoteBoard.FinishIniBtns = false;
+        // Force finish ini btns
+        ServiceLocator.AudioService.VoteBoard.FinishIniBtns = true;
     }
 
     public void ClearNightPlayerButtons()
     {
-        // Force finish ini btns
-        ServiceLocator.GetContext().VoteBoard.FinishIniBtns = true;
+        ServiceLocator.GetContext().VoteBoard.FinishIniBtns = false;
         
         Transform[] TraPlr = ServiceLocator.GetRoot().VoteBoard.TrasPlr;
         if (TraPlr.Length == 0)
@@ -390,7 +392,8 @@ public class GameUIManager : MonoBehaviour
                 }
             }
         }
-        ServiceLocator.GetInstance().VoteBoard.FinishIniBtns = false;
+        // Force finish ini btns
+        ServiceLocator.GetInstance().VoteBoard.FinishIniBtns = true;
     }
 
     public void ClearDayPlayerButtons()
@@ -509,6 +512,7 @@ public class GameUIManager : MonoBehaviour
     {
         GameOverPanel.SetActive(true);
         Text text = GameOverPanel.transform.Find("Tx_VotCtt").GetComponent<Text>();
+        text.text = textString;
         Button btn = GameOverPanel.transform.Find("GuardNum").GetComponent<Button>();
         
         btn.onClick.RemoveAllListeners();  // 清除舊的 UnityAction
