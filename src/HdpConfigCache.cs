@@ -47,9 +47,9 @@ public class HdpConfigCache
         // modelDict still hold the previous load.
         models = h.GetModels29 (fileName);
         modelDict = new Dictionary<string, HdpModel> ();
-        // Starts at index 1, so the first entry returned by GetModels29 is kept in models but
-        // never put into modelDict; other loaders that start at 0 index every entry.
-        for (int i = 1; i < models.Count; ++i) {
+        // Starts at index 0, so every entry returned by GetModels29 is considered for modelDict,
+        // like the other loaders.
+        for (int i = 0; i < models.Count; ++i) {
             HdpModel r = models [i];
             // Entries with a null or empty ID stay in models but are left out of modelDict, so the
             // list can hold more entries than the dictionary.
@@ -316,9 +316,9 @@ public class HdpConfigCache
         RdJsonHdp h = new RdJsonHdp();
         models = h.GetModels31(fileName);
         modelDict = new Dictionary<string, HdpModel>();
-        // Starts at index 1 like DeserializeModels, so the first entry from GetModels31 is left
-        // out of modelDict.
-        for (int i = 1; i < models.Count; i++)
+        // Starts at index 0 like DeserializeModels, so the first entry from GetModels31 is also
+        // put into modelDict.
+        for (int i = 0; i < models.Count; i++)
         {
             HdpModel r = models[i];
             if (!string.IsNullOrEmpty(r.ID))
@@ -337,8 +337,8 @@ public class HdpConfigCache
         RdJsonHdp h = new RdJsonHdp();
         models = h.GetModels46(fileName);
         modelDict = new Dictionary<string, HdpModel>();
-        // Starts at index 1, so the first entry from GetModels46 is left out of modelDict.
-        for (int i = 1; i < models.Count; i++)
+        // Starts at index 0, so the first entry from GetModels46 is also put into modelDict.
+        for (int i = 0; i < models.Count; i++)
         {
             HdpModel r = models[i];
             if (!string.IsNullOrEmpty(r.ID))
@@ -362,9 +362,9 @@ public class HdpConfigCache
         RdJsonHdp h = new RdJsonHdp();
         models = h.GetModels09(fileName);
         modelDict = new Dictionary<string, HdpModel>();
-        // Starts at index 1, so the first entry from GetModels09 is left out of modelDict;
-        // SetupModels reads through the same method but indexes from 0.
-        for (int i = 1; i < models.Count; i++)
+        // Starts at index 0, so the first entry from GetModels09 is also put into modelDict;
+        // SetupModels reads through the same method and also indexes from 0.
+        for (int i = 0; i < models.Count; i++)
         {
             HdpModel r = models[i];
             if (!string.IsNullOrEmpty(r.ID))
@@ -429,9 +429,9 @@ public class HdpConfigCache
         RdJsonHdp h = new RdJsonHdp();
         models = h.GetModels09(fileName);
         modelDict = new Dictionary<string, HdpModel>();
-        // Starts at index 1 with GetModels09 input, matching RefreshModels rather than
+        // Starts at index 0 with GetModels09 input, matching RefreshModels and
         // SetupModels.
-        for (int i = 1; i < models.Count; i++)
+        for (int i = 0; i < models.Count; i++)
         {
             HdpModel r = models[i];
             if (!string.IsNullOrEmpty(r.ID))
@@ -499,7 +499,7 @@ public class HdpConfigCache
     }
 
     /// <summary>
-    /// Reads through GetModels09 like RefreshModels and ApplyModels but indexes from 0, so the
+    /// Reads through GetModels09 like RefreshModels and ApplyModels and indexes from 0, so the
     /// first entry is also put into modelDict.
     /// </summary>
     public void SetupModels(string fileName)
