@@ -294,8 +294,8 @@ public class HdpManager : MonoBehaviour
         if (szHdps != null)
         {
 
-            // Always yields eight frames when the config is loaded, and an empty list when the
-            // collection is null.
+            // Always yields eight frames when the config is loaded (the default "0000" fills in when
+            // it lacks enough distinct frames), and an empty list when the collection is null.
             for (int i = 0; i < 8; i++)
             {
                 List<string> szHdpIDs = new List<string>();
@@ -306,6 +306,11 @@ public class HdpManager : MonoBehaviour
                     szHdpIDs.Add(szHdps[h].ID);
                 }
                 //从所有的头像里面随机挑选一个
+                if (!szHdpIDs.Skip(1).Any(id => id != ServiceLocator.AudioService.Hdp.CurrentHdp && !strHdpIDs.Contains(id)))
+                {
+                    strHdpIDs.Add("0000");
+                    continue;
+                }
                 int index = UnityEngine.Random.Range(1, szHdpIDs.Count);
                 string strID = "0000";
                 strID = szHdpIDs[index];
