@@ -71,4 +71,8 @@ public class Im_Ctt_05 : MonoBehaviour
 
     }
 
+    void OnDestroy () {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(RefreshTexts);
+    }
+
 }
