@@ -18,7 +18,7 @@ public class Im_Ctt_07 : MonoBehaviour
     private UnityEngine.UI.Text lieLabel;
 
     private void SetRoleSprite() {
-        UnityEngine.Sprite roleSprite=UiResourceKeys.FetchInstance().LoadRoleIconSprite(GameProtocol.Enum_Role.RoleType.Seer);
+        UnityEngine.Sprite roleSprite=UiResourceKeys.FetchInstance().LoadRoleIconSprite(GameProtocol.Enum_Role.RoleType.Guard);
         roleImage.sprite=roleSprite;
     }
 
@@ -36,6 +36,10 @@ public class Im_Ctt_07 : MonoBehaviour
         // The texts were already filled in Awake, so this handler only covers later language
         // switches.
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshTexts);
+    }
+
+    private void OnDestroy() {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(RefreshTexts);
     }
 
     private void FindComponents() {
@@ -56,7 +60,7 @@ public class Im_Ctt_07 : MonoBehaviour
     /// </summary>
     private void RefreshTexts() {
         FirstLabel.text=ServiceLocator.AudioService.LanguageManager.Guard;
-        describeLabel01.text=ServiceLocator.AudioService.LanguageManager.Seer_Describe_01;
+        describeLabel01.text=string.Empty;
         describeLabel02.text=ServiceLocator.AudioService.LanguageManager.Guard_Describe_02;
         describeLabel03.text=ServiceLocator.AudioService.LanguageManager.Guard_Describe_03;
         protectLabel.text=ServiceLocator.AudioService.LanguageManager.Guard_Protect_01;
