@@ -20,9 +20,14 @@ public class IntroductionTextPanel : MonoBehaviour
     void Start()
     {
         // Subscribed in Start, after Awake has already filled the texts once, so the panel shows
-        // the current language even before any change event fires. Nothing here unsubscribes, so
-        // the handler stays attached after this panel is destroyed.
+        // the current language even before any change event fires. OnDestroy unsubscribes, so
+        // the handler is detached when this panel is destroyed.
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshTexts);
+    }
+
+    void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(RefreshTexts);
     }
 
     void FindTexts()
