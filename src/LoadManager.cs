@@ -100,6 +100,7 @@ public class LoadManager : MonoBehaviour
                 sceneProgress = step / 2;
                 yield return new WaitForFixedUpdate();
             }
+            yield return new WaitForFixedUpdate();
         }
         target = 100;
         while (step < target)
