@@ -13,8 +13,13 @@ public class NightContentView : MonoBehaviour
 	void Start()
 	{
 		// Subscribed in Start, after Awake has already filled the labels once, so later language
-		// switches refill them. Nothing here unsubscribes, so the handler outlives this object.
+		// switches refill them. OnDestroy unsubscribes, so the handler does not outlive this object.
 		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += Update_Language;
+	}
+
+	void OnDestroy()
+	{
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= Update_Language;
 	}
 
     void Awake()
