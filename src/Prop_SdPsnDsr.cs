@@ -46,7 +46,7 @@ public class Prop_SdPsnDsr : BaseUIForm
         {
             string str = data.Payload as string;
             // Needs at least two sprites under the payload's folder, or index 1 throws.
-            hdpSprites = Resources.LoadAll<Sprite>("Pics\\SdPsnDsr\\" + str);
+            hdpSprites = Resources.LoadAll<Sprite>("Pics/SdPsnDsr/" + str);
             hdpImage0.sprite = hdpSprites[0];
             hdpImage1.sprite = hdpSprites[1];
             this.agtData = rdJson.FindAgtSdList(str);
