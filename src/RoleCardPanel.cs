@@ -32,9 +32,9 @@ public class RoleCardPanel : MonoBehaviour
     void SetTextsByLanguage()
     {
         FirstLabel.text = ServiceLocator.AudioService.LanguageManager.Civilian;
-        describeText01.text = ServiceLocator.AudioService.LanguageManager.Seer_Describe_01;
+        describeText01.text = string.Empty;
         describeText02.text = ServiceLocator.AudioService.LanguageManager.Civilian_Describe_02;
-        describeText03.text = ServiceLocator.AudioService.LanguageManager.Seer_Describe_03;
+        describeText03.text = string.Empty;
         monitorText01.text = ServiceLocator.AudioService.LanguageManager.Civilian_Monitor_01;
         monitorText02.text = ServiceLocator.AudioService.LanguageManager.Civilian_Monitor_02;
     }
