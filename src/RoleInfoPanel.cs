@@ -37,6 +37,10 @@ public class RoleInfoPanel : MonoBehaviour
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshTexts);
     }
 
+    private void OnDestroy() {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(RefreshTexts);
+    }
+
     /// <summary>
     /// Every text is set again from the language manager's current values, so calling this
     /// repeatedly is harmless.
@@ -50,7 +54,7 @@ public class RoleInfoPanel : MonoBehaviour
     }
 
     private void LoadRoleIcon() {
-        Sprite m = UiResourceKeys.FetchInstance().LoadRoleIconSprite(Enum_Role.RoleType.Wolf);
+        Sprite m = UiResourceKeys.FetchInstance().LoadRoleIconSprite(Enum_Role.RoleType.Seer);
         roleImage.sprite = m;
     }
 }
