@@ -522,7 +522,7 @@ namespace Server.logic.fight
                     }
                     rbsm.RoleType = Enum_Role.RoleType.immortal;
                     ServerC.Instance.SetRoleBehaviourState(2, -16, rbsm);
-                    for (int i = 1; i < Ins_Cache_Fight.ReserveList.Count; i++)
+                    for (int i = 0; i < Ins_Cache_Fight.ReserveList.Count; i++)
                     {
                         int idx = Ins_Cache_Fight.ReserveList[i];
                         CastSkillBtns(idx);
@@ -546,7 +546,7 @@ namespace Server.logic.fight
                 case 3:
                     rbsm.RoleType = Enum_Role.RoleType.engineer;
                     ServerC.Instance.ShowRoleBehaviourMain(3, -176, rbsm);
-                    for (int i = 1; i < Ins_Cache_Fight.ReadyList.Count; i++)
+                    for (int i = 0; i < Ins_Cache_Fight.ReadyList.Count; i++)
                     {
                         int idx = Ins_Cache_Fight.ReadyList[i];
                         CastSkillBtns(idx);
@@ -555,7 +555,7 @@ namespace Server.logic.fight
                 case 4:
                     rbsm.RoleType = Enum_Role.RoleType.immortal;
                     ServerC.Instance.SetRoleBehaviourState(0, -133, rbsm);
-                    for (int i = 1; i < Ins_Cache_Fight.LockedList.Count; i++)
+                    for (int i = 0; i < Ins_Cache_Fight.LockedList.Count; i++)
                     {
                         int idx = Ins_Cache_Fight.LockedList[i];
                         CastSkillBtns(idx);
