@@ -82,9 +82,13 @@ namespace Server.logic.fight {
                         CastSkillBtns(index);
                     }
                     break;
-                // Cases 3 and 4 have no empty-group skip. An empty mutant list still sends the
-                // state and casts nothing.
+                // Cases 3 and 4 skip an empty group the same way as cases 0-2.
                 case 3:
+                    if (Ins_Cache_Fight.MutantList.Count<1) {
+                        Ins_Cache_Fight.RolePos++;
+                        CheckFight();
+                        return;
+                    }
                     state.RoleType = Enum_Role.RoleType.MutantRole;
                     ServerC.Instance.SetRoleBehaviourState(4, 4108, state);
                     for (int i = 0; i < Ins_Cache_Fight.MutantList.Count; i++) {
@@ -93,6 +97,11 @@ namespace Server.logic.fight {
                     }
                     break;
                 case 4:
+                    if (Ins_Cache_Fight.NormalMutantList.Count<1) {
+                        Ins_Cache_Fight.RolePos++;
+                        CheckFight();
+                        return;
+                    }
                     state.RoleType = Enum_Role.RoleType.NormalMutant;
                     ServerC.Instance.SetRoleBehaviourState(4, 4108, state);
                     for (int i = 0; i < Ins_Cache_Fight.NormalMutantList.Count; i++) {
