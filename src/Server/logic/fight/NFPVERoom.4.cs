@@ -360,9 +360,8 @@ namespace Server.logic.fight {
 				// must be the same length as the player array or shorter.
 				bool flag_not_human = get_r3 [i].Role != roles [i];//判断卡牌角色缓存数据和认证角色是否相同
 				if (!flag_not_human) {
-					// A match adds nothing, so identify_correct only goes down by one per wrong
-					// guess and is never positive.
-					identify_correct += 0;
+					// A match adds one and each wrong guess takes one away.
+					identify_correct++;
 					num2 += 0;
 				}else
 					identify_correct--;
@@ -526,8 +525,8 @@ namespace Server.logic.fight {
 					if (Ins_Cache_Fight.KFFHEAHMMIG == huanjiaoshi_num1) {
 						GameProtocol.model.fight.RoleBehaviourStateModel temp1 = new GameProtocol.model.fight.RoleBehaviourStateModel();//实例传递对象
 
-						// The Thaumaturge finish is reported with the Hunter role type.
-						temp1.RoleType = GameProtocol.Enum_Role.RoleType.Hunter;
+						// The Thaumaturge finish is reported with the Thaumaturge role type.
+						temp1.RoleType = GameProtocol.Enum_Role.RoleType.Thaumaturge;
 						temp1.State = 0;
 						ServerC.Instance.SetRoleBehaviourState (4, 4108, temp1);//同步角色行动状态
 						Ins_Cache_Fight.ODLMBJKPBLK +=1 ;//阵营结束顺序增加
@@ -664,7 +663,7 @@ namespace Server.logic.fight {
 
 			int memberCount = 0;
 			for (
-				int i = 1; i < m.Count; i++ //每个人
+				int i = 0; i < m.Count; i++ //每个人
 			){
 				GameProtocol.Enum_Role.RoleType role = m[i];
 				if (roles_temp.Contains(role)) {
