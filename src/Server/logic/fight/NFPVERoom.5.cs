@@ -563,10 +563,9 @@ namespace Server.logic.fight
         private void CheckGoodSideWin()
         {
             int otherCount = 0;
-            // Seat 0 is skipped by the loop and is counted up front by starting goodCount at 1.
-            // Only Humaning and Exterminator add to it.
-            int goodCount = 1;
-            for (int i = 1; i < Ins_Cache_Fight.FightPlrs.Length; i++)
+            // Every seat is counted by its role. Only Humaning and Exterminator add to goodCount.
+            int goodCount = 0;
+            for (int i = 0; i < Ins_Cache_Fight.FightPlrs.Length; i++)
             {
                 FightPlayer player = Ins_Cache_Fight.FightPlrs[i];
                 if (player.IsAlive())
