@@ -383,9 +383,9 @@ namespace Server.logic.fight
             
             if (itFirstLoop)
             {
-                // This loop repeats until the list holds at least one seat; it leaves only once
-                // some player from seat 1 onward reports not alive.
-                while(result.Count == 0)
+                // This pass runs once; the list stays empty if every player from seat 1 onward
+                // reports alive.
+                if (result.Count == 0)
                 {
                     for (int i = 1; i < participants.Length; i++)
                     {
@@ -778,7 +778,7 @@ namespace Server.logic.fight
         public override void OnBuffRemoved(int fightResult)
         {
             IdentifyStage = fightResult;
-            IsFightOver = false;
+            IsFightOver = true;
             GameSettlementModel model = new GameSettlementModel();
             model.FightResult = fightResult;
             ServerC.Instance.ShowGameSettlemen(8, 85, model);
