@@ -118,7 +118,7 @@ namespace Server.logic.fight
                         }
                         else if (ChosenRole == Enum_Role.RoleType.Witch)
                         {
-                            num2 = 3;
+                            num2 = 5;
                         }
                         else if (ChosenRole == Enum_Role.RoleType.PingMin)
                         {
@@ -229,9 +229,9 @@ namespace Server.logic.fight
             // seed and produce the same sequence.
             System.Random random = new System.Random((int)DateTime.Now.Ticks);
 
-            // The lower bound is 1, so the entry at index 0 is never drawn. With fewer than two
-            // entries, Next(1, Count) throws.
-            int num = random.Next(1, RolePool.Count);
+            // The lower bound is 0, so any entry can be drawn. With an empty pool, the index
+            // access after Next(0, Count) throws.
+            int num = random.Next(0, RolePool.Count);
             Enum_Role.RoleType roleType = MapCardToRole(RolePool[num]);
             // The drawn card is removed so it cannot be dealt again.
             RolePool.RemoveAt(num);
