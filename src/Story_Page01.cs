@@ -19,6 +19,10 @@ public class Story_Page01 : MonoBehaviour {
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += RefreshStoryText;
     }
 
+    private void OnDestroy() {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= RefreshStoryText;
+    }
+
     private void FindStoryText() {
         storyText = transform.Find("Im_Describe/Text").GetComponent<Text>();
     }
