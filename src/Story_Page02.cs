@@ -8,6 +8,10 @@ public class Story_Page02 : MonoBehaviour {
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += RefreshStoryText;
     }
 
+    private void OnDestroy() {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= RefreshStoryText;
+    }
+
     /// <summary>
     /// FindStoryText has to run first: RefreshStoryText writes to storyText, which stays null until
     /// the child label is found.
