@@ -30,6 +30,10 @@ public class Story_Page06 : MonoBehaviour {
 		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += RefreshTexts;
 	}
 
+	void OnDestroy () {
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= RefreshTexts;
+	}
+
 	void Awake () {
 		// Must run before RefreshTexts, which writes through these fields and would throw on null
 		// references otherwise.
