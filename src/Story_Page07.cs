@@ -21,10 +21,13 @@ public class Story_Page07 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-            // The handler is added here but never removed in this class, so the event keeps a
-            // reference to this page after it is destroyed and may call RefreshTexts on a
-            // destroyed object.
+            // The handler is added here and removed in OnDestroy.
             ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += RefreshTexts;
+    }
+
+    private void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= RefreshTexts;
     }
 
     private void FindTexts()
