@@ -110,8 +110,7 @@ public partial class TargetSelector
                     index = random.Next(1, candidates.Count);//再次随机去获取目标
                     target = candidates[index];//重新获取目标
                 }
-                // freeCount starts at 1 and is not a pure count of matching seats.
-                int freeCount = 1;
+                int freeCount = 0;
                 List<int> freeSeats = new List<int>();
                 for (int i = 0; i < state.Slots.Length; i++)
                 {
@@ -123,10 +122,9 @@ public partial class TargetSelector
                         freeSeats.Add(i);
                     }
                 }
-                // freeCount starts at 1, so this branch always runs, even when freeSeats is empty.
                 if (freeCount > 0)
                 {
-                    index = random.Next(1, freeSeats.Count);//再次随机去获取目标
+                    index = random.Next(0, freeSeats.Count);//再次随机去获取目标
                     target = freeSeats[index];
                 }
             }
@@ -496,9 +494,7 @@ public partial class TargetSelector
             }
             if (candidates.Count > 0)
             {//再次随机
-                // The redraw starts at index 1, so whichever candidate is first after the removals
-                // is never picked.
-                index = random.Next(1, candidates.Count);
+                index = random.Next(0, candidates.Count);
                 target = candidates[index];
             }
         }
@@ -510,10 +506,13 @@ public partial class TargetSelector
             Enum_Role.RoleType targetRole = state.Slots[target].TargetRoles[pickCount];
             if (targetRole != Enum_Role.RoleType.Counter_Physical01)
             { //移除随机到的，再次随机
-                // The current pick is removed before the redraw, and the redraw starts at index 1.
+                // The current pick is removed before the redraw.
                 candidates.Remove(target);
-                index = random.Next(1, candidates.Count);//再次随机
-                target = candidates[index];
+                if (candidates.Count > 0)
+                {
+                    index = random.Next(0, candidates.Count);//再次随机
+                    target = candidates[index];
+                }
             }
         }
         if (role == Enum_Role.RoleType.Physical_Defense && readyCount > 0)
@@ -524,19 +523,22 @@ public partial class TargetSelector
             if (targetRole == Enum_Role.RoleType.Counter_Magic02)
             {
                 candidates.Remove(target);
+                if (candidates.Count > 0)
+                {
+                    index = random.Next(0, candidates.Count);//再次随机
+                    target = candidates[index];
+                }
+            }
+            // Up to two rerolls are made while the pick has no extra lives. The second draw can still
+            // land on a seat with zero extra lives; it is kept anyway.
+            int extraLives = state.Slots[target].ExtraLives;
+            if (extraLives == 0 && candidates.Count > 0)
+            {
                 index = random.Next(0, candidates.Count);//再次随机
                 target = candidates[index];
             }
-            // Two rerolls are made while the pick has no extra lives. The second draw can still
-            // land on a seat with zero extra lives; it is kept anyway.
-            int extraLives = state.Slots[target].ExtraLives;
-            if (extraLives == 0)
-            {
-                index = random.Next(1, candidates.Count);//再次随机
-                target = candidates[index];
-            }
             extraLives = state.Slots[target].ExtraLives;
-            if (extraLives == 0)
+            if (extraLives == 0 && candidates.Count > 0)
             {
                 index = random.Next(0, candidates.Count);//再次随机
                 target = candidates[index];
@@ -725,8 +727,7 @@ public partial class TargetSelector
                     index = random.Next(1, candidates.Count);//再次随机去获取目标
                     target = candidates[index];//重新获取目标
                 }
-                // freeCount starts at 1, so the branch below always runs whatever freeSeats holds.
-                int freeCount = 1;
+                int freeCount = 0;
                 List<int> freeSeats = new List<int>();
                 for (int i = 0; i < state.Slots.Length; i++)
                 {
@@ -740,7 +741,7 @@ public partial class TargetSelector
                 }
                 if (freeCount > 0)
                 {
-                    index = random.Next(1, freeSeats.Count);//再次随机去获取目标
+                    index = random.Next(0, freeSeats.Count);//再次随机去获取目标
                     target = freeSeats[index];
                 }
             }
