@@ -16,10 +16,9 @@ public partial class TargetSelector {
         int currentRound = roomState.PickCount;
 
         System.Random random = new System.Random();
-        // Random.Next has an exclusive upper bound, so Next(1, Count) gives an index from 1 to
-        // Count - 1 and never the first candidate. With one candidate it returns 1 and the index
-        // throws. With zero candidates Next throws.
-        int selectIndex = random.Next(1, candidateIds.Count);
+        // Random.Next has an exclusive upper bound, so Next(0, Count) gives an index from 0 to
+        // Count - 1. With zero candidates the index throws.
+        int selectIndex = random.Next(0, candidateIds.Count);
         int selectPlayerID = candidateIds[selectIndex];//选取的玩家ID
         //自动化补丁  删去不符合规约的数据
 
@@ -64,7 +63,7 @@ public partial class TargetSelector {
         int currentRound = roomState.PickCount;
 
         System.Random random = new System.Random();
-        int selectIndex = random.Next(1, candidateIds.Count);
+        int selectIndex = random.Next(0, candidateIds.Count);
         int selectPlayerID = candidateIds[selectIndex];//选取的玩家ID
 
         // Targets, SkillResults and TargetRoles are all read at index PickCount, so each must be
@@ -573,10 +572,12 @@ public partial class TargetSelector {
             // value tested.
             Enum_Role.RoleType lastRoundIdentitySelected = roomState.Slots[selectPlayerID].TargetRoles[pickRound - 1];
             if (lastRoundIdentitySelected != Enum_Role.RoleType.NightHuntedSheep) {
-                // If the list is empty after removal, Next(0, 0) gives 0 and the index throws.
+                // If the list is empty after removal, the earlier pick stays.
                 candidateIds.Remove(selectPlayerID);
-                selectIndex = random.Next(0, candidateIds.Count);
-                selectPlayerID = candidateIds[selectIndex];
+                if (candidateIds.Count > 0) {
+                    selectIndex = random.Next(0, candidateIds.Count);
+                    selectPlayerID = candidateIds[selectIndex];
+                }
             }
 
         }
@@ -745,8 +746,10 @@ public partial class TargetSelector {
             Enum_Role.RoleType lastRoundIdentity = roomState.Slots[selectPlayerID].TargetRoles[pickRound - 1];
             if (lastRoundIdentity != Enum_Role.RoleType.Citizen) {
                 candidateIds.Remove(selectPlayerID);
-                selectIndex = random.Next(1, candidateIds.Count);
-                selectPlayerID = candidateIds[selectIndex];
+                if (candidateIds.Count > 1) {
+                    selectIndex = random.Next(1, candidateIds.Count);
+                    selectPlayerID = candidateIds[selectIndex];
+                }
             }
 
         }
