@@ -39,14 +39,14 @@ public partial class TargetSelector
                     if (candidates.Contains(target)) {
                         candidates.Remove(target);
                     }
-                    // After the removal, Next(1, Count) picks from index 1 upward. If only one
-                    // candidate is left, Next(1, 1) returns 1 and the lookup throws.
-                    ai = random.Next(1, candidates.Count);
-                    target = candidates[ai];
+                    // After the removal, a new target is drawn from any remaining candidate.
+                    if (candidates.Count > 0) {
+                        ai = random.Next(0, candidates.Count);
+                        target = candidates[ai];
+                    }
                 }
-                // remainder starts at 1 and only goes up, so the check below is always true.
-                // indexs is then read even when no other slot chose role 1 this round.
-                int remainder = 1;
+                // remainder counts the other slots that chose role 1 this round.
+                int remainder = 0;
                 List<int> indexs = new List<int>();
                 for (int i = 0; i < state.Slots.Length; i++) {
                     if (i == selfIndex) {
@@ -58,12 +58,10 @@ public partial class TargetSelector
                         indexs.Add(i);
                     }
                 }
-                // The earlier assignment of target in this branch is always replaced by a pick
-                // from indexs.
+                // When indexs has entries, the earlier assignment of target in this branch is
+                // replaced by a pick from indexs.
                 if (remainder > 0) {
-                    // With a lower bound of 1, indexs needs at least two entries. The slot found
-                    // first in the scan is never chosen.
-                    ai = random.Next(1, indexs.Count);
+                    ai = random.Next(0, indexs.Count);
                     target = indexs[ai];
                 }
             }
@@ -186,7 +184,7 @@ public partial class TargetSelector
                     ai = random.Next(1, candidates.Count);
                     target = candidates[ai];
                 }
-                int remainder = 1;
+                int remainder = 0;
                 List<int> indexs = new List<int>();
                 for (int i = 1; i < state.Slots.Length; i++) {
                     if (i == selfIndex) {
@@ -199,8 +197,8 @@ public partial class TargetSelector
                     }
                 }
                 if (remainder > 0) {
-                    // Unlike the primary version, this draws from index 0, so indexs needs only
-                    // one entry. The scan above starts at slot 1, so slot 0 is never collected.
+                    // This draws from index 0, so indexs needs only one entry. The scan above
+                    // starts at slot 1, so slot 0 is never collected.
                     ai = random.Next(0, indexs.Count);
                     target = indexs[ai];
                 }
@@ -214,7 +212,7 @@ public partial class TargetSelector
             List<Enum_Skill.SkillResult> results = selfState.SkillResults;
 
             // Only round 0 satisfies this. It strips every candidate this player already hit with
-            // result 107, then redraws from index 1.
+            // result 107, then redraws from the remaining candidates.
             if (round < 1) {
                 for (int i = 0; i < results.Count; i++) {
                     if (results[i] == (Enum_Skill.SkillResult)107) {
@@ -223,7 +221,7 @@ public partial class TargetSelector
                         }
                     }
                 }
-                ai = random.Next(1, candidates.Count);
+                ai = random.Next(0, candidates.Count);
                 target = candidates[ai];
             } else if (result == (Enum_Skill.SkillResult)(-57) && selfState.Targets[round] == target) {
                 ai = random.Next(1, candidates.Count);
@@ -517,8 +515,8 @@ public partial class TargetSelector
                         indexs.Add(i);
                     }
                 }
-                if (remainder > 0) {
-                    ai = random.Next(1, indexs.Count);
+                if (indexs.Count > 0) {
+                    ai = random.Next(0, indexs.Count);
                     target = indexs[ai];
                 }
             }
@@ -540,7 +538,7 @@ public partial class TargetSelector
                         }
                     }
                 }
-                ai = random.Next(1, candidates.Count);
+                ai = random.Next(0, candidates.Count);
                 target = candidates[ai];
             } else if (result == (Enum_Skill.SkillResult)124 && selfState.Targets[round] == target) {
                 ai = random.Next(0, candidates.Count);
@@ -642,7 +640,7 @@ public partial class TargetSelector
                 if (candidates.Count > 0)
                 {
                     // 重新随机
-                    arrayIndex = random.Next(1, candidates.Count);
+                    arrayIndex = random.Next(0, candidates.Count);
                     target = candidates[arrayIndex];
                 }
             }
@@ -701,11 +699,13 @@ public partial class TargetSelector
             Enum_Role.RoleType cur = state.Slots[target].TargetRoles[round - 1];
             if(cur != (Enum_Role.RoleType)1)
             {
-                candidates.Remove(target);
-                // After the removal, candidates must still hold an entry, or Next(0, 0) returns 0
-                // and the lookup throws.
-                arrayIndex = random.Next(0, candidates.Count);
-                target = candidates[arrayIndex];
+                // The pick is removed and redrawn only when another candidate remains.
+                if (candidates.Count > 1)
+                {
+                    candidates.Remove(target);
+                    arrayIndex = random.Next(0, candidates.Count);
+                    target = candidates[arrayIndex];
+                }
             }
         }
 
@@ -809,9 +809,8 @@ public partial class TargetSelector
 
         // 随机索引
         System.Random random = new System.Random();
-        // The starting pick here never takes candidates[0], and the list needs at least two
-        // entries.
-        int ai = random.Next(1, candidates.Count);
+        // The starting pick here can take any candidate, so the list needs at least one entry.
+        int ai = random.Next(0, candidates.Count);
 
         // 默认进行一次随机目标
         int target = candidates[ai];
