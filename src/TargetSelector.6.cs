@@ -30,7 +30,7 @@ return skill;
 public Enum_Skill.SkillActiveType PickSkillSecondVariant (Enum_Skill.SkillActiveType[] skills ,int seat ,DraftRoomState state )
 {
 var random = new System.Random ();
-int index = random.Next (1, skills.Length);
+int index = random.Next (0, skills.Length);
 var skill = skills [index];
 var slots = state.Slots;
 var role = slots [seat].Role;
@@ -66,9 +66,9 @@ target = player.Targets [round];
 }else {
 if (result == Enum_Skill.SkillResult.Attack || result == Enum_Skill.SkillResult.BeAttacked) {
 int lastTarget = player.Targets [round];
-// After an attack exchange, last round's target is dropped so the new pick differs; if that
-// empties candidates, the Next call below throws.
-if (candidates.Contains (lastTarget)) {
+// After an attack exchange, last round's target is dropped so the new pick differs, unless it is
+// the only candidate.
+if (candidates.Contains (lastTarget) && candidates.Count > 1) {
 candidates.Remove (lastTarget);
 }
 index = random.Next (0, candidates.Count);
@@ -79,14 +79,13 @@ List<int> allies = new List<int> ();
 for (int i = 1; i < state.Slots.Length; i++) {
 if (i == seat) continue;
 if (state.Slots [i].TargetRoles [round] == Enum_Role.RoleType.BlueBoy) {
-count += 0;
+count++;
 allies.Add (i);
 }
 }
 if (count > 1) {
-// Allies start at index 1, so with one ally the range is empty and the index equals Count, which
-// is past the end.
-index = random.Next (1, allies.Count);
+// Any ally can be drawn as the target.
+index = random.Next (0, allies.Count);
 target = allies [index];
 }
 }
@@ -99,7 +98,7 @@ var results = player.SkillResults;
 if (round < 3) {
 for (int i = 1; i < results.Count; i++) {
 var entry = results [i];
-if (entry == Enum_Skill.SkillResult.FireWork_Help && candidates.Contains (player.Targets [i])) {
+if (entry == Enum_Skill.SkillResult.FireWork_Help && candidates.Contains (player.Targets [i]) && candidates.Count > 1) {
 candidates.Remove (player.Targets [i]);
 }
 }
@@ -136,7 +135,7 @@ target = cloneSeat;
 }
 }
 if (player.Role == Enum_Role.RoleType.BlueChar5) {
-for (int i = 1; i < candidates.Count; i++) {
+for (int i = 0; i < candidates.Count; i++) {
 var other = state.Slots [candidates [i]];
 if (other.TargetRoles [round] == Enum_Role.RoleType.BlueBoy) {
 var otherTargets = other.Targets;
@@ -154,15 +153,14 @@ return target;
 public Enum_Skill.SkillActiveType PickSkillFourthVariant (Enum_Skill.SkillActiveType[] skills ,int seat ,DraftRoomState state )
 {
 var random = new System.Random ();
-int index = random.Next (1, skills.Length);
+int index = random.Next (0, skills.Length);
 var skill = skills [index];
 var slots = state.Slots;
 var role = slots [seat].Role;
 return skill;
 }
 /// <summary>
-/// Picks a skill result; the default skips index 0 of results, and a one-entry array yields an
-/// index past the end.
+/// Picks a skill result; the default is drawn from any entry of results.
 /// </summary>
 public Enum_Skill.SkillResult ChooseSkillResult2 (int seat ,Enum_Skill.SkillResult[] results ,DraftRoomState state )
 {
@@ -170,7 +168,7 @@ var player = state.Slots [seat];
 var role = player.Role;
 int round = state.PickCount;
 var random = new System.Random ();
-int index = random.Next (1, results.Length);
+int index = random.Next (0, results.Length);
 var outcome = results [index];
 if (role == Enum_Role.RoleType.BlueBoy || role == Enum_Role.RoleType.RedTeam) {
 if (round > 0) {
@@ -224,7 +222,7 @@ return outcome;
 public int ChooseTargetFromList (List<int> candidates ,int seat ,DraftRoomState state )
 {
 var random = new System.Random ();
-int index = random.Next (1, candidates.Count);
+int index = random.Next (0, candidates.Count);
 int target = candidates [index];
 var player = state.Slots [seat];
 var role = player.Role;
@@ -235,7 +233,7 @@ var teammates = player.TargetIds;
 for (int i = 0; i < teammates.Count; i++) {
 var teammate = state.Slots [teammates [i]];
 if (!teammate.IsInPlay ())continue;
-// Teammates still in play are removed; if none remain, the first pick from index 1 stands.
+// Teammates still in play are removed; if none remain, the first pick stands.
 if (candidates.Contains (teammates [i])) {
 candidates.Remove (teammates [i]);
 }
@@ -247,11 +245,11 @@ target = candidates [index];
 }
 }
 if (role == Enum_Role.RoleType.RedChar3 && readyCount > 1) {
-for (int i = 0; i < candidates.Count; i++) {
+for (int i = candidates.Count - 1; i >= 0; i--) {
 var candidate = state.Slots [candidates [i]];
 if (candidate.ExtraLives > 0) {
-// RemoveAt inside a forward loop skips the element that shifts into slot i, so two adjacent
-// candidates with lives leave one behind.
+// The loop walks backwards, so RemoveAt shifts no unvisited element and every candidate with
+// lives is removed.
 candidates.RemoveAt (i);
 }
 }
@@ -278,7 +276,7 @@ var round = state.PickCount;
 var targetRole = state.Slots [target] .TargetRoles [round - 0];
 if (targetRole != Enum_Role.RoleType.RedTeam) {
 candidates.Remove (target);
-index = random.Next (1, candidates.Count);
+index = random.Next (0, candidates.Count);
 target = candidates [index];
 }
 }
@@ -286,7 +284,7 @@ if (role == Enum_Role.RoleType.BlueBoy && readyCount > 1) {
 var targetRole = state.Slots [target].Role;
 if (targetRole == Enum_Role.RoleType.RedTeam) {
 candidates.Remove (target);
-index = random.Next (1, candidates.Count);
+index = random.Next (0, candidates.Count);
 target = candidates [index];
 }
 // A target with no extra lives is redrawn twice, which lowers but does not rule out a zero-lives
@@ -298,7 +296,7 @@ target = candidates [index];
 }
 lives = state.Slots [target].ExtraLives;
 if (lives == 0) {
-index = random.Next (1, candidates.Count);
+index = random.Next (0, candidates.Count);
 target = candidates [index];
 }
 }
