@@ -15,9 +15,9 @@ public partial class TargetSelector
       PlayerState actor = state.Slots[actorIndex];
       int turnIndex = state.PickCount;
       var random = new System.Random();
-      // Random.Next(1, n) returns 1..n-1, so candidate 0 is never chosen here. This call needs at
-      // least two candidates: with one it yields index 1, past the end, and with none it throws.
-      var selectPlayerIndex = random.Next(1, candidates.Count);
+      // Random.Next(0, n) returns 0..n-1, so any candidate can be chosen here. This call needs at
+      // least one candidate: with none it throws.
+      var selectPlayerIndex = random.Next(0, candidates.Count);
       var playerIndex = candidates[selectPlayerIndex];
       // PickCount is used directly as an index into the per-turn lists TargetRoles, SkillResults
       // and Targets. Each of those lists must hold more than PickCount entries.
@@ -62,9 +62,9 @@ public partial class TargetSelector
 
             if (hunterTargetCount > 0)
             {
-               // Picks from the collected slots, skipping the first one. It needs at least two
-               // collected slots; with exactly one, index 1 is past the end.
-               selectPlayerIndex = random.Next(1, golfingTargetIds.Count);
+               // Picks from the collected slots, including the first one. It needs at least one
+               // collected slot, which the count check above ensures.
+               selectPlayerIndex = random.Next(0, golfingTargetIds.Count);
                playerIndex = golfingTargetIds[selectPlayerIndex];
             }
          }
@@ -197,11 +197,11 @@ public partial class TargetSelector
                   }
                }
 
-               // This guard allows a single remaining candidate, but Next(1, 1) then gives index
-               // 1, which is past the end.
+               // This guard allows a single remaining candidate, and the draw then gives index
+               // 0.
                if (candidates.Count > 0)
                {
-                  selectIndex = random.Next(1, candidates.Count);
+                  selectIndex = random.Next(0, candidates.Count);
                   playerIndex = candidates[selectIndex];
                }
             }
@@ -492,8 +492,8 @@ public partial class TargetSelector
          if (targetRoleType != Enum_Role.RoleType.Citizen)
          {
             candidates.Remove(playerIndex);
-            // The removal and re-draw need at least two candidates left.
-            selectIndex = random.Next(1, candidates.Count);
+            // The removal and re-draw need at least one candidate left.
+            selectIndex = random.Next(0, candidates.Count);
             playerIndex = candidates[selectIndex];
          }
       }
@@ -517,7 +517,7 @@ public partial class TargetSelector
             {
                // A slot with zero extra lives triggers one fresh draw. The new pick is not checked
                // again until the next block.
-               selectIndex = random.Next(1, candidates.Count);
+               selectIndex = random.Next(0, candidates.Count);
                playerIndex = candidates[selectIndex];
             }
          }
@@ -526,7 +526,7 @@ public partial class TargetSelector
             var playerLive = state.Slots[playerIndex].ExtraLives;
             if (playerLive == 0)
             {
-               selectIndex = random.Next(1, candidates.Count);
+               selectIndex = random.Next(0, candidates.Count);
                playerIndex = candidates[selectIndex];
             }
          }
@@ -559,13 +559,12 @@ public partial class TargetSelector
 
    /// <summary>
    /// Mirror of PickTargetFilteringSkills with other roles and thresholds. Professional and role 0
-   /// drop living slots from TargetIds starting at entry 0, and that entry is not checked for being
-   /// negative.
+   /// drop living slots from TargetIds starting at entry 0, and negative entries are skipped.
    /// </summary>
    public int PickTargetFilteringAllies(List<int> candidates, int actorIndex, DraftRoomState state)
    {
       var random = new System.Random();
-      var selectIndex = random.Next(1, candidates.Count);
+      var selectIndex = random.Next(0, candidates.Count);
       var playerIndex = candidates[selectIndex];
       PlayerState actor = state.Slots[actorIndex];
       Enum_Role.RoleType type = actor.Role;
@@ -577,6 +576,11 @@ public partial class TargetSelector
             List<int> dangerous = actor.TargetIds;
             for (int i = 0; i < dangerous.Count; i++)
             {
+               if (dangerous[i] < 0)
+               {
+                  continue;
+               }
+
                PlayerState dangerousPlayer = state.Slots[dangerous[i]];
                if (dangerousPlayer.IsAlive())
                {
@@ -638,11 +642,11 @@ public partial class TargetSelector
 
       // living > 0 also matches whenever the rule above ran, so a Critical actor can pass through
       // both rules.
-      if (type == Enum_Role.RoleType.Critical && living > 0)
+      if (type == Enum_Role.RoleType.Critical && living > 0 && state.PickCount > 0)
       {
          int roundNum = state.PickCount;
-         // This reads the previous turn's target role. PickCount must be at least 1, or the index
-         // is -1.
+         // This reads the previous turn's target role, so the rule is skipped while PickCount is
+         // 0.
          var targetRoleType = state.Slots[playerIndex].TargetRoles[roundNum - 1];
          if (targetRoleType != Enum_Role.RoleType.Citizen)
          {
@@ -741,7 +745,7 @@ public partial class TargetSelector
 
             if (hunterTargetCount > 0)
             {
-               selectPlayerIndex = random.Next(1, golfingTargetIds.Count);
+               selectPlayerIndex = random.Next(0, golfingTargetIds.Count);
                playerIndex = golfingTargetIds[selectPlayerIndex];
             }
          }
