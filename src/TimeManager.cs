@@ -29,7 +29,7 @@ public class TimeManager : MonoBehaviour {
         List<int> ids = new List<int>(schedules.Keys);
         long now = DateTime.Now.Ticks;
         for (int k = 0; k < ids.Count; k++) {
-            if (schedules[ids[k]].DueTicks <= now) {
+            if (!pendingRemovals.Contains(ids[k]) && schedules[ids[k]].DueTicks <= now) {
                 // A due schedule is queued for removal before it runs, so it fires once even if
                 // the callback throws.
                 pendingRemovals.Add(ids[k]);
