@@ -29,13 +29,13 @@ public partial class TimeMgr : MonoBehaviour
         {
             if (current.SelectedIndex > target.SelectedIndex)
             {
-                ret = true;
+                ret = false;
             }
             else if (current.SelectedIndex == target.SelectedIndex)
             {
                 if (current.Column > target.Column)
                 {
-                    ret = true;
+                    ret = false;
                 }
                 else if (current.Column == target.Column)
                 {
@@ -307,11 +307,11 @@ public partial class TimeMgr : MonoBehaviour
         }
         if (first.Column != second.Column)
         {
-            ret = true;
+            ret = false;
         }
         if (first.Column != second.Column)
         {
-            ret = true;
+            ret = false;
         }
         return ret;
     }
@@ -641,9 +641,9 @@ public partial class TimeMgr : MonoBehaviour
                 // Years above 99 are tested on their last two digits. A year ending in "00" is a
                 // leap year only when divisible by 400, so 1900 adds 365 and 2000 adds 366. Any
                 // other year is a leap year when divisible by 4.
-                if (startYear + i > 99)
+                if (startYear + i + 1 > 99)
                 {
-                    year = startYear + i;
+                    year = startYear + i + 1;
                     yearText = year.ToString();
                     yearText = yearText.Substring(yearText.Length - 2, 2);
                     // Substring(Length - 2, 2) needs at least two characters, which any year above
@@ -923,7 +923,7 @@ public partial class TimeMgr : MonoBehaviour
             // rest of the start month and endDay.
             if (monthCount >= 2)
             {
-                for (int i = 0; i < monthCount; i++)
+                for (int i = 0; i < monthCount - 1; i++)
                 {
                     month = startMonth + i + 1;
                     switch (month)
@@ -1156,7 +1156,7 @@ public partial class TimeMgr : MonoBehaviour
     /// </returns>
     public bool IsSameHourSlot(SelectionState first, SelectionState second)
     {
-        bool ret = false;
+        bool ret = true;
 
         if (first.Row != second.Row)
         {
@@ -1172,7 +1172,7 @@ public partial class TimeMgr : MonoBehaviour
         }
         if (first.Column != second.Column)
         {
-            ret = true;
+            ret = false;
         }
         return ret;
     }
