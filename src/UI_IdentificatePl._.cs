@@ -88,6 +88,13 @@ public class UI_IdentificatePl : UnityEngine.MonoBehaviour
         // from an earlier opening stay until they are overwritten.
         currentIndex = 0;
         UpdatePrompt();
+        closeButton.onClick.RemoveAllListeners();
+        civilianButton.onClick.RemoveAllListeners();
+        guardButton.onClick.RemoveAllListeners();
+        seerButton.onClick.RemoveAllListeners();
+        vampireButton.onClick.RemoveAllListeners();
+        wolfManButton.onClick.RemoveAllListeners();
+        AddButtonListeners();
         if (GameSessionState.CurrentGameType == SConst.GameType.Classic)
         {
             // The act notice is only switched on here for Classic games and never switched off, so
@@ -114,8 +121,7 @@ public class UI_IdentificatePl : UnityEngine.MonoBehaviour
             GameProtocol.model.fight.IdentificationModel model = new GameProtocol.model.fight.IdentificationModel();
             model.Roles = selectedRoles;
             // Removing the role listeners stops further clicks from overwriting seat 8 once every
-            // seat is set. They are not added back in OnEnable, so a reopened panel keeps its role
-            // buttons inactive.
+            // seat is set. They are added back in OnEnable when the panel is opened again.
             civilianButton.onClick.RemoveAllListeners();
             guardButton.onClick.RemoveAllListeners();
             seerButton.onClick.RemoveAllListeners();
