@@ -190,11 +190,12 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     /// </summary>
     public void CastTargetBtns(List<int> TargetList, int ID)
     {
-        // A first entry of -1 shows an error hint, but the loop still runs over the whole list.
+        // A first entry of -1 shows an error hint and builds no buttons.
         // The list must hold at least one entry, or indexing [0] throws.
         if (TargetList[0] == -1)
         {
             ServiceLocator.AudioService.Common.OpenHintBox(return__ + error);
+            return;
         }
         Pl.gameObject.SetActive(true);
         Tx.text = please + select + target;
@@ -337,7 +338,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         string url2 = UiResourceKeys.FetchInstance().GetNightBackground();
         ServiceLocator.AudioService.CreateBtnItem.SetSprite(stageBgImage, url2);
         //处理死亡玩家
-        if (DeadPlrs.Count != 0)
+        if (DeadPlrs.Count != 0 && DeadPlrs[0] != -1)
         {
             SetOtherPlrDie(DeadPlrs);
         }
@@ -477,6 +478,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         if (TargetList[0] == -1)
         {
             ServiceLocator.AudioService.Common.OpenHintBox(return__ + error);
+            return;
         }
         Pl.gameObject.SetActive(true);
         Tx.text = please + show + yourtargetlastnight;
@@ -628,6 +630,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         if (TargetList[0] == -1)
         {
             ServiceLocator.AudioService.Common.OpenHintBox(return__ + error);
+            return;
         }
         Pl.gameObject.SetActive(true);
         Tx.text = please + vote + execute_SomeOne;
