@@ -24,14 +24,14 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 	{
 		hdpList = HdpConfigCache.SingletonInstance().GetThemeModels();
 
-		int hangNum = hdpList.Count / 3;
-		// The leftover count is taken modulo 7, not modulo the five-card row width, so with 12
-		// models fNum is 5 and the final row reads indices from hangNum * 6 = 24 onward.
-		int fNum = hdpList.Count % 7;
+		int hangNum = hdpList.Count / 5;
+		// The leftover count is taken modulo the five-card row width, so with 12
+		// models fNum is 2 and the final row reads indices from hangNum * 5 = 10 onward.
+		int fNum = hdpList.Count % 5;
 
-        // The row count divides by 3 while each row holds five cards, and rows start at 1, so with
-        // 12 models hangNum is 4 and only rows 1 to 3 are built, reading up to index 13.
-        for (int hang = 1; hang < hangNum; hang++)
+        // The row count divides by the five cards each row holds, and rows start at 0, so with
+        // 12 models hangNum is 2 and rows 0 and 1 are built, reading up to index 9.
+        for (int hang = 0; hang < hangNum; hang++)
 		{
 			GameObject UI_Pop_SendMail = Resources.Load<GameObject>(UiResourceKeys.ObtainInstance().BiteTextName());
 			Transform Ui_Seer_Server_Prefab = GameObject.Instantiate(UI_Pop_SendMail).transform;
@@ -43,9 +43,9 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 			{
 				GridHdpEntry con = new GridHdpEntry();
 				con.Form = this;
-				// Each row fills five slots starting at hang * 3, so with 12 models and hang = 1
-				// the slots read indices 3 to 7, and consecutive rows overlap by two models.
-				con.Hdp = hdpList[hang * 3 + lie];
+				// Each row fills five slots starting at hang * 5, so with 12 models and hang = 1
+				// the slots read indices 5 to 9, and consecutive rows do not overlap.
+				con.Hdp = hdpList[hang * 5 + lie];
                 
                 Im_HdpRow rss = Ui_Seer_Server_Prefab.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
@@ -85,9 +85,8 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 			}
 		}
 
-		// A remainder of exactly 1 is skipped, because the test is greater than 1, so that single
-		// model gets no card.
-		if (fNum > 1)
+		// Any non-zero remainder, including a single model, gets a final row.
+		if (fNum > 0)
 		{
 			GameObject UI_Pop_SendMailG = Resources.Load<GameObject>("Text");
 			Transform Ui_Seer_Server_PrefabG = GameObject.Instantiate(UI_Pop_SendMailG).transform;
@@ -96,9 +95,9 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 			{
 				HdpCardActions con = new HdpCardActions();
 				con.Form = this;
-				// The final row starts at hangNum * 6, which differs from the hang * 3 stride of
+				// The final row starts at hangNum * 5, matching the hang * 5 stride of
 				// the full rows above.
-				con.Model = hdpList[hangNum * 6 + lie];
+				con.Model = hdpList[hangNum * 5 + lie];
                 
                 Im_HdpRow rss = Ui_Seer_Server_PrefabG.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
@@ -144,21 +143,21 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
 		hdpList = HdpConfigCache.InstanceOrCreate().GetCachedModels();
 		int row = hdpList.Count / 4;
-		// The remainder uses 6 while the row count uses 4, so with 10 models row is 2, rowNum is
-		// 4, and the last row reads from row * 2 = 4.
-		int rowNum = hdpList.Count % 6;
+		// Both the remainder and the row count use 4, so with 10 models row is 2, rowNum is
+		// 2, and the last row reads from row * 4 = 8.
+		int rowNum = hdpList.Count % 4;
 		for (int i = 1; i < row; i++)
 		{
 			GameObject UI_Pop_BuyMoney = Resources.Load<GameObject>(UiResourceKeys.RetrieveInstance().ErrorCodeA011());
             Transform Ui_Seer_ServerPrefabM2 = GameObject.Instantiate(UI_Pop_BuyMoney).transform;
 			Ui_Seer_ServerPrefabM2.SetParent(ListRoot, true);
-			for (int j = 1; j < 6; j++)
+			for (int j = 0; j < 4; j++)
 			{
 				GridHdpEntry con = new GridHdpEntry();
 				con.Form = this;
-				// Slots start at j = 1, so slot 0 of each row prefab is never filled or wired;
-				// with i = 1 the cards read indices 7 to 11.
-				con.Hdp = hdpList[i * 6 + j];
+				// Slots start at j = 0, so every slot of each row prefab is filled and wired;
+				// with i = 1 the cards read indices 4 to 7.
+				con.Hdp = hdpList[i * 4 + j];
                 
                 Im_HdpRow rss = Ui_Seer_ServerPrefabM2.GetComponent<Im_HdpRow>();
 				GameObject btnHdpG = rss.HdpObjects[j];
@@ -195,7 +194,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 			}
 		}
 
-		// Unlike the five and six column layouts, a remainder of 1 still produces a final row
+		// Unlike the six column layout, a remainder of 1 still produces a final row
 		// here.
 		if (rowNum > 0)
 		{
@@ -208,7 +207,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 			{
 				HdpCardActions con = new HdpCardActions();
 				con.Form = this;
-				con.Model = hdpList[row * 2 + lie];
+				con.Model = hdpList[row * 4 + lie];
                 
                 Im_HdpRow rss = Ui_Seer_ServerPre.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
@@ -254,7 +253,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 		hdpList = HdpConfigCache.SingletonInstance().GetConfigs();
 
 		int hangNum = hdpList.Count / 3;
-		int fNum = hdpList.Count % 2;
+		int fNum = hdpList.Count % 3;
 
 		// Rows here are only instantiated and parented; no cards inside them get data or click
 		// handlers.
@@ -270,9 +269,9 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 			GameObject UI_Pop_GetAchShowG = Resources.Load<GameObject>("UI_Pop_GetAchShow");
 			Transform Ui_Seer_Server_PrefabG = GameObject.Instantiate(UI_Pop_GetAchShowG).transform;
 			Ui_Seer_Server_PrefabG.SetParent(ListRoot, false);
-			// The leftover loop starts at 1 while fNum is Count % 2, so fNum is at most 1 and the
-			// loop body never runs.
-			for (int lie = 1; lie < fNum; lie++)
+			// The leftover loop starts at 0 and fNum is Count % 3, so each leftover model gets
+			// a card.
+			for (int lie = 0; lie < fNum; lie++)
 			{
 				HdpCardActions con = new HdpCardActions();
 				con.Form = this;
@@ -344,12 +343,11 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 	{
 		hdpList = HdpConfigCache.CachedInstance().GetModelRecords();
 
-		// Dividing by 1 makes hangNum equal the model count, so with 10 models rows 1 to 9 are
-		// built and row 1 alone reads indices 8 to 15.
-		int hangNum = hdpList.Count / 1;
-		// The leftover row starts at hangNum * 8, which for any non-empty list is past the last
-		// model.
-		int fNum = hdpList.Count % 6;
+		// Dividing by the eight cards each row holds makes hangNum the full row count, so with
+		// 10 models hangNum is 1.
+		int hangNum = hdpList.Count / 8;
+		// The leftover row starts at hangNum * 8, just after the last full row.
+		int fNum = hdpList.Count % 8;
 
 		for (int hang = 1; hang < hangNum; hang++)
 		{
