@@ -236,4 +236,8 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 		// Resetting here means a reopened form does not carry over the previous pick.
 		choose = GameProtocol.Enum_Role.RoleType.NONE;
 	}
+
+	void OnDestroy(){
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(Btn_Update_ChangeLanguage);
+	}
 }
