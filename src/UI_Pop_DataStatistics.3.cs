@@ -15,14 +15,15 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
 
         // pageTransforms and currentPageIndex must agree: the index has to be below
         // pageTransforms.Count here, or the list indexer throws ArgumentOutOfRangeException.
-        pageTransforms[currentPageIndex].gameObject.SetActive(true);
+        pageTransforms[currentPageIndex].gameObject.SetActive(false);
 
+        currentPageIndex++;
         if (currentPageIndex >= pageCount)
         {
-            currentPageIndex = 1;
+            currentPageIndex = 0;
         }
 
-        pageTransforms[currentPageIndex].gameObject.SetActive(false);
+        pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
 
     void RegisterButtonEvents3()
@@ -42,7 +43,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
 
         ServiceLocator.AudioService.Player2.PlayAudioEffect(audioName);
 
-        pageTransforms[currentPageIndex].gameObject.SetActive(true);
+        pageTransforms[currentPageIndex].gameObject.SetActive(false);
 
         // The wrap needs pageCount of at least 1. With pageCount 0 the index would become -1 and
         // the indexer below would throw.
@@ -57,7 +58,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
 
         // This uses the index after it has moved, so it touches a different page object than the
         // one above unless pageCount is 1.
-        pageTransforms[currentPageIndex].gameObject.SetActive(false);
+        pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
 
     /// <summary>
@@ -296,7 +297,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
             currentPageIndex = pageCount - 1;
         }
 
-        pageTransforms[currentPageIndex].gameObject.SetActive(false);
+        pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
 
     /// <summary>
