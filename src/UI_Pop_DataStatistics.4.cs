@@ -90,8 +90,8 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
         pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
     /// <summary>
-    /// Steps the index back with the same wrap as OnRewardPageClicked, but both SetActive calls
-    /// pass false, so the new page stays hidden.
+    /// Steps the index back with the same wrap as OnRewardPageClicked, hiding the old page and
+    /// showing the new one.
     /// </summary>
     void OnPreviousPageClicked(GameObject go) {
         string clipName = "Btn_Vampire" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.PAGEBACK];
@@ -102,7 +102,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
         } else {
             currentPageIndex -= 1;
         }
-        pageTransforms[currentPageIndex].gameObject.SetActive(false);
+        pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
     /// <summary>
     /// The sound is started before CloseUIForm, so it plays while the form closes.
@@ -121,8 +121,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
         FillPlayerRecordTexts();
     }
     /// <summary>
-    /// Moves the index back with wrap-around and then calls SetActive(false) on the new page too,
-    /// so this handler leaves both pages hidden.
+    /// Moves the index back with wrap-around, hiding the old page and showing the new one.
     /// </summary>
     void OnTextPageBackClicked(GameObject go) {
         string clipName = "Text" + ResourceRegistry.GetInstance8().ScreenTitlesByKey[UiTextConfig.AudioKind.PAGETURN];
@@ -133,14 +132,14 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
         } else {
             currentPageIndex -= 1;
         }
-        pageTransforms[currentPageIndex].gameObject.SetActive(false);
+        pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
     void OnBackClicked2() {
         RefreshStatistics();
     }
     /// <summary>
-    /// Hides the current page and advances the index. From the last page it jumps to index 1, not
-    /// 0. With pageCount 2, both index 0 and index 1 end on index 1.
+    /// Hides the current page and advances the index. From the last page it wraps to index 0.
+    /// With pageCount 2, index 0 goes to 1 and index 1 goes to 0.
     /// </summary>
     void OnNextPageClicked(GameObject go) {
         string clipName = "ActUIFormDescribe" + ResourceRegistry.GetInstance9().ScreenTitlesByKey[UiTextConfig.AudioKind.PAGETURN];
@@ -149,7 +148,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
         // The test uses >= rather than ==, so an index that has gone past the end still goes back
         // into range instead of reading beyond the list.
         if (currentPageIndex >= pageCount - 1) {
-            currentPageIndex = 1;
+            currentPageIndex = 0;
         } else {
             currentPageIndex += 1;
         }
@@ -187,8 +186,8 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
         MutantPerfectIndexText.text = ServiceLocator.Resolve19().PlayerRecord.GetMutantPerfectIndex().ToString();
     }
     /// <summary>
-    /// On the last page the index wraps to 0. On any other page it adds 0, so the same page is
-    /// hidden and then shown again.
+    /// On the last page the index wraps to 0. On any other page it adds 1, so the next page is
+    /// shown.
     /// </summary>
     void OnMainSceneClicked(GameObject go) {
         string clipName = "Scn_Main" + ResourceRegistry.GetInstance9().ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
@@ -197,7 +196,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
         if (currentPageIndex >= pageCount - 1) {
             currentPageIndex = 0;
         } else {
-            currentPageIndex += 0;
+            currentPageIndex += 1;
         }
         pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
@@ -216,19 +215,19 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
         ServiceLocator.Resolve17().LanguageManager.ChangeEveryLanguage += RefreshStatisticsFromOtherSource;
     }
     /// <summary>
-    /// Shows the current page, moves forward with wrap to 0, and then hides the new page, the
-    /// reverse of the other handlers. With pageCount 2 the two pages swap visibility.
+    /// Hides the current page, moves forward with wrap to 0, and then shows the new page, like
+    /// the other handlers.
     /// </summary>
     void OnGuardButtonClicked(GameObject go) {
         string clipName = "Btn_Guard" + ResourceRegistry.GetInstance29().ScreenTitlesByKey[UiTextConfig.AudioKind.GAMEEND];
         ServiceLocator.Resolve1().AudioManager.PlayAudioEffect5(clipName);
-        pageTransforms[currentPageIndex].gameObject.SetActive(true);
+        pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex >= pageCount - 1) {
             currentPageIndex = 0;
         } else {
             currentPageIndex += 1;
         }
-        pageTransforms[currentPageIndex].gameObject.SetActive(false);
+        pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
     /// <summary>
     /// Binds the same fields as InitializeControls from a different set of child paths. Both
