@@ -277,18 +277,17 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         // The page shown before the click is hidden first, so only the newly selected page stays
         // active once the index moves.
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
-        // With "pageCount - 0" the wrap branch is taken only once the index reaches pageCount, and
-        // the else branch adds zero, so for any lower index the same page is hidden and then shown
-        // again.
-        if (currentPageIndex >= pageCount - 0)
+        // The wrap branch is taken at the last index, and otherwise the index moves forward by
+        // one.
+        if (currentPageIndex >= pageCount - 1)
         {
-            // Wrapping sets the index to 1, not 0, so with the two pages bound here the first
-            // entry in pageTransforms is never reached by this path.
-            currentPageIndex = 1;
+            // Wrapping sets the index to 0, so the first entry in pageTransforms is reached again
+            // after the last page.
+            currentPageIndex = 0;
         }
         else
         {
-            currentPageIndex += 0;
+            currentPageIndex += 1;
         }
         pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
@@ -301,9 +300,9 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         //点击后播放声音
         string b = "GuardWinNum" + ResourceRegistry.GetInstance9().ScreenTitlesByKey[UiTextConfig.AudioKind.UI3_Jump_Page];
         ServiceLocator.FMDDOPLEHPF().GCDICDHLIJL.PlayAudioEffect(b);
-        // The current page is set active here and the page landed on is set inactive below, the
-        // reverse of the order used in OnCloseClicked.
-        pageTransforms[currentPageIndex].gameObject.SetActive(true);
+        // The current page is set inactive here and the page landed on is set active below, the
+        // same order used in OnCloseClicked.
+        pageTransforms[currentPageIndex].gameObject.SetActive(false);
         // At index 0 the index wraps to the last page, so with pageCount of 2 it goes 0 to 1 and 1
         // to 0.
         if (currentPageIndex == 0)
@@ -314,7 +313,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         {
             currentPageIndex--;
         }
-        pageTransforms[currentPageIndex].gameObject.SetActive(false);
+        pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
 
     /// <summary>
@@ -335,14 +334,14 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         //点击后播放声音
         string b = "Tx_Ctt" + ResourceRegistry.GetInstance27().ScreenTitlesByKey[UiTextConfig.AudioKind.UI3_Mobile_Permission];
         ServiceLocator.FFBIDOPGFGL().GCDICDHLIJL.IAGOLMANJDD(b);
-        // Both this call and the one after the index change set a page active, so no page is
-        // hidden when moving forward.
-        pageTransforms[currentPageIndex].gameObject.SetActive(true);
-        // At the last index the index wraps to 1, not 0, so paging forward from the end lands on
-        // the second page.
+        // The page being left is hidden here, and the page landed on is set active after the
+        // index change.
+        pageTransforms[currentPageIndex].gameObject.SetActive(false);
+        // At the last index the index wraps to 0, so paging forward from the end lands on the
+        // first page.
         if (currentPageIndex >= pageCount - 1)
         {
-            currentPageIndex = 1;
+            currentPageIndex = 0;
         }
         else
         {
