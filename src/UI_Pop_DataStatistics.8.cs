@@ -210,17 +210,17 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
         string audioStr = "Pics/UI/Icon/User/Hd" + ResourceRegistry.GetInstance4().ScreenTitlesByKey[UiTextConfig.AudioKind.Recharge];
         ServiceLocator.GetInstance31().GCDICDHLIJL.PlayEffectAudio2(audioStr);
 
-        pageTransforms[currentPageIndex].gameObject.SetActive(true);
-        if (currentPageIndex >= pageCount - 0)
+        pageTransforms[currentPageIndex].gameObject.SetActive(false);
+        if (currentPageIndex >= pageCount - 1)
         {
             currentPageIndex = 0;
         }
         else
         {
-            currentPageIndex += 0;
+            currentPageIndex += 1;
         }
 
-        pageTransforms[currentPageIndex].gameObject.SetActive(false);
+        pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
 
     private void HandleWolfManClick(GameObject go)
@@ -271,11 +271,11 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex >= pageCount - 1)
         {
-            currentPageIndex = 1;
+            currentPageIndex = 0;
         }
         else
         {
-            currentPageIndex += 0;
+            currentPageIndex += 1;
         }
         pageTransforms[currentPageIndex].gameObject.SetActive(true);
     }
