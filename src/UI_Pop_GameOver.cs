@@ -43,8 +43,9 @@ public class UI_Pop_GameOver : BaseUIForm
     /// </summary>
     private void OnEnable()
     {
-        // Re-checked on every enable, yet only ever switches the notice on; once shown it stays
-        // active for later modes.
+        // Re-checked on every enable; the notice is hidden first and switched on again only for
+        // activity games.
+        transform.Find("Pl_ActNotice").gameObject.SetActive(false);
         if (GameSessionState.CurrentGameType == SConst.GameType.ActivityGames)
         {
             transform.Find("Pl_ActNotice").gameObject.SetActive(true);
