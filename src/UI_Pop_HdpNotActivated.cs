@@ -15,8 +15,8 @@ public class UI_Pop_HdpNotActivated : BaseUIForm {
     /// impenetrable reverse-change pop-up.
     /// </summary>
     private void Awake () {
-        UIFormConfig.ShowMode = PanelMode.PopUp;
-        UIFormConfig.FormType = ChangeMode.ReverseChange;
+        UIFormConfig.ShowMode = ChangeMode.ReverseChange;
+        UIFormConfig.FormType = PanelMode.PopUp;
         UIFormConfig.LucencyType = TransparencyLevel.ImPenetrable;
         React_HdpIconBg();
         AddEventRegister();
