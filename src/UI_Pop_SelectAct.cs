@@ -24,6 +24,7 @@ public class UI_Pop_SelectAct : SUIFW.BaseUIForm {
         FindComponents();
         toggleButton.onClick.AddListener(OnToggleButtonClicked);
         RefreshLanguageTexts();
+        RegisterSelectActMessages();
     }
     void Start() {
         // Until Start runs, the caption comes only from the call made in Awake.
