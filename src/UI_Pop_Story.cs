@@ -72,8 +72,13 @@ public class UI_Pop_Story : BaseUIForm
     {
         this.RefreshTexts();
         // Registered in Start rather than Awake so the first refresh runs before the
-        // language-change subscription exists. The handler is never removed in the shown code.
+        // language-change subscription exists. The handler is removed in OnDestroy.
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.RefreshTexts);
+    }
+
+    private void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(this.RefreshTexts);
     }
 
     private void RefreshTexts()
