@@ -28,6 +28,10 @@ public class UI_Pop_SysSetting : BaseUIForm
         // language changes while the panel exists.
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += RefreshTexts;
     }
+    private void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= RefreshTexts;
+    }
     private void OnEnable()
     {
         // Awake runs before the first OnEnable, so the toggles are already found here and each
