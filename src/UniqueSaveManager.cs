@@ -84,7 +84,10 @@ public class UniqueSaveManager : MonoBehaviour
         if (prefabName == string.Empty)
             obj = ES2UniqueID.FindTransform(uniqueID).gameObject;
         else
+        {
             obj = UniqueObjectManager.InstantiatePrefab(prefabName);
+            obj.GetComponent<ES2UniqueID>().id = uniqueID;
+        }
 
         obj.SetActive(ES2.Load<bool>(tag + "?tag=active" + uniqueIndex));
 
