@@ -33,8 +33,13 @@ public class WolfmanIntroPanel : MonoBehaviour
 
 	private void Start()
 	{
-		// Subscribing re-runs RefreshTexts on each language change; nothing here unsubscribes.
+		// Subscribing re-runs RefreshTexts on each language change; OnDestroy unsubscribes.
 		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += RefreshTexts;
+	}
+
+	private void OnDestroy()
+	{
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= RefreshTexts;
 	}
 
 	private void FindComponents()
