@@ -63,4 +63,9 @@ public class RoleCardPanel : MonoBehaviour
         // set only once.
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(SetTextsByLanguage);
     }
+
+    void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(SetTextsByLanguage);
+    }
 }

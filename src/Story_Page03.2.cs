@@ -35,4 +35,9 @@ public partial class Story_Page03 : MonoBehaviour
 		// here unsubscribes, so the handler stays attached after this page is destroyed.
 		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += RefreshTextsSetFour;
 	}
+
+	private void OnDestroy()
+	{
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= RefreshTextsSetFour;
+	}
 }

@@ -82,6 +82,11 @@ public class Story_Page05 : MonoBehaviour
 		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshTexts);
 	}
 
+	private void OnDestroy()
+	{
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(RefreshTexts);
+	}
+
 	private void Awake()
 	{
 		// Must run first because RefreshTexts and LoadRoleIcons write through these fields.

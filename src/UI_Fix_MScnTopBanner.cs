@@ -26,6 +26,11 @@ public class UI_Fix_MScnTopBanner : BaseUIForm
         RefreshCoin(); RefreshStar(); RefreshHdp(); RefreshNickName();
     }
 
+    void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(RefreshQuitText);
+    }
+
     void InitComponents()
     {
         HdpSpt = transform.Find("UserRoot/Btn_Frame/Im_Hdp").GetComponent<Image>();

@@ -183,6 +183,7 @@ public class UI_Normal_MainScn : BaseUIForm
     private void OnDestroy()
     {
         UserSession.Instance.UserChanged -= OnUserChanged;
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= CreateTextLanguageConfiguration;
     }
 
     #endregion

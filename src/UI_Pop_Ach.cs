@@ -26,6 +26,10 @@ public class UI_Pop_Ach : BaseUIForm {
 		this.RefreshTitle();
 		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.RefreshTitle);
 	}
+
+	private void OnDestroy() {
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(this.RefreshTitle);
+	}
 	private void FindTitleText() {
 		this.FirstLabel = base.transform.Find("Im_TitleBG/Tx_Title").GetComponent<Text>();
 	}

@@ -120,4 +120,9 @@ public class UI_Pop_AchDetail : BaseUIForm
         InitWord_OnlyGetReward();
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += InitWord_OnlyGetReward;
     }
+
+    void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= InitWord_OnlyGetReward;
+    }
 }

@@ -50,6 +50,11 @@ public class UI_Pop_CheckRoleSA : BaseUIForm
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.RefreshLanguage);
     }
 
+    private void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(this.RefreshLanguage);
+    }
+
     private void OnEnable()
     {
         for (int i = 0; i < this.playerButtons.Length; i++)

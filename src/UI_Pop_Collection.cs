@@ -49,6 +49,11 @@ public class UI_Pop_Collection : BaseUIForm
         Refresh_AllHdp();
     }
 
+    void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= LanTxt_03;
+    }
+
     private void OnEnable()
     {
         Refresh_AllHdp();

@@ -59,6 +59,11 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
 
     }
 
+    private void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= RefreshStatistics;
+    }
+
     private void OnPagePreviousClicked(GameObject go)
     {
         string text = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];

@@ -59,6 +59,11 @@ public class UI_Pop_GameOver : BaseUIForm
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshText);
     }
 
+    private void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(RefreshText);
+    }
+
     #region ***************** 私有函数
 
 

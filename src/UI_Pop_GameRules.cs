@@ -42,6 +42,11 @@ public class UI_Pop_GameRules : SUIFW.BaseUIForm
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(ShowRulesText);
     }
 
+    void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(ShowRulesText);
+    }
+
     private void ShowRulesText()
     {
         // Also runs on each language change once Start subscribes it.

@@ -42,6 +42,11 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshTitles);
 	}
 
+	private void OnDestroy()
+	{
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(RefreshTitles);
+	}
+
 	private void InitControls()
 	{
 		hdpImage = base.transform.Find("Btn_Hdp/Im_Hdp").GetComponent<Image>();

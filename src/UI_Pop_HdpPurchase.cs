@@ -34,6 +34,11 @@ public class UI_Pop_HdpPurchase : BaseUIForm
         // changes.
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += RefreshLanguage;
     }
+
+    private void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= RefreshLanguage;
+    }
     private void RefreshLanguage()
     {
         HintStarNum.text = ServiceLocator.AudioService.LanguageManager.Price;

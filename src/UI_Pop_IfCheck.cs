@@ -20,6 +20,11 @@ public class UI_Pop_IfCheck : BaseUIForm
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.RefreshTexts);
     }
 
+    private void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(this.RefreshTexts);
+    }
+
     private void RegisterButtons()
     {
         base.RegisterButtonObjectEvent("Btn_Check", new EventTriggerListener.ClickHandler(this.OnCheckClick));

@@ -190,6 +190,11 @@ public class UI_Pop_LoadingPanel : BaseUIForm
         // Text is set once now and again on every language change.
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(mod_Language_ProgressName);
     }
+
+    void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(mod_Language_ProgressName);
+    }
     void mod_Language_ProgressName()
     {
         Version.text = "Version 1.31";

@@ -45,6 +45,11 @@ public class UI_Pop_NickNm : BaseUIForm
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += RefreshLanguage;
     }
 
+    private void OnDestroy()
+    {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= RefreshLanguage;
+    }
+
     private void RefreshLanguage()
     {
         // The title and hint are built by joining two localized words, so their order follows this

@@ -64,6 +64,11 @@ public class UI_Pop_PVEPanel : SUIFW.BaseUIForm
 		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshTexts);
 	}
 
+	private void OnDestroy()
+	{
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(RefreshTexts);
+	}
+
 	private void OnCloseClick(GameObject go)
 	{
 		string h = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];

@@ -30,6 +30,10 @@ public class UI_Pop_Quit : BaseUIForm
         // attached to the language event after this pop-up is gone.
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(Change_QuitLanguage);
     }
+
+    void OnDestroy() {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(Change_QuitLanguage);
+    }
     #endregion
     #region 语言
     //切换语言后变化的内容

@@ -55,6 +55,11 @@ void Start()
   ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += level;
  }
 
+ private void OnDestroy()
+ {
+     ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= level;
+ }
+
 
 
 

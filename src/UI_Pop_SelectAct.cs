@@ -30,6 +30,10 @@ public class UI_Pop_SelectAct : SUIFW.BaseUIForm {
         // Until Start runs, the caption comes only from the call made in Awake.
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshLanguageTexts);
     }
+
+    void OnDestroy() {
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage -= new Mgr_Language.LanguageChangedHandler(RefreshLanguageTexts);
+    }
     /// <summary>
     /// This runs on every show, so the notice is re-checked against the current game type each time
     /// the panel opens.
