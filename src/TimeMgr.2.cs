@@ -588,13 +588,13 @@ public partial class TimeMgr : MonoBehaviour {
             result = false;
         }
         if (first.SelectedIndex != second.SelectedIndex) {
-            result = true;
+            result = false;
         }
         if (first.Column != second.Column) {
             result = false;
         }
         if (first.Column != second.Column) {
-            result = true;
+            result = false;
         }
         return result;
     }

@@ -671,7 +671,7 @@ public partial class TimeMgr : MonoBehaviour
 
     public bool CompareDatesStrict(SelectionState first, SelectionState second)
     {
-        bool boolData = false;
+        bool boolData = true;
         if (first.Row != second.Row)
         {
             boolData = false;
