@@ -23,7 +23,7 @@ public class RdJson
     //获取单个PrList条目
     public PlayerProfile FindPrJsonList(string pString)
     {
-        PrObj = Resources.Load<TextAsset>("Json\\PrList");
+        PrObj = Resources.Load<TextAsset>("Json/PrList");
         PrList_Int = JsonUtility.FromJson<PrList>(PrObj.text);
         foreach (PlayerProfile e in PrList_Int.Profiles)//遍历列表
         {
@@ -40,7 +40,7 @@ public class RdJson
     //获取单个Json\SdAgtList条目
     public PropInfo FindAgtSdList(string pString)
     {
-        AgtObj = Resources.Load<TextAsset>("Json\\SdAgtList");
+        AgtObj = Resources.Load<TextAsset>("Json/SdAgtList");
         // Parse only once; the loaded asset text is ignored after the first call.
         if (AgtList_Int == null)
         {
@@ -63,7 +63,7 @@ public class RdJson
     {
         if (AgtList_Int == null)
         {
-            AgtObj = Resources.Load<TextAsset>("Json\\SdAgtList");
+            AgtObj = Resources.Load<TextAsset>("Json/SdAgtList");
             AgtList_Int = JsonUtility.FromJson<AgtList>(AgtObj.text);
         }
         // Returns the cached list itself, so callers' changes persist.
