@@ -36,6 +36,7 @@ public class UI_GameOver : MonoBehaviour
 	private void OnEnable()
 	{
 		// Awake runs before the first OnEnable, and this check runs on every activation.
+		base.transform.Find("Pl_ActNotice").gameObject.SetActive(false);
 		if (GameSessionState.CurrentGameType == SConst.GameType.Identification)
 		{
 			base.transform.Find("Pl_ActNotice").gameObject.SetActive(true);

@@ -79,8 +79,8 @@ public class UI_GameOverSA : MonoBehaviour
 
     private void OnEnable()
     {
-        // The notice panel is only ever shown here, never hidden, so it stays visible after a
-        // later enable in another game mode.
+        // The notice panel is hidden first and shown again only in its game mode.
+        transform.Find("Pl_ActNotice").gameObject.SetActive(false);
         if (GameSessionState.CurrentGameType == ActNoticeGameType)
         {
             transform.Find("Pl_ActNotice").gameObject.SetActive(true);

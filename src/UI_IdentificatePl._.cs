@@ -95,10 +95,10 @@ public class UI_IdentificatePl : UnityEngine.MonoBehaviour
         vampireButton.onClick.RemoveAllListeners();
         wolfManButton.onClick.RemoveAllListeners();
         AddButtonListeners();
+        transform.Find("Pl_ActNotice").gameObject.SetActive(false);
         if (GameSessionState.CurrentGameType == SConst.GameType.Classic)
         {
-            // The act notice is only switched on here for Classic games and never switched off, so
-            // it stays visible after that.
+            // The act notice is switched on only for Classic games and off for the others.
             transform.Find("Pl_ActNotice").gameObject.SetActive(true);
         }
     }

@@ -28,7 +28,8 @@ public class UI_IdentificatePlSA : MonoBehaviour
 		System.Array.Fill(this.selectedRoles, GameProtocol.Enum_Role.RoleType.SexPrefer);
 		this.currentIndex = 0;
 		this.RefreshPrompt();
-		// The act notice is only switched on here and never switched off in this class.
+		// The act notice is hidden first and switched on again only in Chapter2 games.
+		base.transform.Find("Pl_ActNotice").gameObject.SetActive(false);
 		if (GameSessionState.CurrentGameType == GameProtocol.SConst.GameType.Chapter2)
 		{
 			base.transform.Find("Pl_ActNotice").gameObject.SetActive(true);

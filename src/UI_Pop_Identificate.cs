@@ -68,10 +68,10 @@ public class UI_Pop_Identificate :SUIFW.BaseUIForm
         // reset here; earlier guesses remain until overwritten.
         currentIndex=0;
         ShowPrompt();
+        transform.Find("Pl_ActNotice").gameObject.SetActive(false);
         if(GameSessionState.CurrentGameType==GameProtocol.SConst.GameType.Challenge)
         {
-            // The notice panel is only switched on in Challenge games; nothing here switches it
-            // off again for other game types.
+            // The notice panel is switched on only in Challenge games and off for the others.
             transform.Find("Pl_ActNotice").gameObject.SetActive(true);
         }
     }
