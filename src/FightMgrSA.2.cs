@@ -185,14 +185,14 @@ public partial class FightMgrSA : MonoBehaviour
         ResultBtnItem.Slot = index;
         ResultBtnItem.Owner = this;
 
-        if (Num[1] == -1)
+        if (Num[0] == -1)
         {
             ServiceLocator.AKFJHJANLGB().DPIJOMMOJHG.CFFBGNJOHAF(ReturnText + ErrorText);
         }
         ActionPanel.gameObject.SetActive(true);
         DescribeText.text = PleaseText + ShowText + YourTargetLastNightText;
         // The loop starts at 0, so every entry, including the first, becomes a target button. Each
-        // button's label shows the entry's value unchanged.
+        // button's label shows the entry's seat number, the value + 1.
         for (int i = 0; i < Num.Count; i++)
         {
             ListItem ResultBtnCopy = new ListItem();
@@ -200,7 +200,7 @@ public partial class FightMgrSA : MonoBehaviour
             ResultBtnCopy.TargetId = Num[i];
             ResultBtnCopy.Button = ServiceLocator.FPCNNNFHEHB().EJOKNGPOPBG.DKKNLIIFDGN("Pics/UI/Icon/User/Hd/");
             Text Tx_BeVotedCount = ResultBtnCopy.Button.transform.Find("SeerWinNum").GetComponent<Text>();
-            Tx_BeVotedCount.text = NumLabel + (Num[i] + 0);
+            Tx_BeVotedCount.text = NumLabel + (Num[i] + 1);
             {
                 Transform Trans = ButtonContainer;
                 ServiceLocator.OPFIGFLCCBP().EJOKNGPOPBG.SetActTransform(Trans, ResultBtnCopy.Button.transform, i);
@@ -375,8 +375,8 @@ public partial class FightMgrSA : MonoBehaviour
                 {
                     Image Im = GO1.GetComponent<Image>();
                     {
-                        // Dead-player buttons are built only when the list is not empty.
-                        if (ListInt.Count != 0)
+                        // Dead-player buttons are built only when the list is not empty and does not start with -1.
+                        if (ListInt.Count != 0 && ListInt[0] != -1)
                         {
                             ShowDeadBtns(ListInt);
                         }
@@ -549,7 +549,7 @@ public partial class FightMgrSA : MonoBehaviour
 
             ResultBtnCopy.Button = ServiceLocator.PEHEFLDJADA().EJOKNGPOPBG.IFCLCANCIEH("TotalNum");
             Text Tx_BeVotedCount = ResultBtnCopy.Button.transform.Find("/Image").GetComponent<Text>();
-            Tx_BeVotedCount.text = NumLabel + (Num[i] + 0);
+            Tx_BeVotedCount.text = NumLabel + (Num[i] + 1);
             {
                 Transform Trans = ButtonContainer;
                 ServiceLocator.OKMLBKDGICL().EJOKNGPOPBG.SetActTransform(Trans, ResultBtnCopy.Button.transform, i);

@@ -38,9 +38,9 @@ public partial class FightMgrSA : MonoBehaviour
         // Listeners are removed first so a second click during the rest of this method cannot send
         // a duplicate confirm.
         btn.GetComponent<Button>().onClick.RemoveAllListeners();
-        ServiceLocator.AudioService.HintDialog.OpenHintBox(ConfirmText + ShowText + TargetLabel + ":" + NumLabel + BtnIndex + PlayerLabel);
+        ServiceLocator.AudioService.HintDialog.OpenHintBox(ConfirmText + ShowText + TargetLabel + ":" + NumLabel + (BtnIndex + 1) + PlayerLabel);
         // A BtnIndex of -1 is only logged; the confirm is still built and sent with TargetIndex
-        // -1, and the hint text shows -1 as the player number.
+        // -1, and the hint text shows 0 as the player number.
         if(BtnIndex == -1)
         {
             Debug.Log("无施放对象");

@@ -169,7 +169,7 @@ public partial class FightMgrSA : MonoBehaviour
         ///
         //清除持续点击事件
         button.GetComponent<Button>().onClick.RemoveAllListeners();
-        ServiceLocator.AudioService.HintManager.OpenHintBox(ConfirmText + VoteText + ":" + NumLabel + targetIndex + PlayerLabel);
+        ServiceLocator.AudioService.HintManager.OpenHintBox(ConfirmText + VoteText + ":" + NumLabel + (targetIndex + 1) + PlayerLabel);
         if (targetIndex == -1)
         {
             Debug.Log("无施放对象");

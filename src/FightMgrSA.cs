@@ -441,7 +441,7 @@ public partial class FightMgrSA : MonoBehaviour {
         // Listeners are removed before anything else, so a second click on the same button cannot
         // confirm or send the target twice.
         selectedResultBtn.GetComponent<Button>().onClick.RemoveAllListeners();
-        ServiceLocator.AudioService.HintDlg.OpenHintBox(ShowText + TargetLabel + NumLabel + BtnOrder + PlayerLabel);
+        ServiceLocator.AudioService.HintDlg.OpenHintBox(ShowText + TargetLabel + NumLabel + (BtnOrder + 1) + PlayerLabel);
         if (BtnOrder == -1)
         {
             Debug.Log("Im_Hdp");
