@@ -112,6 +112,12 @@ public class MenuTests
         Player.Do("click UI_Pop_GameRules(Clone)/Btn_Left");
         Assert.Null(Line("Im_Ctt_01/Im_Title/Tx_Title"));
         Assert.True(GameObject.Find("Im_Ctt_08").activeSelf);
+        Assert.DoesNotContain(Hub.LanguageManager.Seer_Describe_01, Player.Screen());   // the civilian's card
+        Player.Do("click UI_Pop_GameRules(Clone)/Btn_Left");
+        Assert.DoesNotContain(Hub.LanguageManager.Seer_Describe_01, Player.Screen());   // the guard's card, with the guard's icon
+        Assert.Equal(UiResourceKeys.FetchInstance().BuildRoleIconPath(GameProtocol.Enum_Role.RoleType.Guard), GameObject.Find("Im_Ctt_07").transform.Find("Im_Guard").GetComponent<UnityEngine.UI.Image>().sprite.name);
+        Player.Do("click UI_Pop_GameRules(Clone)/Btn_Left");
+        Assert.Equal(UiResourceKeys.FetchInstance().BuildRoleIconPath(GameProtocol.Enum_Role.RoleType.Seer), GameObject.Find("Im_Ctt_06").transform.Find("Im_Seer").GetComponent<UnityEngine.UI.Image>().sprite.name);
         Player.Do("click UI_Pop_GameRules(Clone)/Btn_Close");
         Player.Do("click Btn_NoviceTeaching");
         Player.Do("click UI_Pop_Story(Clone)/Btn_Left");
