@@ -34,6 +34,7 @@ public class MatchTests
         var c = room.Ins_Cache_Fight;
         Assert.Equal(8, c.Slots.Count(s => s != null));
         Assert.Contains("Pl_Cnt/Im_Ro/Tx_Num \"位置:" + (room.PlayerIndex + 1) + "\"", Player.Screen());
+        Assert.DoesNotContain("\"死亡\"", Player.Screen());   // nobody is out on the first night
         for (int i = 0; i < 200 && !Get<bool>(room, "IsFightOver"); i++)
         {
             if (c.PickCount == 0 && !c.IsNight && c.TurnOrder == 4) foreach (var s in c.Slots.Where(Mutant)) s.IsActive = false;
@@ -44,6 +45,17 @@ public class MatchTests
         Assert.Equal(0, Get<int>(room, "IdentifyStage"));
         Assert.Equal(1, c.ReadyCount);
         Assert.Contains("GameOverPanel/Text", Player.Screen());
+    }
+
+    // When the last guard is done, the turn's end is told under the guard's name.
+    [Fact]
+    public void TheGuardsTurnEndsUnderTheGuardsName()
+    {
+        var room = Match();
+        var c = room.Ins_Cache_Fight;
+        c.MoonDoneCount = c.ReserveList.Count - 1;
+        room.CheckRolesFinish(Array.FindIndex(c.Slots, s => s.Role == Enum_Role.RoleType.Guard));
+        Assert.Contains(GameTextLookup.GetGlobalInstance().GetRoleCivilianName(Enum_Role.RoleType.Guard) + " " + ServiceLocator.AudioService.LanguageManager.BehaviorFinish, Player.Screen());
     }
 
     // The vampire's bite asks for a target (Vampire_Bite_02), as every night skill but Idle does.
