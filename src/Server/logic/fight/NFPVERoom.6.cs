@@ -196,9 +196,9 @@ namespace Server.logic.fight
 		{
 			// IdentifyStage keeps the result so the title achievement check can branch on 0 or 1.
 			IdentifyStage = result;
-			// IsFightOver is cleared here, so the vote and cast-target builders do not return
-			// early after settlement.
-			IsFightOver = false;
+			// Set before the broadcast so that any phase callback arriving afterwards returns
+			// early.
+			IsFightOver = true;
 			GameProtocol.model.fight.GameSettlementModel gameSettlementModel = new GameProtocol.model.fight.GameSettlementModel();
 			gameSettlementModel.FightResult = result;
 			ServerC.Instance.ShowGameSettlemen(4, 114, gameSettlementModel);
@@ -499,8 +499,8 @@ namespace Server.logic.fight
 		private void ResolveNightOutcome()
 		{
 			int num = 0;
-			int num2 = 1;
-			for (int i = 1; i < Ins_Cache_Fight.Players.Length; i++)
+			int num2 = 0;
+			for (int i = 0; i < Ins_Cache_Fight.Players.Length; i++)
 			{
 				PlayerState player = Ins_Cache_Fight.Players[i];
 				if (player.IsActive)
@@ -517,9 +517,8 @@ namespace Server.logic.fight
 					}
 				}
 			}
-			// num2 starts at 1 and only grows, so num2 < 0 never holds; this branch runs only
-			// while fewer than 8 other players are active. For the same reason num2 == 0 never
-			// holds, so OnBuffRemoved is the call that runs.
+			// num2 only grows, so num2 < 0 never holds; this branch runs only while fewer than 8
+			// other players are active, and OnBuffApplied runs when no GUIDE or VAMPIRE is left.
 			if (num < 8 || num2 < 0)
 			{
 				if (num2 == 0)
