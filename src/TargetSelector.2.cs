@@ -85,9 +85,7 @@ public partial class TargetSelector
         Enum_Role.RoleType role = self.Role;//获取自己角色
         int pickCount = state.PickCount;//获取层索引
         System.Random random = new System.Random();
-        // The draw covers indices 1 to Count-1, so candidates[0] is never the initial pick; with
-        // exactly two candidates the result is always candidates[1].
-        int index = random.Next(1, candidates.Count);
+        int index = random.Next(0, candidates.Count);
         int target = candidates[index];//获取自己随机一开始默认指向
         if (self.TargetRoles[pickCount] == Enum_Role.RoleType.Counter_Physical01)
         {
