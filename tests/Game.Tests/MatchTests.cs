@@ -58,6 +58,21 @@ public class MatchTests
         Assert.Contains(GameTextLookup.GetGlobalInstance().GetRoleCivilianName(Enum_Role.RoleType.Guard) + " " + ServiceLocator.AudioService.LanguageManager.BehaviorFinish, Player.Screen());
     }
 
+    // A robot's skill target and vote can fall on any candidate, the first one too, and one candidate is enough.
+    [Fact]
+    public void ARobotPicksAmongAllItsCandidates()
+    {
+        var state = new DraftRoomState();
+        for (int i = 0; i < 8; i++) state.Slots[i] = new PlayerState();
+        var me = state.Slots[3];
+        me.TargetRoles.Add(Enum_Role.RoleType.Civilian); me.SkillResults.Add(default); me.Targets.Add(-1);
+        var ts = new TargetSelector();
+        Assert.Equal(0, ts.ChooseSkillTarget(3, new() { 0 }, state));
+        Assert.Equal(0, ts.PickTarget(3, new() { 0 }, state));
+        Assert.Contains(0, Enumerable.Range(0, 100).Select(_ => ts.ChooseSkillTarget(3, new() { 0, 5 }, state)));
+        Assert.Contains(0, Enumerable.Range(0, 100).Select(_ => ts.PickTarget(3, new() { 0, 5 }, state)));
+    }
+
     // The vampire's bite asks for a target (Vampire_Bite_02), as every night skill but Idle does.
     [Fact]
     public void AVampireChoosesWhomToBite()
