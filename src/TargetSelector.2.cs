@@ -105,8 +105,11 @@ public partial class TargetSelector
                     // picks someone else.
                     if (candidates.Contains(ownTarget))
                         candidates.Remove(ownTarget);
-                    index = random.Next(1, candidates.Count);//再次随机去获取目标
-                    target = candidates[index];//重新获取目标
+                    if (candidates.Count > 0)
+                    {
+                        index = random.Next(0, candidates.Count);//再次随机去获取目标
+                        target = candidates[index];//重新获取目标
+                    }
                 }
                 int freeCount = 0;
                 List<int> freeSeats = new List<int>();
@@ -145,7 +148,7 @@ public partial class TargetSelector
                         }
                     }
                 }
-                index = random.Next(1, candidates.Count);//再次随机去获取目标
+                index = random.Next(0, candidates.Count);//再次随机去获取目标
                 target = candidates[index];//重新获取目标
             }
             else
@@ -154,7 +157,7 @@ public partial class TargetSelector
                 // target; the redraw may return the same seat.
                 if (currentResult == Enum_Skill.SkillResult.Shatter && self.Targets[pickCount] == target)
                 {
-                    index = random.Next(1, candidates.Count);//再次随机去获取目标
+                    index = random.Next(0, candidates.Count);//再次随机去获取目标
                     target = candidates[index];//重新获取目标
                 }
             }
@@ -219,7 +222,7 @@ public partial class TargetSelector
     }
 
     /// <summary>
-    /// Same flow as PickTarget, but draws from index 0 and uses different results and roles.
+    /// Same flow as PickTarget, but uses different results and roles.
     /// </summary>
     public int PickAlternateTarget(int seatIndex, List<int> candidates, DraftRoomState state)
     {
@@ -244,8 +247,11 @@ public partial class TargetSelector
                     int ownTarget = self.Targets[pickCount];
                     if (candidates.Contains(ownTarget))
                         candidates.Remove(ownTarget);
-                    index = random.Next(0, candidates.Count);//再次随机去获取目标
-                    target = candidates[index];//重新获取目标
+                    if (candidates.Count > 0)
+                    {
+                        index = random.Next(0, candidates.Count);//再次随机去获取目标
+                        target = candidates[index];//重新获取目标
+                    }
                 }
                 // Here freeCount starts at 0, so the branch below runs only if at least one other
                 // seat holds the Counter_Physical01 target role.
@@ -419,11 +425,11 @@ public partial class TargetSelector
                     index = random.Next(0, List.Count);
                     chosen = List[index];
                 }
-                // A Physical_Attack result from the pair above is redrawn from roles[1..]. The
-                // redraw can land on Physical_Attack again if roles holds it at index 1 or later.
+                // A Physical_Attack result from the pair above is redrawn from roles. The redraw can
+                // land on Physical_Attack again if roles holds it.
                 if (attackCount == 0 && (int)self.Seat < 8 && chosen == Enum_Role.RoleType.Physical_Attack)
                 {
-                    index = random.Next(1, roles.Length);
+                    index = random.Next(0, roles.Length);
                     chosen = roles[index];
                 }
             }
@@ -704,9 +710,7 @@ public partial class TargetSelector
         Enum_Role.RoleType role = self.Role;//获取自己角色
         int pickCount = state.PickCount;//获取层索引
         System.Random random = new System.Random();
-        // As in PickTarget, the draw starts at index 1, so the first candidate is never the
-        // initial pick here.
-        int index = random.Next(1, candidates.Count);
+        int index = random.Next(0, candidates.Count);
         int target = candidates[index];//获取自己随机一开始默认指向
         if (self.TargetRoles[pickCount] == Enum_Role.RoleType.Physical_Attack)
         {
@@ -722,8 +726,11 @@ public partial class TargetSelector
                     int ownTarget = self.Targets[pickCount];
                     if (candidates.Contains(ownTarget))
                         candidates.Remove(ownTarget);
-                    index = random.Next(1, candidates.Count);//再次随机去获取目标
-                    target = candidates[index];//重新获取目标
+                    if (candidates.Count > 0)
+                    {
+                        index = random.Next(0, candidates.Count);//再次随机去获取目标
+                        target = candidates[index];//重新获取目标
+                    }
                 }
                 int freeCount = 0;
                 List<int> freeSeats = new List<int>();
@@ -760,7 +767,7 @@ public partial class TargetSelector
                         }
                     }
                 }
-                index = random.Next(1, candidates.Count);//再次随机去获取目标
+                index = random.Next(0, candidates.Count);//再次随机去获取目标
                 target = candidates[index];//重新获取目标
             }
             else
@@ -832,9 +839,7 @@ public partial class TargetSelector
     public Enum_Skill.SkillActiveType PickActiveSkillOffset(Enum_Skill.SkillActiveType[] activeTypes, int seatIndex, DraftRoomState state)
     {
         System.Random random = new System.Random();
-        // The draw starts at index 1, so activeTypes[0] is never returned; with four types, each
-        // of indices 1 to 3 has a one-in-three chance.
-        int index = random.Next(1, activeTypes.Length);
+        int index = random.Next(0, activeTypes.Length);
         Enum_Skill.SkillActiveType activeType = activeTypes[index];//获取一开始随机选取的目标
 
         PlayerState[] slots = state.Slots;
@@ -846,8 +851,7 @@ public partial class TargetSelector
     public Enum_Skill.SkillActiveType PickActiveSkillFromIndexOne(int seatIndex, Enum_Skill.SkillActiveType[] activeTypes)
     {
         System.Random random = new System.Random();
-        // Index 0 is never returned; only activeTypes[1] onward can be chosen.
-        int index = random.Next(1, activeTypes.Length);
+        int index = random.Next(0, activeTypes.Length);
         Enum_Skill.SkillActiveType activeType = activeTypes[index];//获取一开始随机选取的目标
         return activeType;
     }

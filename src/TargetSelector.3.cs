@@ -81,8 +81,10 @@ public partial class TargetSelector {
                         candidateIds.Remove(deleteIndex);
                     }
                     //进行重选
-                    selectIndex = random.Next(0, candidateIds.Count);
-                    selectPlayerID = candidateIds[selectIndex];//选取的玩家ID
+                    if (candidateIds.Count > 0) {
+                        selectIndex = random.Next(0, candidateIds.Count);
+                        selectPlayerID = candidateIds[selectIndex];//选取的玩家ID
+                    }
                 }
                 int countWolfPlayers = 0;
                 List<int> wolfPlayerIndexs = new List<int>();
@@ -125,13 +127,13 @@ public partial class TargetSelector {
                     }
 
                 }
-                selectIndex = random.Next(1, candidateIds.Count);
+                selectIndex = random.Next(0, candidateIds.Count);
                 selectPlayerID = candidateIds[selectIndex];
             } else {
                 // Only a pick that equals this round's NThis target is drawn again. The redraw can
                 // return the same id.
                 if (lastSkillRes == Enum_Skill.SkillResult.NThis && playerAttri.Targets[currentRound] == selectPlayerID) {
-                    selectIndex = random.Next(1, candidateIds.Count);
+                    selectIndex = random.Next(0, candidateIds.Count);
                     selectPlayerID = candidateIds[selectIndex];
                 }
 
@@ -197,20 +199,19 @@ public partial class TargetSelector {
     }
 
     /// <summary>
-    /// Ignores playerIndex and roomState. The choice is random over skillTypes, with index 0 left
-    /// out.
+    /// Ignores playerIndex and roomState. The choice is random over skillTypes.
     /// </summary>
     public GameProtocol.Enum_Skill.SkillActiveType PickActiveSkillWithState(GameProtocol.Enum_Skill.SkillActiveType[] skillTypes,
         int playerIndex, DraftRoomState roomState) {
         System.Random random = new System.Random();
-        int selectIndex = random.Next(1, skillTypes.Length);
+        int selectIndex = random.Next(0, skillTypes.Length);
         GameProtocol.Enum_Skill.SkillActiveType selectSkill = skillTypes[selectIndex];
 
         return selectSkill;
     }
 
     /// <summary>
-    /// Random result from index 1 upward. For ByGraveDigger or ByBlackKnight after round 0, when
+    /// Random result over the whole array. For ByGraveDigger or ByBlackKnight after round 0, when
     /// this player is NightHuntedSheep this round, the result set is narrowed using the role of
     /// this round's target.
     /// </summary>
@@ -222,7 +223,7 @@ public partial class TargetSelector {
         int currentRound = roomState.PickCount;
 
         System.Random random = new System.Random();
-        int selectIndex = random.Next(1, skillResults.Length);
+        int selectIndex = random.Next(0, skillResults.Length);
         Enum_Skill.SkillResult skillResult = skillResults[selectIndex];
         if (identity == Enum_Role.RoleType.ByGraveDigger || identity == Enum_Role.RoleType.ByBlackKnight) {
             if (currentRound > 0) {
@@ -282,12 +283,12 @@ public partial class TargetSelector {
 
 
     /// <summary>
-    /// Index 0 is never chosen. Needs at least two entries.
+    /// Random over the whole array. An empty array makes the index throw.
     /// </summary>
     public GameProtocol.Enum_Skill.SkillActiveType PickActiveSkillSkipFirst(int playerIndex,
         GameProtocol.Enum_Skill.SkillActiveType[] skillTypes) {
         System.Random random = new System.Random();
-        int selectIndex = random.Next(1, skillTypes.Length);
+        int selectIndex = random.Next(0, skillTypes.Length);
         GameProtocol.Enum_Skill.SkillActiveType selectSkill = skillTypes[selectIndex];
 
 
@@ -322,13 +323,13 @@ public partial class TargetSelector {
 
                     if (lastRoundIdentitySe == Enum_Role.RoleType.Citizen) {
                         // Only slots 0 and 1 are set. Slots 2 to 7 keep the enum default, and the
-                        // draw from 1 picks among index 1 and those defaults. For example,
-                        // NightHuntedSheepPSave comes out 1 time in 7.
+                        // draw picks among all eight. For example, NightHuntedSheepPSave comes out
+                        // 1 time in 8.
                         Enum_Skill.SkillResult[] needs = new Enum_Skill.SkillResult[8];
                         needs[1] = Enum_Skill.SkillResult.NightHuntedSheepPSave;
                         needs[0] = Enum_Skill.SkillResult.ByCubeyhern;
                         skillResults = needs;
-                        selectIndex = random.Next(1, skillResults.Length);
+                        selectIndex = random.Next(0, skillResults.Length);
                         skillResult = skillResults[selectIndex];
                     } else {
                         // Starts at 1 and skips slot 0. It counts Citizen entries at
@@ -340,13 +341,13 @@ public partial class TargetSelector {
                             }
                         }
                         if (countWolfPlayers == 8) {
-                            // Same layout as above: index 1 is ByBlackKnight and indices 2 to 6
-                            // keep the default, so ByWithche at index 0 is never drawn.
+                            // Same layout as above: index 0 is ByWithche, index 1 is ByBlackKnight
+                            // and indices 2 to 6 keep the default.
                             Enum_Skill.SkillResult[] needs = new Enum_Skill.SkillResult[7];
                             needs[1] = Enum_Skill.SkillResult.ByBlackKnight;
                             needs[0] = Enum_Skill.SkillResult.ByWithche;
                             skillResults = needs;
-                            selectIndex = random.Next(1, skillResults.Length);
+                            selectIndex = random.Next(0, skillResults.Length);
                             skillResult = skillResults[selectIndex];
                         }
                     }
@@ -418,10 +419,10 @@ public partial class TargetSelector {
                     selectPlayerID = needs[selectIndex];
                 }
                 // With exactly one Citizen among earlier seats and a seat below 3, a
-                // NightHuntedSheep pick is drawn again from index 1. The new draw can still be
+                // NightHuntedSheep pick is drawn again. The new draw can still be
                 // NightHuntedSheep.
                 if (wolfPlayersCounts == 1 && (int)playerAttri.Seat < 3 && selectPlayerID == Enum_Role.RoleType.NightHuntedSheep) {
-                    selectIndex = random.Next(1, roleTypes.Length);
+                    selectIndex = random.Next(0, roleTypes.Length);
                     selectPlayerID = roleTypes[selectIndex];
                 }
             }
@@ -470,7 +471,7 @@ public partial class TargetSelector {
                     List<Enum_Role.RoleType> needs = new List<Enum_Role.RoleType>();
                     needs.Add(Enum_Role.RoleType.Citizen);
                     needs.Add(Enum_Role.RoleType.Citizen);
-                    selectIndex = random.Next(1, needs.Count);
+                    selectIndex = random.Next(0, needs.Count);
                     selectPlayerID = needs[selectIndex];
                 }
                 // Seat cast to int is compared below 0, so this re-draw runs only for a negative
@@ -565,11 +566,10 @@ public partial class TargetSelector {
 
 
         }
-        if (identity == Enum_Role.RoleType.Crow && currentRound > 0) {
+        if (identity == Enum_Role.RoleType.Crow && currentRound > 0 && roomState.PickCount > 0) {
 
             int pickRound = roomState.PickCount;
-            // Reads PickCount - 1, so PickCount must be at least 1 even though ReadyCount is the
-            // value tested.
+            // Reads PickCount - 1, so the rule is skipped while PickCount is 0.
             Enum_Role.RoleType lastRoundIdentitySelected = roomState.Slots[selectPlayerID].TargetRoles[pickRound - 1];
             if (lastRoundIdentitySelected != Enum_Role.RoleType.NightHuntedSheep) {
                 // If the list is empty after removal, the earlier pick stays.
@@ -588,19 +588,21 @@ public partial class TargetSelector {
             Enum_Role.RoleType selectedIDentiy = roomState.Slots[selectPlayerID].Role;
             if (selectedIDentiy == Enum_Role.RoleType.Grave) {
                 candidateIds.Remove(selectPlayerID);
-                selectIndex = random.Next(0, candidateIds.Count);
-                selectPlayerID = candidateIds[selectIndex];
+                if (candidateIds.Count > 0) {
+                    selectIndex = random.Next(0, candidateIds.Count);
+                    selectPlayerID = candidateIds[selectIndex];
+                }
             }
 
             // The check and redraw are done twice. The second draw can still land on a player with
             // no extra lives.
             int hunterSelect = roomState.Slots[selectPlayerID].ExtraLives;
-            if (hunterSelect == 0) {
+            if (hunterSelect == 0 && candidateIds.Count > 0) {
                 selectIndex = random.Next(0, candidateIds.Count);
                 selectPlayerID = candidateIds[selectIndex];
             }
             hunterSelect = roomState.Slots[selectPlayerID].ExtraLives;
-            if (hunterSelect == 0) {
+            if (hunterSelect == 0 && candidateIds.Count > 0) {
                 selectIndex = random.Next(0, candidateIds.Count);
                 selectPlayerID = candidateIds[selectIndex];
             }
@@ -627,8 +629,7 @@ public partial class TargetSelector {
 
     /// <summary>
     /// Same as ChooseTargetExcludingTeam, but for ByBlackKnight and ByWithche after round 1 with
-    /// this round marked NightHuntedSheep. The first draw includes index 0, but the re-draw does
-    /// not.
+    /// this round marked NightHuntedSheep.
     /// </summary>
     public int ChooseTargetForRoleEight(int playerIndex, List<int> candidateIds, DraftRoomState roomState) {
 
@@ -652,8 +653,8 @@ public partial class TargetSelector {
                             candidateIds.Remove(skillIDs[i]);
                         }
                     }
-                    if (candidateIds.Count > 1) {
-                        selectIndex = random.Next(1, candidateIds.Count);
+                    if (candidateIds.Count > 0) {
+                        selectIndex = random.Next(0, candidateIds.Count);
                         selectPlayerID = candidateIds[selectIndex];//选取的玩家ID
                     }
                 }
@@ -667,12 +668,11 @@ public partial class TargetSelector {
     }
 
     /// <summary>
-    /// Variant of RefineVoteTarget. Most draws start at index 1, so the first candidate is never
-    /// picked there. It needs at least two candidates, or the index throws.
+    /// Variant of RefineVoteTarget.
     /// </summary>
     public int RefineVoteTargetRoleSix(List<int> candidateIds, int playerIndex, DraftRoomState roomState) {
         System.Random random = new System.Random();
-        int selectIndex = random.Next(1, candidateIds.Count);
+        int selectIndex = random.Next(0, candidateIds.Count);
         int selectPlayerID = candidateIds[selectIndex];//选取的玩家ID
 
 
@@ -696,8 +696,8 @@ public partial class TargetSelector {
 
                 }
                 //重置之后再次选择
-                if (candidateIds.Count > 1) {
-                    selectIndex = random.Next(1, candidateIds.Count);
+                if (candidateIds.Count > 0) {
+                    selectIndex = random.Next(0, candidateIds.Count);
                     selectPlayerID = candidateIds[selectIndex];
                 }
 
@@ -731,8 +731,8 @@ public partial class TargetSelector {
                 }
             }
 
-            if (candidateIds.Count > 1) {
-                selectIndex = random.Next(1, candidateIds.Count);
+            if (candidateIds.Count > 0) {
+                selectIndex = random.Next(0, candidateIds.Count);
                 selectPlayerID = candidateIds[selectIndex];
             }
 
@@ -740,14 +740,14 @@ public partial class TargetSelector {
 
 
         }
-        if (identity == Enum_Role.RoleType.Citizen && currentRound > 0) {
+        if (identity == Enum_Role.RoleType.Citizen && currentRound > 0 && roomState.PickCount > 0) {
             int pickRound = roomState.PickCount;
-            // Requires PickCount >= 1, since the index is PickCount - 1.
+            // Skipped while PickCount is 0, since the index is PickCount - 1.
             Enum_Role.RoleType lastRoundIdentity = roomState.Slots[selectPlayerID].TargetRoles[pickRound - 1];
             if (lastRoundIdentity != Enum_Role.RoleType.Citizen) {
                 candidateIds.Remove(selectPlayerID);
-                if (candidateIds.Count > 1) {
-                    selectIndex = random.Next(1, candidateIds.Count);
+                if (candidateIds.Count > 0) {
+                    selectIndex = random.Next(0, candidateIds.Count);
                     selectPlayerID = candidateIds[selectIndex];
                 }
             }
@@ -759,20 +759,22 @@ public partial class TargetSelector {
             Enum_Role.RoleType selectedIDentiy = roomState.Slots[selectPlayerID].Role;
             if (selectedIDentiy == Enum_Role.RoleType.Citizen) {
                 candidateIds.Remove(selectPlayerID);
-                selectIndex = random.Next(1, candidateIds.Count);
-                selectPlayerID = candidateIds[selectIndex];
+                if (candidateIds.Count > 0) {
+                    selectIndex = random.Next(0, candidateIds.Count);
+                    selectPlayerID = candidateIds[selectIndex];
+                }
             }
 
             // The pick may be drawn again twice when the player has no extra lives. The final pick
             // can still have none.
             int hunterSelect = roomState.Slots[selectPlayerID].ExtraLives;
-            if (hunterSelect == 0) {
-                selectIndex = random.Next(1, candidateIds.Count);
+            if (hunterSelect == 0 && candidateIds.Count > 0) {
+                selectIndex = random.Next(0, candidateIds.Count);
                 selectPlayerID = candidateIds[selectIndex];
             }
             hunterSelect = roomState.Slots[selectPlayerID].ExtraLives;
-            if (hunterSelect == 0) {
-                selectIndex = random.Next(1, candidateIds.Count);
+            if (hunterSelect == 0 && candidateIds.Count > 0) {
+                selectIndex = random.Next(0, candidateIds.Count);
                 selectPlayerID = candidateIds[selectIndex];
             }
 

@@ -181,8 +181,10 @@ public partial class TargetSelector
                     if (candidates.Contains(target)) {
                         candidates.Remove(target);
                     }
-                    ai = random.Next(1, candidates.Count);
-                    target = candidates[ai];
+                    if (candidates.Count > 0) {
+                        ai = random.Next(0, candidates.Count);
+                        target = candidates[ai];
+                    }
                 }
                 int remainder = 0;
                 List<int> indexs = new List<int>();
@@ -224,7 +226,7 @@ public partial class TargetSelector
                 ai = random.Next(0, candidates.Count);
                 target = candidates[ai];
             } else if (result == (Enum_Skill.SkillResult)(-57) && selfState.Targets[round] == target) {
-                ai = random.Next(1, candidates.Count);
+                ai = random.Next(0, candidates.Count);
                 target = candidates[ai];
             }
 
@@ -446,10 +448,7 @@ public partial class TargetSelector
     public Enum_Skill.SkillActiveType SelectSkillTypeForState(Enum_Skill.SkillActiveType[] skillTypes, int selfIndex, DraftRoomState state) {
         // 随机索引
         System.Random random = new System.Random();
-        // Random.Next(1, n) never returns 0, so the first skill type is never picked, and the
-        // array needs at least two entries. With one entry, Next(1, 1) returns 1 and the lookup
-        // throws.
-        int ai = random.Next(1, skillTypes.Length);
+        int ai = random.Next(0, skillTypes.Length);
         // 默认进行一次随机技能
         Enum_Skill.SkillActiveType target = skillTypes[ai];
 
@@ -462,9 +461,7 @@ public partial class TargetSelector
     public Enum_Skill.SkillActiveType SelectSkillTypeSkippingFirst(int selfIndex, Enum_Skill.SkillActiveType[] skillTypes) {
         // 随机索引
         System.Random random = new System.Random();
-        // The lower bound of 1 means index 0 is never chosen. For example, with three types only
-        // index 1 or 2 comes back.
-        int ai = random.Next(1, skillTypes.Length);
+        int ai = random.Next(0, skillTypes.Length);
         // 默认进行一次随机技能
         Enum_Skill.SkillActiveType target = skillTypes[ai];
         return target;
@@ -500,8 +497,10 @@ public partial class TargetSelector
                     if (candidates.Contains(target)) {
                         candidates.Remove(target);
                     }
-                    ai = random.Next(1, candidates.Count);
-                    target = candidates[ai];
+                    if (candidates.Count > 0) {
+                        ai = random.Next(0, candidates.Count);
+                        target = candidates[ai];
+                    }
                 }
                 int remainder = 1;
                 List<int> indexs = new List<int>();
@@ -683,19 +682,18 @@ public partial class TargetSelector
             }
 
             // 重新随机
-            if(candidates.Count > 1)
+            if(candidates.Count > 0)
             {
-                arrayIndex = random.Next(1, candidates.Count);
+                arrayIndex = random.Next(0, candidates.Count);
                 target = candidates[arrayIndex];
             }
 
         }
 
-        if(role == (Enum_Role.RoleType)3 && num > 0)
+        if(role == (Enum_Role.RoleType)3 && num > 0 && state.PickCount > 0)
         {
             int round = state.PickCount;
-            // This reads the previous round, so PickCount must be at least 1 when this role
-            // reaches here.
+            // This reads the previous round, so the rule is skipped while PickCount is 0.
             Enum_Role.RoleType cur = state.Slots[target].TargetRoles[round - 1];
             if(cur != (Enum_Role.RoleType)1)
             {
@@ -715,20 +713,23 @@ public partial class TargetSelector
             if(cur == (Enum_Role.RoleType)0)
             {
                 candidates.Remove(target);
-                arrayIndex = random.Next(0, candidates.Count);
-                target = candidates[arrayIndex];
+                if (candidates.Count > 0)
+                {
+                    arrayIndex = random.Next(0, candidates.Count);
+                    target = candidates[arrayIndex];
+                }
             }
             // A pick with no extra lives is redrawn up to twice. The same candidate can be drawn
             // again, so the result may still have zero.
             int qhp = state.Slots[target].ExtraLives;
-            if(qhp == 0)
+            if(qhp == 0 && candidates.Count > 0)
             {
                 arrayIndex = random.Next(0, candidates.Count);
                 target = candidates[arrayIndex];
             }
 
             qhp = state.Slots[target].ExtraLives;
-            if(qhp == 0)
+            if(qhp == 0 && candidates.Count > 0)
             {
                 arrayIndex = random.Next(0, candidates.Count);
                 target = candidates[arrayIndex];
@@ -749,7 +750,7 @@ public partial class TargetSelector
 
     /// <summary>
     /// For roles 0 and 1, once a stored target role of 0 is present for this round, every past
-    /// target is dropped. The redraw from index 1 happens only when at least two candidates remain.
+    /// target is dropped. The redraw happens only when a candidate remains.
     /// </summary>
     public int SelectTargetExcludingPrevious(int selfIndex, List<int> candidates, DraftRoomState state) {
         // 获取自己角色信息
@@ -778,8 +779,8 @@ public partial class TargetSelector
                             candidates.Remove(indexs[i]);
                         }
                     }
-                    if (candidates.Count > 1) {
-                        ai = random.Next(1, candidates.Count);
+                    if (candidates.Count > 0) {
+                        ai = random.Next(0, candidates.Count);
                         target = candidates[ai];
                     }
                 }
@@ -791,9 +792,7 @@ public partial class TargetSelector
     public Enum_Skill.SkillActiveType SelectAlternateSkillType(int selfIndex, Enum_Skill.SkillActiveType[] skillTypes) {
         // 随机索引
         System.Random random = new System.Random();
-        // As with the other skill pickers, index 0 is excluded, so skillTypes needs at least two
-        // entries.
-        int ai = random.Next(1, skillTypes.Length);
+        int ai = random.Next(0, skillTypes.Length);
         // 默认进行一次随机技能
         Enum_Skill.SkillActiveType target = skillTypes[ai];
         return target;
@@ -827,8 +826,8 @@ public partial class TargetSelector
                             candidates.Remove(indexs[i]);
                         }
                     }
-                    if (candidates.Count > 1) {
-                        ai = random.Next(1, candidates.Count);
+                    if (candidates.Count > 0) {
+                        ai = random.Next(0, candidates.Count);
                         target = candidates[ai];
                     }
                 }

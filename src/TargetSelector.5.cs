@@ -42,10 +42,11 @@ public partial class TargetSelector
                         // on it.
                         candidates.Remove(idx);
                     }
-                    // Lower bound 1 never picks index 0. With one candidate left, Next(1, 1)
-                    // returns 1 and the indexer throws.
-                    rdIdx = rd.Next(1, candidates.Count);
-                    seatid = candidates[rdIdx];
+                    if (candidates.Count > 0)
+                    {
+                        rdIdx = rd.Next(0, candidates.Count);
+                        seatid = candidates[rdIdx];
+                    }
                 }
                 //===============================
                 //寻找正义狼的枪口，如果有随机选一个枪口
@@ -90,14 +91,14 @@ public partial class TargetSelector
                         }
                     }
                 }
-                rdIdx = rd.Next(1, candidates.Count);
+                rdIdx = rd.Next(0, candidates.Count);
                 seatid = candidates[rdIdx];
             }
             else if (lastSkill == Enum_Skill.SkillResult.CHECK_FINISH)
             {
                 if (data.Targets[pickCount] == seatid)
                 {
-                    rdIdx = rd.Next(1, candidates.Count);
+                    rdIdx = rd.Next(0, candidates.Count);
                     seatid = candidates[rdIdx];
                 }
             }
@@ -202,10 +203,13 @@ public partial class TargetSelector
                     {
                         candidates.Remove(idx);
                     }
-                    // Unlike the other redraws, this one uses lower bound 0, so any remaining
-                    // candidate can come up. It throws only if the list is now empty.
-                    rdIdx = rd.Next(0, candidates.Count);
-                    seatid = candidates[rdIdx];
+                    // Any remaining candidate can come up; if the list is now empty, the earlier
+                    // pick stays.
+                    if (candidates.Count > 0)
+                    {
+                        rdIdx = rd.Next(0, candidates.Count);
+                        seatid = candidates[rdIdx];
+                    }
                 }
                 //================
                 //检查场上是否有一头跳出来自刀的梭子，如果有这直接选取他
@@ -224,9 +228,7 @@ public partial class TargetSelector
                 }
                 if (weigth > 1)
                 {
-                    // With exactly one Villager claimer, Next(1, 1) returns 1, which is past the
-                    // end of wolfs.
-                    rdIdx = rd.Next(1, wolfs.Count);
+                    rdIdx = rd.Next(0, wolfs.Count);
                     seatid = wolfs[rdIdx];
                 }
             }
@@ -251,14 +253,14 @@ public partial class TargetSelector
                         }
                     }
                 }
-                rdIdx = rd.Next(1, candidates.Count);
+                rdIdx = rd.Next(0, candidates.Count);
                 seatid = candidates[rdIdx];
             }
             else if (lastSkill == Enum_Skill.SkillResult.godcheck_finish)
             {
                 if (data.Targets[pickCount] == seatid)
                 {
-                    rdIdx = rd.Next(1, candidates.Count);
+                    rdIdx = rd.Next(0, candidates.Count);
                     seatid = candidates[rdIdx];
                 }
             }
@@ -337,7 +339,7 @@ public partial class TargetSelector
         var pickCount = state.PickCount;
         System.Random rd = new System.Random();
         //初始随机
-        var rdIdx = rd.Next(1, candidates.Count);
+        var rdIdx = rd.Next(0, candidates.Count);
         int seatid = candidates[rdIdx];
 
         //============
@@ -350,17 +352,16 @@ public partial class TargetSelector
                 if (lastRole == Enum_Role.RoleType.Police)
                 {
                     var lines = data.Targets;
-                    // Drops every seat in this bot's Targets except entry 0. The redraw below
-                    // needs more than one candidate left, so with one left the first pick stays,
-                    // even if that seat was just removed.
+                    // Drops every seat in this bot's Targets except entry 0. With no candidate
+                    // left the first pick stays, even if that seat was just removed.
                     for (int i = 1; i < lines.Count; i++)
                     {
                         if (candidates.Contains(lines[i]))
                             candidates.Remove(lines[i]);
                     }
-                    if (candidates.Count > 1)
+                    if (candidates.Count > 0)
                     {
-                        rdIdx = rd.Next(1, candidates.Count);
+                        rdIdx = rd.Next(0, candidates.Count);
                         seatid = candidates[rdIdx];
                     }
                 }
@@ -418,8 +419,8 @@ public partial class TargetSelector
                         Enum_Role.RoleType.Guard,
                         Enum_Role.RoleType.Villager
                     };
-                    // Next(1, 2) always returns 1, so this picks Villager.
-                    rdIdx = rd.Next(1, item.Count);
+                    // Guard and Villager each come out with odds of one half.
+                    rdIdx = rd.Next(0, item.Count);
                     result = item[rdIdx];
                 }
                 // A seat cast to int is compared with < 0 here, so this redraw runs only for
@@ -485,7 +486,7 @@ public partial class TargetSelector
         var pickCount = state.PickCount;
         System.Random rd = new System.Random();
         //初始是，随机选取
-        var rdIdx = rd.Next(1, roles.Length);
+        var rdIdx = rd.Next(0, roles.Length);
         var result = roles[rdIdx];
         if (role == Enum_Role.RoleType.Monitor || role == Enum_Role.RoleType.Hunter)
         {
@@ -544,8 +545,7 @@ public partial class TargetSelector
     public int PickTargetWithFallbacks(List<int> candidates, int seat, DraftRoomState state)
     {
         System.Random rd = new System.Random();
-        // Never picks index 0 and needs at least two candidates.
-        var rdIdx = rd.Next(1, candidates.Count);
+        var rdIdx = rd.Next(0, candidates.Count);
         int seatid = candidates[rdIdx];
         PlayerState data = state.Slots[seat];
         Enum_Role.RoleType role = data.Role;
@@ -568,7 +568,7 @@ public partial class TargetSelector
                 }
                 if (candidates.Count > 0)
                 {
-                    rdIdx = rd.Next(1, candidates.Count);
+                    rdIdx = rd.Next(0, candidates.Count);
                     seatid = candidates[rdIdx];
                 }
             }
@@ -605,9 +605,9 @@ public partial class TargetSelector
                     }
                 }
             }
-            if (candidates.Count > 1)
+            if (candidates.Count > 0)
             {
-                rdIdx = rd.Next(1, candidates.Count);
+                rdIdx = rd.Next(0, candidates.Count);
                 seatid = candidates[rdIdx];
             }
         }
@@ -621,9 +621,12 @@ public partial class TargetSelector
             if (lastRole != Enum_Role.RoleType.Police)
             {
                 candidates.Remove(seatid);
-                // If the removal left the list empty, Next(0, 0) returns 0 and the indexer throws.
-                rdIdx = rd.Next(0, candidates.Count);
-                seatid = candidates[rdIdx];
+                // If the removal left the list empty, the earlier pick stays.
+                if (candidates.Count > 0)
+                {
+                    rdIdx = rd.Next(0, candidates.Count);
+                    seatid = candidates[rdIdx];
+                }
             }
         }
         if (role == Enum_Role.RoleType.Wolf && readyCount > 0)
@@ -632,21 +635,24 @@ public partial class TargetSelector
             if (targetRole == Enum_Role.RoleType.Hunter)
             {
                 candidates.Remove(seatid);
-                rdIdx = rd.Next(0, candidates.Count);
-                seatid = candidates[rdIdx];
+                if (candidates.Count > 0)
+                {
+                    rdIdx = rd.Next(0, candidates.Count);
+                    seatid = candidates[rdIdx];
+                }
             }
             // A seat with no extra lives triggers a redraw. A second check follows, so the method
-            // tries at most twice, and the final draw never takes index 0.
+            // tries at most twice.
             int lives = state.Slots[seatid].ExtraLives;
-            if (lives == 0)
+            if (lives == 0 && candidates.Count > 0)
             {
                 rdIdx = rd.Next(0, candidates.Count);
                 seatid = candidates[rdIdx];
             }
             lives = state.Slots[seatid].ExtraLives;
-            if (lives == 0)
+            if (lives == 0 && candidates.Count > 0)
             {
-                rdIdx = rd.Next(1, candidates.Count);
+                rdIdx = rd.Next(0, candidates.Count);
                 seatid = candidates[rdIdx];
             }
         }
@@ -687,9 +693,8 @@ public partial class TargetSelector
                         Enum_Role.RoleType.Villager,
                         Enum_Role.RoleType.Villager
                     };
-                    // Lower bound 1 skips the first entry, so Monitor has a 1 in 6 chance and
-                    // Villager 5 in 6.
-                    rdIdx = rd.Next(1, item.Length);
+                    // Monitor has a 1 in 7 chance and Villager 6 in 7.
+                    rdIdx = rd.Next(0, item.Length);
                     result = item[rdIdx];
                 }
             }
@@ -713,13 +718,13 @@ public partial class TargetSelector
                         Enum_Role.RoleType.Punish,
                         Enum_Role.RoleType.Police
                     };
-                    // Next(1, 2) is always 1, so this yields Police.
-                    rdIdx = rd.Next(1, item.Count);
+                    // Punish and Police each come out with odds of one half.
+                    rdIdx = rd.Next(0, item.Count);
                     result = item[rdIdx];
                 }
                 if (weight == 0 && (int)data.Seat < 5 && result == Enum_Role.RoleType.Villager)
                 {
-                    rdIdx = rd.Next(1, roles.Length);
+                    rdIdx = rd.Next(0, roles.Length);
                     result = roles[rdIdx];
                 }
             }
@@ -751,8 +756,7 @@ public partial class TargetSelector
     public Enum_Skill.SkillActiveType PickRandomActiveSkillSkipFirst2(int seat, Enum_Skill.SkillActiveType[] skills)
     {
         System.Random rd = new System.Random();
-        // Never returns skills[0] and needs at least two entries.
-        var rdIdx = rd.Next(1, skills.Length);
+        var rdIdx = rd.Next(0, skills.Length);
         return skills[rdIdx];
     }
 
@@ -785,8 +789,11 @@ public partial class TargetSelector
                     {
                         candidates.Remove(idx);
                     }
-                    rdIdx = rd.Next(0, candidates.Count);
-                    seatid = candidates[rdIdx];
+                    if (candidates.Count > 0)
+                    {
+                        rdIdx = rd.Next(0, candidates.Count);
+                        seatid = candidates[rdIdx];
+                    }
                 }
                 //================
                 //检查场上是否有一头跳出来自刀的梭子，如果有这直接选取他
@@ -803,9 +810,7 @@ public partial class TargetSelector
                 }
                 if (weigth > 1)
                 {
-                    // With exactly one Villager claimer, Next(1, 1) returns 1, which is past the
-                    // end of wolfs.
-                    rdIdx = rd.Next(1, wolfs.Count);
+                    rdIdx = rd.Next(0, wolfs.Count);
                     seatid = wolfs[rdIdx];
                 }
             }
@@ -838,7 +843,7 @@ public partial class TargetSelector
             {
                 if (data.Targets[pickCount] == seatid)
                 {
-                    rdIdx = rd.Next(1, candidates.Count);
+                    rdIdx = rd.Next(0, candidates.Count);
                     seatid = candidates[rdIdx];
                 }
             }

@@ -19,9 +19,7 @@ return skill;
 public Enum_Skill.SkillActiveType PickRandomSkillFromOne (Enum_Skill.SkillActiveType[] skills ,int seat ,DraftRoomState state )
 {
 var random = new System.Random ();
-// Starting at 1 skips the first skill; with a single entry the range is empty and Next returns 1,
-// which is past the end of the array.
-int index = random.Next (1, skills.Length);
+int index = random.Next (0, skills.Length);
 var skill = skills [index];
 var slots = state.Slots;
 var role = slots [seat].Role;
@@ -276,26 +274,30 @@ var round = state.PickCount;
 var targetRole = state.Slots [target] .TargetRoles [round - 0];
 if (targetRole != Enum_Role.RoleType.RedTeam) {
 candidates.Remove (target);
+if (candidates.Count > 0) {
 index = random.Next (0, candidates.Count);
 target = candidates [index];
+}
 }
 }
 if (role == Enum_Role.RoleType.BlueBoy && readyCount > 1) {
 var targetRole = state.Slots [target].Role;
 if (targetRole == Enum_Role.RoleType.RedTeam) {
 candidates.Remove (target);
+if (candidates.Count > 0) {
 index = random.Next (0, candidates.Count);
 target = candidates [index];
+}
 }
 // A target with no extra lives is redrawn twice, which lowers but does not rule out a zero-lives
 // pick.
 var lives = state.Slots [target].ExtraLives;
-if (lives == 0) {
+if (lives == 0 && candidates.Count > 0) {
 index = random.Next (0, candidates.Count);
 target = candidates [index];
 }
 lives = state.Slots [target].ExtraLives;
-if (lives == 0) {
+if (lives == 0 && candidates.Count > 0) {
 index = random.Next (0, candidates.Count);
 target = candidates [index];
 }

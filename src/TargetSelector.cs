@@ -39,10 +39,13 @@ public partial class TargetSelector
                   candidates.Remove(select);
                }
 
-               // This draws from 0, so after the removal any remaining candidate can be chosen,
-               // including index 0. If the removal empties the list, this throws.
-               selectPlayerIndex = random.Next(0, candidates.Count);
-               playerIndex = candidates[selectPlayerIndex];
+               // After the removal any remaining candidate can be chosen. If the removal empties the
+               // list, the first pick stays.
+               if (candidates.Count > 0)
+               {
+                  selectPlayerIndex = random.Next(0, candidates.Count);
+                  playerIndex = candidates[selectPlayerIndex];
+               }
             }
 
             // Collects every other slot whose target role this turn is Professional. The loop runs
@@ -91,7 +94,7 @@ public partial class TargetSelector
          }
          else if (result == Enum_Skill.SkillResult.事后捆绑 && actor.Targets[turnIndex] == playerIndex)
          {
-            selectPlayerIndex = random.Next(1, candidates.Count);
+            selectPlayerIndex = random.Next(0, candidates.Count);
             playerIndex = candidates[selectPlayerIndex];
          }
 
@@ -177,7 +180,7 @@ public partial class TargetSelector
       Enum_Role.RoleType actorType = actor.Role;
       int turn = state.PickCount;
       var random = new System.Random();
-      var selectIndex = random.Next(1, candidates.Count);
+      var selectIndex = random.Next(0, candidates.Count);
       var playerIndex = candidates[selectIndex];
       if (actorType == Enum_Role.RoleType.Critical || actorType == Enum_Role.RoleType.神官司祭)
       {
@@ -224,8 +227,8 @@ public partial class TargetSelector
    }
 
    /// <summary>
-   /// Same layered overrides as PickTargetBySkillResult, but the default draw includes candidate 0.
-   /// It also adds a final pass for Unknown_D4 actors.
+   /// Same layered overrides as PickTargetBySkillResult. It also adds a final pass for Unknown_D4
+   /// actors.
    /// </summary>
    public int PickTargetBySkillOrFallback(int actorIndex, List<int> candidates, DraftRoomState state)
    {
@@ -253,8 +256,11 @@ public partial class TargetSelector
                   candidates.Remove(select);
                }
 
-               selectPlayerIndex = random.Next(0, candidates.Count);
-               playerIndex = candidates[selectPlayerIndex];
+               if (candidates.Count > 0)
+               {
+                  selectPlayerIndex = random.Next(0, candidates.Count);
+                  playerIndex = candidates[selectPlayerIndex];
+               }
             }
 
             var hunterTargetCount = 0;
@@ -298,7 +304,7 @@ public partial class TargetSelector
          }
          else if (result == Enum_Skill.SkillResult.逃げ忘れ && actor.Targets[turnIndex] == playerIndex)
          {
-            selectPlayerIndex = random.Next(1, candidates.Count);
+            selectPlayerIndex = random.Next(0, candidates.Count);
             playerIndex = candidates[selectPlayerIndex];
          }
 
@@ -369,7 +375,7 @@ public partial class TargetSelector
       Enum_Role.RoleType actorType = actor.Role;
       int turn = state.PickCount;
       var random = new System.Random();
-      var selectIndex = random.Next(1, candidates.Count);
+      var selectIndex = random.Next(0, candidates.Count);
       var playerIndex = candidates[selectIndex];
       if (actorType == Enum_Role.RoleType.Unknown_D5)
       {
@@ -387,10 +393,9 @@ public partial class TargetSelector
                   }
                }
 
-               // Requires two or more candidates, because index 0 is excluded from the draw.
-               if (candidates.Count > 1)
+               if (candidates.Count > 0)
                {
-                  selectIndex = random.Next(1, candidates.Count);
+                  selectIndex = random.Next(0, candidates.Count);
                   playerIndex = candidates[selectIndex];
                }
             }
@@ -407,7 +412,7 @@ public partial class TargetSelector
    public int PickTargetFilteringSkills(List<int> candidates, int actorIndex, DraftRoomState state)
    {
       var random = new System.Random();
-      var selectIndex = random.Next(1, candidates.Count);
+      var selectIndex = random.Next(0, candidates.Count);
       var playerIndex = candidates[selectIndex];
       PlayerState actor = state.Slots[actorIndex];
       Enum_Role.RoleType type = actor.Role;
@@ -478,7 +483,7 @@ public partial class TargetSelector
 
          if (candidates.Count > 0)
          {
-            selectIndex = random.Next(1, candidates.Count);
+            selectIndex = random.Next(0, candidates.Count);
             playerIndex = candidates[selectIndex];
          }
       }
@@ -492,9 +497,11 @@ public partial class TargetSelector
          if (targetRoleType != Enum_Role.RoleType.Citizen)
          {
             candidates.Remove(playerIndex);
-            // The removal and re-draw need at least one candidate left.
-            selectIndex = random.Next(0, candidates.Count);
-            playerIndex = candidates[selectIndex];
+            if (candidates.Count > 0)
+            {
+               selectIndex = random.Next(0, candidates.Count);
+               playerIndex = candidates[selectIndex];
+            }
          }
       }
 
@@ -507,13 +514,16 @@ public partial class TargetSelector
             if (targetRoleType == Enum_Role.RoleType.Assistant)
             {
                candidates.Remove(playerIndex);
-               selectIndex = random.Next(0, candidates.Count);
-               playerIndex = candidates[selectIndex];
+               if (candidates.Count > 0)
+               {
+                  selectIndex = random.Next(0, candidates.Count);
+                  playerIndex = candidates[selectIndex];
+               }
             }
          }
          {
             var playerLive = state.Slots[playerIndex].ExtraLives;
-            if (playerLive == 0)
+            if (playerLive == 0 && candidates.Count > 0)
             {
                // A slot with zero extra lives triggers one fresh draw. The new pick is not checked
                // again until the next block.
@@ -524,7 +534,7 @@ public partial class TargetSelector
             
          {
             var playerLive = state.Slots[playerIndex].ExtraLives;
-            if (playerLive == 0)
+            if (playerLive == 0 && candidates.Count > 0)
             {
                selectIndex = random.Next(0, candidates.Count);
                playerIndex = candidates[selectIndex];
@@ -651,8 +661,11 @@ public partial class TargetSelector
          if (targetRoleType != Enum_Role.RoleType.Citizen)
          {
             candidates.Remove(playerIndex);
-            selectIndex = random.Next(0, candidates.Count);
-            playerIndex = candidates[selectIndex];
+            if (candidates.Count > 0)
+            {
+               selectIndex = random.Next(0, candidates.Count);
+               playerIndex = candidates[selectIndex];
+            }
          }
       }
 
@@ -663,6 +676,18 @@ public partial class TargetSelector
             if (targetRoleType == Enum_Role.RoleType.Alpiner)
             {
                candidates.Remove(playerIndex);
+               if (candidates.Count > 0)
+               {
+                  selectIndex = random.Next(0, candidates.Count);
+                  playerIndex = candidates[selectIndex];
+               }
+            }
+         }
+            
+         {
+            var playerLive = state.Slots[playerIndex].ExtraLives;
+            if (playerLive == 0 && candidates.Count > 0)
+            {
                selectIndex = random.Next(0, candidates.Count);
                playerIndex = candidates[selectIndex];
             }
@@ -670,18 +695,9 @@ public partial class TargetSelector
             
          {
             var playerLive = state.Slots[playerIndex].ExtraLives;
-            if (playerLive == 0)
+            if (playerLive == 0 && candidates.Count > 0)
             {
-               selectIndex = random.Next(1, candidates.Count);
-               playerIndex = candidates[selectIndex];
-            }
-         }
-            
-         {
-            var playerLive = state.Slots[playerIndex].ExtraLives;
-            if (playerLive == 0)
-            {
-               selectIndex = random.Next(1, candidates.Count);
+               selectIndex = random.Next(0, candidates.Count);
                playerIndex = candidates[selectIndex];
             }
          }
@@ -726,8 +742,11 @@ public partial class TargetSelector
                   candidates.Remove(select);
                }
 
-               selectPlayerIndex = random.Next(0, candidates.Count);
-               playerIndex = candidates[selectPlayerIndex];
+               if (candidates.Count > 0)
+               {
+                  selectPlayerIndex = random.Next(0, candidates.Count);
+                  playerIndex = candidates[selectPlayerIndex];
+               }
             }
 
             var hunterTargetCount = 0;
