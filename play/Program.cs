@@ -155,7 +155,7 @@ public static class Player
         Engine.RunUntilIdle();
     }
 
-    // Sample and test scenes (issue 12): one scene a sample, with the objects and inspector fields its scripts use.
+    // Sample and test scenes: one scene a sample, with the objects and inspector fields its scripts use.
     public static void RegisterSamples()
     {
         GameObject Unique(string n) { var p = Resources.Load<GameObject>("Samples/" + n); p.GetComponent<ES2UniqueID>().prefabName = n; return p; }

@@ -1,4 +1,4 @@
-// Issue 10 (the end of a PVE match): settlement, identification, role check, quit, the action panel.
+// The end of a PVE match: settlement, identification, role check, quit, the action panel.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -101,7 +101,7 @@ public class MatchEndTests
         Player.StartGame();
         Assert.DoesNotContain("Pl_StatusBar", Player.Screen());
         Player.Do("click Btn_NFPVE");
-        // Issue 20: a command prints the screen as it stands once the game is idle; the status bar comes with the battle.
+        // A command prints the screen as it stands once the game is idle; the status bar comes with the battle.
         Assert.Contains(Player.Do("click Btn_Random").Split('\n'), l => !l.StartsWith("(") && l.EndsWith("UI_Normal_BattleSAScn(Clone)/Btn_Quit [button]"));
         Assert.Contains("Pl_StatusBar/NightBanner", Player.Screen());
         Player.Do("click UI_Normal_BattleSAScn(Clone)/Btn_Quit");
@@ -116,8 +116,8 @@ public class MatchEndTests
         Assert.Equal(0, Stats.TotalNum);
     }
 
-    // Issue 16: each match in one run starts clean (no role check or quit question, only its own action buttons),
-    // and the identification panel, silenced by the last full set or closed after seven picks (issue 21), scores the new match's seats.
+    // Each match in one run starts clean (no role check or quit question, only its own action buttons),
+    // and the identification panel, silenced by the last full set or closed after seven picks, scores the new match's seats.
     [Fact]
     public void EachMatchInOneRunStartsCleanAndIdentifiesItsOwnSeats()
     {
@@ -140,7 +140,7 @@ public class MatchEndTests
         }
         room = Over(NFPVERoom.Instance);
         Player.Do("click Btn_Identificate");
-        foreach (var r in Roles(room).Take(7)) Player.Do("click " + Btn(r));   // issue 21: closed after seven picks
+        foreach (var r in Roles(room).Take(7)) Player.Do("click " + Btn(r));   // closed after seven picks
         Player.Do("click Im_Identificate/Btn_Close");
         Player.Do("click Btn_ToMain"); Player.Do("wait 3");
         Player.Do("click Btn_NFPVE"); Player.Do("click Btn_Random");

@@ -1,4 +1,4 @@
-// Issue 10 (a PVE match): from the PVE panel through nights and days to game over, and the rules under it.
+// A PVE match: from the PVE panel through nights and days to game over, and the rules under it.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -112,7 +112,7 @@ public class MatchTests
         Assert.NotEqual(night, room.Ins_Cache_Fight.IsNight);
     }
 
-    // Issue 15: the night is settled once the werewolves have acted. The human guard protects a seat; when the
+    // The night is settled once the werewolves have acted. The human guard protects a seat; when the
     // werewolf's turn comes that seat is the only one left to bite, so the guard's result turns to "attacked".
     [Fact]
     public void AGuardedSeatAttackedThatNightEndsAttackedOnTheGuardsSeat()

@@ -1,4 +1,4 @@
-// Issue 9: the rules the menu jobs rest on.
+// The rules the menu jobs rest on.
 using System;
 using System.Collections.Generic;
 using Xunit;

@@ -1,4 +1,4 @@
-// Issue 9: from the start, each menu job through the game's classes as the player joins them.
+// From the start, each menu job through the game's classes as the player joins them.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -30,7 +30,7 @@ public class MenuTests
     internal static T Saved<T>(string key) => ES3.Load<T>(key);
 
     [Fact]
-    public void J01_J02_BootRegistersManagersLoadsProgressAndShowsMainMenu()
+    public void BootRegistersManagersLoadsProgressAndShowsMainMenu()
     {
         Start();
         Assert.NotNull(Hub.SceneLoader); Assert.NotNull(Hub.SaveManager); Assert.NotNull(Hub.CurrencyManager);
@@ -39,7 +39,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J03_EveryMainButtonOpensItsForm()
+    public void EveryMainButtonOpensItsForm()
     {
         Start();
         var forms = new Dictionary<string, string> { ["Btn_DataStatistics"] = "UI_Pop_DataStatistics", ["Btn_GameRules"] = "UI_Pop_GameRules",
@@ -56,7 +56,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J04_J06_BannerShowsDailySupplyAndSavedValues()
+    public void BannerShowsDailySupplyAndSavedValues()
     {
         string dir = Start();
         Assert.EndsWith("\"5\"", Line("Tx_Coin"));
@@ -68,7 +68,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J05_NicknameShowsAndIsSaved()
+    public void NicknameShowsAndIsSaved()
     {
         Start();
         Player.Do("click Im_NickNm");
@@ -79,7 +79,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J07_LanguageTogglesChangeTheTexts()
+    public void LanguageTogglesChangeTheTexts()
     {
         Start();
         Player.Do("click Btn_Language");
@@ -91,7 +91,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J08_SettingsTogglesWriteMusicData()
+    public void SettingsTogglesWriteMusicData()
     {
         string dir = Start();
         Player.Do("click Btn_Settings");
@@ -104,7 +104,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J09_J10_RulesHaveEightPagesAndStorySeven()
+    public void RulesHaveEightPagesAndStorySeven()
     {
         Start();
         Player.Do("click Btn_GameRules");
@@ -130,7 +130,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J11_J12_BuyAnAvatarWithCoinsThenEquipIt()
+    public void BuyAnAvatarWithCoinsThenEquipIt()
     {
         Start();
         Hub.CurrencyManager.Coin = 150;
@@ -150,7 +150,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J13_J14_AchievementUnlockPopupThenClaimOnce()
+    public void AchievementUnlockPopupThenClaimOnce()
     {
         Start();
         Assert.Contains("E007", Saved<List<string>>("AchsAchieved"));
@@ -167,7 +167,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J15_StatisticsShowTheCounters()
+    public void StatisticsShowTheCounters()
     {
         Start();
         Player.Do("key E");
@@ -179,7 +179,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J16_ChosenRoleCostsOneCoinAndLoadsTheBattle()
+    public void ChosenRoleCostsOneCoinAndLoadsTheBattle()
     {
         Start();
         Player.Do("click Btn_NFPVE");
@@ -190,7 +190,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J25_QuitFromMenuAndFromBanner()
+    public void QuitFromMenuAndFromBanner()
     {
         Start();
         Player.Do("click UI_Normal_MainScn(Clone)/Btn_Quit");
@@ -202,7 +202,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J26_J28_DebugKeysSaveAndProgressReloads()
+    public void DebugKeysSaveAndProgressReloads()
     {
         string dir = Start();
         Player.Do("key E");

@@ -1,4 +1,4 @@
-// Issue 11: the second app (logon, main panel, contacts, ID card, mission, agent list) from its start.
+// The second app (logon, main panel, contacts, ID card, mission, agent list) from its start.
 using SUIFW;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// Issue 12: the sample and test scenes' scripts run (scenes as play/ registers them for `samples`).
+// The sample and test scenes' scripts run (scenes as play/ registers them for `samples`).
 using System.IO;
 using System.Linq;
 using UnityEngine;
