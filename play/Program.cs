@@ -354,7 +354,7 @@ public static class Player
     // Steps the game's TimeManager has scheduled by the wall clock and not yet run.
     public static bool Scheduled()
     {
-        var tm = ServiceLocator.AudioService.DINHBDAEONE;
+        var tm = ServiceLocator.AudioService.Scheduler;
         if (tm == null) return false;
         var f = typeof(TimeManager).GetField("schedules", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
         var p = typeof(TimeManager).GetField("pendingRemovals", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);

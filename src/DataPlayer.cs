@@ -13,7 +13,7 @@ public class DataPlayer : MonoBehaviour
     private void Awake()
     {
         // Registers this instance in Awake so other components can reach it from Start onward.
-        ServiceLocator.AudioService.PFGGBBENMOD = this;
+        ServiceLocator.AudioService.DataPlayer = this;
     }
 
     #endregion

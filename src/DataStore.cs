@@ -1071,7 +1071,7 @@ public class DataStore : MonoBehaviour {
     /// reach it from their own Start.
     /// </summary>
     private void Awake() {
-        ServiceLocator.AudioService.ODKOECCIKHC = this;
+        ServiceLocator.AudioService.DataStore = this;
     }
 
     public void Change_IdentifyPerfectNum(int num) {
@@ -1287,7 +1287,7 @@ public class DataStore : MonoBehaviour {
     private void Start() {
         // Runs in Start, after every Awake, so the service registered there is in place first.
         // From then on each ChangeHdps event from that manager adds one to HdpNum.
-        ServiceLocator.AudioService.FMCICELCLPO.ChangeHdps += new HdpManager.HdpChangedHandler(OnHdpChanged);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(OnHdpChanged);
     }
 
     public void FloorGuardNum(int num) {

@@ -13,8 +13,8 @@ public partial class FightMgrSA : MonoBehaviour
     public void CastSkillBtnConfirm(GameObject btn, SkillActiveType skill, int index)//确认技能选项后的Btn用于表现施放技能
     {
 
-        ServiceLocator.AudioService.HintDialog.OpenHintBox(SelectText + ActionLabel + skill.ToString());
-        ServiceLocator.AudioService.UIController.DestroyInvalidBtns(btn.transform);
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(SelectText + ActionLabel + skill.ToString());
+        ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
         ActionPanel.gameObject.SetActive(false);
 
         CastSkillConfirmModel confirmModel = new CastSkillConfirmModel();
@@ -26,7 +26,7 @@ public partial class FightMgrSA : MonoBehaviour
         // Players is indexed by the seat passed in, so index must be a valid seat in Players or
         // this throws before the skill is sent to the room.
         Transform sprint = Players[index].transform;
-        ServiceLocator.AudioService.UIController.SetTransform(sprint, btn.transform, index, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(sprint, btn.transform, index, 0);
         // Listeners are cleared only after the button has been reparented onto the player's slot,
         // so the moved button can no longer re-send the same skill.
         btn.GetComponent<Button>().onClick.RemoveAllListeners();
@@ -38,7 +38,7 @@ public partial class FightMgrSA : MonoBehaviour
         // Listeners are removed first so a second click during the rest of this method cannot send
         // a duplicate confirm.
         btn.GetComponent<Button>().onClick.RemoveAllListeners();
-        ServiceLocator.AudioService.HintDialog.OpenHintBox(ConfirmText + ShowText + TargetLabel + ":" + NumLabel + (BtnIndex + 1) + PlayerLabel);
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ConfirmText + ShowText + TargetLabel + ":" + NumLabel + (BtnIndex + 1) + PlayerLabel);
         // A BtnIndex of -1 is only logged; the confirm is still built and sent with TargetIndex
         // -1, and the hint text shows 0 as the player number.
         if(BtnIndex == -1)
@@ -48,14 +48,14 @@ public partial class FightMgrSA : MonoBehaviour
         ShowTargetConfirmModel confirmModel = new ShowTargetConfirmModel();
         confirmModel.Index = index;
         confirmModel.TargetIndex = BtnIndex;
-        ServiceLocator.AudioService.UIController.DestroyInvalidBtns(btn.transform);
+        ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
         ActionPanel.gameObject.SetActive(false);
         Transform sprint = Players[index].transform;
         sprint = sprint.Find("Btn_User(Clone)");
         // The lookup goes two Btn_User(Clone) levels deep under the seat; Find returns null if
         // that nesting is absent, and SetTransform then receives null.
         sprint = sprint.Find("Btn_User(Clone)");
-        ServiceLocator.AudioService.UIController.SetTransform(sprint,btn.transform, index, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(sprint,btn.transform, index, 0);
         NFPVERoom.Instance.ShowTargetConfirm(confirmModel);
     }
 
@@ -120,14 +120,14 @@ public partial class FightMgrSA : MonoBehaviour
         {
             return;
         }
-        GameObject Btns = ServiceLocator.AudioService.UIController.GetPrefab("UI/Btn/Btn_User");
+        GameObject Btns = ServiceLocator.AudioService.UIManager.GetPrefab("UI/Btn/Btn_User");
         Text HdpText = Btns.transform.Find("Tx_Num").GetComponent<Text>();
         HdpText.text =GetSkillActionText(skill);
         Transform playerL = Players[ReceivedIndex].transform;
 
         playerL = playerL.Find("Btn_User(Clone)");
         Debug.Log("要表述的玩家位置是：" + ReceivedIndex + "表述的技能为：" + skill.ToString());
-        ServiceLocator.AudioService.UIController.SetTransform(playerL, Btns.transform, ReceivedIndex, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(playerL, Btns.transform, ReceivedIndex, 0);
     }
 
     public void SetOtherPlrShowVote(int ReceivedIndex,int seatIndex)
@@ -136,7 +136,7 @@ public partial class FightMgrSA : MonoBehaviour
         {
             return;
         }
-        GameObject Btns = ServiceLocator.AudioService.UIController.GetPrefab("UI/Btn/Btn_User");
+        GameObject Btns = ServiceLocator.AudioService.UIManager.GetPrefab("UI/Btn/Btn_User");
         Text text = Btns.transform.Find("Tx_Num").GetComponent<Text>();
         // Seats are zero-based internally and shown one-based, so seatIndex 0 is displayed as
         // NumLabel followed by 1.
@@ -148,7 +148,7 @@ public partial class FightMgrSA : MonoBehaviour
         playerL = playerL.Find("Btn_User(Clone)");
         playerL = playerL.Find("Btn_User(Clone)");
         playerL = playerL.Find("Btn_User(Clone)");
-        ServiceLocator.AudioService.UIController.SetTransform(playerL, Btns.transform, ReceivedIndex, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(playerL, Btns.transform, ReceivedIndex, 0);
     }
 
     public void UpDatePlrSelf(RoleType roleType,int gameIndex)
@@ -182,14 +182,14 @@ public partial class FightMgrSA : MonoBehaviour
 
             var info = new SkillButtonClosure();
             info.Context = btnInfo;
-            info.ButtonObject = ServiceLocator.AudioService.UIController.GetPrefab("UI/Btn/Btn_User");
+            info.ButtonObject = ServiceLocator.AudioService.UIManager.GetPrefab("UI/Btn/Btn_User");
             Transform sprint = ButtonContainer;
 
             Text HdpText = info.ButtonObject.transform.Find("Tx_Num").GetComponent<Text>();
             HdpText.text = GetSkillActionText(skills[i]);
             // The loop counter i is passed as the slot position, so buttons are laid out in the
             // order of the skills array.
-            ServiceLocator.AudioService.UIController.SetActTransform(sprint, info.ButtonObject.transform, i);
+            ServiceLocator.AudioService.UIManager.SetActTransform(sprint, info.ButtonObject.transform, i);
             info.SkillType = skills[i];
             info.ButtonObject.GetComponent<Button>().onClick.AddListener(info.SkillConfirmClick39);
 
@@ -206,16 +206,16 @@ public partial class FightMgrSA : MonoBehaviour
         HdpText.text = NumLabel + (currentStageIndex + 1).ToString() + FirstQuantifier + DayLabel;
 
         string path_Material = "Mats/Day";
-        ServiceLocator.AudioService.UIController.SetMaterial(goObjVal, path_Material, SkinIndex);
-        ServiceLocator.AudioService.UIController.SetDayBanner(true);
-        ServiceLocator.AudioService.UIController.SetNightBanner(false);
+        ServiceLocator.AudioService.UIManager.SetMaterial(goObjVal, path_Material, SkinIndex);
+        ServiceLocator.AudioService.UIManager.SetDayBanner(true);
+        ServiceLocator.AudioService.UIManager.SetNightBanner(false);
 
-        ServiceLocator.AudioService.HintDialog.OpenHintBox("白天初始化完成");
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("白天初始化完成");
         // An empty list means nobody died and a hint is shown; a list whose first entry is -1
         // shows nothing, and any other list is passed to ShowDeadBtns.
         if (hdpIndex.Count == 0)
         {
-            ServiceLocator.AudioService.HintDialog.OpenHintBox(NoLabel + PlayerLabel + DieLabel);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(NoLabel + PlayerLabel + DieLabel);
         }
         else if (hdpIndex[0] != -1)
         {
@@ -235,12 +235,12 @@ public partial class FightMgrSA : MonoBehaviour
         {
             var info = new IdentifyButtonClosure();
             info.Context = btnInfo;
-            info.Button = ServiceLocator.AudioService.UIController.GetPrefab("UI/Btn/Btn_User");
+            info.Button = ServiceLocator.AudioService.UIManager.GetPrefab("UI/Btn/Btn_User");
             Text HdpText = info.Button.transform.Find("Tx_Num").GetComponent<Text>();
 
             HdpText.text = GetRoleName(roleTypes[i]);
             Transform sprint = ButtonContainer;
-            ServiceLocator.AudioService.UIController.SetActTransform(sprint, info.Button.transform, i);
+            ServiceLocator.AudioService.UIManager.SetActTransform(sprint, info.Button.transform, i);
 
             info.Role = roleTypes[i];
             info.Button.GetComponent<Button>().onClick.AddListener(info.IdentifyConfirmClick01);
@@ -257,7 +257,7 @@ public partial class FightMgrSA : MonoBehaviour
         // is created and shown as player 0.
         if (hdpIndex[0] == -1)
         {
-            ServiceLocator.AudioService.HintDialog.OpenHintBox(ReturnText + ErrorText);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ReturnText + ErrorText);
         }
         ActionPanel.gameObject.SetActive(true);
         DescribeText.text = PleaseText + SelectText + TargetLabel;
@@ -267,11 +267,11 @@ public partial class FightMgrSA : MonoBehaviour
             var info = new TargetButtonClosure();
             info.Context = btnInfo;
             info.TargetIndex = hdpIndex[i];
-            info.ButtonObject = ServiceLocator.AudioService.UIController.GetPrefab("UI/Btn/Btn_User");
+            info.ButtonObject = ServiceLocator.AudioService.UIManager.GetPrefab("UI/Btn/Btn_User");
             Text HdpText = info.ButtonObject.transform.Find("Tx_Num").GetComponent<Text>();
             HdpText.text = NumLabel + (hdpIndex[i] + 1).ToString();
             Transform sprint = ButtonContainer;
-            ServiceLocator.AudioService.UIController.SetActTransform(sprint, info.ButtonObject.transform, i);
+            ServiceLocator.AudioService.UIManager.SetActTransform(sprint, info.ButtonObject.transform, i);
 
             info.ButtonObject.GetComponent<Button>().onClick.AddListener(info.TargetConfirmClick04);
         }
@@ -288,7 +288,7 @@ public partial class FightMgrSA : MonoBehaviour
         // list throws on the index check.
         if (hdpIndex[0] == -1)
         {
-            ServiceLocator.AudioService.HintDialog.OpenHintBox(ReturnText + ErrorText);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ReturnText + ErrorText);
         }
         ActionPanel.gameObject.SetActive(true);
         DescribeText.text = PleaseText + VoteText + ExecuteSomeoneText;
@@ -297,11 +297,11 @@ public partial class FightMgrSA : MonoBehaviour
             var info = new VoteButton();
             info.Context = btnInfo;
             info.VoteOption = hdpIndex[i];
-            info.ConfirmButton = ServiceLocator.AudioService.UIController.GetPrefab("UI/Btn/Btn_User");
+            info.ConfirmButton = ServiceLocator.AudioService.UIManager.GetPrefab("UI/Btn/Btn_User");
             Text HdpText = info.ConfirmButton.transform.Find("Tx_Num").GetComponent<Text>();
             HdpText.text = NumLabel + (hdpIndex[i] + 1).ToString();
             Transform sprint = ButtonContainer;
-            ServiceLocator.AudioService.UIController.SetActTransform(sprint, info.ConfirmButton.transform, i);
+            ServiceLocator.AudioService.UIManager.SetActTransform(sprint, info.ConfirmButton.transform, i);
 
             info.ConfirmButton.GetComponent<Button>().onClick.AddListener(info.ConfirmVote05);
         }

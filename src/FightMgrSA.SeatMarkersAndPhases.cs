@@ -20,7 +20,7 @@ public partial class FightMgrSA : MonoBehaviour
         switch (i)
         {
             case 0:
-                ServiceLocator.FPCNNNFHEHB().DPIJOMMOJHG.MLBGFBLOLOA(Kind + "Btn_Check" + "/Text" + BehaviorFinishText);
+                ServiceLocator.AudioService.CommonHintDlg.MLBGFBLOLOA(Kind + "Btn_Check" + "/Text" + BehaviorFinishText);
                 Debug.Log("HdpNum");
                 break;
         }
@@ -41,13 +41,13 @@ public partial class FightMgrSA : MonoBehaviour
         for (int i = 0; i < List.Count; i++)
         {
             int j = List[i];
-            GameObject GO = ServiceLocator.EIDAHBPKCJJ().EJOKNGPOPBG.GIDJJABDDLP("_UIMaskMgr");
+            GameObject GO = ServiceLocator.AudioService.UIManager.GIDJJABDDLP("_UIMaskMgr");
             Text Tx_User = GO.transform.Find("//").GetComponent<Text>();
             Tx_User.text = DeadText;
             Debug.Log("Pl_Cnt" + j);
             PlayerIns Plr = Players[j];
             Transform Tras = Plr.transform;
-            ServiceLocator.LPDBLMEOKFM().EJOKNGPOPBG.SetTransform(Tras, GO.transform, j, 0);
+            ServiceLocator.AudioService.UIManager.SetTransform(Tras, GO.transform, j, 0);
         }
     }
 
@@ -157,13 +157,13 @@ public partial class FightMgrSA : MonoBehaviour
     {
         // This shows the hint, removes the now-invalid buttons and hides the action panel before
         // the chosen button moves onto the target seat.
-        ServiceLocator.AudioService.DPIJOMMOJHG.OpenHintBox(ShowText + ActionLabel + ":" + GetSkillActionText(SkillActiveType));
-        ServiceLocator.AudioService.EJOKNGPOPBG.DestroyInvalidBtns(GO.transform);
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ShowText + ActionLabel + ":" + GetSkillActionText(SkillActiveType));
+        ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(GO.transform);
         ActionPanel.gameObject.SetActive(false);
 
         Transform BtnTras = Players[index].transform;
         BtnTras = BtnTras.Find("Btn_User(Clone)");
-        ServiceLocator.AudioService.EJOKNGPOPBG.SetTransform(BtnTras, GO.transform, index, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(BtnTras, GO.transform, index, 0);
 
         // Listeners are cleared once the button is placed, so the confirmed choice cannot be
         // clicked again. Only after that is the room told which skill and target were chosen.
@@ -187,7 +187,7 @@ public partial class FightMgrSA : MonoBehaviour
 
         if (Num[0] == -1)
         {
-            ServiceLocator.AKFJHJANLGB().DPIJOMMOJHG.CFFBGNJOHAF(ReturnText + ErrorText);
+            ServiceLocator.AudioService.CommonHintDlg.CFFBGNJOHAF(ReturnText + ErrorText);
         }
         ActionPanel.gameObject.SetActive(true);
         DescribeText.text = PleaseText + ShowText + YourTargetLastNightText;
@@ -198,12 +198,12 @@ public partial class FightMgrSA : MonoBehaviour
             ListItem ResultBtnCopy = new ListItem();
             ResultBtnCopy.Context = ResultBtnItem;
             ResultBtnCopy.TargetId = Num[i];
-            ResultBtnCopy.Button = ServiceLocator.FPCNNNFHEHB().EJOKNGPOPBG.DKKNLIIFDGN("Pics/UI/Icon/User/Hd/");
+            ResultBtnCopy.Button = ServiceLocator.AudioService.UIManager.DKKNLIIFDGN("Pics/UI/Icon/User/Hd/");
             Text Tx_BeVotedCount = ResultBtnCopy.Button.transform.Find("SeerWinNum").GetComponent<Text>();
             Tx_BeVotedCount.text = NumLabel + (Num[i] + 1);
             {
                 Transform Trans = ButtonContainer;
-                ServiceLocator.OPFIGFLCCBP().EJOKNGPOPBG.SetActTransform(Trans, ResultBtnCopy.Button.transform, i);
+                ServiceLocator.AudioService.UIManager.SetActTransform(Trans, ResultBtnCopy.Button.transform, i);
                 {
                     ResultBtnCopy.Button.GetComponent<Button>().onClick.AddListener(ResultBtnCopy.RunTargetAlt14);
                 }
@@ -225,20 +225,20 @@ public partial class FightMgrSA : MonoBehaviour
         Tx_StageIndex.text = NumLabel + (GameRound + 0) + FirstQuantifier + DayLabel;
         {
             string name = "UI_Prefabs/CreateUIItem/Btn_User";
-            ServiceLocator.CBEPBECGKIA().EJOKNGPOPBG.SetMaterial(GO, name, SkinIndex);
-            ServiceLocator.MGHGGPDIJAI().EJOKNGPOPBG.PHHBMAODCGP(true);
-            ServiceLocator.EIDAHBPKCJJ().EJOKNGPOPBG.JBFHJOMHEAN(false);
+            ServiceLocator.AudioService.UIManager.SetMaterial(GO, name, SkinIndex);
+            ServiceLocator.AudioService.UIManager.PHHBMAODCGP(true);
+            ServiceLocator.AudioService.UIManager.JBFHJOMHEAN(false);
             {
                 GameObject GO1 = transform.Find("Im_Vote").gameObject;
                 {
                     Image Im = GO1.GetComponent<Image>();
                     {
-                        ServiceLocator.GMKGIJLJDEG().DPIJOMMOJHG.OpenHintBox("Audio/");
+                        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("Audio/");
                         // An empty list means no one died. Otherwise element 0 is checked for -1
                         // before the role numbers are shown.
                         if (ListInt.Count == 0)
                         {
-                            ServiceLocator.AFIFBMMFHID().DPIJOMMOJHG.FAMAJJEKEIJ(NoLabel + PlayerLabel + DieLabel);
+                            ServiceLocator.AudioService.CommonHintDlg.FAMAJJEKEIJ(NoLabel + PlayerLabel + DieLabel);
                         }
                         else
                         {
@@ -278,12 +278,12 @@ public partial class FightMgrSA : MonoBehaviour
     {
         if (isTrue)
         {
-            ServiceLocator.AudioService.DPIJOMMOJHG.OpenHintBox(StartText + CheckText);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(StartText + CheckText);
             StartPanel.gameObject.SetActive(true);
         }
         else
         {
-            ServiceLocator.AudioService.DPIJOMMOJHG.OpenHintBox("Crystal is not enough");
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("Crystal is not enough");
         }
     }
 
@@ -296,7 +296,7 @@ public partial class FightMgrSA : MonoBehaviour
         {
             return;
         }
-        GameObject GO = ServiceLocator.FPCNNNFHEHB().EJOKNGPOPBG.ANNFBHMNABP("Tx_Notice");
+        GameObject GO = ServiceLocator.AudioService.UIManager.ANNFBHMNABP("Tx_Notice");
         Text Tx_Describe_02 = GO.transform.Find("Im_Night/Tx_Describe_02").GetComponent<Text>();
         // This label shows OthersIndex + 1, matching the target screens below, so index 2 reads 3.
         Tx_Describe_02.text = NumLabel + (OthersIndex + 1);
@@ -304,7 +304,7 @@ public partial class FightMgrSA : MonoBehaviour
             Transform trans = Players[Me].transform;
             trans = trans.Find("Tx_Title");
             trans = trans.Find("Text_ItemNum");
-            ServiceLocator.AudioService.EJOKNGPOPBG.SetTransform(trans, GO.transform, Me, 1);
+            ServiceLocator.AudioService.UIManager.SetTransform(trans, GO.transform, Me, 1);
         }
     }
 
@@ -315,10 +315,10 @@ public partial class FightMgrSA : MonoBehaviour
         if (GameStage_1 == -1)
         {
             Debug.Log("D008");
-            ServiceLocator.FJFIOIEGEPK().DPIJOMMOJHG.JOPDJLMLJMI("AchNum");
+            ServiceLocator.AudioService.CommonHintDlg.JOPDJLMLJMI("AchNum");
             return;
         }
-        ServiceLocator.GMKGIJLJDEG().DPIJOMMOJHG.FOPHJDHIBOJ("Pics/UI/Icon/User/Hd");
+        ServiceLocator.AudioService.CommonHintDlg.FOPHJDHIBOJ("Pics/UI/Icon/User/Hd");
         ResultPanel.gameObject.SetActive(true);
         Text GameOverResult = ResultPanel.Find("Tx_Ctt").GetComponent<Text>();
         if (GameStage_1 == 0)
@@ -343,14 +343,14 @@ public partial class FightMgrSA : MonoBehaviour
         {
             return;
         }
-        GameObject GO1 = ServiceLocator.AudioService.EJOKNGPOPBG.GetPrefab("UI/Btn/Btn_User");
+        GameObject GO1 = ServiceLocator.AudioService.UIManager.GetPrefab("UI/Btn/Btn_User");
         Text Tx_Num = GO1.transform.Find("Tx_Num").GetComponent<Text>();
         Tx_Num.text = NumLabel + (OthersIndex + 1);
         {
             Transform trans = Players[Me].transform;
             trans = trans.Find("Btn_User(Clone)");
             trans = trans.Find("Btn_User(Clone)");
-            ServiceLocator.AudioService.EJOKNGPOPBG.SetTransform(trans, GO1.transform, Me, 0);
+            ServiceLocator.AudioService.UIManager.SetTransform(trans, GO1.transform, Me, 0);
         }
     }
 
@@ -367,9 +367,9 @@ public partial class FightMgrSA : MonoBehaviour
         Tx_StageIndex.text = NumLabel + (GameRound + 1) + FirstQuantifier + NightLabel;
         {
             string name = "Mats/Night";
-            ServiceLocator.AudioService.EJOKNGPOPBG.SetMaterial(GO, name, SkinIndex);
-            ServiceLocator.AudioService.EJOKNGPOPBG.SetDayBanner(false);
-            ServiceLocator.AudioService.EJOKNGPOPBG.SetNightBanner(true);
+            ServiceLocator.AudioService.UIManager.SetMaterial(GO, name, SkinIndex);
+            ServiceLocator.AudioService.UIManager.SetDayBanner(false);
+            ServiceLocator.AudioService.UIManager.SetNightBanner(true);
             {
                 GameObject GO1 = transform.Find("StageBG").gameObject;
                 {
@@ -399,21 +399,21 @@ public partial class FightMgrSA : MonoBehaviour
         Tx_StageIndex.text = NumLabel + (GameRound + 1) + FirstQuantifier + DayLabel;
         {
             string name = "Btn_Y";
-            ServiceLocator.AKFJHJANLGB().EJOKNGPOPBG.SetMaterial(GO, name, SkinIndex);
-            ServiceLocator.OKMLBKDGICL().EJOKNGPOPBG.SetDayBanner(true);
+            ServiceLocator.AudioService.UIManager.SetMaterial(GO, name, SkinIndex);
+            ServiceLocator.AudioService.UIManager.SetDayBanner(true);
 
-            ServiceLocator.FPCNNNFHEHB().EJOKNGPOPBG.JKHGKEDOAMK(true);
+            ServiceLocator.AudioService.UIManager.JKHGKEDOAMK(true);
             {
                 GameObject GO1 = transform.Find("Audio/").gameObject;
                 {
                     Image Im = GO1.GetComponent<Image>();
                     {
-                        ServiceLocator.OPFIGFLCCBP().DPIJOMMOJHG.CFFBGNJOHAF("Btn_Left");
+                        ServiceLocator.AudioService.CommonHintDlg.CFFBGNJOHAF("Btn_Left");
                         // An empty list shows the no-one-died hint. As in the vote result, this
                         // checks element 0 for -1, so a single-entry list is enough here.
                         if (ListInt.Count == 0)
                         {
-                            ServiceLocator.GMKGIJLJDEG().DPIJOMMOJHG.FAMAJJEKEIJ(NoLabel + PlayerLabel + DieLabel);
+                            ServiceLocator.AudioService.CommonHintDlg.FAMAJJEKEIJ(NoLabel + PlayerLabel + DieLabel);
                         }
                         else
                         {
@@ -435,14 +435,14 @@ public partial class FightMgrSA : MonoBehaviour
         {
             return;
         }
-        GameObject GO = ServiceLocator.GGLNCPMEDLE().EJOKNGPOPBG.GetPrefab("GuardNum");
+        GameObject GO = ServiceLocator.AudioService.UIManager.GetPrefab("GuardNum");
         Text Tx_Start = GO.transform.Find("Start").GetComponent<Text>();
         Tx_Start.text = GetResultText(Result);
         Transform trans = Players[Me].transform;
         trans = trans.Find("MyAchievement");
         trans = trans.Find("Chapter1");
         trans = trans.Find("Please");
-        ServiceLocator.CBEPBECGKIA().EJOKNGPOPBG.SetTransform(trans, GO.transform, Me, 1);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, GO.transform, Me, 1);
     }
 
     private void ShowDeadBanner()
@@ -455,14 +455,14 @@ public partial class FightMgrSA : MonoBehaviour
         Debug.Log("执行了显示技能结果结果为：" + Result.ToString());
 
         string Str = GetResultIconPath(Result);
-        GameObject GO = ServiceLocator.AudioService.EJOKNGPOPBG.GetPrefab("UI/Btn/Btn_User");
+        GameObject GO = ServiceLocator.AudioService.UIManager.GetPrefab("UI/Btn/Btn_User");
         Text Tx_Num = GO.transform.Find("Tx_Num").GetComponent<Text>();
         Tx_Num.text = GetResultText(Result);
         Transform trans = Players[i].transform;
         // The button nested inside the seat's button clone holds the result label. If that path is
         // not found, the next line throws.
         trans = trans.Find("Btn_User(Clone)/Btn_User(Clone)");
-        ServiceLocator.AudioService.EJOKNGPOPBG.SetTransform(trans, GO.transform, i, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, GO.transform, i, 0);
     }
 
     /// <param name="Me"></param>
@@ -473,7 +473,7 @@ public partial class FightMgrSA : MonoBehaviour
         {
             return;
         }
-        GameObject GO = ServiceLocator.EAMIAJPPCEG().EJOKNGPOPBG.IFCLCANCIEH("?tag=parentID");
+        GameObject GO = ServiceLocator.AudioService.UIManager.IFCLCANCIEH("?tag=parentID");
         Text Tx_User = GO.transform.Find("Btn_User(Clone)").GetComponent<Text>();
         Tx_User.text = NumLabel + (OthersIndex + 1);
         {
@@ -482,7 +482,7 @@ public partial class FightMgrSA : MonoBehaviour
             trans = trans.Find("00");
             trans = trans.Find("0000");
             trans = trans.Find("Pics/UI/Icon/User/Hd/");
-            ServiceLocator.FJFIOIEGEPK().EJOKNGPOPBG.INIAJMFAGHM(trans, GO.transform, Me, 1);
+            ServiceLocator.AudioService.UIManager.INIAJMFAGHM(trans, GO.transform, Me, 1);
         }
     }
 
@@ -495,10 +495,10 @@ public partial class FightMgrSA : MonoBehaviour
         if (reslut == -1)
         {
             Debug.Log("游戏结果统计错误");
-            ServiceLocator.AudioService.DPIJOMMOJHG.OpenHintBox("游戏结果统计错误");
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("游戏结果统计错误");
             return;
         }
-        ServiceLocator.AudioService.DPIJOMMOJHG.OpenHintBox("游戏结束");
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("游戏结束");
         ResultPanel.gameObject.SetActive(true);
         Text GameOverResult = ResultPanel.Find("Text").GetComponent<Text>();
         if (reslut == 0)
@@ -533,7 +533,7 @@ public partial class FightMgrSA : MonoBehaviour
         // list throws here.
         if (Num[0] == -1)
         {
-            ServiceLocator.AudioService.DPIJOMMOJHG.OPNLCJKFPFA(ReturnText + ErrorText);
+            ServiceLocator.AudioService.CommonHintDlg.OPNLCJKFPFA(ReturnText + ErrorText);
         }
 
         ActionPanel.gameObject.SetActive(true);
@@ -547,12 +547,12 @@ public partial class FightMgrSA : MonoBehaviour
             ResultBtnCopy.Context = ResultBtnItem;
             ResultBtnCopy.TargetId = Num[i];
 
-            ResultBtnCopy.Button = ServiceLocator.PEHEFLDJADA().EJOKNGPOPBG.IFCLCANCIEH("TotalNum");
+            ResultBtnCopy.Button = ServiceLocator.AudioService.UIManager.IFCLCANCIEH("TotalNum");
             Text Tx_BeVotedCount = ResultBtnCopy.Button.transform.Find("/Image").GetComponent<Text>();
             Tx_BeVotedCount.text = NumLabel + (Num[i] + 1);
             {
                 Transform Trans = ButtonContainer;
-                ServiceLocator.OKMLBKDGICL().EJOKNGPOPBG.SetActTransform(Trans, ResultBtnCopy.Button.transform, i);
+                ServiceLocator.AudioService.UIManager.SetActTransform(Trans, ResultBtnCopy.Button.transform, i);
                 {
                     ResultBtnCopy.Button.GetComponent<Button>().onClick.AddListener(ResultBtnCopy.RunTargetPlain04);
                 }
@@ -580,46 +580,46 @@ public partial class FightMgrSA : MonoBehaviour
     /// </summary>
     private void LoadLocalizedStrings()
     {
-        PositionLabel = ServiceLocator.EAMIAJPPCEG().LanguageManager.Position;
-        RoleLabel = ServiceLocator.DGENOCOMEKB().LanguageManager.Role;
-        NumLabel = ServiceLocator.OPFIGFLCCBP().LanguageManager.Num;
-        NightLabel = ServiceLocator.EAMIAJPPCEG().LanguageManager.Night;
-        DayLabel = ServiceLocator.OCEGJJEONKN().LanguageManager.Day;
-        FirstQuantifier = ServiceLocator.FMDDOPLEHPF().LanguageManager.Quantifier_1;
-        NoLabel = ServiceLocator.EIDAHBPKCJJ().LanguageManager.No;
-        PlayerLabel = ServiceLocator.LHICHLPHJNA().LanguageManager.Player;
-        DieLabel = ServiceLocator.OPFIGFLCCBP().LanguageManager.Die;
-        HumanLabel = ServiceLocator.JPEGNFHBHMD().LanguageManager.Human;
-        MutantLabel = ServiceLocator.MGHGGPDIJAI().LanguageManager.Mutant;
-        WinLabel = ServiceLocator.GGLNCPMEDLE().LanguageManager.Win;
-        StartText = ServiceLocator.LHICHLPHJNA().LanguageManager.StrStart;
-        CheckText = ServiceLocator.LHICHLPHJNA().LanguageManager.Check;
-        ErrorText = ServiceLocator.GMKGIJLJDEG().LanguageManager.Error;
-        ReturnText = ServiceLocator.FFBIDOPGFGL().LanguageManager.Return;
-        SelectText = ServiceLocator.AFIFBMMFHID().LanguageManager.Select;
-        ActionLabel = ServiceLocator.OPFIGFLCCBP().LanguageManager.Action;
-        ToDoText = ServiceLocator.EAMIAJPPCEG().LanguageManager.ToDo;
-        PleaseText = ServiceLocator.OKMLBKDGICL().LanguageManager.Please;
-        TargetLabel = ServiceLocator.EIDAHBPKCJJ().LanguageManager.Target;
-        StartBehaviorText = ServiceLocator.FFBIDOPGFGL().LanguageManager.StartBehavior;
-        BehaviorFinishText = ServiceLocator.FFBIDOPGFGL().LanguageManager.BehaviorFinish;
-        ShowText = ServiceLocator.AFIFBMMFHID().LanguageManager.Show;
-        YourText = ServiceLocator.PEHEFLDJADA().LanguageManager.Your;
-        LastText = ServiceLocator.LPDBLMEOKFM().LanguageManager.Last;
-        YourBehaviorLastNightText = ServiceLocator.NFCGAIGBCDI().LanguageManager.YourBehaviorLastNight;
-        YourTargetLastNightText = ServiceLocator.PEHEFLDJADA().LanguageManager.YourTargetLastNight;
-        YourResultLastNightText = ServiceLocator.LHICHLPHJNA().LanguageManager.YourResultLastNight;
-        ConfirmText = ServiceLocator.FFBIDOPGFGL().LanguageManager.Confirm;
-        ResultText = ServiceLocator.AKFJHJANLGB().LanguageManager.Result;
+        PositionLabel = ServiceLocator.AudioService.LanguageManager.Position;
+        RoleLabel = ServiceLocator.AudioService.LanguageManager.Role;
+        NumLabel = ServiceLocator.AudioService.LanguageManager.Num;
+        NightLabel = ServiceLocator.AudioService.LanguageManager.Night;
+        DayLabel = ServiceLocator.AudioService.LanguageManager.Day;
+        FirstQuantifier = ServiceLocator.AudioService.LanguageManager.Quantifier_1;
+        NoLabel = ServiceLocator.AudioService.LanguageManager.No;
+        PlayerLabel = ServiceLocator.AudioService.LanguageManager.Player;
+        DieLabel = ServiceLocator.AudioService.LanguageManager.Die;
+        HumanLabel = ServiceLocator.AudioService.LanguageManager.Human;
+        MutantLabel = ServiceLocator.AudioService.LanguageManager.Mutant;
+        WinLabel = ServiceLocator.AudioService.LanguageManager.Win;
+        StartText = ServiceLocator.AudioService.LanguageManager.StrStart;
+        CheckText = ServiceLocator.AudioService.LanguageManager.Check;
+        ErrorText = ServiceLocator.AudioService.LanguageManager.Error;
+        ReturnText = ServiceLocator.AudioService.LanguageManager.Return;
+        SelectText = ServiceLocator.AudioService.LanguageManager.Select;
+        ActionLabel = ServiceLocator.AudioService.LanguageManager.Action;
+        ToDoText = ServiceLocator.AudioService.LanguageManager.ToDo;
+        PleaseText = ServiceLocator.AudioService.LanguageManager.Please;
+        TargetLabel = ServiceLocator.AudioService.LanguageManager.Target;
+        StartBehaviorText = ServiceLocator.AudioService.LanguageManager.StartBehavior;
+        BehaviorFinishText = ServiceLocator.AudioService.LanguageManager.BehaviorFinish;
+        ShowText = ServiceLocator.AudioService.LanguageManager.Show;
+        YourText = ServiceLocator.AudioService.LanguageManager.Your;
+        LastText = ServiceLocator.AudioService.LanguageManager.Last;
+        YourBehaviorLastNightText = ServiceLocator.AudioService.LanguageManager.YourBehaviorLastNight;
+        YourTargetLastNightText = ServiceLocator.AudioService.LanguageManager.YourTargetLastNight;
+        YourResultLastNightText = ServiceLocator.AudioService.LanguageManager.YourResultLastNight;
+        ConfirmText = ServiceLocator.AudioService.LanguageManager.Confirm;
+        ResultText = ServiceLocator.AudioService.LanguageManager.Result;
         VoteText = ServiceLocator.AudioService.LanguageManager.Vote;
-        ExecuteSomeoneText = ServiceLocator.BDDIKNJHHHM().LanguageManager.ExecuteSomeone;
-        NoOneDieText = ServiceLocator.OKMLBKDGICL().LanguageManager.NoOneDie;
-        FlatTicketText = ServiceLocator.PEHEFLDJADA().LanguageManager.FlatTicket;
-        DeadText = ServiceLocator.FPCNNNFHEHB().LanguageManager.Dead;
+        ExecuteSomeoneText = ServiceLocator.AudioService.LanguageManager.ExecuteSomeone;
+        NoOneDieText = ServiceLocator.AudioService.LanguageManager.NoOneDie;
+        FlatTicketText = ServiceLocator.AudioService.LanguageManager.FlatTicket;
+        DeadText = ServiceLocator.AudioService.LanguageManager.Dead;
         Text RetuernMainLabel = ReturnButton.transform.Find("Im_Title/Tx_Title").GetComponent<Text>();
-        RetuernMainLabel.text = ServiceLocator.CBEPBECGKIA().LanguageManager.ReturnMain;
+        RetuernMainLabel.text = ServiceLocator.AudioService.LanguageManager.ReturnMain;
         Text RulesLabel = RulesButton.transform.Find("Pl/Btn_Civilian").GetComponent<Text>();
-        RulesLabel.text = ServiceLocator.OKMLBKDGICL().LanguageManager.GameRules;
+        RulesLabel.text = ServiceLocator.AudioService.LanguageManager.GameRules;
         // The final vote heading is fixed once here from the vote and result texts, so it keeps
         // the language that was active when this ran.
         Text FinalVoteResult = transform.Find("BeDead").Find("SWinNum").GetComponent<Text>();

@@ -52,7 +52,7 @@ public partial class FightMgrSA : MonoBehaviour
         }
         Debug.Log("确认技能施放对象为" + (targetIndex + 1) + "号玩家");
 
-        ServiceLocator.AudioService.HintManager.OpenHintBox(SelectText + TargetLabel + ":" + NumLabel + (targetIndex + 1));
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(SelectText + TargetLabel + ":" + NumLabel + (targetIndex + 1));
         //选择施放玩家之后将失效按钮销毁
         ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(button.transform);
         ActionPanel.gameObject.SetActive(false);
@@ -78,14 +78,14 @@ public partial class FightMgrSA : MonoBehaviour
             Text Tx_Name = cttt.Find("Tx_NickName").GetComponent<Text>();
             if (votedIndex == -1)
             {
-                ServiceLocator.AudioService.HintManager.OpenHintBox(NoOneDieText);
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(NoOneDieText);
 
                 Tx_Order.text = FlatTicketText;
                 Tx_Name.text = NoOneDieText;
             }
             else
             {
-                ServiceLocator.AudioService.HintManager.OpenHintBox("有人被投票处死");
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("有人被投票处死");
                 String nickName = Players[votedIndex].NickName;
                 int order = votedIndex + 1;
                 Tx_Order.text = NumLabel + order;
@@ -125,11 +125,11 @@ public partial class FightMgrSA : MonoBehaviour
         switch (state)
         {
             case 0:
-                ServiceLocator.AudioService.HintManager.OpenHintBox(roleName + " " + BehaviorFinishText);
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(roleName + " " + BehaviorFinishText);
                 Debug.Log("结束行动");
                 break;
             case 1:
-                ServiceLocator.AudioService.HintManager.OpenHintBox(roleName + " " + StartBehaviorText);
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(roleName + " " + StartBehaviorText);
                 Debug.Log("开始行动");
                 break;
         }
@@ -169,7 +169,7 @@ public partial class FightMgrSA : MonoBehaviour
         ///
         //清除持续点击事件
         button.GetComponent<Button>().onClick.RemoveAllListeners();
-        ServiceLocator.AudioService.HintManager.OpenHintBox(ConfirmText + VoteText + ":" + NumLabel + (targetIndex + 1) + PlayerLabel);
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ConfirmText + VoteText + ":" + NumLabel + (targetIndex + 1) + PlayerLabel);
         if (targetIndex == -1)
         {
             Debug.Log("无施放对象");
@@ -207,7 +207,7 @@ public partial class FightMgrSA : MonoBehaviour
 
     public void ShowIdentifyBtnConfirm(GameObject button, GameProtocol.Enum_Role.RoleType roleType, int playerIndex)
     {
-        ServiceLocator.AudioService.HintManager.OpenHintBox(ShowText + RoleLabel + ":" + GetRoleName(roleType));
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ShowText + RoleLabel + ":" + GetRoleName(roleType));
         ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(button.transform);
         ActionPanel.gameObject.SetActive(false);
 

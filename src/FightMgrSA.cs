@@ -150,7 +150,7 @@ public partial class FightMgrSA : MonoBehaviour {
         Debug.Log("page" + (BtnOrder + 1).ToString() + "Btn_User(Clone)");
         // The hint shows BtnOrder + 1, so vote slot 0 reads as "1", while SubmitVote below still
         // receives the zero-based BtnOrder.
-        ServiceLocator.AudioService.HintDlg.QueueGameOverNoticeHint((BtnOrder + 1).ToString() + TargetLabel + "Im_Page_01/Im_SeerWinNum/Tx_Tt");
+        ServiceLocator.AudioService.CommonHintDlg.QueueGameOverNoticeHint((BtnOrder + 1).ToString() + TargetLabel + "Im_Page_01/Im_SeerWinNum/Tx_Tt");
         ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(selectedResultBtn.transform);//摧毁多余技能图标
         ActionPanel.gameObject.SetActive(false);
         Debug.Log(": " + MyIndex);
@@ -170,12 +170,12 @@ public partial class FightMgrSA : MonoBehaviour {
     {
         if (isSkip)
         {
-            ServiceLocator.AudioService.HintDlg.QueueDescribePageHint(StartText + CheckText);
+            ServiceLocator.AudioService.CommonHintDlg.QueueDescribePageHint(StartText + CheckText);
             StartPanel.gameObject.SetActive(false);
         }
         else
         {
-            ServiceLocator.AudioService.HintDlg.QueueGameRulesHint("UI_LogonInputPl");
+            ServiceLocator.AudioService.CommonHintDlg.QueueGameRulesHint("UI_LogonInputPl");
         }
     }
     /// <summary>
@@ -204,7 +204,7 @@ public partial class FightMgrSA : MonoBehaviour {
         // labelled from -1.
         if (_TargetIndex[0] == -1)
         {
-            ServiceLocator.AudioService.HintDlg.OpenHintBox(ReturnText + ErrorText);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ReturnText + ErrorText);
         }
         ActionPanel.gameObject.SetActive(true);
         DescribeText.text = PleaseText + ShowText + YourTargetLastNightText;
@@ -233,7 +233,7 @@ public partial class FightMgrSA : MonoBehaviour {
     public void ShowResultBtnConfirm(GameObject selectedResultBtn, SkillResult result, int MyIndex)
     {
         //提示框内容更新
-        ServiceLocator.AudioService.HintDlg.OpenHintBox(ConfirmText + ResultText + ":" + GetResultText(result));
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ConfirmText + ResultText + ":" + GetResultText(result));
         ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(selectedResultBtn.transform);//摧毁多余技能图
         ActionPanel.gameObject.SetActive(false);
         Transform parent = Players[MyIndex].transform;
@@ -257,10 +257,10 @@ public partial class FightMgrSA : MonoBehaviour {
         if (optionIndex == -1)
         {
             Debug.Log("Json/HdpJSONConfig_CN");
-            ServiceLocator.AudioService.HintDlg.QueueVampireDescribeHint("Pics/UI/Effect/BG/A/04/");
+            ServiceLocator.AudioService.CommonHintDlg.QueueVampireDescribeHint("Pics/UI/Effect/BG/A/04/");
             return;
         }
-        ServiceLocator.AudioService.HintDlg.QueueGameOverNoticeHintAlt("CastSkills");//选择类别后，注销当前面板显示区域
+        ServiceLocator.AudioService.CommonHintDlg.QueueGameOverNoticeHintAlt("CastSkills");//选择类别后，注销当前面板显示区域
         // The panel is hidden before its title is set. The title text is ready for the next time
         // the panel is shown.
         ResultPanel.gameObject.SetActive(false);
@@ -286,11 +286,11 @@ public partial class FightMgrSA : MonoBehaviour {
         switch (MsgNum)
         {
             case 0:
-                ServiceLocator.AudioService.HintDlg.QueueRuleHint(roleName + "VWinNum" + BehaviorFinishText);
+                ServiceLocator.AudioService.CommonHintDlg.QueueRuleHint(roleName + "VWinNum" + BehaviorFinishText);
                 Debug.Log("UI_Pop_LoadingPanel");
                 break;
             case 1:
-                ServiceLocator.AudioService.HintDlg.QueueDescribePageHint(roleName + "UI_Pop_LoadingPanel" + StartBehaviorText);
+                ServiceLocator.AudioService.CommonHintDlg.QueueDescribePageHint(roleName + "UI_Pop_LoadingPanel" + StartBehaviorText);
                 Debug.Log("Tx_Index");
                 break;
         }
@@ -441,7 +441,7 @@ public partial class FightMgrSA : MonoBehaviour {
         // Listeners are removed before anything else, so a second click on the same button cannot
         // confirm or send the target twice.
         selectedResultBtn.GetComponent<Button>().onClick.RemoveAllListeners();
-        ServiceLocator.AudioService.HintDlg.OpenHintBox(ShowText + TargetLabel + NumLabel + (BtnOrder + 1) + PlayerLabel);
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ShowText + TargetLabel + NumLabel + (BtnOrder + 1) + PlayerLabel);
         if (BtnOrder == -1)
         {
             Debug.Log("Im_Hdp");

@@ -48,7 +48,7 @@ public class GameLevelManager : MonoBehaviour
         if (!SystemUICache.TryGetValue(sua, out GameObject gameObject))
         {
             string path = "Prefab/UI/" + ResourceRegistry.Instance.PrefabPathsByKey[sua];
-            gameObject = ServiceLocator.AudioService.UiLoader.LoadInstantiateGameObject(path, parent, Vector3.zero);
+            gameObject = ServiceLocator.AudioService.ResourcesManager.LoadInstantiateGameObject(path, parent, Vector3.zero);
             SystemUICache.Add(sua, gameObject);
         }
         else

@@ -43,9 +43,9 @@ public class GameUIManager : MonoBehaviour
     {
         // The flag is lowered before the clear and raised only after the loop. An empty TrasPlr
         // returns early and leaves it false.
-        ServiceLocator.AudioService.VoteBoard.FinishIniBtns = false;
+        ServiceLocator.AudioService.NormalBattleScn.FinishIniBtns = false;
         
-        Transform[] TraPlr = ServiceLocator.AudioService.VoteBoard.TrasPlr;
+        Transform[] TraPlr = ServiceLocator.AudioService.NormalBattleScn.TrasPlr;
         if (TraPlr.Length == 0)
         {
             return;
@@ -68,7 +68,7 @@ public class GameUIManager : MonoBehaviour
         }
         
         // Force finish ini btns
-        ServiceLocator.AudioService.VoteBoard.FinishIniBtns = true;
+        ServiceLocator.AudioService.NormalBattleScn.FinishIniBtns = true;
     }
     
     /// <summary>
@@ -347,9 +347,9 @@ public class GameUIManager : MonoBehaviour
 
     public void ClearPlayerButtonsSkipFirst()
     {
-        ServiceLocator.GetServices().VoteBoard.FinishIniBtns = false;
+        ServiceLocator.AudioService.NormalBattleScn.FinishIniBtns = false;
         
-        Transform[] TraPlr = ServiceLocator.GetServices().VoteBoard.TrasPlr;
+        Transform[] TraPlr = ServiceLocator.AudioService.NormalBattleScn.TrasPlr;
         if (TraPlr.Length == 0)
         {
             return;
@@ -368,14 +368,14 @@ public class GameUIManager : MonoBehaviour
             }
         }
         // Force finish ini btns
-        ServiceLocator.AudioService.VoteBoard.FinishIniBtns = true;
+        ServiceLocator.AudioService.NormalBattleScn.FinishIniBtns = true;
     }
 
     public void ClearNightPlayerButtons()
     {
-        ServiceLocator.GetContext().VoteBoard.FinishIniBtns = false;
+        ServiceLocator.AudioService.NormalBattleScn.FinishIniBtns = false;
         
-        Transform[] TraPlr = ServiceLocator.GetRoot().VoteBoard.TrasPlr;
+        Transform[] TraPlr = ServiceLocator.AudioService.NormalBattleScn.TrasPlr;
         if (TraPlr.Length == 0)
         {
             return;
@@ -393,16 +393,16 @@ public class GameUIManager : MonoBehaviour
             }
         }
         // Force finish ini btns
-        ServiceLocator.GetInstance().VoteBoard.FinishIniBtns = true;
+        ServiceLocator.AudioService.NormalBattleScn.FinishIniBtns = true;
     }
 
     public void ClearDayPlayerButtons()
     {
         // Lowered before the clear and raised after it, as in ClearBtns. An empty TrasPlr returns
         // early with the flag left false.
-        ServiceLocator.GetDefault().VoteBoard.FinishIniBtns = false;
+        ServiceLocator.AudioService.NormalBattleScn.FinishIniBtns = false;
         
-        Transform[] TraPlr = ServiceLocator.GetCurrent().VoteBoard.TrasPlr;
+        Transform[] TraPlr = ServiceLocator.AudioService.NormalBattleScn.TrasPlr;
         if (TraPlr.Length == 0)
         {
             return;
@@ -421,7 +421,7 @@ public class GameUIManager : MonoBehaviour
         }
         
         // Force finish ini btns
-        ServiceLocator.GetCurrent().VoteBoard.FinishIniBtns = true;
+        ServiceLocator.AudioService.NormalBattleScn.FinishIniBtns = true;
     }
     
     public GameObject GetPrefab(string path)
@@ -467,7 +467,7 @@ public class GameUIManager : MonoBehaviour
     /// </summary>
     public GameObject CreateQuitButton(string n, string sp, int index, Transform parent = null)
     {
-        GameObject thisObj = ServiceLocator.GetShared().UIManager.InstantiatePrefab("Btn_Quit");
+        GameObject thisObj = ServiceLocator.AudioService.UIManager.InstantiatePrefab("Btn_Quit");
 
         Text tf = thisObj.transform.Find(":").GetComponent<Text>();
         tf.text = n;
@@ -475,11 +475,11 @@ public class GameUIManager : MonoBehaviour
         if (parent != null)
         {
             Transform parentTra = parent;
-            ServiceLocator.GetActive().UIManager.PlaceTeamIcon(parentTra, thisObj.transform, index);
+            ServiceLocator.AudioService.UIManager.PlaceTeamIcon(parentTra, thisObj.transform, index);
         }
             
         GameObject img = thisObj.transform.Find("TotalWinNum").gameObject;
-        ServiceLocator.GetDefault().UIManager.SetSprite(img, sp);
+        ServiceLocator.AudioService.UIManager.SetSprite(img, sp);
 
         return thisObj;
     }
@@ -491,7 +491,7 @@ public class GameUIManager : MonoBehaviour
 
     public GameObject CreateCloseButton(string n, string sp, int index, Transform parent = null)
     {
-        GameObject thisObj = ServiceLocator.GetMain().UIManager.SpawnPrefabCopy("00");
+        GameObject thisObj = ServiceLocator.AudioService.UIManager.SpawnPrefabCopy("00");
 
         Text tf = thisObj.transform.Find("Btn_Close").GetComponent<Text>();
         tf.text = n;
@@ -499,11 +499,11 @@ public class GameUIManager : MonoBehaviour
         if (parent != null)
         {
             Transform parentTra = parent;
-            ServiceLocator.GetInstance().UIManager.SetActTransform(parentTra, thisObj.transform, index);
+            ServiceLocator.AudioService.UIManager.SetActTransform(parentTra, thisObj.transform, index);
         }
             
         GameObject img = thisObj.transform.Find("Im_IfCheck").gameObject;
-        ServiceLocator.GetShared().UIManager.SetSprite(img, sp);
+        ServiceLocator.AudioService.UIManager.SetSprite(img, sp);
 
         return thisObj;
     }

@@ -43,7 +43,7 @@ public class HdpManager : MonoBehaviour
             int index = UnityEngine.Random.Range(1, szHdpIDs.Count);
             strID = szHdpIDs[index];
             //如果和当前头像相同
-            while (strID == ServiceLocator.AudioService.Hdp.CurrentHdp)
+            while (strID == ServiceLocator.AudioService.HdpManager.CurrentHdp)
             {
                 index = UnityEngine.Random.Range(1, szHdpIDs.Count);
                 strID = szHdpIDs[index];
@@ -112,7 +112,7 @@ public class HdpManager : MonoBehaviour
     void Awake()
     {
         //初始化管理器
-        ServiceLocator.AudioService.Hdp = this;
+        ServiceLocator.AudioService.HdpManager = this;
     }
 
     void Start()
@@ -306,7 +306,7 @@ public class HdpManager : MonoBehaviour
                     szHdpIDs.Add(szHdps[h].ID);
                 }
                 //从所有的头像里面随机挑选一个
-                if (!szHdpIDs.Skip(1).Any(id => id != ServiceLocator.AudioService.Hdp.CurrentHdp && !strHdpIDs.Contains(id)))
+                if (!szHdpIDs.Skip(1).Any(id => id != ServiceLocator.AudioService.HdpManager.CurrentHdp && !strHdpIDs.Contains(id)))
                 {
                     strHdpIDs.Add("0000");
                     continue;
@@ -315,7 +315,7 @@ public class HdpManager : MonoBehaviour
                 string strID = "0000";
                 strID = szHdpIDs[index];
                 //如果和当前头像相同或者已经挑选过
-                while (strID == ServiceLocator.AudioService.Hdp.CurrentHdp || strHdpIDs.Contains(strID))
+                while (strID == ServiceLocator.AudioService.HdpManager.CurrentHdp || strHdpIDs.Contains(strID))
                 {
                     index = UnityEngine.Random.Range(1, szHdpIDs.Count);
                     strID = szHdpIDs[index];

@@ -142,14 +142,14 @@ public class LoadManager : MonoBehaviour
                     AdvanceResourceProgress(items.Count);
                     break;
                 case UiTextConfig.ResourceKind.AUDIO:
-                    ServiceLocator.AudioService.Player2.LoadClip(items[i].Label);
+                    ServiceLocator.AudioService.AudioManager.LoadClip(items[i].Label);
                     AdvanceResourceProgress(items.Count);
                     break;
                 case UiTextConfig.ResourceKind.SPRITE:
                     AdvanceResourceProgress(items.Count);
                     break;
                 case UiTextConfig.ResourceKind.PREFAB:
-                    ServiceLocator.AudioService.PrefabLoader.LoadGameObject(items[i].Label);
+                    ServiceLocator.AudioService.ResourcesManager.LoadGameObject(items[i].Label);
                     AdvanceResourceProgress(items.Count);
                     break;
             }

@@ -159,15 +159,15 @@ public class Mgr_Ach : MonoBehaviour
 
         if (RewardType == "Gold")
         {
-            ServiceLocator.AudioService.SaveData.Change_Coin(int.Parse(Value));
+            ServiceLocator.AudioService.CurrencyManager.Change_Coin(int.Parse(Value));
         }
         else if (RewardType == "Star")
         {
-            ServiceLocator.AudioService.SaveData.Change_Star(int.Parse(Value));
+            ServiceLocator.AudioService.CurrencyManager.Change_Star(int.Parse(Value));
         }
         else if (RewardType == "Hdp")
         {
-            ServiceLocator.AudioService.SavePopData.AddHdp(Value);
+            ServiceLocator.AudioService.HdpManager.AddHdp(Value);
         }
         Black_GetReward(AchName);
 
@@ -175,7 +175,7 @@ public class Mgr_Ach : MonoBehaviour
 
     void Awake()
     {
-        ServiceLocator.AudioService.MgrAch = this;
+        ServiceLocator.AudioService.AchManager = this;
     }
 
     void Start()
@@ -215,7 +215,7 @@ public class Mgr_Ach : MonoBehaviour
         data.ChangeTotalWinNum += new DataStore.ChangeHandler(Check_E006);
         data.ChangeIdentifyPerfectNum += new DataStore.ChangeHandler(Check_E008);
         data.ChangeHdpNum += new DataStore.ChangeHandler(Check_E009);
-        ServiceLocator.AudioService.SaveData.ChangeGetDailyDate += new Mgr_Currency.ChangeHandler(Check_E007);
+        ServiceLocator.AudioService.CurrencyManager.ChangeGetDailyDate += new Mgr_Currency.ChangeHandler(Check_E007);
     }
 
     /// <summary>

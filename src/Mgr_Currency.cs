@@ -134,7 +134,7 @@ public class Mgr_Currency : MonoBehaviour {
         // earnings.
         if (amount > 0)
         {
-            ServiceLocator.AudioService.AchievementManager.Change_EarnCoinNum(amount);
+            ServiceLocator.AudioService.DataStore.Change_EarnCoinNum(amount);
             ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.Coin + "+" + amount);
         }
         else
@@ -193,7 +193,7 @@ public class Mgr_Currency : MonoBehaviour {
 
         if (amount > 0)
         {
-            ServiceLocator.AudioService.AchievementManager.Change_EarnStarNum(amount);
+            ServiceLocator.AudioService.DataStore.Change_EarnStarNum(amount);
             ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.Star + "+" + amount);
         }
         else
@@ -212,9 +212,9 @@ public class Mgr_Currency : MonoBehaviour {
         {
             ServiceLocator.AudioService.CurrencyManager.DailyDate = TimeMgr.Instance.GetCurrentTime();
             Coin += 5;
-            ServiceLocator.AudioService.AchievementManager.Change_EarnCoinNum(5);
+            ServiceLocator.AudioService.DataStore.Change_EarnCoinNum(5);
             ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.DailyCoins + "5");
-            ServiceLocator.AudioService.AchievementManager.Change_EnterGameNum(1);
+            ServiceLocator.AudioService.DataStore.Change_EnterGameNum(1);
             ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(ServiceLocator.AudioService.LanguageManager.DailyEnterGame);
             // DailyDate is set here and also before the coins are added, so ChangeGetDailyDate
             // fires twice per claim.

@@ -3,7 +3,7 @@ using UnityEngine;
 
 public partial class Mgr_Language: MonoBehaviour {
     private void RegisterInstance3() {
-        ServiceLocator.GetInstance().LanguageMgr = this;
+        ServiceLocator.AudioService.LanguageManager = this;
     }
     private void InitializeBindings() {
         BindUiElements();

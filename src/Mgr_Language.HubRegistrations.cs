@@ -238,15 +238,15 @@ public partial class Mgr_Language : MonoBehaviour
         CurrencySys = LanguageManager.FetchInstance().GetUserCloneText("Im_Ro");
         Setting = LanguageManager.ServeInstance().GetProgressText("ResultCursed");
     }
-    private void RegisterWithSeventhHub() { ServiceLocator.SeventhHub().LanguageMgr = this; }
-    private void RegisterWithFirstHub() { ServiceLocator.FirstHub().LanguageMgr = this; }
-    private void RegisterWithSecondHub() { ServiceLocator.SecondHub().LanguageMgr = this; }
-    private void RegisterWithThirdHub() { ServiceLocator.ThirdHub().LanguageMgr = this; }
-    private void RegisterWithFourthHub() { ServiceLocator.FourthHub().LanguageMgr = this; }
-    private void RegisterWithFifthHub() { ServiceLocator.FifthHub().LanguageMgr = this; }
+    private void RegisterWithSeventhHub() { ServiceLocator.AudioService.LanguageManager = this; }
+    private void RegisterWithFirstHub() { ServiceLocator.AudioService.LanguageManager = this; }
+    private void RegisterWithSecondHub() { ServiceLocator.AudioService.LanguageManager = this; }
+    private void RegisterWithThirdHub() { ServiceLocator.AudioService.LanguageManager = this; }
+    private void RegisterWithFourthHub() { ServiceLocator.AudioService.LanguageManager = this; }
+    private void RegisterWithFifthHub() { ServiceLocator.AudioService.LanguageManager = this; }
     public void SetLanguage3(string language) { LanguageManager.SupplyInstance().LoadLogonSystem(language); LoadLocalizedStrings(); if (ChangeEveryLanguage != null) ChangeEveryLanguage(); }
     public void ApplyLanguageOverride(string language) { LanguageManager.SupplyInstance().LoadLogonSystem(language); LoadLanguageStrings2(); if (ChangeEveryLanguage != null) ChangeEveryLanguage(); }
     public void ApplyLanguageSelection(string language) { LanguageManager.ResolveInstance().LoadLogonSystem(language); BindUiReferences(); if (ChangeEveryLanguage != null) ChangeEveryLanguage(); }
-    private void RegisterWithSixthHub() { ServiceLocator.SixthHub().LanguageMgr = this; }
+    private void RegisterWithSixthHub() { ServiceLocator.AudioService.LanguageManager = this; }
     private void ReloadTexts3() { ReloadTexts(); }
 }

@@ -242,7 +242,7 @@ public partial class Mgr_Language : MonoBehaviour
 	}
 
     private void RegisterSingletonInstance() {
-        ServiceLocator.GetInstance().Language = this;
+        ServiceLocator.AudioService.LanguageManager = this;
     }
 
     private void BeginLanguageLoad() {

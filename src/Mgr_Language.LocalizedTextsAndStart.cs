@@ -241,7 +241,7 @@ public partial class Mgr_Language : MonoBehaviour
 
 	private void RegisterInstance()
 	{
-		ServiceLocator.GetCurrent().LanguageManager = this;
+		ServiceLocator.AudioService.LanguageManager = this;
 	}
 
 	private void ReloadView()
@@ -261,7 +261,7 @@ public partial class Mgr_Language : MonoBehaviour
 
 	private void RegisterLocalManager()
 	{
-		ServiceLocator.GetLocal().LanguageManager = this;
+		ServiceLocator.AudioService.LanguageManager = this;
 	}
 
 	public void ChangeLanguage2(string languageCode)
@@ -276,6 +276,6 @@ public partial class Mgr_Language : MonoBehaviour
 
 	private void RegisterFrameworkManager()
 	{
-		ServiceLocator.GetFramework().LanguageManager = this;
+		ServiceLocator.AudioService.LanguageManager = this;
 	}
 }

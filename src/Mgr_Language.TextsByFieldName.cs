@@ -323,7 +323,7 @@ public partial class Mgr_Language : MonoBehaviour {
 	/// instance stays referenced until another one registers.
 	/// </summary>
 	private void RegisterInstance2(){
-		ServiceLocator.GetInstance().LanguageMgr = this;
+		ServiceLocator.AudioService.LanguageManager = this;
 	}
 	#endregion
 }

@@ -254,6 +254,6 @@ public partial class Mgr_Language : MonoBehaviour
 
     private void RegisterSelf()
     {
-		ServiceLocator.GetInstance().LanguageMgr = this;
+		ServiceLocator.AudioService.LanguageManager = this;
     }
 }

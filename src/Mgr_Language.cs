@@ -52,7 +52,7 @@ public partial class Mgr_Language : MonoBehaviour
 
     private void RegisterLanguageManager()
     {
-        ServiceLocator.GetLocator().MgrLanguage = this;
+        ServiceLocator.AudioService.LanguageManager = this;
     }
 
     private void InitializeTextBindings()

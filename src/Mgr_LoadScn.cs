@@ -5,7 +5,7 @@ public class Mgr_LoadScn : MonoBehaviour
 {
     private void Awake()
     {
-        ServiceLocator.AudioService.GIOJBBFMJNP = this;
+        ServiceLocator.AudioService.SceneLoader = this;
     }
 
     public void LoadScn(string sceneName)

@@ -10,48 +10,48 @@ public class Mgr_Progress : MonoBehaviour
         // Unity runs an IEnumerator Start as a coroutine, so this wait delays every load by about
         // 0.1 seconds of scaled time, giving other objects' Awake and Start a chance to run first.
         yield return new WaitForSeconds(0.1f);
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadHdpsAlreadyHave();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadCurrentHdp();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadAchsAlreadyAchieved();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadAchsAreadyGetReward();
+        ServiceLocator.AudioService.SaveManager.LoadHdpsAlreadyHave();
+        ServiceLocator.AudioService.SaveManager.LoadCurrentHdp();
+        ServiceLocator.AudioService.SaveManager.LoadAchsAlreadyAchieved();
+        ServiceLocator.AudioService.SaveManager.LoadAchsAreadyGetReward();
 
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadCoin();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadStar();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadTotalNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadTotalWinNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadWolfManNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadWolfManWinNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadVampireNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadVampireWinNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadSeerNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadSeerWinNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadGuardNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadGuardWinNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadCivilianNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadCivilianWinNum();
+        ServiceLocator.AudioService.SaveManager.LoadCoin();
+        ServiceLocator.AudioService.SaveManager.LoadStar();
+        ServiceLocator.AudioService.SaveManager.LoadTotalNum();
+        ServiceLocator.AudioService.SaveManager.LoadTotalWinNum();
+        ServiceLocator.AudioService.SaveManager.LoadWolfManNum();
+        ServiceLocator.AudioService.SaveManager.LoadWolfManWinNum();
+        ServiceLocator.AudioService.SaveManager.LoadVampireNum();
+        ServiceLocator.AudioService.SaveManager.LoadVampireWinNum();
+        ServiceLocator.AudioService.SaveManager.LoadSeerNum();
+        ServiceLocator.AudioService.SaveManager.LoadSeerWinNum();
+        ServiceLocator.AudioService.SaveManager.LoadGuardNum();
+        ServiceLocator.AudioService.SaveManager.LoadGuardWinNum();
+        ServiceLocator.AudioService.SaveManager.LoadCivilianNum();
+        ServiceLocator.AudioService.SaveManager.LoadCivilianWinNum();
 
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadIdentifyNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadIdentifyPerfectNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadIdentifyRoleNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadIdentifyRoleCorrectNum();
+        ServiceLocator.AudioService.SaveManager.LoadIdentifyNum();
+        ServiceLocator.AudioService.SaveManager.LoadIdentifyPerfectNum();
+        ServiceLocator.AudioService.SaveManager.LoadIdentifyRoleNum();
+        ServiceLocator.AudioService.SaveManager.LoadIdentifyRoleCorrectNum();
 
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadAchNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadHdpNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadDeadNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadEnterGameNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadEarnCoinNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadEarnStarNum();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadHumanPerfect();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadMutantPerfect();
+        ServiceLocator.AudioService.SaveManager.LoadAchNum();
+        ServiceLocator.AudioService.SaveManager.LoadHdpNum();
+        ServiceLocator.AudioService.SaveManager.LoadDeadNum();
+        ServiceLocator.AudioService.SaveManager.LoadEnterGameNum();
+        ServiceLocator.AudioService.SaveManager.LoadEarnCoinNum();
+        ServiceLocator.AudioService.SaveManager.LoadEarnStarNum();
+        ServiceLocator.AudioService.SaveManager.LoadHumanPerfect();
+        ServiceLocator.AudioService.SaveManager.LoadMutantPerfect();
 
         // Player data and daily data are loaded last, after every counter above, and stay just
         // before the daily reward step.
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadPlayerData();
-        ServiceLocator.AudioService.GLKKLFBLFOD.LoadDaily();
+        ServiceLocator.AudioService.SaveManager.LoadPlayerData();
+        ServiceLocator.AudioService.SaveManager.LoadDaily();
         // The daily coin reward is granted only after a second short wait, so it runs after
         // LoadDaily and the other loads above have finished.
         yield return new WaitForSeconds(0.1f);
-        ServiceLocator.AudioService.IEHMNHPIEON.GetDailyCoin();
+        ServiceLocator.AudioService.CurrencyManager.GetDailyCoin();
 
     }
     void Update()
@@ -61,18 +61,18 @@ public class Mgr_Progress : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.Q))
         {
             List<string> emptyList = new List<string> { };
-            ServiceLocator.AudioService.BBGHLGJPBMC.DHFHEIFLJDM = emptyList;
-            ServiceLocator.AudioService.ODKOECCIKHC.LLMHONBPDEI = 0;
+            ServiceLocator.AudioService.AchManager.DHFHEIFLJDM = emptyList;
+            ServiceLocator.AudioService.DataStore.LLMHONBPDEI = 0;
         }
         if (Input.GetKeyDown(KeyCode.E))
         {
             // Each E press calls Change_TotalNum with 100 and each W press calls
             // Change_IdentifyPerfectNum with 50, once per key press.
-            ServiceLocator.AudioService.ODKOECCIKHC.Change_TotalNum(100);
+            ServiceLocator.AudioService.DataStore.Change_TotalNum(100);
         }
         if (Input.GetKeyDown(KeyCode.W))
         {
-            ServiceLocator.AudioService.ODKOECCIKHC.Change_IdentifyPerfectNum(50);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyPerfectNum(50);
         }
     }
 }

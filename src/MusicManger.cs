@@ -34,7 +34,7 @@ public class MusicManger : MonoBehaviour
 
     private void Awake()
     {
-        ServiceLocator.AudioService.Player2 = this;
+        ServiceLocator.AudioService.AudioManager = this;
         InitLoad();
     }
 
@@ -155,7 +155,7 @@ public class MusicManger : MonoBehaviour
         {
             return audioClip;
         }
-        audioClip = ServiceLocator.AudioService.resLoadManger.LoadClip(path);
+        audioClip = ServiceLocator.AudioService.ResourcesManager.LoadClip(path);
         audioClipBuffer.Add(path, audioClip);
         return audioClip;
     }

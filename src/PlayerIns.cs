@@ -25,7 +25,7 @@ public class PlayerIns : MonoBehaviour
             // modes keep the given name.
             if (nickName == "玩家")
             {
-                this.NickName = ServiceLocator.AudioService.PFGGBBENMOD.MBBGCLPHKPK;
+                this.NickName = ServiceLocator.AudioService.DataPlayer.MBBGCLPHKPK;
             }
         }
         this.Index = index;
@@ -35,7 +35,7 @@ public class PlayerIns : MonoBehaviour
         // Index is 0-based, so seat 0 shows as the position label followed by 1.
         this.transform.Find("Tx_Num").GetComponent<Text>().text = positionPrefix + (1 + this.Index).ToString();
         {
-            string UI_Img_HdpPath = ServiceLocator.AudioService.FMCICELCLPO.GetHdpPathByID(headId);
+            string UI_Img_HdpPath = ServiceLocator.AudioService.HdpManager.GetHdpPathByID(headId);
         	// Sprite is loaded from the path looked up for headId.
         	this.transform.Find("Im_Hd").GetComponent<Image>().sprite = Resources.Load<Sprite>(UI_Img_HdpPath);
 		}

@@ -8,9 +8,9 @@ public class Scn_Main_Mgr : MonoBehaviour
     {
     UIManager.GetInstance().CloseAllUIForms();
     UIManager.GetInstance().CloseAllUIForms();
-    if (ServiceLocator.AudioService.AIHBMFPMOBK != null)
+    if (ServiceLocator.AudioService.MainAudio != null)
     {
-    GameObject audioObject = ServiceLocator.AudioService.AIHBMFPMOBK.gameObject;        if (audioObject!= null)
+    GameObject audioObject = ServiceLocator.AudioService.MainAudio.gameObject;        if (audioObject!= null)
         {
             UnityEngine.Object.Destroy(audioObject);
         }

@@ -14,19 +14,19 @@ public class ServerC : MonoBehaviour {
 	{
 		int state = stateModel.State;
 		RoleType roleType = stateModel.RoleType;
-		ServiceLocator.AudioService.FightPanel.ShowRoleBehaviourState(state,roleType);
+		ServiceLocator.AudioService.NormalBattleScn.ShowRoleBehaviourState(state,roleType);
 	}
 	public void ApplyVoteConfirmForOtherPlayer (int type ,int area , ShowVoteConfirmModel m) => RobotVote(type,area,m);
 	public void RobotVote (int type ,int area , ShowVoteConfirmModel voteConfirmModel)
 	{
 		int index = voteConfirmModel.Index;
 		int targetIndex = voteConfirmModel.TargetIndex;
-		ServiceLocator.AudioService.FightPanel.SetOtherPlrShowVote(index,targetIndex);
+		ServiceLocator.AudioService.NormalBattleScn.SetOtherPlrShowVote(index,targetIndex);
 	}
 	public void SomeOneRoleChange (int type ,int area , FightSelfModel selfModel)
 	{
 		Debug.Log("玩家现在的角色是"+selfModel.Role);
-		ServiceLocator.AudioService.FightPanel.UpDatePlrSelf(selfModel.Role,selfModel.Index);
+		ServiceLocator.AudioService.NormalBattleScn.UpDatePlrSelf(selfModel.Role,selfModel.Index);
 	}
 	public void ShowIdentifyButtonsCenter (int type ,int area , ShowIdentifyModel m) => CanShowIdentify(type,area,m);
 	public void ShowIdentifyButtonsOnSkill (int type ,int area , ShowIdentifyModel m) => CanShowIdentify(type,area,m);
@@ -35,19 +35,19 @@ public class ServerC : MonoBehaviour {
 	{
 		int index = identifyModel.Index;
 		RoleType[] roles = identifyModel.Roles;
-		ServiceLocator.AudioService.FightPanel.ShowIdentifyBtns(index,roles);
+		ServiceLocator.AudioService.NormalBattleScn.ShowIdentifyBtns(index,roles);
 	}
 	public void ShowGameSettlemen (int type ,int area , GameSettlementModel settlementModel)
 	{
 		Debug.Log("游戏结束");
 		int fightResult = settlementModel.FightResult;
-		ServiceLocator.AudioService.FightPanel.GameSettlement(fightResult);
+		ServiceLocator.AudioService.NormalBattleScn.GameSettlement(fightResult);
 	}
 	public void RobotShowSkill (int type ,int area , ShowSkillConfirmModel skillConfirmModel)
 	{
 		int index = skillConfirmModel.Index;
 		SkillActiveType skill = skillConfirmModel.Skill;
-		ServiceLocator.AudioService.FightPanel.SetOtherPlrShowSkill(index,skill);
+		ServiceLocator.AudioService.NormalBattleScn.SetOtherPlrShowSkill(index,skill);
 	}
 	public void ShowSkillButtonsMain (int type ,int area , ShowSkillModel m) => CanShowSkill(type,area,m);
 	public void ShowSkillButtonsOnFight (int type ,int area , ShowSkillModel m) => CanShowSkill(type,area,m);
@@ -56,88 +56,88 @@ public class ServerC : MonoBehaviour {
 	{
 		int index = skillModel.Index;
 		SkillActiveType[] skills = skillModel.Skills;
-		ServiceLocator.AudioService.FightPanel.ShowSkillBtns(index,skills);
+		ServiceLocator.AudioService.NormalBattleScn.ShowSkillBtns(index,skills);
 	}
 	public void CastResult (int type ,int area , CastResultModel castResultModel)
 	{
 		SkillResult result = castResultModel.Result;
 		int index = castResultModel.Index;
-		ServiceLocator.AudioService.FightPanel.CastResultBtn(result,index);
+		ServiceLocator.AudioService.NormalBattleScn.CastResultBtn(result,index);
 	}
 	public void ShowCastTargetButtons (int type ,int area , CastTargetModel m) => TargetCanCast(type,area,m);
 	public void TargetCanCast (int type ,int area , CastTargetModel castTargetModel)
 	{
 		List<int> targets = castTargetModel.TargetsIndex;
 		int index = castTargetModel.Index;
-		ServiceLocator.AudioService.FightPanel.CastTargetBtns(targets,index);
+		ServiceLocator.AudioService.NormalBattleScn.CastTargetBtns(targets,index);
 	}
 	public void IfCanIdentificate (int type ,int area , bool canIdentify)
 	{
 		if (canIdentify)
 		{
-			ServiceLocator.AudioService.FightPanel.StartIdentificate();
+			ServiceLocator.AudioService.NormalBattleScn.StartIdentificate();
 		}
 		else
 		{
-			ServiceLocator.AudioService.HintPanel.OpenHintBox (ServiceLocator.AudioService.LanguageManager.ExceedingTime);
-			ServiceLocator.AudioService.FightPanel.OpenIfCheckPl();
+			ServiceLocator.AudioService.CommonHintDlg.OpenHintBox (ServiceLocator.AudioService.LanguageManager.ExceedingTime);
+			ServiceLocator.AudioService.NormalBattleScn.OpenIfCheckPl();
 		}
 	}
 	public void ApplyNightStartMain (int type ,int area , NightIniModel m) => IniNight(type,area,m);
 	public void IniNight (int type ,int area , NightIniModel nightModel)
 	{
-		ServiceLocator.AudioService.OperatePanel.ClearBtns();
+		ServiceLocator.AudioService.UIManager.ClearBtns();
 		int nightIndex = nightModel.NightIndex;
 		List<int> deadPlrs = nightModel.DeadPlrs;
-		ServiceLocator.AudioService.OperatePanel.ClearBtns();
-		ServiceLocator.AudioService.FightPanel.ChangeToNight(nightIndex,deadPlrs);
+		ServiceLocator.AudioService.UIManager.ClearBtns();
+		ServiceLocator.AudioService.NormalBattleScn.ChangeToNight(nightIndex,deadPlrs);
 	}
 	public void ShowSelfInfo (int type ,int area , FightSelfModel selfModel)
 	{
-		ServiceLocator.AudioService.FightPanel.UpDatePlrSelf(selfModel.Role,selfModel.Index);
+		ServiceLocator.AudioService.NormalBattleScn.UpDatePlrSelf(selfModel.Role,selfModel.Index);
 	}
 	public void IfShowSkillSuc (int type ,int area , int code)
 	{
 		if (code==1)
 		{return;}
-		ServiceLocator.AudioService.HintPanel.OpenHintBox ("Error");
+		ServiceLocator.AudioService.CommonHintDlg.OpenHintBox ("Error");
 	}
 	public void IfCastSkillSuc (int type ,int area , int code)
 	{
 		if (code==1)
 		{return;}
-		ServiceLocator.AudioService.HintPanel.OpenHintBox ("Error");
+		ServiceLocator.AudioService.CommonHintDlg.OpenHintBox ("Error");
 	}
 	public void OpenWayHint (int type ,int area , int m) => IfShowTargetSuc(type,area,m);
 	public void IfShowTargetSuc (int type ,int area , int code)
 	{
 		if (code==1)
 		{return;}
-		ServiceLocator.AudioService.HintPanel.OpenHintBox ("Error");
+		ServiceLocator.AudioService.CommonHintDlg.OpenHintBox ("Error");
 	}
 	public void IfCanCheckRole (int type ,int area , bool canCheckRole)
 	{
 		bool canCheck = canCheckRole;
-		ServiceLocator.AudioService.FightPanel.StartCheck(canCheck);
+		ServiceLocator.AudioService.NormalBattleScn.StartCheck(canCheck);
 	}
 	public void OpenPurchaseHint (int type ,int area , int m) => IfCastTargetSuc(type,area,m);
 	public void IfCastTargetSuc (int type ,int area , int code)
 	{
 		if (code==1)
 		{return;}
-		ServiceLocator.AudioService.HintPanel.OpenHintBox ("Error");
+		ServiceLocator.AudioService.CommonHintDlg.OpenHintBox ("Error");
 	}
 	public void RobotShowTarget (int type ,int area , ShowTargetConfirmModel targetConfirmModel)
 	{
 		int index = targetConfirmModel.Index;
 		int targetIndex = targetConfirmModel.TargetIndex;
-		ServiceLocator.AudioService.FightPanel.SetOtherPlrShowTarget(index,targetIndex);
+		ServiceLocator.AudioService.NormalBattleScn.SetOtherPlrShowTarget(index,targetIndex);
 	}
 	public void RobotShowResult (int type ,int area , ShowResultConfirmModel resultConfirmModel)
 	{
 		int index = resultConfirmModel.Index;
 		SkillResult result = resultConfirmModel.Result;
-		ServiceLocator.AudioService.FightPanel.SetOtherPlrShowResult(index,result);
+		ServiceLocator.AudioService.NormalBattleScn.SetOtherPlrShowResult(index,result);
 	}
 	public void ShowCastSkillButtonsAlt (int type ,int area , CastSkillModel m) => SkillCanCast(type,area,m);
 	public void ShowCastSkillButtonsCenter (int type ,int area , CastSkillModel m) => SkillCanCast(type,area,m);
@@ -147,7 +147,7 @@ public class ServerC : MonoBehaviour {
 	{
 		SkillActiveType[] skills = castSkillModel.Skills;
 		int index = castSkillModel.Index;
-		ServiceLocator.AudioService.FightPanel.CastSkillBtns(skills,index);
+		ServiceLocator.AudioService.NormalBattleScn.CastSkillBtns(skills,index);
 	}
 	public void ShowVoteButtonsMain (int type ,int area , ShowVoteModel m) => CanVote(type,area,m);
 	public void ShowVoteButtonsOnSkill (int type ,int area , ShowVoteModel m) => CanVote(type,area,m);
@@ -158,19 +158,19 @@ public class ServerC : MonoBehaviour {
 	{
 		List<int> targets = voteModel.TargetsIndex;
 		int index = voteModel.Index;
-		ServiceLocator.AudioService.FightPanel.ShowVoteBtns(index,targets);
+		ServiceLocator.AudioService.NormalBattleScn.ShowVoteBtns(index,targets);
 	}
 	public void IfShowResultSuc (int type ,int area , int code)
 	{
 		if (code==1)
 		{return;}
-		ServiceLocator.AudioService.HintPanel.OpenHintBox ("Error");
+		ServiceLocator.AudioService.CommonHintDlg.OpenHintBox ("Error");
 	}
 	public void CanShowTarget (int type ,int area , ShowTargetModel targetModel)
 	{
 		List<int> targets = targetModel.TargetsIndex;
 		int index = targetModel.Index;
-		ServiceLocator.AudioService.FightPanel.ShowTargetBtns(index,targets);
+		ServiceLocator.AudioService.NormalBattleScn.ShowTargetBtns(index,targets);
 	}
 	public void ShowCheckRoleResult (int type ,int area , CheckRoleModel checkRoleModel)
 	{
@@ -180,32 +180,32 @@ public class ServerC : MonoBehaviour {
 	{
 		List<int> deadPlrs = dayModel.DeadPlrs;
 		int dayIndex = dayModel.DayIndex;
-		ServiceLocator.AudioService.OperatePanel.ClearBtns();
-		ServiceLocator.AudioService.FightPanel.ChangeToDay(dayIndex,deadPlrs);
+		ServiceLocator.AudioService.UIManager.ClearBtns();
+		ServiceLocator.AudioService.NormalBattleScn.ChangeToDay(dayIndex,deadPlrs);
 	}
 	public void IfShowIdentifySuc (int type ,int area , int code)
 	{
 		if (code==1)
 		{return;}
-		ServiceLocator.AudioService.HintPanel.OpenHintBox ("Error");
+		ServiceLocator.AudioService.CommonHintDlg.OpenHintBox ("Error");
 	}
 	public void SomeOneBeBitten (int type ,int area , BittenInfoModel bittenModel)
 	{
 		int bittenIndex = bittenModel.BittenTargetIndex;
 		int bittenNum = bittenModel.BittenNum;
 		Debug.Log("玩家收到被咬信息，被咬的人的位置是"+(bittenIndex+1)+"被咬次数为"+bittenNum);
-		ServiceLocator.AudioService.FightPanel.SetBitten(bittenIndex,bittenNum);
+		ServiceLocator.AudioService.NormalBattleScn.SetBitten(bittenIndex,bittenNum);
 	}
 	public void GetWaitResult (int type ,int area , NightSettlementModel nightSettlementModel)
 	{
 		SkillResult result = nightSettlementModel.Result;
 		int index = nightSettlementModel.Index;
-		ServiceLocator.AudioService.FightPanel.UpdateResultBtn(result,index);
+		ServiceLocator.AudioService.NormalBattleScn.UpdateResultBtn(result,index);
 	}
 	public void ShowIdentificateResult (int type ,int area , int identifyResult)
 	{
 		int result = identifyResult;
-		ServiceLocator.AudioService.FightPanel.GetIdentificateResult(result);
+		ServiceLocator.AudioService.NormalBattleScn.GetIdentificateResult(result);
 	}
 	public void ShowResultButtonsAlt (int type ,int area , ShowResultModel m) => CanShowResult(type,area,m);
 	public void ShowResultButtonsForMain (int type ,int area , ShowResultModel m) => CanShowResult(type,area,m);
@@ -214,12 +214,12 @@ public class ServerC : MonoBehaviour {
 	{
 		int index = resultModel.Index;
 		SkillResult[] results = resultModel.Results;
-		ServiceLocator.AudioService.FightPanel.ShowResultBtns(index,results);
+		ServiceLocator.AudioService.NormalBattleScn.ShowResultBtns(index,results);
 	}
 	public void ShowVoteResult (int type ,int area , DaySettlementModel daySettlementModel)
 	{
 		int voteIndex = daySettlementModel.VoteIndex;
-		ServiceLocator.AudioService.FightPanel.UpdateVoteResult(voteIndex);
+		ServiceLocator.AudioService.NormalBattleScn.UpdateVoteResult(voteIndex);
 	}
 	public void ShowBaseInfo (int type ,int area , FightUserModel userModel)
 	{
@@ -228,13 +228,13 @@ public class ServerC : MonoBehaviour {
 		string nickname = userModel.nickname;
 		int direction = userModel.Direction;
 		string hdpId = userModel.hdpID;
-		ServiceLocator.AudioService.FightPanel.IniPlrIns(id,oriIndex,nickname,direction,hdpId);
+		ServiceLocator.AudioService.NormalBattleScn.IniPlrIns(id,oriIndex,nickname,direction,hdpId);
 	}
 	public void RobotShowIdentify (int type ,int area , ShowIdentifyConfirmModel identifyConfirmModel)
 	{
 		int index = identifyConfirmModel.Index;
 		RoleType role = identifyConfirmModel.Role;
-		ServiceLocator.AudioService.FightPanel.SetOtherPlrShowId(index,role);
+		ServiceLocator.AudioService.NormalBattleScn.SetOtherPlrShowId(index,role);
 	}
 	private void Awake (){
 		Instance = this;

@@ -35,7 +35,7 @@ public partial class Story_Page03 : MonoBehaviour
         // Each += adds one more handler. If this subscription runs twice, the handler runs twice
         // on every language change. The handler runs on the language manager's event, so the label
         // fields must already be bound by then.
-        ServiceLocator.GetAudioServiceA().LanguageManager.ChangeEveryLanguage += this.RefreshTexts;
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += this.RefreshTexts;
     }
     private void InitializeTexts()
     {
@@ -50,33 +50,33 @@ public partial class Story_Page03 : MonoBehaviour
         // again after a language switch picks up the new words. It must run only after the label
         // fields are bound; the first null field stops the method, and the labels after it keep
         // their old text.
-        TitleText.text = ServiceLocator.GetAudioServiceB().LanguageManager.UIWhenPlay;
-        DataStatisticsText.text = ServiceLocator.GetAudioServiceC().LanguageManager.ThePlayerMono;
+        TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
         // DataStatisticsText and DetailText both get ThePlayerMono, so they show the same string.
-        DetailText.text = ServiceLocator.GetAudioServiceD().LanguageManager.ThePlayerMono;
-        TimeText.text = ServiceLocator.GetAudioServiceE().LanguageManager.Time;
-        IndexText.text = ServiceLocator.GetAudioServiceF().LanguageManager.YourIndex;
-        RoleText.text = ServiceLocator.GetAudioServiceG().LanguageManager.YourRole;
-        VoteTargetText.text = ServiceLocator.GetAudioServiceH().LanguageManager.VoteFinalTarget;
+        DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+        IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+        RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+        VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
         // The label text is the language manager's Position string followed by a fixed suffix. For
         // example, a Position of "P" gives "PBtn_Quit/Text". If Position is null, C# concatenation
         // treats it as empty, and the label shows only the suffix.
-        GetRewardText.text = ServiceLocator.GetAudioServiceA().LanguageManager.Position + "Btn_Quit/Text";
+        GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "Btn_Quit/Text";
         // The same concatenation rule applies here and to every Position line below: the Position
         // value comes first, then the literal suffix.
-        HdpText.text = ServiceLocator.GetAudioServiceI().LanguageManager.Position + "Audio/";
-        BattleText.text = ServiceLocator.GetAudioServiceJ().LanguageManager.Position + "Chapter3";
-        AchievementText.text = ServiceLocator.GetAudioServiceG().LanguageManager.Position + "Pl_Cnt";
-        AudioEffectText.text = ServiceLocator.GetAudioServiceH().LanguageManager.Position + "Pl_Role/Btn_Plr0";
-        AvatarErrorText.text = ServiceLocator.GetAudioServiceK().LanguageManager.Position + "UI_Prefabs/CreateUIItem/Im_HdpRow";
-        AudioText.text = ServiceLocator.GetAudioServiceF().LanguageManager.Position + "无施放对象";
+        HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Audio/";
+        BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Chapter3";
+        AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pl_Cnt";
+        AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pl_Role/Btn_Plr0";
+        AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "UI_Prefabs/CreateUIItem/Im_HdpRow";
+        AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "无施放对象";
         ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "CheckCorresponding";
     }
     private void SubscribeSecondaryLanguage()
     {
         // This adds another handler to ChangeEveryLanguage. Handlers added by the other Subscribe
         // methods stay attached, so one language change can run several refresh handlers in turn.
-        ServiceLocator.GetAudioServiceL().LanguageManager.ChangeEveryLanguage += this.RefreshTexts;
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += this.RefreshTexts;
     }
     private void FindSecondaryLabels()
     {
@@ -105,70 +105,70 @@ public partial class Story_Page03 : MonoBehaviour
     {
         // The handler added here reads from the current label fields when it fires, not from the
         // fields as they were at subscription time.
-        ServiceLocator.GetAudioServiceM().LanguageManager.ChangeEveryLanguage += this.OnLanguageChangedRefreshTexts;
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += this.OnLanguageChangedRefreshTexts;
     }
     private void RefreshSecondaryTexts()
     {
-        TitleText.text = ServiceLocator.GetAudioServiceH().LanguageManager.UIWhenPlay;
-        DataStatisticsText.text = ServiceLocator.GetAudioServiceI().LanguageManager.ThePlayerMono;
-        DetailText.text = ServiceLocator.GetAudioServiceN().LanguageManager.ThePlayerMono;
-        TimeText.text = ServiceLocator.GetAudioServiceA().LanguageManager.Time;
-        IndexText.text = ServiceLocator.GetAudioServiceK().LanguageManager.YourIndex;
-        RoleText.text = ServiceLocator.GetAudioServiceO().LanguageManager.YourRole;
-        VoteTargetText.text = ServiceLocator.GetAudioServiceA().LanguageManager.VoteFinalTarget;
+        TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+        IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+        RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+        VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
         // Position strings come from whatever language manager this service returns. Different Get
         // methods can return different managers, so two labels may mix values from separate
         // managers.
-        GetRewardText.text = ServiceLocator.GetAudioServiceM().LanguageManager.Position + "月";
-        HdpText.text = ServiceLocator.GetAudioServiceP().LanguageManager.Position + "Left/Tx_User";
-        BattleText.text = ServiceLocator.GetAudioServiceQ().LanguageManager.Position + "Im_Theme/Tx_Theme";
-        AchievementText.text = ServiceLocator.GetAudioServiceB().LanguageManager.Position + "AI:";
-        AudioEffectText.text = ServiceLocator.GetAudioServiceR().LanguageManager.Position + "Btn_User(Clone)";
-        AvatarErrorText.text = ServiceLocator.GetAudioServiceI().LanguageManager.Position + "system/HintLogPanel";
-        AudioText.text = ServiceLocator.GetAudioServiceE().LanguageManager.Position + "Tx_NickName";
-        ConfigTitleText.text = ServiceLocator.GetAudioServiceS().LanguageManager.Position + "C005";
+        GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "月";
+        HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Left/Tx_User";
+        BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_Theme/Tx_Theme";
+        AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "AI:";
+        AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Btn_User(Clone)";
+        AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "system/HintLogPanel";
+        AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Tx_NickName";
+        ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "C005";
     }
     private void RefreshTertiaryTexts()
     {
-        TitleText.text = ServiceLocator.GetAudioServiceP().LanguageManager.UIWhenPlay;
-        DataStatisticsText.text = ServiceLocator.GetAudioServiceH().LanguageManager.ThePlayerMono;
-        DetailText.text = ServiceLocator.GetAudioServiceM().LanguageManager.ThePlayerMono;
-        TimeText.text = ServiceLocator.GetAudioServiceP().LanguageManager.Time;
+        TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
         IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
-        RoleText.text = ServiceLocator.GetAudioServiceN().LanguageManager.YourRole;
-        VoteTargetText.text = ServiceLocator.GetAudioServiceS().LanguageManager.VoteFinalTarget;
-        GetRewardText.text = ServiceLocator.GetAudioServiceL().LanguageManager.Position + "时";
-        HdpText.text = ServiceLocator.GetAudioServiceT().LanguageManager.Position + "Audio/";
-        BattleText.text = ServiceLocator.GetAudioServiceF().LanguageManager.Position + "Im_IdentificationReward/Text";
-        AchievementText.text = ServiceLocator.GetAudioServiceU().LanguageManager.Position + "Tx_Ctt";
-        AudioEffectText.text = ServiceLocator.GetAudioServiceS().LanguageManager.Position + "Role/Vampire/00";
+        RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+        VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+        GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "时";
+        HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Audio/";
+        BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_IdentificationReward/Text";
+        AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "Tx_Ctt";
+        AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Role/Vampire/00";
         AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pics/UI/Icon/Skill/Bite";
-        AudioText.text = ServiceLocator.GetAudioServiceF().LanguageManager.Position + "Btn_Login";
-        ConfigTitleText.text = ServiceLocator.GetAudioServiceD().LanguageManager.Position + "GuardNum";
+        AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Btn_Login";
+        ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "GuardNum";
     }
     private void SubscribeQuaternaryLanguage()
     {
         // As with the other Subscribe methods, nothing here removes an earlier handler, so
         // subscriptions accumulate for as long as the language manager exists.
-        ServiceLocator.GetAudioServiceV().LanguageManager.ChangeEveryLanguage += this.RefreshDetailTexts;
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += this.RefreshDetailTexts;
     }
     private void RefreshQuaternaryTexts()
     {
-        TitleText.text = ServiceLocator.GetAudioServiceH().LanguageManager.UIWhenPlay;
-        DataStatisticsText.text = ServiceLocator.GetAudioServiceW().LanguageManager.ThePlayerMono;
-        DetailText.text = ServiceLocator.GetAudioServiceC().LanguageManager.ThePlayerMono;
-        TimeText.text = ServiceLocator.GetAudioServiceK().LanguageManager.Time;
-        IndexText.text = ServiceLocator.GetAudioServiceI().LanguageManager.YourIndex;
-        RoleText.text = ServiceLocator.GetAudioServiceA().LanguageManager.YourRole;
-        VoteTargetText.text = ServiceLocator.GetAudioServiceR().LanguageManager.VoteFinalTarget;
-        GetRewardText.text = ServiceLocator.GetAudioServiceN().LanguageManager.Position + "B007";
-        HdpText.text = ServiceLocator.GetAudioServiceE().LanguageManager.Position + "Btn_Right";
-        BattleText.text = ServiceLocator.GetAudioServiceH().LanguageManager.Position + "Wolfman_Kill_02";
-        AchievementText.text = ServiceLocator.GetAudioServiceX().LanguageManager.Position + "D006";
-        AudioEffectText.text = ServiceLocator.GetAudioServiceL().LanguageManager.Position + "BtnBack";
-        AvatarErrorText.text = ServiceLocator.GetAudioServiceE().LanguageManager.Position + "Btn_SdPsnDsr";
-        AudioText.text = ServiceLocator.GetAudioServiceH().LanguageManager.Position + "Btn_User(Clone)";
-        ConfigTitleText.text = ServiceLocator.GetAudioServiceM().LanguageManager.Position + "Text";
+        TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+        IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+        RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+        VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+        GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "B007";
+        HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Btn_Right";
+        BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Wolfman_Kill_02";
+        AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "D006";
+        AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "BtnBack";
+        AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "Btn_SdPsnDsr";
+        AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Btn_User(Clone)";
+        ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Text";
     }
     private void InitializeSupplementalTexts()
     {
@@ -179,21 +179,21 @@ public partial class Story_Page03 : MonoBehaviour
     }
     private void RefreshQuinaryTexts()
     {
-        TitleText.text = ServiceLocator.GetAudioServiceG().LanguageManager.UIWhenPlay;
-        DataStatisticsText.text = ServiceLocator.GetAudioServiceA().LanguageManager.ThePlayerMono;
-        DetailText.text = ServiceLocator.GetAudioServiceB().LanguageManager.ThePlayerMono;
-        TimeText.text = ServiceLocator.GetAudioServiceP().LanguageManager.Time;
-        IndexText.text = ServiceLocator.GetAudioServiceV().LanguageManager.YourIndex;
-        RoleText.text = ServiceLocator.GetAudioServiceE().LanguageManager.YourRole;
-        VoteTargetText.text = ServiceLocator.GetAudioServiceX().LanguageManager.VoteFinalTarget;
-        GetRewardText.text = ServiceLocator.GetAudioServiceE().LanguageManager.Position + "CantEmpty";
-        HdpText.text = ServiceLocator.GetAudioServiceW().LanguageManager.Position + "WolfManNum";
-        BattleText.text = ServiceLocator.GetAudioServiceD().LanguageManager.Position + "LastGetDSHour";
-        AchievementText.text = ServiceLocator.GetAudioServiceY().LanguageManager.Position + "Im_CountDown/Tx_CountDown";
-        AudioEffectText.text = ServiceLocator.GetAudioServiceH().LanguageManager.Position + "UI_Prefabs/CreateUIItem/Im_HdpRow";
-        AvatarErrorText.text = ServiceLocator.GetAudioServiceK().LanguageManager.Position + "TotalWinNum";
+        TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+        IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+        RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+        VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+        GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "CantEmpty";
+        HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "WolfManNum";
+        BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "LastGetDSHour";
+        AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_CountDown/Tx_CountDown";
+        AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "UI_Prefabs/CreateUIItem/Im_HdpRow";
+        AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "TotalWinNum";
         AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Prophesy";
-        ConfigTitleText.text = ServiceLocator.GetAudioServiceR().LanguageManager.Position + "Text";
+        ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Text";
     }
     /// <summary>
     /// This runs on every ChangeEveryLanguage event after SubscribeTertiaryLanguage. It overwrites
@@ -201,68 +201,68 @@ public partial class Story_Page03 : MonoBehaviour
     /// </summary>
     private void OnLanguageChangedRefreshTexts()
     {
-        TitleText.text = ServiceLocator.GetAudioServiceK().LanguageManager.UIWhenPlay;
-        DataStatisticsText.text = ServiceLocator.GetAudioServiceM().LanguageManager.ThePlayerMono;
-        DetailText.text = ServiceLocator.GetAudioServiceS().LanguageManager.ThePlayerMono;
-        TimeText.text = ServiceLocator.GetAudioServiceE().LanguageManager.Time;
-        IndexText.text = ServiceLocator.GetAudioServiceM().LanguageManager.YourIndex;
-        RoleText.text = ServiceLocator.GetAudioServiceQ().LanguageManager.YourRole;
-        VoteTargetText.text = ServiceLocator.GetAudioServiceS().LanguageManager.VoteFinalTarget;
-        GetRewardText.text = ServiceLocator.GetAudioServiceO().LanguageManager.Position + "UI_Prefabs/CreateUIItem/Im_HdpRow";
-        HdpText.text = ServiceLocator.GetAudioServiceR().LanguageManager.Position + "Im_Page_02/Im_HumanPerfect/Tx_Tt";
-        BattleText.text = ServiceLocator.GetAudioServiceO().LanguageManager.Position + "Audio/";
-        AchievementText.text = ServiceLocator.GetAudioServiceE().LanguageManager.Position + "GuardNum";
-        AudioEffectText.text = ServiceLocator.GetAudioServiceW().LanguageManager.Position + "A004";
-        AvatarErrorText.text = ServiceLocator.GetAudioServiceN().LanguageManager.Position + "HdpActivated";
-        AudioText.text = ServiceLocator.GetAudioServiceH().LanguageManager.Position + "Json/LauguageJSONConfig_FCN";
-        ConfigTitleText.text = ServiceLocator.GetAudioServiceL().LanguageManager.Position + "UI_Normal_SelectHdp";
+        TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+        IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+        RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+        VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+        GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "UI_Prefabs/CreateUIItem/Im_HdpRow";
+        HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_Page_02/Im_HumanPerfect/Tx_Tt";
+        BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Audio/";
+        AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "GuardNum";
+        AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "A004";
+        AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "HdpActivated";
+        AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Json/LauguageJSONConfig_FCN";
+        ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "UI_Normal_SelectHdp";
     }
     private void RefreshSenaryTexts()
     {
-        TitleText.text = ServiceLocator.GetAudioServiceQ().LanguageManager.UIWhenPlay;
+        TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
         // Both calls read the same property from the same service, so these two labels always show
         // the same string after this method runs.
-        DataStatisticsText.text = ServiceLocator.GetAudioServiceC().LanguageManager.ThePlayerMono;
-        DetailText.text = ServiceLocator.GetAudioServiceC().LanguageManager.ThePlayerMono;
-        TimeText.text = ServiceLocator.GetAudioServiceN().LanguageManager.Time;
-        IndexText.text = ServiceLocator.GetAudioServiceS().LanguageManager.YourIndex;
-        RoleText.text = ServiceLocator.GetAudioServiceM().LanguageManager.YourRole;
-        VoteTargetText.text = ServiceLocator.GetAudioServiceG().LanguageManager.VoteFinalTarget;
-        GetRewardText.text = ServiceLocator.GetAudioServiceP().LanguageManager.Position + "IdentifyNum";
-        HdpText.text = ServiceLocator.GetAudioServiceU().LanguageManager.Position + "IdRoleNum";
-        BattleText.text = ServiceLocator.GetAudioServiceX().LanguageManager.Position + "Can't instantiate a prefab which has no UniqueID attached.";
-        AchievementText.text = ServiceLocator.GetAudioServiceR().LanguageManager.Position + "Tx_StageIndex";
-        AudioEffectText.text = ServiceLocator.GetAudioServiceP().LanguageManager.Position + "Left/Tx_User";
-        AvatarErrorText.text = ServiceLocator.GetAudioServiceF().LanguageManager.Position + "Left/Tx_Target";
-        AudioText.text = ServiceLocator.GetAudioServiceR().LanguageManager.Position + "Fixed";
-        ConfigTitleText.text = ServiceLocator.GetAudioServiceW().LanguageManager.Position + "Vampire_Describe_02";
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+        IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+        RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+        VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+        GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "IdentifyNum";
+        HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "IdRoleNum";
+        BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Can't instantiate a prefab which has no UniqueID attached.";
+        AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "Tx_StageIndex";
+        AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Left/Tx_User";
+        AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "Left/Tx_Target";
+        AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Fixed";
+        ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Vampire_Describe_02";
     }
     private void RefreshSeptenaryTexts()
     {
-        TitleText.text = ServiceLocator.GetAudioServiceF().LanguageManager.UIWhenPlay;
-        DataStatisticsText.text = ServiceLocator.GetAudioServiceQ().LanguageManager.ThePlayerMono;
-        DetailText.text = ServiceLocator.GetAudioServiceR().LanguageManager.ThePlayerMono;
-        TimeText.text = ServiceLocator.GetAudioServiceG().LanguageManager.Time;
+        TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
         // TimeText and IndexText read different properties from the same manager. Only the
         // property decides the text.
-        IndexText.text = ServiceLocator.GetAudioServiceG().LanguageManager.YourIndex;
-        RoleText.text = ServiceLocator.GetAudioServiceU().LanguageManager.YourRole;
+        IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+        RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
         VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
-        GetRewardText.text = ServiceLocator.GetAudioServiceK().LanguageManager.Position + "Vampire";
+        GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "Vampire";
         HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Tx_Cnnt";
-        BattleText.text = ServiceLocator.GetAudioServiceH().LanguageManager.Position + "Pics/UI/Icon/User/Hd";
-        AchievementText.text = ServiceLocator.GetAudioServiceB().LanguageManager.Position + "B009";
-        AudioEffectText.text = ServiceLocator.GetAudioServiceU().LanguageManager.Position + "Pics/UI/Effect/BG/C/03/";
-        AvatarErrorText.text = ServiceLocator.GetAudioServiceT().LanguageManager.Position + "Pl_Plr/Btn_Plr01";
-        AudioText.text = ServiceLocator.GetAudioServiceL().LanguageManager.Position + "UI/Btn/Btn_User";
-        ConfigTitleText.text = ServiceLocator.GetAudioServiceV().LanguageManager.Position + "Btn_User(Clone)";
+        BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pics/UI/Icon/User/Hd";
+        AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "B009";
+        AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pics/UI/Effect/BG/C/03/";
+        AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pl_Plr/Btn_Plr01";
+        AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "UI/Btn/Btn_User";
+        ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Btn_User(Clone)";
     }
     private void SubscribeOctonaryLanguage()
     {
         // This handler is added in the same way as the others. Event handlers run in the order
         // they were added, so the last-added refresh decides the final text of any label that more
         // than one handler writes.
-        ServiceLocator.GetAudioServiceN().LanguageManager.ChangeEveryLanguage += this.RefreshTexts;
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += this.RefreshTexts;
     }
     private void FindTertiaryLabels()
     {
@@ -291,40 +291,40 @@ public partial class Story_Page03 : MonoBehaviour
     }
     private void RefreshNonaryTexts()
     {
-        TitleText.text = ServiceLocator.GetAudioServiceQ().LanguageManager.UIWhenPlay;
-        DataStatisticsText.text = ServiceLocator.GetAudioServiceN().LanguageManager.ThePlayerMono;
-        DetailText.text = ServiceLocator.GetAudioServiceV().LanguageManager.ThePlayerMono;
-        TimeText.text = ServiceLocator.GetAudioServiceD().LanguageManager.Time;
-        IndexText.text = ServiceLocator.GetAudioServiceE().LanguageManager.YourIndex;
-        RoleText.text = ServiceLocator.GetAudioServiceJ().LanguageManager.YourRole;
-        VoteTargetText.text = ServiceLocator.GetAudioServiceO().LanguageManager.VoteFinalTarget;
-        GetRewardText.text = ServiceLocator.GetAudioServiceS().LanguageManager.Position + "Tx_Num";
-        HdpText.text = ServiceLocator.GetAudioServiceP().LanguageManager.Position + "None";
-        BattleText.text = ServiceLocator.GetAudioServiceC().LanguageManager.Position + "E009";
-        AchievementText.text = ServiceLocator.GetAudioServiceY().LanguageManager.Position + "Get1";
-        AudioEffectText.text = ServiceLocator.GetAudioServiceX().LanguageManager.Position + "Right/Tx_Target";
-        AvatarErrorText.text = ServiceLocator.GetAudioServiceF().LanguageManager.Position + "Text";
-        AudioText.text = ServiceLocator.GetAudioServiceN().LanguageManager.Position + "Audio/";
-        ConfigTitleText.text = ServiceLocator.GetAudioServiceT().LanguageManager.Position + "Pl";
+        TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+        IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+        RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+        VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+        GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "Tx_Num";
+        HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "None";
+        BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "E009";
+        AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "Get1";
+        AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Right/Tx_Target";
+        AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "Text";
+        AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Audio/";
+        ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pl";
     }
     private void RefreshDenaryTexts()
     {
         // The Title and ConfigTitle labels both read from the manager returned by
         // GetAudioServiceZ.
-        TitleText.text = ServiceLocator.GetAudioServiceZ().LanguageManager.UIWhenPlay;
-        DataStatisticsText.text = ServiceLocator.GetAudioServiceN().LanguageManager.ThePlayerMono;
-        DetailText.text = ServiceLocator.GetAudioServiceO().LanguageManager.ThePlayerMono;
-        TimeText.text = ServiceLocator.GetAudioServiceM().LanguageManager.Time;
-        IndexText.text = ServiceLocator.GetAudioServiceB().LanguageManager.YourIndex;
-        RoleText.text = ServiceLocator.GetAudioServiceP().LanguageManager.YourRole;
-        VoteTargetText.text = ServiceLocator.GetAudioServiceX().LanguageManager.VoteFinalTarget;
-        GetRewardText.text = ServiceLocator.GetAudioServiceP().LanguageManager.Position + "Right/Tx_User";
-        HdpText.text = ServiceLocator.GetAudioServiceR().LanguageManager.Position + "Im_Top/Tx_Right";
-        BattleText.text = ServiceLocator.GetAudioServiceF().LanguageManager.Position + "Seer_Describe_02";
-        AchievementText.text = ServiceLocator.GetAudioServiceT().LanguageManager.Position + "MoveIn";
-        AudioEffectText.text = ServiceLocator.GetAudioServiceO().LanguageManager.Position + "Error";
-        AvatarErrorText.text = ServiceLocator.GetAudioServiceR().LanguageManager.Position + "Tx_Ctt";
-        AudioText.text = ServiceLocator.GetAudioServiceF().LanguageManager.Position + "UIPrefabs/Btn/Btn_CntTarget";
-        ConfigTitleText.text = ServiceLocator.GetAudioServiceZ().LanguageManager.Position + "StoryPage6Describe";
+        TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+        TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+        IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+        RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+        VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+        GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "Right/Tx_User";
+        HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_Top/Tx_Right";
+        BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Seer_Describe_02";
+        AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "MoveIn";
+        AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Error";
+        AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "Tx_Ctt";
+        AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "UIPrefabs/Btn/Btn_CntTarget";
+        ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "StoryPage6Describe";
     }
 }

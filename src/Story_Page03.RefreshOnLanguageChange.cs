@@ -10,22 +10,22 @@ public partial class Story_Page03 : MonoBehaviour {
 	void RefreshTexts () {
 
 		TitleText.text  = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
-		DataStatisticsText.text  = ServiceLocator.PLLFIOFIBLN().LanguageManager.ThePlayerMono;
-		DetailText.text  = ServiceLocator.OKMLBKDGICL().LanguageManager.ThePlayerMono;
-		TimeText.text  = ServiceLocator.FPCNNNFHEHB().LanguageManager.Time;
-		IndexText.text  = ServiceLocator.MGHGGPDIJAI().LanguageManager.YourIndex;
-		RoleText.text  = ServiceLocator.GMKGIJLJDEG().LanguageManager.YourRole;
-		VoteTargetText.text  = ServiceLocator.BDDIKNJHHHM().LanguageManager.VoteFinalTarget;
+		DataStatisticsText.text  = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		DetailText.text  = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		TimeText.text  = ServiceLocator.AudioService.LanguageManager.Time;
+		IndexText.text  = ServiceLocator.AudioService.LanguageManager.YourIndex;
+		RoleText.text  = ServiceLocator.AudioService.LanguageManager.YourRole;
+		VoteTargetText.text  = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
 		// The shown suffix is joined after the localized Position string, so only the Position
 		// part changes with the language.
-		GetRewardText.text  = ServiceLocator.FPCNNNFHEHB().LanguageManager.Position + "?tag=parentID";
-		HdpText.text  = ServiceLocator.LHICHLPHJNA().LanguageManager.Position + "C006";
-		BattleText.text = ServiceLocator.FNBNJDGLFEF().LanguageManager.Position + "Pl_StatusBar/DayBanner";
-		AchievementText.text  = ServiceLocator.NFCGAIGBCDI().LanguageManager.Position + "Text";
-		AudioEffectText.text  = ServiceLocator.NFCGAIGBCDI().LanguageManager.Position + "Audio/";
+		GetRewardText.text  = ServiceLocator.AudioService.LanguageManager.Position + "?tag=parentID";
+		HdpText.text  = ServiceLocator.AudioService.LanguageManager.Position + "C006";
+		BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pl_StatusBar/DayBanner";
+		AchievementText.text  = ServiceLocator.AudioService.LanguageManager.Position + "Text";
+		AudioEffectText.text  = ServiceLocator.AudioService.LanguageManager.Position + "Audio/";
 		AvatarErrorText.text  = ServiceLocator.AudioService.LanguageManager.Position + "UI/Btn/Btn_User";
-		AudioText.text  = ServiceLocator.AKFJHJANLGB().LanguageManager.Position + "无施放对象";
-		ConfigTitleText.text  = ServiceLocator.FPCNNNFHEHB().LanguageManager.Position + "Start";
+		AudioText.text  = ServiceLocator.AudioService.LanguageManager.Position + "无施放对象";
+		ConfigTitleText.text  = ServiceLocator.AudioService.LanguageManager.Position + "Start";
 
 
     }
@@ -35,7 +35,7 @@ public partial class Story_Page03 : MonoBehaviour {
 	/// run OnLanguageRefreshed twice.
 	/// </summary>
 	void SubscribeLanguageRefresh () {
-		ServiceLocator.BDDIKNJHHHM().LanguageManager.ChangeEveryLanguage                 += OnLanguageRefreshed;
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage                 += OnLanguageRefreshed;
 	}
 
 
@@ -45,23 +45,23 @@ public partial class Story_Page03 : MonoBehaviour {
 	/// </summary>
 	void OnLanguageRefreshed () {
 
-		TitleText.text  = ServiceLocator.OLJFHJLBBJH().LanguageManager.UIWhenPlay;
-		DataStatisticsText.text  = ServiceLocator.AKFJHJANLGB().LanguageManager.ThePlayerMono;
-		DetailText.text  = ServiceLocator.GMKGIJLJDEG().LanguageManager.ThePlayerMono;
-		TimeText.text  = ServiceLocator.BDDIKNJHHHM().LanguageManager.Time;
-		IndexText.text  = ServiceLocator.FPCNNNFHEHB().LanguageManager.YourIndex;
-		RoleText.text  = ServiceLocator.OKMLBKDGICL().LanguageManager.YourRole;
-		VoteTargetText.text  = ServiceLocator.PEHEFLDJADA().LanguageManager.VoteFinalTarget;
+		TitleText.text  = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+		DataStatisticsText.text  = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		DetailText.text  = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		TimeText.text  = ServiceLocator.AudioService.LanguageManager.Time;
+		IndexText.text  = ServiceLocator.AudioService.LanguageManager.YourIndex;
+		RoleText.text  = ServiceLocator.AudioService.LanguageManager.YourRole;
+		VoteTargetText.text  = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
 		// The suffixes here are not the ones RefreshTexts uses, so these labels read differently
 		// after a language change than on first fill.
-		GetRewardText.text  = ServiceLocator.CBEPBECGKIA().LanguageManager.Position + "Audio/";
-		HdpText.text  = ServiceLocator.EIDAHBPKCJJ().LanguageManager.Position + "Left/Tx_Ro";
-		BattleText.text = ServiceLocator.FFBIDOPGFGL().LanguageManager.Position + "UI_Pop_CostWay";
-		AchievementText.text  = ServiceLocator.DGENOCOMEKB().LanguageManager.Position + "TotalWinNum";
-		AudioEffectText.text  = ServiceLocator.AKFJHJANLGB().LanguageManager.Position + "B010";
-		AvatarErrorText.text  = ServiceLocator.FJFIOIEGEPK().LanguageManager.Position + "Im_GetFrom/Tx_GetFromTt";
+		GetRewardText.text  = ServiceLocator.AudioService.LanguageManager.Position + "Audio/";
+		HdpText.text  = ServiceLocator.AudioService.LanguageManager.Position + "Left/Tx_Ro";
+		BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "UI_Pop_CostWay";
+		AchievementText.text  = ServiceLocator.AudioService.LanguageManager.Position + "TotalWinNum";
+		AudioEffectText.text  = ServiceLocator.AudioService.LanguageManager.Position + "B010";
+		AvatarErrorText.text  = ServiceLocator.AudioService.LanguageManager.Position + "Im_GetFrom/Tx_GetFromTt";
 		AudioText.text  = ServiceLocator.AudioService.LanguageManager.Position + "B011";
-		ConfigTitleText.text  = ServiceLocator.GMKGIJLJDEG().LanguageManager.Position + "Right/Tx_Sk";
+		ConfigTitleText.text  = ServiceLocator.AudioService.LanguageManager.Position + "Right/Tx_Sk";
 
 	}
 }

@@ -72,26 +72,26 @@ public partial class Story_Page03 : MonoBehaviour
 	{
 		// The LanguageManager strings are read at the moment of the call and copied into the
 		// labels. A label shows the new language only after a Refresh method runs again.
-		this.TitleText.text = ServiceLocator.GetAudioService01().LanguageManager.UIWhenPlay;
-		this.DataStatisticsText.text = ServiceLocator.GetAudioService02().LanguageManager.ThePlayerMono;
+		this.TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+		this.DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
 		// DetailText and DataStatisticsText both get ThePlayerMono, so the two labels always show
 		// the same string.
-		this.DetailText.text = ServiceLocator.GetAudioService03().LanguageManager.ThePlayerMono;
-		this.TimeText.text = ServiceLocator.GetAudioService04().LanguageManager.Time;
-		this.IndexText.text = ServiceLocator.GetAudioService05().LanguageManager.YourIndex;
-		this.RoleText.text = ServiceLocator.GetAudioService06().LanguageManager.YourRole;
-		this.VoteTargetText.text = ServiceLocator.GetAudioService02().LanguageManager.VoteFinalTarget;
+		this.DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+		this.IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+		this.RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+		this.VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
 		// A null Position is treated as an empty string by C# concatenation, so the label then
 		// shows only the literal suffix. With the Position string "X", this label becomes "X"
 		// followed by the suffix.
-		this.GetRewardText.text = ServiceLocator.GetAudioService07().LanguageManager.Position + "Im_Identification/Im_WolfMan/Text";
-		this.HdpText.text = ServiceLocator.GetAudioService08().LanguageManager.Position + "Tx_KillOtherCamp";
-		this.BattleText.text = ServiceLocator.GetAudioService09().LanguageManager.Position + "San_BattleSA";
-		this.AchievementText.text = ServiceLocator.GetAudioService10().LanguageManager.Position + "B006";
-		this.AudioEffectText.text = ServiceLocator.GetAudioService11().LanguageManager.Position + "AudioEffect/Tx_AudioEffect";
-		this.AvatarErrorText.text = ServiceLocator.GetAudioService12().LanguageManager.Position + "加载头像出现问题";
-		this.AudioText.text = ServiceLocator.GetAudioService12().LanguageManager.Position + ":4";
-		this.ConfigTitleText.text = ServiceLocator.GetAudioService13().LanguageManager.Position + "Btn_User(Clone)";
+		this.GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_Identification/Im_WolfMan/Text";
+		this.HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Tx_KillOtherCamp";
+		this.BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "San_BattleSA";
+		this.AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "B006";
+		this.AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "AudioEffect/Tx_AudioEffect";
+		this.AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "加载头像出现问题";
+		this.AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + ":4";
+		this.ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Btn_User(Clone)";
 	}
 
 	/// <summary>
@@ -99,21 +99,21 @@ public partial class Story_Page03 : MonoBehaviour
 	/// </summary>
 	private void RefreshResultTexts2()
 	{
-		this.TitleText.text = ServiceLocator.GetAudioService10().LanguageManager.UIWhenPlay;
-		this.DataStatisticsText.text = ServiceLocator.GetAudioService07().LanguageManager.ThePlayerMono;
-		this.DetailText.text = ServiceLocator.GetAudioService14().LanguageManager.ThePlayerMono;
-		this.TimeText.text = ServiceLocator.GetAudioService03().LanguageManager.Time;
-		this.IndexText.text = ServiceLocator.GetAudioService03().LanguageManager.YourIndex;
-		this.RoleText.text = ServiceLocator.GetAudioService15().LanguageManager.YourRole;
-		this.VoteTargetText.text = ServiceLocator.GetAudioService16().LanguageManager.VoteFinalTarget;
-		this.GetRewardText.text = ServiceLocator.GetAudioService01().LanguageManager.Position + "}}";
-		this.HdpText.text = ServiceLocator.GetAudioService17().LanguageManager.Position + "Win";
-		this.BattleText.text = ServiceLocator.GetAudioService18().LanguageManager.Position + "Result/Wait/00";
-		this.AchievementText.text = ServiceLocator.GetAudioService07().LanguageManager.Position + "Result/NoActed";
-		this.AudioEffectText.text = ServiceLocator.GetAudioService10().LanguageManager.Position + "Already";
-		this.AvatarErrorText.text = ServiceLocator.GetAudioService02().LanguageManager.Position + "CurrencySys";
-		this.AudioText.text = ServiceLocator.GetAudioService08().LanguageManager.Position + "B003";
-		this.ConfigTitleText.text = ServiceLocator.GetAudioService11().LanguageManager.Position + "Audio/";
+		this.TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+		this.DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+		this.IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+		this.RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+		this.VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+		this.GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "}}";
+		this.HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Win";
+		this.BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Result/Wait/00";
+		this.AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "Result/NoActed";
+		this.AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Already";
+		this.AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "CurrencySys";
+		this.AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "B003";
+		this.ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Audio/";
 	}
 
 	/// <summary>
@@ -125,7 +125,7 @@ public partial class Story_Page03 : MonoBehaviour
 		// Each += adds another entry to the event. Calling this method twice makes the handler run
 		// twice on every language change. The delegate holds a reference to this component, so the
 		// manager keeps the component reachable until the handler is removed with -=.
-		ServiceLocator.GetAudioService08().LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.RefreshTexts);
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.RefreshTexts);
 	}
 
 	/// <summary>
@@ -136,7 +136,7 @@ public partial class Story_Page03 : MonoBehaviour
 	{
 		// The handler writes to the cached Text fields. If the event fires before a Bind method
 		// has run, or after the labels are destroyed, the handler fails when it touches them.
-		ServiceLocator.GetAudioService16().LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.RefreshQuaternaryTexts);
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.RefreshQuaternaryTexts);
 	}
 
 	/// <summary>
@@ -144,21 +144,21 @@ public partial class Story_Page03 : MonoBehaviour
 	/// </summary>
 	private void RefreshSceneTexts()
 	{
-		this.TitleText.text = ServiceLocator.GetAudioService16().LanguageManager.UIWhenPlay;
-		this.DataStatisticsText.text = ServiceLocator.GetAudioService19().LanguageManager.ThePlayerMono;
-		this.DetailText.text = ServiceLocator.GetAudioService03().LanguageManager.ThePlayerMono;
-		this.TimeText.text = ServiceLocator.GetAudioService13().LanguageManager.Time;
-		this.IndexText.text = ServiceLocator.GetAudioService15().LanguageManager.YourIndex;
-		this.RoleText.text = ServiceLocator.GetAudioService07().LanguageManager.YourRole;
-		this.VoteTargetText.text = ServiceLocator.GetAudioService09().LanguageManager.VoteFinalTarget;
+		this.TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+		this.DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+		this.IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+		this.RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+		this.VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
 		this.GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "要加载的场景名是";
-		this.HdpText.text = ServiceLocator.GetAudioService12().LanguageManager.Position + "Left/Tx_Ro";
-		this.BattleText.text = ServiceLocator.GetAudioService12().LanguageManager.Position + "Wolfman_Describe_03";
-		this.AchievementText.text = ServiceLocator.GetAudioService07().LanguageManager.Position + "Role/Vampire/00";
-		this.AudioEffectText.text = ServiceLocator.GetAudioService13().LanguageManager.Position + "Image";
-		this.AvatarErrorText.text = ServiceLocator.GetAudioService01().LanguageManager.Position + "Pl_Cnt";
-		this.AudioText.text = ServiceLocator.GetAudioService19().LanguageManager.Position + "Civilian_Monitor_02";
-		this.ConfigTitleText.text = ServiceLocator.GetAudioService20().LanguageManager.Position + "Tx_Describe_02";
+		this.HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Left/Tx_Ro";
+		this.BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Wolfman_Describe_03";
+		this.AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "Role/Vampire/00";
+		this.AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Image";
+		this.AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pl_Cnt";
+		this.AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Civilian_Monitor_02";
+		this.ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Tx_Describe_02";
 	}
 
 	/// <summary>
@@ -225,21 +225,21 @@ public partial class Story_Page03 : MonoBehaviour
 	/// </summary>
 	private void RefreshPageTexts()
 	{
-		this.TitleText.text = ServiceLocator.GetAudioService20().LanguageManager.UIWhenPlay;
-		this.DataStatisticsText.text = ServiceLocator.GetAudioService15().LanguageManager.ThePlayerMono;
-		this.DetailText.text = ServiceLocator.GetAudioService21().LanguageManager.ThePlayerMono;
-		this.TimeText.text = ServiceLocator.GetAudioService22().LanguageManager.Time;
-		this.IndexText.text = ServiceLocator.GetAudioService22().LanguageManager.YourIndex;
-		this.RoleText.text = ServiceLocator.GetAudioService11().LanguageManager.YourRole;
-		this.VoteTargetText.text = ServiceLocator.GetAudioService15().LanguageManager.VoteFinalTarget;
-		this.GetRewardText.text = ServiceLocator.GetAudioService18().LanguageManager.Position + "Texture successfully downloaded and applied to blank object.";
+		this.TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+		this.DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+		this.IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+		this.RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+		this.VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+		this.GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "Texture successfully downloaded and applied to blank object.";
 		this.HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "0000";
-		this.BattleText.text = ServiceLocator.GetAudioService15().LanguageManager.Position + "MainCanvas";
-		this.AchievementText.text = ServiceLocator.GetAudioService09().LanguageManager.Position + "UI_Pop_GetAchShow";
-		this.AudioEffectText.text = ServiceLocator.GetAudioService05().LanguageManager.Position + "Pl/Btn_Seer";
-		this.AvatarErrorText.text = ServiceLocator.GetAudioService15().LanguageManager.Position + "LEVEL ";
-		this.AudioText.text = ServiceLocator.GetAudioService16().LanguageManager.Position + "Pics/SdPsnDsr/";
-		this.ConfigTitleText.text = ServiceLocator.GetAudioService23().LanguageManager.Position + "|   ";
+		this.BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "MainCanvas";
+		this.AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "UI_Pop_GetAchShow";
+		this.AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pl/Btn_Seer";
+		this.AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "LEVEL ";
+		this.AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pics/SdPsnDsr/";
+		this.ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "|   ";
 	}
 
 	/// <summary>
@@ -247,21 +247,21 @@ public partial class Story_Page03 : MonoBehaviour
 	/// </summary>
 	private void RefreshBiteTexts()
 	{
-		this.TitleText.text = ServiceLocator.GetAudioService18().LanguageManager.UIWhenPlay;
+		this.TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
 		this.DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
-		this.DetailText.text = ServiceLocator.GetAudioService07().LanguageManager.ThePlayerMono;
-		this.TimeText.text = ServiceLocator.GetAudioService03().LanguageManager.Time;
-		this.IndexText.text = ServiceLocator.GetAudioService02().LanguageManager.YourIndex;
-		this.RoleText.text = ServiceLocator.GetAudioService12().LanguageManager.YourRole;
-		this.VoteTargetText.text = ServiceLocator.GetAudioService13().LanguageManager.VoteFinalTarget;
-		this.GetRewardText.text = ServiceLocator.GetAudioService15().LanguageManager.Position + "Bite";
-		this.HdpText.text = ServiceLocator.GetAudioService09().LanguageManager.Position + "音效状态为：";
-		this.BattleText.text = ServiceLocator.GetAudioService10().LanguageManager.Position + "Mats/Day";
-		this.AchievementText.text = ServiceLocator.GetAudioService14().LanguageManager.Position + "Image";
-		this.AudioEffectText.text = ServiceLocator.GetAudioService22().LanguageManager.Position + "GWinNum";
-		this.AvatarErrorText.text = ServiceLocator.GetAudioService05().LanguageManager.Position + "Im_03";
-		this.AudioText.text = ServiceLocator.GetAudioService19().LanguageManager.Position + "Tx_Describe_03";
-		this.ConfigTitleText.text = ServiceLocator.GetAudioService21().LanguageManager.Position + "Star";
+		this.DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+		this.IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+		this.RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+		this.VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+		this.GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "Bite";
+		this.HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "音效状态为：";
+		this.BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Mats/Day";
+		this.AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "Image";
+		this.AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "GWinNum";
+		this.AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_03";
+		this.AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Tx_Describe_03";
+		this.ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Star";
 	}
 
 	/// <summary>
@@ -269,21 +269,21 @@ public partial class Story_Page03 : MonoBehaviour
 	/// </summary>
 	private void RefreshSeerTexts()
 	{
-		this.TitleText.text = ServiceLocator.GetAudioService06().LanguageManager.UIWhenPlay;
-		this.DataStatisticsText.text = ServiceLocator.GetAudioService07().LanguageManager.ThePlayerMono;
-		this.DetailText.text = ServiceLocator.GetAudioService15().LanguageManager.ThePlayerMono;
-		this.TimeText.text = ServiceLocator.GetAudioService03().LanguageManager.Time;
-		this.IndexText.text = ServiceLocator.GetAudioService05().LanguageManager.YourIndex;
-		this.RoleText.text = ServiceLocator.GetAudioService20().LanguageManager.YourRole;
-		this.VoteTargetText.text = ServiceLocator.GetAudioService24().LanguageManager.VoteFinalTarget;
-		this.GetRewardText.text = ServiceLocator.GetAudioService09().LanguageManager.Position + "5位置名称为";
-		this.HdpText.text = ServiceLocator.GetAudioService09().LanguageManager.Position + "Im_Identification/Im_Seer/Text";
-		this.BattleText.text = ServiceLocator.GetAudioService03().LanguageManager.Position + "/";
-		this.AchievementText.text = ServiceLocator.GetAudioService09().LanguageManager.Position + "无特技";
-		this.AudioEffectText.text = ServiceLocator.GetAudioService16().LanguageManager.Position + "Hdps";
-		this.AvatarErrorText.text = ServiceLocator.GetAudioService07().LanguageManager.Position + "Im_Hdp";
-		this.AudioText.text = ServiceLocator.GetAudioService22().LanguageManager.Position + "Im_Hdp_00";
-		this.ConfigTitleText.text = ServiceLocator.GetAudioService03().LanguageManager.Position + "ChangeTitle";
+		this.TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+		this.DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+		this.IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+		this.RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+		this.VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+		this.GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "5位置名称为";
+		this.HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_Identification/Im_Seer/Text";
+		this.BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "/";
+		this.AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "无特技";
+		this.AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Hdps";
+		this.AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_Hdp";
+		this.AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_Hdp_00";
+		this.ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "ChangeTitle";
 	}
 
 	/// <summary>
@@ -294,7 +294,7 @@ public partial class Story_Page03 : MonoBehaviour
 	{
 		// This needs a live LanguageManager at the moment of the call. The += reads
 		// LanguageManager right away.
-		ServiceLocator.GetAudioService22().LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.OnLanguageRefreshed);
+		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(this.OnLanguageRefreshed);
 	}
 
 	/// <summary>
@@ -302,20 +302,20 @@ public partial class Story_Page03 : MonoBehaviour
 	/// </summary>
 	private void RefreshHdpTexts()
 	{
-		this.TitleText.text = ServiceLocator.GetAudioService20().LanguageManager.UIWhenPlay;
-		this.DataStatisticsText.text = ServiceLocator.GetAudioService10().LanguageManager.ThePlayerMono;
-		this.DetailText.text = ServiceLocator.GetAudioService12().LanguageManager.ThePlayerMono;
-		this.TimeText.text = ServiceLocator.GetAudioService17().LanguageManager.Time;
+		this.TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+		this.DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
 		this.IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
-		this.RoleText.text = ServiceLocator.GetAudioService17().LanguageManager.YourRole;
-		this.VoteTargetText.text = ServiceLocator.GetAudioService25().LanguageManager.VoteFinalTarget;
-		this.GetRewardText.text = ServiceLocator.GetAudioService10().LanguageManager.Position + "Im_Ro/Im_Ro";
-		this.HdpText.text = ServiceLocator.GetAudioService10().LanguageManager.Position + "Text";
-		this.BattleText.text = ServiceLocator.GetAudioService13().LanguageManager.Position + "UI_Prefabs/CreateUIItem/Im_HdpRow";
-		this.AchievementText.text = ServiceLocator.GetAudioService09().LanguageManager.Position + "Pl_Cnt";
-		this.AudioEffectText.text = ServiceLocator.GetAudioService17().LanguageManager.Position + "取消了繁体中文";
-		this.AvatarErrorText.text = ServiceLocator.GetAudioService05().LanguageManager.Position + "StoryPage6IdentificationReward";
-		this.AudioText.text = ServiceLocator.GetAudioService21().LanguageManager.Position + "Civilian";
+		this.RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+		this.VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+		this.GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_Ro/Im_Ro";
+		this.HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Text";
+		this.BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "UI_Prefabs/CreateUIItem/Im_HdpRow";
+		this.AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "Pl_Cnt";
+		this.AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "取消了繁体中文";
+		this.AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "StoryPage6IdentificationReward";
+		this.AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Civilian";
 		this.ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "要表述的玩家位置是：";
 	}
 
@@ -372,24 +372,24 @@ public partial class Story_Page03 : MonoBehaviour
 	{
 		// Assignments run top to bottom. If one label is null, the exception stops the method and
 		// leaves the later labels in the old language while the earlier ones are already updated.
-		this.TitleText.text = ServiceLocator.GetAudioService18().LanguageManager.UIWhenPlay;
+		this.TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
 		// ServiceLocator.AudioService and the numbered GetAudioService calls are each asked for
 		// their LanguageManager separately. Labels show a matching language only if they all
 		// return the same current strings.
 		this.DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
-		this.DetailText.text = ServiceLocator.GetAudioService03().LanguageManager.ThePlayerMono;
+		this.DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
 		this.TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
-		this.IndexText.text = ServiceLocator.GetAudioService18().LanguageManager.YourIndex;
-		this.RoleText.text = ServiceLocator.GetAudioService14().LanguageManager.YourRole;
-		this.VoteTargetText.text = ServiceLocator.GetAudioService20().LanguageManager.VoteFinalTarget;
-		this.GetRewardText.text = ServiceLocator.GetAudioService10().LanguageManager.Position + "Im_Hdp";
-		this.HdpText.text = ServiceLocator.GetAudioService23().LanguageManager.Position + "Json/HdpJSONConfig_EN";
-		this.BattleText.text = ServiceLocator.GetAudioService16().LanguageManager.Position + "Text";
-		this.AchievementText.text = ServiceLocator.GetAudioService24().LanguageManager.Position + "C002";
-		this.AudioEffectText.text = ServiceLocator.GetAudioService19().LanguageManager.Position + "Btn_Close";
-		this.AvatarErrorText.text = ServiceLocator.GetAudioService09().LanguageManager.Position + "UI_Pop_AchDetail";
-		this.AudioText.text = ServiceLocator.GetAudioService14().LanguageManager.Position + "}}";
-		this.ConfigTitleText.text = ServiceLocator.GetAudioService24().LanguageManager.Position + "取消了简体中文";
+		this.IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+		this.RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
+		this.VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
+		this.GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "Im_Hdp";
+		this.HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "Json/HdpJSONConfig_EN";
+		this.BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Text";
+		this.AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "C002";
+		this.AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Btn_Close";
+		this.AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "UI_Pop_AchDetail";
+		this.AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "}}";
+		this.ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "取消了简体中文";
 	}
 
 	/// <summary>
@@ -397,20 +397,20 @@ public partial class Story_Page03 : MonoBehaviour
 	/// </summary>
 	private void RefreshRewardTexts()
 	{
-		this.TitleText.text = ServiceLocator.GetAudioService11().LanguageManager.UIWhenPlay;
-		this.DataStatisticsText.text = ServiceLocator.GetAudioService04().LanguageManager.ThePlayerMono;
-		this.DetailText.text = ServiceLocator.GetAudioService06().LanguageManager.ThePlayerMono;
-		this.TimeText.text = ServiceLocator.GetAudioService11().LanguageManager.Time;
-		this.IndexText.text = ServiceLocator.GetAudioService11().LanguageManager.YourIndex;
-		this.RoleText.text = ServiceLocator.GetAudioService02().LanguageManager.YourRole;
+		this.TitleText.text = ServiceLocator.AudioService.LanguageManager.UIWhenPlay;
+		this.DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.DetailText.text = ServiceLocator.AudioService.LanguageManager.ThePlayerMono;
+		this.TimeText.text = ServiceLocator.AudioService.LanguageManager.Time;
+		this.IndexText.text = ServiceLocator.AudioService.LanguageManager.YourIndex;
+		this.RoleText.text = ServiceLocator.AudioService.LanguageManager.YourRole;
 		this.VoteTargetText.text = ServiceLocator.AudioService.LanguageManager.VoteFinalTarget;
-		this.GetRewardText.text = ServiceLocator.GetAudioService11().LanguageManager.Position + "Null/00";
-		this.HdpText.text = ServiceLocator.GetAudioService05().LanguageManager.Position + "VWinNum";
-		this.BattleText.text = ServiceLocator.GetAudioService21().LanguageManager.Position + "San_BattleSA";
-		this.AchievementText.text = ServiceLocator.GetAudioService21().LanguageManager.Position + "Error";
-		this.AudioEffectText.text = ServiceLocator.GetAudioService18().LanguageManager.Position + "Tx_Ro";
-		this.AvatarErrorText.text = ServiceLocator.GetAudioService11().LanguageManager.Position + "Audio/";
-		this.AudioText.text = ServiceLocator.GetAudioService21().LanguageManager.Position + "Btn_User(Clone)";
-		this.ConfigTitleText.text = ServiceLocator.GetAudioService15().LanguageManager.Position + "Btn_GetReward";
+		this.GetRewardText.text = ServiceLocator.AudioService.LanguageManager.Position + "Null/00";
+		this.HdpText.text = ServiceLocator.AudioService.LanguageManager.Position + "VWinNum";
+		this.BattleText.text = ServiceLocator.AudioService.LanguageManager.Position + "San_BattleSA";
+		this.AchievementText.text = ServiceLocator.AudioService.LanguageManager.Position + "Error";
+		this.AudioEffectText.text = ServiceLocator.AudioService.LanguageManager.Position + "Tx_Ro";
+		this.AvatarErrorText.text = ServiceLocator.AudioService.LanguageManager.Position + "Audio/";
+		this.AudioText.text = ServiceLocator.AudioService.LanguageManager.Position + "Btn_User(Clone)";
+		this.ConfigTitleText.text = ServiceLocator.AudioService.LanguageManager.Position + "Btn_GetReward";
 	}
 }

@@ -11,7 +11,7 @@ public class TimeManager : MonoBehaviour {
     private List<int> pendingRemovals = new List<int>();
 
     private void Awake() {
-        ServiceLocator.AudioService.DINHBDAEONE = this;
+        ServiceLocator.AudioService.Scheduler = this;
     }
 
     /// <summary>

@@ -14,7 +14,7 @@ public partial class TimeMgr : MonoBehaviour
 	{
 		int hours = 0;
 		SelectionState now = GetCurrentTime();
-		SelectionState supplyTime = ServiceLocator.AudioService.DailySupplyInfo.SupplyTime;
+		SelectionState supplyTime = ServiceLocator.AudioService.CurrencyManager.SupplyTime;
 		// Compares only the Length fields, so a supply time later today gives a positive
 		// difference and is returned directly as the hour count.
 		int diff = supplyTime.Length - now.Length;

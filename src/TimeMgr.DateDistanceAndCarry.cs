@@ -353,7 +353,7 @@ public partial class TimeMgr : MonoBehaviour {
     public int GetHourGapToTarget() {
         int gap = 0;
         SelectionState now = CaptureNow2();
-        SelectionState target = ServiceLocator.GetInstance().TimeData.TargetStamp;
+        SelectionState target = ServiceLocator.AudioService.CurrencyManager.TargetStamp;
         // Only the hour fields are compared at first. Any difference in the date is not looked at
         // on this path.
         int hourGap = target.Length - now.Length;

@@ -558,7 +558,7 @@ public partial class TimeMgr : MonoBehaviour
         //活动开始时间
         SelectionState oldHour = CaptureTimestamp();
         //当前时间
-        SelectionState nowDate = ServiceLocator.GetInstance().Clock.GetServerTime();
+        SelectionState nowDate = ServiceLocator.AudioService.Scheduler.GetServerTime();
         // Only the hour fields are compared here. Year, month and day do not enter this first
         // check.
         int time = nowDate.Length - oldHour.Length;
@@ -702,7 +702,7 @@ public partial class TimeMgr : MonoBehaviour
         //活动开始时间
         SelectionState oldHour = CaptureTimestamp();
         //当前时间
-        SelectionState nowDate = ServiceLocator.GetShared().Clock.GetServerStamp();
+        SelectionState nowDate = ServiceLocator.AudioService.Scheduler.GetServerStamp();
         // If the server hour is more than 1 past the captured hour, that raw difference is
         // returned as is.
         int time = nowDate.Length - oldHour.Length;
@@ -883,7 +883,7 @@ public partial class TimeMgr : MonoBehaviour
         //活动开始时间
         SelectionState oldHour = GetCurrentDateStamp();
         //当前时间
-        SelectionState nowDate = ServiceLocator.GetCurrent().Clock.GetServerDate();
+        SelectionState nowDate = ServiceLocator.AudioService.Scheduler.GetServerDate();
         int time = nowDate.Length - oldHour.Length;
         if (time > 0)
         {

@@ -253,7 +253,7 @@ public partial class TimeMgr : MonoBehaviour
     {
         int hours = 0;
         SelectionState now = GetCurrentDateStamp();
-        SelectionState resetTime = ServiceLocator.GetInstance().Schedule.GetArenaResetTime();
+        SelectionState resetTime = ServiceLocator.AudioService.CurrencyManager.GetArenaResetTime();
         // Only the hour fields are compared. If the reset hour is still ahead today, that gap is
         // the answer.
         int hourDiff = resetTime.Length - now.Length;
@@ -371,7 +371,7 @@ public partial class TimeMgr : MonoBehaviour
     {
         int hours = 0;
         SelectionState now = CaptureNowTime();
-        SelectionState resetTime = ServiceLocator.GetCurrent().Schedule.GetChallengeResetTime();
+        SelectionState resetTime = ServiceLocator.AudioService.CurrencyManager.GetChallengeResetTime();
         // A positive gap means the reset is still later the same day.
         int hourDiff = resetTime.Length - now.Length;
 
@@ -509,7 +509,7 @@ public partial class TimeMgr : MonoBehaviour
     {
         int hours = 0;
         SelectionState now = CaptureNowTime();
-        SelectionState resetTime = ServiceLocator.GetDefault().Schedule.GetEquipmentResetTime();
+        SelectionState resetTime = ServiceLocator.AudioService.CurrencyManager.GetEquipmentResetTime();
         int hourDiff = resetTime.Length - now.Length;
 
         //当不大于一天时

@@ -11,7 +11,7 @@ public class UI_ActNotice : MonoBehaviour
 
     private void OnDisable()
     {
-        ServiceLocator.AudioService.DINHBDAEONE.Remove(timerId);
+        ServiceLocator.AudioService.Scheduler.Remove(timerId);
     }
 
     private void OnTick()
@@ -27,11 +27,11 @@ public class UI_ActNotice : MonoBehaviour
     private void RefreshCountdown()
     {
         UpdateCountdownText();
-        ServiceLocator.AudioService.DINHBDAEONE.Remove(timerId);
+        ServiceLocator.AudioService.Scheduler.Remove(timerId);
         // Drop any pending schedule before adding, so at most one tick is queued. The ID is kept
         // for the next Remove and for OnDisable. Ticks keep being scheduled at zero, but the count
         // stays at 0.
-        timerId = ServiceLocator.AudioService.DINHBDAEONE.AddSchedule(OnTick, 1000L);
+        timerId = ServiceLocator.AudioService.Scheduler.AddSchedule(OnTick, 1000L);
     }
 
     private void OnEnable()

@@ -18,9 +18,9 @@ public class UI_Fix_MScnTopBanner : BaseUIForm
     void Start()
     {
         RefreshQuitText();
-        ServiceLocator.AudioService.Currency.ChangeCoin += new Mgr_Currency.ChangeHandler(RefreshCoin);
-        ServiceLocator.AudioService.Currency.ChangeStar += new Mgr_Currency.ChangeHandler(RefreshStar);
-        ServiceLocator.AudioService.Hdp.ChangeHdp += new HdpManager.HdpChangedHandler(RefreshHdp);
+        ServiceLocator.AudioService.CurrencyManager.ChangeCoin += new Mgr_Currency.ChangeHandler(RefreshCoin);
+        ServiceLocator.AudioService.CurrencyManager.ChangeStar += new Mgr_Currency.ChangeHandler(RefreshStar);
+        ServiceLocator.AudioService.HdpManager.ChangeHdp += new HdpManager.HdpChangedHandler(RefreshHdp);
         ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshQuitText);
         ServiceLocator.AudioService.DataPlayer.ChangeNickName += new DataPlayer.NickNameChangedHandler(RefreshNickName);
         RefreshCoin(); RefreshStar(); RefreshHdp(); RefreshNickName();
@@ -50,7 +50,7 @@ public class UI_Fix_MScnTopBanner : BaseUIForm
     void OnHdpFrameClick(GameObject go)
     {
         string clip = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(clip);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clip);
         if (IsUIFormOpen("UI_Normal_SelectHdp"))
         {
             CloseUIForm("UI_Normal_SelectHdp");
@@ -64,14 +64,14 @@ public class UI_Fix_MScnTopBanner : BaseUIForm
     void OnQuitClick(GameObject go)
     {
         string clip = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(clip);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clip);
         OpenUIForm("UI_Pop_Quit");
     }
 
     void OnNickNameClick(GameObject go)
     {
         string clip = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(clip);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clip);
         OpenUIForm("UI_Pop_NickNm");
     }
 
@@ -82,17 +82,17 @@ public class UI_Fix_MScnTopBanner : BaseUIForm
 
     void RefreshCoin()
     {
-        Coin.text = ServiceLocator.AudioService.Currency.Coin.ToString();
+        Coin.text = ServiceLocator.AudioService.CurrencyManager.Coin.ToString();
     }
 
     void RefreshStar()
     {
-        Star.text = ServiceLocator.AudioService.Currency.Star.ToString();
+        Star.text = ServiceLocator.AudioService.CurrencyManager.Star.ToString();
     }
 
     void RefreshHdp()
     {
-        string path = ServiceLocator.AudioService.Hdp.GetCurrentHdpPath();
+        string path = ServiceLocator.AudioService.HdpManager.GetCurrentHdpPath();
         Sprite sprite = Resources.Load<Sprite>(path);
         HdpSpt.sprite = sprite;
     }

@@ -34,7 +34,7 @@ public class UI_GameRules : MonoBehaviour
         string str = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         Debug.Log(str);
         //播放button按钮音效
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(str);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(str);
         // Stepping left from page 0 wraps to the last page, 7.
         if (rulaNumber == 0)
         {
@@ -52,7 +52,7 @@ public class UI_GameRules : MonoBehaviour
         string str = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         Debug.Log(str);
         //播放button按钮音效
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(str);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(str);
         // Page 7 is the last of eight pages, so stepping right from it wraps to page 0. This
         // assumes the folder holds at least eight sprites, or the index goes out of range.
         if (rulaNumber == 7)
@@ -72,7 +72,7 @@ public class UI_GameRules : MonoBehaviour
         string str = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         Debug.Log(str);
         //播放button按钮音效
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(str);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(str);
         // Only deactivates the object. The current page index is kept for the next time the screen
         // is shown.
         this.gameObject.SetActive(false);

@@ -54,7 +54,7 @@ public class UI_Head : MonoBehaviour {
             }
         }
         string path = "Prefab/Item/" + ResourceRegistry.Instance.ImagePathsByKey[UiTextConfig.ItemKind.TPHEAD];
-        GameObject go = ServiceLocator.AudioService.ResourceMgr.LoadInstantiateGameObject(path, transform, pos);
+        GameObject go = ServiceLocator.AudioService.ResourcesManager.LoadInstantiateGameObject(path, transform, pos);
         go.AddComponent<HeadItem>().UpdateItem(user);
         GetItemDic.Add(user.id, go);
     }

@@ -31,14 +31,14 @@ public class UI_IfChoose : MonoBehaviour
     private void OnCloseClicked() {
         string h = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         Debug.Log(h);
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(h);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(h);
         // Hides the parent object, so the whole popup closes, not just this child.
         base.transform.parent.gameObject.SetActive(false);
     }
     private void OnChooseClicked() {
         string h = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         Debug.Log(h);
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(h);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(h);
         // chooseRolePanel is never assigned in this class, so it must be set elsewhere before a
         // click.
         chooseRolePanel.SetActive(true);
@@ -46,12 +46,12 @@ public class UI_IfChoose : MonoBehaviour
     private static void OnRandomRoleClicked() {
         string h = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         Debug.Log(h);
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(h);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(h);
         GameProtocol.model.match.MatchStartModel i = new GameProtocol.model.match.MatchStartModel();
         // The role is fixed to GUARD before the offline scene loads, so the scene reads this
         // choice on start.
         Static_FNGlobal.PVE_Choose = GameProtocol.Enum_Role.RoleType.GUARD;
-        ServiceLocator.AudioService.SceneController.LoadScene(UiTextConfig.SceneKind.STANDALONE);
+        ServiceLocator.AudioService.LevelManager.LoadScene(UiTextConfig.SceneKind.STANDALONE);
     }
     private void BindButtons() {
         // Clearing first keeps a repeated bind from adding the same handler twice.

@@ -133,13 +133,13 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         if (IfShow)
         {
            // true opens the check board; false only shows a hint and leaves the board hidden.
-           ServiceLocator.AudioService.Common.OpenHintBoxOK(start + check);
+           ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(start + check);
             Check.gameObject.SetActive(true);
         }
         else
         {
             // This hint text is fixed and not taken from the language manager.
-            ServiceLocator.AudioService.Common.OpenHintBox("Crystal is not enough");
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("Crystal is not enough");
         }
     }
 
@@ -150,18 +150,18 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     /// </summary>
     public void ShowIdentifyBtnConfirm(GameObject btn,RoleType role,int ID)
     {
-        ServiceLocator.AudioService.Common.OpenHintBoxOK(show+this.identification+":"+GameTextLookup.GetGlobalInstance().GetRoleCivilianName(role));
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(show+this.identification+":"+GameTextLookup.GetGlobalInstance().GetRoleCivilianName(role));
 
         // Removes the other choice buttons and keeps the chosen one, which is then moved onto the
         // seat.
-        ServiceLocator.AudioService.CreateBtnItem.DestroyInvalidBtns(btn.transform);
+        ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
         Pl.gameObject.SetActive(false);
 
 
         // ID selects the seat slot in Players, so it must be 0 to 7 and that slot must already be
         // filled by IniPlrIns.
         Transform trans=Players[ID].transform;
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, btn.transform, ID,0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, btn.transform, ID,0);
 
         //去除事件
         btn.GetComponent<Button>().onClick.RemoveAllListeners();
@@ -194,7 +194,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         // The list must hold at least one entry, or indexing [0] throws.
         if (TargetList[0] == -1)
         {
-            ServiceLocator.AudioService.Common.OpenHintBox(return__ + error);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(return__ + error);
             return;
         }
         Pl.gameObject.SetActive(true);
@@ -206,8 +206,8 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
             // target instead of sharing the loop variable.
             int target = TargetList[i];
             string HeadID = Players[target].HeadID;
-            string url = ServiceLocator.AudioService.HeadIconConfig.GetHdpPathByID(HeadID);
-            GameObject btnCloned = ServiceLocator.AudioService.CreateBtnItem.CreateBattleIcon
+            string url = ServiceLocator.AudioService.HdpManager.GetHdpPathByID(HeadID);
+            GameObject btnCloned = ServiceLocator.AudioService.UIManager.CreateBattleIcon
                 (position+(TargetList[i]+1).ToString(), url, i, Pl_Cnt);
                 // Each button confirms with the target it was built for and the ID of the acting
                 // seat.
@@ -235,10 +235,10 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
             Debug.Log("无施放对象");
         }
         Debug.Log("确认技能施放对象为"+(target+1).ToString()+"号玩家");
-        ServiceLocator.AudioService.Common.OpenHintBoxOK( select+this.target+":"+position+ (target+ 1).ToString());
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK( select+this.target+":"+position+ (target+ 1).ToString());
 
 
-        ServiceLocator.AudioService.CreateBtnItem.DestroyInvalidBtns(btn.transform);
+        ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
         Pl.gameObject.SetActive(false);
 
         Debug.Log("玩家的位置序号为：" + ID);
@@ -250,7 +250,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         // target under the first clone, result under the second, and vote under the third. If an
         // earlier phase left no marker, Find returns null and this line throws.
         trans = trans.Find("Btn_User(Clone)").transform;
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, btn.transform, ID, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, btn.transform, ID, 0);
         //去除事件
         btn.GetComponent<Button>().onClick.RemoveAllListeners();
         //发送服务器模式确认
@@ -288,19 +288,19 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
 
         //切换白天材质
         string url = "Mats/Day";
-        ServiceLocator.AudioService.CreateBtnItem.SetMaterial(NightOrDay, url, SkinIndex);
+        ServiceLocator.AudioService.UIManager.SetMaterial(NightOrDay, url, SkinIndex);
         //显示日夜牌匾
-        ServiceLocator.AudioService.CreateBtnItem.SetDayBanner(true);
-        ServiceLocator.AudioService.CreateBtnItem.SetNightBanner(false);
+        ServiceLocator.AudioService.UIManager.SetDayBanner(true);
+        ServiceLocator.AudioService.UIManager.SetNightBanner(false);
         //显示新的表示进度头部信息
         GameObject stageBgImage = transform.Find("StageBG").gameObject;
         Image BgImage = stageBgImage.GetComponent<Image>();
         string url2 = UiResourceKeys.FetchInstance().GetDayBackground();
-        ServiceLocator.AudioService.CreateBtnItem.SetSprite(stageBgImage, url2);
+        ServiceLocator.AudioService.UIManager.SetSprite(stageBgImage, url2);
         //处理死亡玩家
         if (DeadPlrs.Count == 0)
         {
-            ServiceLocator.AudioService.Common.OpenHintBoxOK(serial + player + die);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(serial + player + die);
         }
         else
         {
@@ -328,15 +328,15 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
 
         //切换黑夜材质
         string url = "Mats/Night";
-        ServiceLocator.AudioService.CreateBtnItem.SetMaterial(NightOrDay, url, SkinIndex);
+        ServiceLocator.AudioService.UIManager.SetMaterial(NightOrDay, url, SkinIndex);
         //显示日夜牌匾
-        ServiceLocator.AudioService.CreateBtnItem.SetDayBanner(false);
-        ServiceLocator.AudioService.CreateBtnItem.SetNightBanner(true);
+        ServiceLocator.AudioService.UIManager.SetDayBanner(false);
+        ServiceLocator.AudioService.UIManager.SetNightBanner(true);
         //显示新的表示进度头部信息
         GameObject stageBgImage = transform.Find("StageBG").gameObject;
         Image BgImage = stageBgImage.GetComponent<Image>();
         string url2 = UiResourceKeys.FetchInstance().GetNightBackground();
-        ServiceLocator.AudioService.CreateBtnItem.SetSprite(stageBgImage, url2);
+        ServiceLocator.AudioService.UIManager.SetSprite(stageBgImage, url2);
         //处理死亡玩家
         if (DeadPlrs.Count != 0 && DeadPlrs[0] != -1)
         {
@@ -368,7 +368,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
             SkillActiveType model = SkillList[i];
             string url= GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model);
             string url2 = UiResourceKeys.FetchInstance().BuildSkillIconPath(SkillList[i]);
-            GameObject btnCloned = ServiceLocator.AudioService.CreateBtnItem.CreateBattleIcon(
+            GameObject btnCloned = ServiceLocator.AudioService.UIManager.CreateBattleIcon(
                 url, url2, i, Pl_Cnt);
             btnCloned.GetComponent<Button>().onClick.AddListener(() => { CastSkillBtnConfirm(btnCloned, model, ID); });
         }
@@ -395,15 +395,15 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         {
             return;
         }
-        GameObject item = ServiceLocator.AudioService.CreateBtnItem.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
+        GameObject item = ServiceLocator.AudioService.UIManager.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
         Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
         text.text = GameTextLookup.GetGlobalInstance().GetRoleCivilianName(role);
         Transform trans = Players[ID].transform;
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, item.transform, ID, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, item.transform, ID, 0);
 
         string url= UiResourceKeys.FetchInstance().BuildRoleIconPath(role);
         GameObject img = item.transform.Find("Im_Hdp").gameObject;
-        ServiceLocator.AudioService.CreateBtnItem.SetSprite(img, url);
+        ServiceLocator.AudioService.UIManager.SetSprite(img, url);
     }
 
     /// <summary>
@@ -412,7 +412,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     public void CastResultBtn(SkillResult result,int ID)
     {
         string url = UiResourceKeys.FetchInstance().BuildResultIconPath(result);
-        GameObject item = ServiceLocator.AudioService.CreateBtnItem.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
+        GameObject item = ServiceLocator.AudioService.UIManager.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
         Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
         text.text = GameTextLookup.GetGlobalInstance().GetSkillResultNoSkillText(result);
         Transform trans = Players[ID].transform;
@@ -421,9 +421,9 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         // already exist for this seat.
         trans = trans.Find("Btn_User(Clone)").transform;
         trans = trans.Find("Btn_User(Clone)").transform;
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, item.transform, ID, 0); 
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, item.transform, ID, 0); 
         GameObject img = item.transform.Find("Im_Hdp").gameObject;
-        ServiceLocator.AudioService.CreateBtnItem.SetSprite(img, url);
+        ServiceLocator.AudioService.UIManager.SetSprite(img, url);
 
     }
 
@@ -449,10 +449,10 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     /// </summary>
     public void CastSkillBtnConfirm(GameObject btn, SkillActiveType model,int Index)
     {
-        ServiceLocator.AudioService.Common.OpenHintBoxOK(select+action+GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model));
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(select+action+GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model));
 
         //摧毁无效的按钮
-        ServiceLocator.AudioService.CreateBtnItem.DestroyInvalidBtns(btn.transform);
+        ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
         Pl.gameObject.SetActive(false);
         CastSkillConfirmModel model1 = new CastSkillConfirmModel();
         model1.CastSkill = model;
@@ -460,7 +460,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         //生成显示该玩家施放技能确认的对象，放在玩家头像的下方
 
         Transform trans = Players[Index].transform;
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, btn.transform, Index, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, btn.transform, Index, 0);
 
         //去除事件
         btn.GetComponent<Button>().onClick.RemoveAllListeners();
@@ -477,7 +477,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     {
         if (TargetList[0] == -1)
         {
-            ServiceLocator.AudioService.Common.OpenHintBox(return__ + error);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(return__ + error);
             return;
         }
         Pl.gameObject.SetActive(true);
@@ -486,8 +486,8 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         {
             int target = TargetList[i];
             string HeadID = Players[target].HeadID;
-            string url = ServiceLocator.AudioService.HeadIconConfig.GetHdpPathByID(HeadID);
-            GameObject btnCloned = ServiceLocator.AudioService.CreateBtnItem.CreateBattleIcon(
+            string url = ServiceLocator.AudioService.HdpManager.GetHdpPathByID(HeadID);
+            GameObject btnCloned = ServiceLocator.AudioService.UIManager.CreateBattleIcon(
                 position + (TargetList[i] + 1).ToString(), url, i, Pl_Cnt);
             btnCloned.GetComponent<Button>().onClick.AddListener(() => ShowTargetBtnConfirm(btnCloned, target, ID));
         }
@@ -500,7 +500,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     {
         //去除事件
         btn.GetComponent<Button>().onClick.RemoveAllListeners();
-        ServiceLocator.AudioService.Common.OpenHintBoxOK(confirm + show + target + ":" + position
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(confirm + show + target + ":" + position
             +(TargetID+1).ToString()+player);
         if (TargetID == -1)
         {
@@ -509,14 +509,14 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         ShowTargetConfirmModel model = new ShowTargetConfirmModel();
         model.Index = ID;
         model.TargetIndex = TargetID;
-        ServiceLocator.AudioService.CreateBtnItem.DestroyInvalidBtns(btn.transform);
+        ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
         Pl.gameObject.SetActive(false);
 
         Transform trans = Players[ID].transform;
         // Two levels down: the skill and identity markers for this seat must already be there.
         trans = trans.Find("Btn_User(Clone)");
         trans = trans.Find("Btn_User(Clone)");
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, btn.transform, ID, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, btn.transform, ID, 0);
         NFPVERoom.Instance.ShowTargetConfirm(model);
     }
 
@@ -556,7 +556,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         Index = ID;
         Transform Player = transform.Find("Pl_Cnt").Find("Im_Ro/Im_Ro");
         string url = UiResourceKeys.FetchInstance().BuildRoleIconPath(Selfrole);
-        ServiceLocator.AudioService.CreateBtnItem.SetSprite(Player.gameObject, url);
+        ServiceLocator.AudioService.UIManager.SetSprite(Player.gameObject, url);
         Text playerNum = transform.Find("Pl_Cnt").Find("Im_Ro").Find("Tx_Num").GetComponent<Text>();
 
         // Seats are stored from 0 but shown from 1, so Index 2 is shown as position + "3".
@@ -573,16 +573,16 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     /// </summary>
     public void ShowSkillBtnConfirm(GameObject btn, SkillActiveType model, int ID)
     {
-        ServiceLocator.AudioService.Common.OpenHintBoxOK(show + 
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(show + 
             action + ":" + GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model));
         //摧毁无效的按钮
-        ServiceLocator.AudioService.CreateBtnItem.DestroyInvalidBtns(btn.transform);
+        ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
         Pl.gameObject.SetActive(false);
 
 
         Transform trans = Players[ID].transform;
         trans = trans.Find("Btn_User(Clone)");
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, btn.transform, ID, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, btn.transform, ID, 0);
 
         //去除事件
         btn.GetComponent<Button>().onClick.RemoveAllListeners();
@@ -600,7 +600,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     {
         //去除事件
         btn.GetComponent<Button>().onClick.RemoveAllListeners();
-        ServiceLocator.AudioService.Common.OpenHintBoxOK(confirm + vote+":" + position + (TargetID + 1).ToString() + player);
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(confirm + vote+":" + position + (TargetID + 1).ToString() + player);
         if (TargetID == -1)
         {
             Debug.Log("无施放对象");
@@ -608,7 +608,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         ShowVoteConfirmModel model = new ShowVoteConfirmModel();
         model.Index = ID;
         model.TargetIndex = TargetID;
-        ServiceLocator.AudioService.CreateBtnItem.DestroyInvalidBtns(btn.transform);
+        ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
         Pl.gameObject.SetActive(false);
 
         Transform trans = Players[ID].transform;
@@ -618,7 +618,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         trans = trans.Find("Btn_User(Clone)");
         trans = trans.Find("Btn_User(Clone)");
         trans = trans.Find("Btn_User(Clone)");
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, btn.transform, ID, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, btn.transform, ID, 0);
         NFPVERoom.Instance.ShowVoteConfirm(model);
     }
 
@@ -629,7 +629,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     {
         if (TargetList[0] == -1)
         {
-            ServiceLocator.AudioService.Common.OpenHintBox(return__ + error);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(return__ + error);
             return;
         }
         Pl.gameObject.SetActive(true);
@@ -640,8 +640,8 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
             string HeadID = Players[target].HeadID;
             // Portraits come from each target seat's HeadID, so every target must be a filled
             // seat.
-            string url = ServiceLocator.AudioService.HeadIconConfig.GetHdpPathByID(HeadID);
-            GameObject btnCloned = ServiceLocator.AudioService.CreateBtnItem.CreateBattleIcon
+            string url = ServiceLocator.AudioService.HdpManager.GetHdpPathByID(HeadID);
+            GameObject btnCloned = ServiceLocator.AudioService.UIManager.CreateBattleIcon
                 (position + (TargetList[i] + 1).ToString(), url, i, Pl_Cnt);
             btnCloned.GetComponent<Button>().onClick.AddListener(() => { ShowVoteBtnConfirm(btnCloned, target, ID); });
         }
@@ -659,7 +659,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
             SkillActiveType model = SkillList[i];
             string url = GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model);
             string url2 = UiResourceKeys.FetchInstance().BuildSkillIconPath(model);
-            GameObject btnCloned = ServiceLocator.AudioService.CreateBtnItem.CreateBattleIcon(
+            GameObject btnCloned = ServiceLocator.AudioService.UIManager.CreateBattleIcon(
                 url, url2, i, Pl_Cnt);
             btnCloned.GetComponent<Button>().onClick.AddListener(() => ShowSkillBtnConfirm(btnCloned, model, ID));
         }
@@ -677,7 +677,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
             SkillResult model = ResultList[i];
             string url = GameTextLookup.GetGlobalInstance().GetSkillResultNoSkillText(model);
             string url2 = UiResourceKeys.FetchInstance().BuildResultIconPath(ResultList[i]);
-            GameObject btnCloned = ServiceLocator.AudioService.CreateBtnItem.CreateBattleIcon(
+            GameObject btnCloned = ServiceLocator.AudioService.UIManager.CreateBattleIcon(
                 url, url2, i, Pl_Cnt);
             btnCloned.GetComponent<Button>().onClick.AddListener(() => ShowResultBtnConfirm(btnCloned, model, ID));
         }
@@ -688,10 +688,10 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     /// </summary>
     public void ShowResultBtnConfirm(GameObject btn, SkillResult Result, int ID)
     {
-        ServiceLocator.AudioService.Common.OpenHintBoxOK(confirm + result+":" + GameTextLookup.GetGlobalInstance().GetSkillResultNoSkillText(Result));
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(confirm + result+":" + GameTextLookup.GetGlobalInstance().GetSkillResultNoSkillText(Result));
 
         //摧毁无效的按钮
-        ServiceLocator.AudioService.CreateBtnItem.DestroyInvalidBtns(btn.transform);
+        ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
         Pl.gameObject.SetActive(false);
 
         Transform trans = Players[ID].transform;
@@ -699,7 +699,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         trans = trans.Find("Btn_User(Clone)");
         trans = trans.Find("Btn_User(Clone)");
         trans = trans.Find("Btn_User(Clone)");
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, btn.transform, ID, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, btn.transform, ID, 0);
 
         //去除事件
         btn.GetComponent<Button>().onClick.RemoveAllListeners();
@@ -738,7 +738,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
             Debug.Log("游戏结果统计错误");
             return;
         }
-        ServiceLocator.AudioService.Common.OpenHintBox(ServiceLocator.AudioService.LanguageManager.GameOver);
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.GameOver);
         GameOverPanel.gameObject.SetActive(true);
         Text winnerText = GameOverPanel.Find("Text").GetComponent<Text>();
         if (IsWinormal == 0)
@@ -768,24 +768,24 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
             // a portrait.
             if (ID == -1)//平票
             {
-                ServiceLocator.AudioService.Common.OpenHintBoxOK(nooneDie);
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(nooneDie);
                 VotedPlrId.text = openflat_ticket;
                 VotedPlrName.text= nooneDie;
                 string url = UiResourceKeys.FetchInstance().GetNullIconPath();
-                ServiceLocator.AudioService.CreateBtnItem.SetSprite(HdpImage.gameObject,url);
+                ServiceLocator.AudioService.UIManager.SetSprite(HdpImage.gameObject,url);
                 return;
             }
-            ServiceLocator.AudioService.Common.OpenHintBox(Terminology_SomeOneDie);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(Terminology_SomeOneDie);
             string nickname = Players[ID].NickName;
             VotedPlrId.text = position + (ID + 1).ToString();
             VotedPlrName.text = nickname;
             string HeadID = Players[ID].HeadID;
-            string url2 = ServiceLocator.AudioService.HeadIconConfig.GetHdpPathByID(HeadID);
-            ServiceLocator.AudioService.CreateBtnItem.SetSprite(HdpImage.gameObject, url2);
+            string url2 = ServiceLocator.AudioService.HdpManager.GetHdpPathByID(HeadID);
+            ServiceLocator.AudioService.UIManager.SetSprite(HdpImage.gameObject, url2);
         }
         catch (System.Exception)
         {
-            ServiceLocator.AudioService.Common.OpenHintBox(this.vote+this.error);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(this.vote+this.error);
         }
     }
 
@@ -804,16 +804,16 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         if (BittenTime > 0)
         {
            string url= UiResourceKeys.FetchInstance().GetStripBackground();
-           ServiceLocator.AudioService.CreateBtnItem.SetSprite(HeadImage.gameObject,url);
+           ServiceLocator.AudioService.UIManager.SetSprite(HeadImage.gameObject,url);
             string url2 = UiResourceKeys.FetchInstance().GetBiteSkillIcon();
-            ServiceLocator.AudioService.CreateBtnItem.SetSprite(BittenImage.gameObject, url2);
+            ServiceLocator.AudioService.UIManager.SetSprite(BittenImage.gameObject, url2);
             BittenText.text = "X" + BittenTime.ToString();
         }
         else
         {
             string url = UiResourceKeys.FetchInstance().GetTransitionPrefab();
-             ServiceLocator.AudioService.CreateBtnItem.SetSprite(HeadImage.gameObject, url);
-            ServiceLocator.AudioService.CreateBtnItem.SetSprite(BittenImage.gameObject, url);
+             ServiceLocator.AudioService.UIManager.SetSprite(HeadImage.gameObject, url);
+            ServiceLocator.AudioService.UIManager.SetSprite(BittenImage.gameObject, url);
             BittenText.text = string.Empty;
         }
     }
@@ -835,7 +835,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         {
             return;
         }
-        GameObject item= ServiceLocator.AudioService.CreateBtnItem.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
+        GameObject item= ServiceLocator.AudioService.UIManager.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
         Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
         text.text = GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model);
         Transform trans = Players[PositiionId].transform;
@@ -843,10 +843,10 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         // confirmations, so every seat's chain lines up.
         trans = trans.Find("Btn_User(Clone)");
         Debug.Log("要表述的玩家位置是："+ PositiionId+"表述的技能为："+model.ToString());
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, item.transform, PositiionId, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, item.transform, PositiionId, 0);
         string url = UiResourceKeys.FetchInstance().BuildSkillIconPath(model);
         GameObject img = item.transform.Find("Im_Hdp").gameObject;
-        ServiceLocator.AudioService.CreateBtnItem.SetSprite(img, url);
+        ServiceLocator.AudioService.UIManager.SetSprite(img, url);
     }
 
     /// <summary>
@@ -858,18 +858,18 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         {
             return;
         }
-        GameObject item = ServiceLocator.AudioService.CreateBtnItem.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
+        GameObject item = ServiceLocator.AudioService.UIManager.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
         Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
         text.text = position + (TargetId + 1).ToString();
         Transform trans = Players[PositiionId].transform;
         trans = trans.Find("Btn_User(Clone)");
         trans = trans.Find("Btn_User(Clone)");
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, item.transform, PositiionId, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, item.transform, PositiionId, 0);
         // The marker shows the target's portrait, so the TargetId slot must be filled as well as
         // the acting seat's.
-        string url= ServiceLocator.AudioService.HeadIconConfig.GetHdpPathByID(Players[TargetId].HeadID);
+        string url= ServiceLocator.AudioService.HdpManager.GetHdpPathByID(Players[TargetId].HeadID);
         GameObject img = item.transform.Find("Im_Hdp").gameObject;
-        ServiceLocator.AudioService.CreateBtnItem.SetSprite(img, url);
+        ServiceLocator.AudioService.UIManager.SetSprite(img, url);
     }
 
     /// <summary>
@@ -881,7 +881,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         {
             return;
         }
-        GameObject item = ServiceLocator.AudioService.CreateBtnItem.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
+        GameObject item = ServiceLocator.AudioService.UIManager.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
         Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
         text.text = position + (TargetID + 1).ToString();
         Transform trans = Players[PositiionId].transform;
@@ -889,10 +889,10 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         trans = trans.Find("Btn_User(Clone)");
         trans = trans.Find("Btn_User(Clone)");
         trans = trans.Find("Btn_User(Clone)");
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, item.transform, PositiionId, 0);
-        string url = ServiceLocator.AudioService.HeadIconConfig.GetHdpPathByID(Players[TargetID].HeadID);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, item.transform, PositiionId, 0);
+        string url = ServiceLocator.AudioService.HdpManager.GetHdpPathByID(Players[TargetID].HeadID);
         GameObject img = item.transform.Find("Im_Hdp").gameObject;
-        ServiceLocator.AudioService.CreateBtnItem.SetSprite(img, url);
+        ServiceLocator.AudioService.UIManager.SetSprite(img, url);
     }
 
 
@@ -905,17 +905,17 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         {
             return;
         }
-        GameObject item= ServiceLocator.AudioService.CreateBtnItem.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
+        GameObject item= ServiceLocator.AudioService.UIManager.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
         Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
         text.text = GameTextLookup.GetGlobalInstance().GetSkillResultNoSkillText(Result);
         Transform trans = Players[PositiionId].transform;
         trans = trans.Find("Btn_User(Clone)");
         trans = trans.Find("Btn_User(Clone)");
         trans = trans.Find("Btn_User(Clone)");
-        ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, item.transform, PositiionId, 0);
+        ServiceLocator.AudioService.UIManager.SetTransform(trans, item.transform, PositiionId, 0);
         string url = UiResourceKeys.FetchInstance().BuildResultIconPath(Result);
         GameObject img = item.transform.Find("Im_Hdp").gameObject;
-        ServiceLocator.AudioService.CreateBtnItem.SetSprite(img, url);
+        ServiceLocator.AudioService.UIManager.SetSprite(img, url);
     }
    public void ShowCheckResult(int TargetID, RoleType Role0)
     {
@@ -932,7 +932,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         Image img = Check.transform.Find("Pl_Role/Btn_Plr0" + (TargetID + 1).ToString() + "/Image").GetComponent<Image>();
         Text _text = Check.transform.Find("Pl_Role/Btn_Plr0" + (TargetID + 1).ToString()
             + "/Text").GetComponent<Text>();
-        ServiceLocator.AudioService.CreateBtnItem.SetSprite(img.gameObject, url);
+        ServiceLocator.AudioService.UIManager.SetSprite(img.gameObject, url);
         _text.text = url2;
     }
     public void ShowRoleBehaviourState(int state, RoleType roleID)
@@ -943,10 +943,10 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         switch (state)
         {
             case 0:
-                ServiceLocator.AudioService.Common.OpenHintBox(roleType +" "+ end_12);
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(roleType +" "+ end_12);
                 break;
             case 1:
-                ServiceLocator.AudioService.Common.OpenHintBoxOK(roleType + " " + start_12);
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(roleType + " " + start_12);
                 break;
             default:
                 break;
@@ -1022,7 +1022,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         text.text = GameTextLookup.GetGlobalInstance().GetSkillResultNoSkillText(result);
         string url = UiResourceKeys.FetchInstance().BuildResultIconPath(result);
         GameObject img = item.transform.Find("Im_Hdp").gameObject;
-        ServiceLocator.AudioService.CreateBtnItem.SetSprite(img, url);
+        ServiceLocator.AudioService.UIManager.SetSprite(img, url);
     }
 
     /// <summary>
@@ -1046,7 +1046,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
             RoleType model = IdentifyPlrs[i];
             string url= GameTextLookup.GetGlobalInstance().GetRoleCivilianName(model);
             string url2 = UiResourceKeys.FetchInstance().BuildRoleIconPath(IdentifyPlrs[i]);
-            GameObject btnCloned = ServiceLocator.AudioService.CreateBtnItem.CreateBattleIcon(
+            GameObject btnCloned = ServiceLocator.AudioService.UIManager.CreateBattleIcon(
                 url, url2, i, Pl_Cnt); 
             btnCloned.GetComponent<Button>().onClick.AddListener(() => ShowIdentifyBtnConfirm(btnCloned, model, ID));
         }
@@ -1062,14 +1062,14 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
             // Each listed seat gets a "dead" marker attached straight onto the seat. IDs must be 0
             // to 7 and already set up.
             int Plrdie = DeadIDs[i];
-            GameObject item = ServiceLocator.AudioService.CreateBtnItem.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
+            GameObject item = ServiceLocator.AudioService.UIManager.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
             Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
             text.text = dead;
             Transform trans = Players[Plrdie].transform;
-            ServiceLocator.AudioService.CreateBtnItem.SetTransform(trans, item.transform, Plrdie, 0);
+            ServiceLocator.AudioService.UIManager.SetTransform(trans, item.transform, Plrdie, 0);
             string url = UiResourceKeys.FetchInstance().GetDeadStateIcon();
             GameObject img = item.transform.Find("Im_Hdp").gameObject;
-            ServiceLocator.AudioService.CreateBtnItem.SetSprite(img, url);
+            ServiceLocator.AudioService.UIManager.SetSprite(img, url);
         }
     }
 }

@@ -109,49 +109,49 @@ public class UI_Normal_MainScn : BaseUIForm
     private void OpenLoginPanel(GameObject go)
     {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         OpenUIForm("UI_Pop_Login");
     }
 
     private void OpenDataStatisticsPanel(GameObject go)
     {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         OpenUIForm("UI_Pop_DataStatistics");
     }
 
     private void OpenGameRulesPanel(GameObject go)
     {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         OpenUIForm("UI_Pop_GameRules");
     }
 
     private void OpenLanguagePanel(GameObject go)
     {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         OpenUIForm("UI_Pop_SelectLanguage");
     }
 
     private void OpenSettingsPanel(GameObject go)
     {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         OpenUIForm("UI_Pop_SysSetting");
     }
 
     private void OpenAchievementPanel(GameObject go)
     {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         OpenUIForm("UI_Pop_Ach");
     }
 
     private void OpenStoryPanel(GameObject go)
     {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         OpenUIForm("UI_Pop_Story");
     }
 
@@ -161,7 +161,7 @@ public class UI_Normal_MainScn : BaseUIForm
     private void OpenPvePanel(GameObject go)
     {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         GameSessionState.CurrentGameType = default(SConst.GameType);
         OpenUIForm("UI_Pop_PVEPanel");
     }
@@ -172,7 +172,7 @@ public class UI_Normal_MainScn : BaseUIForm
     private static void QuitGame(GameObject go)
     {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         Application.Quit();
     }
 

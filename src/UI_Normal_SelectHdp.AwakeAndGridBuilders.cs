@@ -46,7 +46,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 GameObject hdp = transform.GetComponent<Im_HdpRow>().HdpObjects[num4];
                 // This one flag drives three things together: which sprite path is built, the
                 // label text and colour, and which click handler is attached.
-                bool flag = ServiceLocator.GetInstance().CurrentHdpModel.IsLeftVoteButton(entry.Hdp.ID);
+                bool flag = ServiceLocator.AudioService.HdpManager.IsLeftVoteButton(entry.Hdp.ID);
                 string path = UiResourceKeys.GetInstance().BuildSeerOrPriceKey(entry.Hdp.ID, flag);
                 // Resources.Load gives null for a missing path rather than throwing. What this
                 // catch absorbs is a missing child name or a missing Image component, so one
@@ -64,7 +64,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 hdp.transform.Find("Im_Hdp").GetComponent<Text>().text = entry.Hdp.Theme;
                 if (flag)
                 {
-                    hdp.transform.Find("游戏结束").GetComponent<Text>().text = ServiceLocator.InstanceRef().CurrentLanguageModel.HdpActivated;
+                    hdp.transform.Find("游戏结束").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdp.transform.Find("Btn_User(Clone)").GetComponent<Text>().color = Color.green;
                     // The button comes from a freshly instantiated row, so listeners do not pile
                     // up across rebuilds. They only would if the same row object were reused.
@@ -72,7 +72,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 }
                 else
                 {
-                    hdp.transform.Find("Right/Tx_Target").GetComponent<Text>().text = ServiceLocator.InstanceRef().CurrentLanguageModel.HdpNotActivated;
+                    hdp.transform.Find("Right/Tx_Target").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp.transform.Find("Pl/Btn_Vampire").GetComponent<Text>().color = Color.red;
                     hdp.GetComponent<Button>().onClick.AddListener(new UnityAction(entry.OnActivatedLanguageClick));
                 }
@@ -93,7 +93,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 // here is the leftover offset within hdpList.
                 card.Model = hdpList[num * 3 + i];
                 GameObject hdp2 = transform2.GetComponent<Im_HdpRow>().HdpObjects[i];
-                bool flag2 = ServiceLocator.FetchInstance().CurrentHdpModel.IsLeftVoteButton(card.Model.ID);
+                bool flag2 = ServiceLocator.AudioService.HdpManager.IsLeftVoteButton(card.Model.ID);
                 string path2 = UiResourceKeys.ResolveInstance().BuildUserHeadPath(card.Model.ID, flag2);
                 try
                 {
@@ -108,13 +108,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 hdp2.transform.Find("UI_Pop_HdpDescribe").GetComponent<Text>().text = card.Model.Theme;
                 if (flag2)
                 {
-                    hdp2.transform.Find("UI/Btn/Btn_Hdp").GetComponent<Text>().text = ServiceLocator.ObtainInstance().CurrentLanguageModel.HdpActivated;
+                    hdp2.transform.Find("UI/Btn/Btn_Hdp").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdp2.transform.Find("Can't instantiate a prefab which has no UniqueID attached.").GetComponent<Text>().color = Color.green;
                     hdp2.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
                 else
                 {
-                    hdp2.transform.Find("IdentifyRoleNum").GetComponent<Text>().text = ServiceLocator.RetrieveInstance().CurrentLanguageModel.HdpNotActivated;
+                    hdp2.transform.Find("IdentifyRoleNum").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp2.transform.Find("Im_Ro_07/Im_Num/Tx_Num").GetComponent<Text>().color = Color.red;
                     hdp2.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
@@ -155,7 +155,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 entry.Form = this;
                 entry.Hdp = hdpList[num3 * 7 + i];
                 GameObject hdp3 = transform.GetComponent<Im_HdpRow>().HdpObjects[i];
-                bool flag3 = ServiceLocator.GetInstance().CurrentHdpModel.IsHdpOwnedOrBackground(entry.Hdp.ID);
+                bool flag3 = ServiceLocator.AudioService.HdpManager.IsHdpOwnedOrBackground(entry.Hdp.ID);
                 string path3 = UiResourceKeys.GetInstance().BuildUserHeadPath(entry.Hdp.ID, flag3);
                 try
                 {
@@ -170,13 +170,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 hdp3.transform.Find("UI/Btn/Btn_User").GetComponent<Text>().text = entry.Hdp.Theme;
                 if (flag3)
                 {
-                    hdp3.transform.Find("Im_Hdp").GetComponent<Text>().text = ServiceLocator.ResolveInstance().CurrentLanguageModel.HdpActivated;
+                    hdp3.transform.Find("Im_Hdp").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdp3.transform.Find("Text").GetComponent<Text>().color = Color.green;
                     hdp3.GetComponent<Button>().onClick.AddListener(new UnityAction(entry.OnHdpDescribeClick));
                 }
                 else
                 {
-                    hdp3.transform.Find("Monitor").GetComponent<Text>().text = ServiceLocator.FetchInstance().CurrentLanguageModel.HdpNotActivated;
+                    hdp3.transform.Find("Monitor").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp3.transform.Find("选中了英文").GetComponent<Text>().color = Color.red;
                     hdp3.GetComponent<Button>().onClick.AddListener(new UnityAction(entry.OnOptionClick));
                 }
@@ -195,7 +195,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 card.Form = this;
                 card.Model = hdpList[num * 5 + j];
                 GameObject hdp4 = transform2.GetComponent<Im_HdpRow>().HdpObjects[j];
-                bool flag4 = ServiceLocator.LocateInstance().CurrentHdpModel.IsHdpOwnedOrBackground(card.Model.ID);
+                bool flag4 = ServiceLocator.AudioService.HdpManager.IsHdpOwnedOrBackground(card.Model.ID);
                 string path4 = UiResourceKeys.FetchInstance().BuildIdentifyImagePath(card.Model.ID, flag4);
                 try
                 {
@@ -210,13 +210,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 hdp4.transform.Find("EarnCoinNum").GetComponent<Text>().text = card.Model.Theme;
                 if (flag4)
                 {
-                    hdp4.transform.Find("StageBG").GetComponent<Text>().text = ServiceLocator.AcquireInstance().CurrentLanguageModel.HdpActivated;
+                    hdp4.transform.Find("StageBG").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdp4.transform.Find(":").GetComponent<Text>().color = Color.green;
                     hdp4.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
                 else
                 {
-                    hdp4.transform.Find("Pics/UI/Icon/Role/").GetComponent<Text>().text = ServiceLocator.AcquireInstance().CurrentLanguageModel.HdpNotActivated;
+                    hdp4.transform.Find("Pics/UI/Icon/Role/").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp4.transform.Find(": ").GetComponent<Text>().color = Color.red;
                     hdp4.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ShowCloseButtonText));
                 }
@@ -256,7 +256,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 GameObject hdp5 = transform.GetComponent<Im_HdpRow>().HdpObjects[num4];
                 // Ownership here is read through IsTextOwned for full rows and IsThemeOwned for
                 // the leftover row, so the two kinds of card can disagree for the same ID.
-                bool flag5 = ServiceLocator.LookupInstance().CurrentHdpModel.IsTextOwned(entry.Hdp.ID);
+                bool flag5 = ServiceLocator.AudioService.HdpManager.IsTextOwned(entry.Hdp.ID);
                 string path5 = UiResourceKeys.RetrieveInstance().BuildSeerOrPriceKey(entry.Hdp.ID, flag5);
                 try
                 {
@@ -271,13 +271,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 hdp5.transform.Find("EarnStarNum").GetComponent<Text>().text = entry.Hdp.Theme;
                 if (flag5)
                 {
-                    hdp5.transform.Find("UI_Pop_LoadingPanel").GetComponent<Text>().text = ServiceLocator.CurrentInstance().CurrentLanguageModel.HdpActivated;
+                    hdp5.transform.Find("UI_Pop_LoadingPanel").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdp5.transform.Find("Star").GetComponent<Text>().color = Color.green;
                     hdp5.GetComponent<Button>().onClick.AddListener(new UnityAction(entry.OnResourceMissingClick));
                 }
                 else
                 {
-                    hdp5.transform.Find("C006").GetComponent<Text>().text = ServiceLocator.SharedInstance().CurrentLanguageModel.HdpNotActivated;
+                    hdp5.transform.Find("C006").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp5.transform.Find("Target").GetComponent<Text>().color = Color.red;
                     hdp5.GetComponent<Button>().onClick.AddListener(new UnityAction(entry.OnCloseAchievementClick));
                 }
@@ -294,7 +294,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 card.Form = this;
                 card.Model = hdpList[num * 2 + k];
                 GameObject hdp6 = transform2.GetComponent<Im_HdpRow>().HdpObjects[k];
-                bool flag6 = ServiceLocator.FetchInstance().CurrentHdpModel.IsThemeOwned(card.Model.ID);
+                bool flag6 = ServiceLocator.AudioService.HdpManager.IsThemeOwned(card.Model.ID);
                 string path6 = UiResourceKeys.ObtainInstance().BuildIdentifyImagePath(card.Model.ID, flag6);
                 try
                 {
@@ -309,13 +309,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 hdp6.transform.Find("A001").GetComponent<Text>().text = card.Model.Theme;
                 if (flag6)
                 {
-                    hdp6.transform.Find("ChooseRole").GetComponent<Text>().text = ServiceLocator.RetrieveInstance().CurrentLanguageModel.HdpActivated;
+                    hdp6.transform.Find("ChooseRole").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdp6.transform.Find("Coins").GetComponent<Text>().color = Color.green;
                     hdp6.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ShowIdentityTitle));
                 }
                 else
                 {
-                    hdp6.transform.Find("LEVEL ").GetComponent<Text>().text = ServiceLocator.DefaultInstance().CurrentLanguageModel.HdpNotActivated;
+                    hdp6.transform.Find("LEVEL ").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp6.transform.Find("没有读到信息").GetComponent<Text>().color = Color.red;
                     hdp6.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
@@ -338,7 +338,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     {
         // Every call adds another handler. Calling this twice makes each ChangeHdps event rebuild
         // the grid twice, and nothing shown removes the handler.
-        ServiceLocator.MainInstance().CurrentHdpModel.ChangeHdps += new HdpManager.HdpChangedHandler(OnHdpsChangedA);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(OnHdpsChangedA);
         // The grid is cleared right after subscribing, so the first build does not wait for a
         // change event.
         ClearHdpRows();
@@ -370,14 +370,14 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     {
         // The handler is subscribed before the first rebuild, so a change raised during that
         // rebuild is still seen.
-        ServiceLocator.LookupInstance().CurrentHdpModel.ChangeHdps += new HdpManager.HdpChangedHandler(ClearImageChildrenAndRebuild);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearImageChildrenAndRebuild);
         ClearRowsAndRebuild();
     }
     private void ResetGridAndBindChanges()
     {
         // The subscription comes first and the full clear second, matching the other subscribe
         // methods, so the grid is built once right away and again on each ChangeHdps.
-        ServiceLocator.LocateInstance().CurrentHdpModel.ChangeHdps += new HdpManager.HdpChangedHandler(ClearRowImages);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearRowImages);
         ClearHdpGridAll();
     }
     private void RefreshHdpLayout()
@@ -433,7 +433,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 GameObject hdp7 = transform.GetComponent<Im_HdpRow>().HdpObjects[num3];
                 // Here the flag comes from IsAchievementLocked, yet it still picks the green
                 // activated text exactly as ownership does in the other builders.
-                bool flag7 = ServiceLocator.GetInstance().CurrentHdpModel.IsAchievementLocked(entry.Hdp.ID);
+                bool flag7 = ServiceLocator.AudioService.HdpManager.IsAchievementLocked(entry.Hdp.ID);
                 string path7 = UiResourceKeys.ResolveInstance().BuildSeerOrPriceKey(entry.Hdp.ID, flag7);
                 try
                 {
@@ -448,13 +448,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 hdp7.transform.Find("UI_Normal_SelectHdp").GetComponent<Text>().text = entry.Hdp.Theme;
                 if (flag7)
                 {
-                    hdp7.transform.Find("Tx_Mutant").GetComponent<Text>().text = ServiceLocator.ActiveInstance().CurrentLanguageModel.HdpActivated;
+                    hdp7.transform.Find("Tx_Mutant").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdp7.transform.Find("musicdata.txt").GetComponent<Text>().color = Color.green;
                     hdp7.GetComponent<Button>().onClick.AddListener(new UnityAction(entry.OnReturnMenuClick));
                 }
                 else
                 {
-                    hdp7.transform.Find("Tx_Num").GetComponent<Text>().text = ServiceLocator.GlobalInstance().CurrentLanguageModel.HdpNotActivated;
+                    hdp7.transform.Find("Tx_Num").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp7.transform.Find("Pics/UI/Icon/User/Hd/").GetComponent<Text>().color = Color.red;
                     hdp7.GetComponent<Button>().onClick.AddListener(new UnityAction(entry.ShowDescribeBox));
                 }
@@ -473,7 +473,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 // two index ranges in hdpList come from different formulas.
                 card.Model = hdpList[num * 2 + j];
                 GameObject hdp8 = transform2.GetComponent<Im_HdpRow>().HdpObjects[j];
-                bool flag8 = ServiceLocator.GetInstance().CurrentHdpModel.IsThemeOwned(card.Model.ID);
+                bool flag8 = ServiceLocator.AudioService.HdpManager.IsThemeOwned(card.Model.ID);
                 string path8 = UiResourceKeys.ResolveInstance().BuildIdentifyImagePath(card.Model.ID, flag8);
                 try
                 {
@@ -488,13 +488,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 hdp8.transform.Find("Right/Tx_Result").GetComponent<Text>().text = card.Model.Theme;
                 if (flag8)
                 {
-                    hdp8.transform.Find("玩家的位置序号为：").GetComponent<Text>().text = ServiceLocator.ObtainInstance().CurrentLanguageModel.HdpActivated;
+                    hdp8.transform.Find("玩家的位置序号为：").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdp8.transform.Find("UI_Pop_HdpPurchase").GetComponent<Text>().color = Color.green;
                     hdp8.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ResetMoveOut));
                 }
                 else
                 {
-                    hdp8.transform.Find("Pl_Role/Btn_Plr0").GetComponent<Text>().text = ServiceLocator.SingleInstance().CurrentLanguageModel.HdpNotActivated;
+                    hdp8.transform.Find("Pl_Role/Btn_Plr0").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp8.transform.Find("E010").GetComponent<Text>().color = Color.red;
                     hdp8.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ShowCloseButtonText));
                 }
@@ -520,7 +520,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     {
         // This handler keeps the first Image on each change, and the call below does the same
         // immediately, so the first element survives every refresh reached this way.
-        ServiceLocator.InstanceRef().CurrentHdpModel.ChangeHdps += new HdpManager.HdpChangedHandler(ClearExceptFirstChild);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearExceptFirstChild);
         ClearHdpGridKeepFirst();
     }
 }

@@ -52,7 +52,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
 				// The owned flag picks the icon key, the label text, the label colour and which
 				// handler the card gets, so all four must agree on the same ID.
-				bool isgot = ServiceLocator.AudioService.HdpMgr.IsLeftVoteButton(con.Hdp.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IsLeftVoteButton(con.Hdp.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.LocateInstance().BuildRightButtonKey(con.Hdp.ID, isgot);
 				///机甲图标
 				try
@@ -69,7 +69,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				btnHdp.transform.Find("?tag=createdObjectCount").GetComponent<Text>().text = con.Hdp.Theme;
 				if (isgot)
 				{
-					btnHdp.transform.Find("Pl_Role/Btn_Plr0").GetComponent<Text>().text = ServiceLocator.GlobalInstance().LanguageManager.HdpActivated;
+					btnHdp.transform.Find("Pl_Role/Btn_Plr0").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
 					btnHdp.transform.Find("Tx_Cnnt").GetComponent<Text>().color = Color.green;
 					// A listener is added but never removed here, so rebuilding into existing
 					// slots without destroying them would stack handlers.
@@ -77,7 +77,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 }
 				else
 				{
-					btnHdp.transform.Find("UI/Btn/Btn_User").GetComponent<Text>().text = ServiceLocator.CurrentInstance().LanguageManager.HdpNotActivated;
+					btnHdp.transform.Find("UI/Btn/Btn_User").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
 					btnHdp.transform.Find("Btn_Y/Text").GetComponent<Text>().color = Color.red;
 					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnSeerButtonClick);
 				}
@@ -102,7 +102,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 Im_HdpRow rss = Ui_Seer_Server_PrefabG.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
 
-				bool isgot = ServiceLocator.LoadInstance().HdpMgr.IsAchievementLocked(con.Model.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IsAchievementLocked(con.Model.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.ObtainInstance().BuildIdentifyImagePath(con.Model.ID, isgot);
 				///机甲图标
 				try
@@ -119,14 +119,14 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				btnHdp.transform.Find("StoryPage6PerfectReward").GetComponent<Text>().text = con.Model.Theme;
 				if (isgot)
 				{
-					btnHdp.transform.Find("Btn_Close").GetComponent<Text>().text = ServiceLocator.QueryInstance().LanguageManager.HdpActivated;
+					btnHdp.transform.Find("Btn_Close").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
 					btnHdp.transform.Find("Leave").GetComponent<Text>().color = Color.green;
 					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowGuardWinNotice);
 
 				}
 				else
 				{
-					btnHdp.transform.Find("Audio/").GetComponent<Text>().text = ServiceLocator.FetchInstance().LanguageManager.HdpNotActivated;
+					btnHdp.transform.Find("Audio/").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
 					btnHdp.transform.Find("Btn_WolfMan").GetComponent<Text>().color = Color.red;
 					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowSuccessResult);
 				}
@@ -162,7 +162,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 Im_HdpRow rss = Ui_Seer_ServerPrefabM2.GetComponent<Im_HdpRow>();
 				GameObject btnHdpG = rss.HdpObjects[j];
 
-				bool isgot = ServiceLocator.AccessInstance().HdpMgr.IfHdpAlreadyHave(con.Hdp.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(con.Hdp.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.ObtainInstance().BuildUserHeadPath(con.Hdp.ID, isgot);
 				///机甲图标
 				try
@@ -179,7 +179,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				btnHdpG.transform.Find("AudioBG").GetComponent<Text>().text = con.Hdp.Theme;
 				if (isgot)
 				{
-					btnHdpG.transform.Find("要找的按钮名称是").GetComponent<Text>().text = ServiceLocator.ReadInstance().LanguageManager.HdpActivated;
+					btnHdpG.transform.Find("要找的按钮名称是").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
 					btnHdpG.transform.Find("Warning ").GetComponent<Text>().color = Color.green;
 					btnHdpG.GetComponent<Button>().onClick.AddListener(con.OnUserInfoBannerClick);
 
@@ -212,7 +212,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 Im_HdpRow rss = Ui_Seer_ServerPre.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
 
-				bool isgot = ServiceLocator.ReturnInstance().HdpMgr.IsThemeOwned(con.Model.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IsThemeOwned(con.Model.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.ObtainInstance().BuildRightButtonKey(con.Model.ID, isgot);
 				///机甲图标
 				try
@@ -229,14 +229,14 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				btnHdp.transform.Find("Im_IfCheck").GetComponent<Text>().text = con.Model.Theme;
 				if (isgot)
 				{
-					btnHdp.transform.Find("Im_Hdp").GetComponent<Text>().text = ServiceLocator.LookupInstance().LanguageManager.HdpActivated;
+					btnHdp.transform.Find("Im_Hdp").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
 					btnHdp.transform.Find("A010").GetComponent<Text>().color = Color.green;
 					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowLoginHdp);
 
 				}
 				else
 				{
-					btnHdp.transform.Find("UI_Pop_HdpDescribe").GetComponent<Text>().text = ServiceLocator.SelectInstance().LanguageManager.HdpNotActivated;
+					btnHdp.transform.Find("UI_Pop_HdpDescribe").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
 					btnHdp.transform.Find("Seer_Describe_03").GetComponent<Text>().color = Color.red;
 					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowHdpDescribeBox);
 				}
@@ -280,7 +280,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 Im_HdpRow rss = Ui_Seer_Server_PrefabG.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
 
-				bool isgot = ServiceLocator.GlobalInstance().HdpMgr.IsThemeOwned(con.Model.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IsThemeOwned(con.Model.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.LocateInstance().BuildIdentifyImagePath(con.Model.ID, isgot);
 				///机甲图标
 				try
@@ -297,14 +297,14 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				btnHdp.transform.Find("Stars").GetComponent<Text>().text = con.Model.Theme;
 				if (isgot)
 				{
-					btnHdp.transform.Find("Btn_User(Clone)").GetComponent<Text>().text = ServiceLocator.CurrentInstance().LanguageManager.HdpActivated;
+					btnHdp.transform.Find("Btn_User(Clone)").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
 					btnHdp.transform.Find("游戏结束").GetComponent<Text>().color = Color.green;
 					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 
 				}
 				else
 				{
-					btnHdp.transform.Find("UIMdr_SdPsnDsr").GetComponent<Text>().text = ServiceLocator.FindInstance().LanguageManager.HdpNotActivated;
+					btnHdp.transform.Find("UIMdr_SdPsnDsr").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
 					btnHdp.transform.Find("Audio/").GetComponent<Text>().color = Color.red;
 					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 				}
@@ -317,7 +317,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     {
         // The handler is added each time this runs and never removed here, so calling it twice
         // makes every collection change refresh twice.
-        ServiceLocator.ProvideInstance().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(ClearRowsThenRefresh);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearRowsThenRefresh);
         // The first refresh runs right away, so the list shows before any change event fires.
         ClearRowsThenRefresh();
     }
@@ -364,7 +364,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				Im_HdpRow rss = Ui_Seer_Server_Prefab.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
 
-				bool isgot = ServiceLocator.FetchInstance().HdpMgr.IsPriceNotLocked(con.Hdp.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(con.Hdp.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.AcquireInstance().BuildSeerOrPriceKey(con.Hdp.ID, isgot);
 				///机甲图标
 				try
@@ -381,13 +381,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				btnHdp.transform.Find(":").GetComponent<Text>().text = con.Hdp.Theme;
 				if (isgot)
 				{
-					btnHdp.transform.Find("Tx_WinCnt").GetComponent<Text>().text = ServiceLocator.CurrentInstance().LanguageManager.HdpActivated;
+					btnHdp.transform.Find("Tx_WinCnt").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
 					btnHdp.transform.Find("DeadNum").GetComponent<Text>().color = Color.green;
 					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnResourceMissingClick);
 				}
 				else
 				{
-					btnHdp.transform.Find("WolfManNum").GetComponent<Text>().text = ServiceLocator.DefaultInstance().LanguageManager.HdpNotActivated;
+					btnHdp.transform.Find("WolfManNum").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
 					btnHdp.transform.Find("Im_Hdp").GetComponent<Text>().color = Color.red;
 					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnResultPeaceClick);
 				}
@@ -408,7 +408,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				Im_HdpRow rss = Ui_Seer_Server_PrefabG.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
 
-				bool isgot = ServiceLocator.MainInstance().HdpMgr.IsPriceNotLocked(con.Model.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(con.Model.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.GetInstance().BuildRightButtonKey(con.Model.ID, isgot);
 				///机甲图标
 				try
@@ -425,13 +425,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				btnHdp.transform.Find("Tx_Cnnt").GetComponent<Text>().text = con.Model.Theme;
 				if (isgot)
 				{
-					btnHdp.transform.Find("Im_IfChoose/Btn_Choose/Text").GetComponent<Text>().text = ServiceLocator.ActiveInstance().LanguageManager.HdpActivated;
+					btnHdp.transform.Find("Im_IfChoose/Btn_Choose/Text").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
 					btnHdp.transform.Find("A006").GetComponent<Text>().color = Color.green;
 					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 				}
 				else
 				{
-					btnHdp.transform.Find("UI_Pop_HdpDescribe").GetComponent<Text>().text = ServiceLocator.PrimaryInstance().LanguageManager.HdpNotActivated;
+					btnHdp.transform.Find("UI_Pop_HdpDescribe").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
 					btnHdp.transform.Find("Btn_User(Clone)").GetComponent<Text>().color = Color.red;
 					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 				}
@@ -456,7 +456,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     {
         // This subscribes one handler but refreshes through a different method, so the event path
         // and the first fill can differ.
-        ServiceLocator.GlobalInstance().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(ClearAllAndFinish);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearAllAndFinish);
         ClearHdpGridForEach();
     }
 }

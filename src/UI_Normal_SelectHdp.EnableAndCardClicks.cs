@@ -26,7 +26,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     /// </summary>
     void BindHdpChangesOnStart()
     {
-        ServiceLocator.AccessServices().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(ClearHdpGridAll);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearHdpGridAll);
         // Rebuilds once right away, because the event fires only on later changes and the grid
         // would otherwise stay empty until one happens.
         ClearHdpGrid();
@@ -34,13 +34,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
     void BindHdpChanges()
     {
-        ServiceLocator.ReadServices().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(ClearAllImageChildren);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearAllImageChildren);
         ClearHdpGridAll();
     }
 
     void BindBattleHdpChanges()
     {
-        ServiceLocator.FindServices().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(ClearImageChildrenAndRebuild);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearImageChildrenAndRebuild);
         ClearHdpGrid();
     }
 
@@ -139,7 +139,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 GameObject goUser = rankRow.HdpObjects[j];
                 // This flag drives everything below: which picture key is built, the status text,
                 // the green or red colour, and which click action is wired.
-                bool isActive = ServiceLocator.GetServices().HdpMgr.IsAchievementLocked(entry.Hdp.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IsAchievementLocked(entry.Hdp.ID);
                 string picPath = UiResourceKeys.FetchInstance().BuildUserHeadPath(entry.Hdp.ID, isActive);
                 // Resources.Load returns null for a path it cannot find and does not throw. What
                 // this catch mainly absorbs is a NullReferenceException when Find finds no child
@@ -162,13 +162,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 // the red mark and a hint handler.
                 if (isActive)
                 {
-                    goUser.transform.Find("Audio/").GetComponent<Text>().text = ServiceLocator.FetchServices().LanguageInfo.HdpActivated;
+                    goUser.transform.Find("Audio/").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     goUser.transform.Find("Im_Ro_03/Im_Num/Tx_Num").GetComponent<Text>().color = Color.green;
                     goUser.GetComponent<Button>().onClick.AddListener(entry.OnUserInfoBannerClick);
                 }
                 else
                 {
-                    goUser.transform.Find("IdRCoNum").GetComponent<Text>().text = ServiceLocator.ObtainServices().LanguageInfo.HdpNotActivated;
+                    goUser.transform.Find("IdRCoNum").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     goUser.transform.Find(":").GetComponent<Text>().color = Color.red;
                     goUser.GetComponent<Button>().onClick.AddListener(entry.OnRandomClick);
                 }
@@ -192,7 +192,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 card.Model = hdpList[p * 5 + i];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[i];
-                bool isActive = ServiceLocator.AcquireServices().HdpMgr.IsPriceNotLocked(card.Model.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(card.Model.ID);
                 string picPath = UiResourceKeys.ObtainInstance().BuildSeerOrPriceKey(card.Model.ID, isActive);
                 try
                 {
@@ -208,13 +208,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 goUser.transform.Find("?tag=transform").GetComponent<Text>().text = card.Model.Theme;
                 if (isActive)
                 {
-                    goUser.transform.Find("Null").GetComponent<Text>().text = ServiceLocator.LocateServices().LanguageInfo.HdpActivated;
+                    goUser.transform.Find("Null").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     goUser.transform.Find("/").GetComponent<Text>().color = Color.green;
                     goUser.GetComponent<Button>().onClick.AddListener(card.ShowIdentityTitle);
                 }
                 else
                 {
-                    goUser.transform.Find("HaventLogon").GetComponent<Text>().text = ServiceLocator.ResolveServices().LanguageInfo.HdpNotActivated;
+                    goUser.transform.Find("HaventLogon").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     goUser.transform.Find("Tx_Ctt").GetComponent<Text>().color = Color.red;
                     goUser.GetComponent<Button>().onClick.AddListener(card.ShowHdpDescribeBox);
                 }
@@ -245,7 +245,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 entry.Hdp = hdpList[i * 2 + j];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[j];
-                bool isActive = ServiceLocator.RetrieveServices().HdpMgr.IsLeftVoteButton(entry.Hdp.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IsLeftVoteButton(entry.Hdp.ID);
                 string picPath = UiResourceKeys.AcquireInstance().BuildSeerOrPriceKey(entry.Hdp.ID, isActive);
                 try
                 {
@@ -261,13 +261,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 goUser.transform.Find("Pl/Btn_Guard").GetComponent<Text>().text = entry.Hdp.Theme;
                 if (isActive)
                 {
-                    goUser.transform.Find("Pics/UI/Icon/User/Hd").GetComponent<Text>().text = ServiceLocator.LoadServices().LanguageInfo.HdpActivated;
+                    goUser.transform.Find("Pics/UI/Icon/User/Hd").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     goUser.transform.Find("Right/Tx_Target").GetComponent<Text>().color = Color.green;
                     goUser.GetComponent<Button>().onClick.AddListener(entry.OnUserInfoBannerClick);
                 }
                 else
                 {
-                    goUser.transform.Find("Im_Page_01/Im_SeerNum/Tx_Tt").GetComponent<Text>().text = ServiceLocator.QueryServices().LanguageInfo.HdpNotActivated;
+                    goUser.transform.Find("Im_Page_01/Im_SeerNum/Tx_Tt").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     goUser.transform.Find("Tx_Notice").GetComponent<Text>().color = Color.red;
                     goUser.GetComponent<Button>().onClick.AddListener(entry.OnNotActivatedRuleClick);
                 }
@@ -288,7 +288,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 card.Model = hdpList[p * 2 + i];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[i];
-                bool isActive = ServiceLocator.FindServices().HdpMgr.IsPriceNotLocked(card.Model.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(card.Model.ID);
                 string picPath = UiResourceKeys.LocateInstance().BuildRightButtonKey(card.Model.ID, isActive);
                 try
                 {
@@ -304,13 +304,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 goUser.transform.Find(" ").GetComponent<Text>().text = card.Model.Theme;
                 if (isActive)
                 {
-                    goUser.transform.Find("UI_Pop_Quit").GetComponent<Text>().text = ServiceLocator.AccessServices().LanguageInfo.HdpActivated;
+                    goUser.transform.Find("UI_Pop_Quit").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     goUser.transform.Find("UI_Pop_HdpDescribe").GetComponent<Text>().color = Color.green;
                     goUser.GetComponent<Button>().onClick.AddListener(card.ResetMoveOut);
                 }
                 else
                 {
-                    goUser.transform.Find("WolfWinNum").GetComponent<Text>().text = ServiceLocator.QueryServices().LanguageInfo.HdpNotActivated;
+                    goUser.transform.Find("WolfWinNum").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     goUser.transform.Find("Props").GetComponent<Text>().color = Color.red;
                     goUser.GetComponent<Button>().onClick.AddListener(card.ShowSuccessResult);
                 }
@@ -340,7 +340,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 entry.Hdp = hdpList[i * 8 + j];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[j];
-                bool isActive = ServiceLocator.ReadServices().HdpMgr.IsTextOwned(entry.Hdp.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IsTextOwned(entry.Hdp.ID);
                 string picPath = UiResourceKeys.RetrieveInstance().BuildUserHeadPath(entry.Hdp.ID, isActive);
                 try
                 {
@@ -356,13 +356,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 goUser.transform.Find("C007").GetComponent<Text>().text = entry.Hdp.Theme;
                 if (isActive)
                 {
-                    goUser.transform.Find("B002").GetComponent<Text>().text = ServiceLocator.LookupServices().LanguageInfo.HdpActivated;
+                    goUser.transform.Find("B002").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     goUser.transform.Find("Btn_Close").GetComponent<Text>().color = Color.green;
                     goUser.GetComponent<Button>().onClick.AddListener(entry.OnUserInfoBannerClick);
                 }
                 else
                 {
-                    goUser.transform.Find("Text").GetComponent<Text>().text = ServiceLocator.GetServices().LanguageInfo.HdpNotActivated;
+                    goUser.transform.Find("Text").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     goUser.transform.Find("Btn_Right").GetComponent<Text>().color = Color.red;
                     goUser.GetComponent<Button>().onClick.AddListener(entry.OnDescribeClick);
                 }
@@ -381,7 +381,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 card.Model = hdpList[p * 3 + i];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[i];
-                bool isActive = ServiceLocator.FindServices().HdpMgr.IsPriceNotLocked(card.Model.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(card.Model.ID);
                 string picPath = UiResourceKeys.GetInstance().BuildRightButtonKey(card.Model.ID, isActive);
                 try
                 {
@@ -399,13 +399,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 goUser.transform.Find("Im_04").GetComponent<Text>().text = card.Model.Theme;
                 if (isActive)
                 {
-                    goUser.transform.Find("Pics/UI/Icon/Role/").GetComponent<Text>().text = ServiceLocator.ProvideServices().LanguageInfo.HdpActivated;
+                    goUser.transform.Find("Pics/UI/Icon/Role/").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     goUser.transform.Find("Tx_Version").GetComponent<Text>().color = Color.green;
                     goUser.GetComponent<Button>().onClick.AddListener(card.ResetMoveOut);
                 }
                 else
                 {
-                    goUser.transform.Find("UIMdr_Cnt").GetComponent<Text>().text = ServiceLocator.AccessServices().LanguageInfo.HdpNotActivated;
+                    goUser.transform.Find("UIMdr_Cnt").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     goUser.transform.Find("Im_Page_02/Im_IdentifyRoleCorrectNum/Tx_Tt").GetComponent<Text>().color = Color.red;
                     goUser.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
@@ -440,21 +440,21 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
         /// </summary>
         internal void OnNotActivatedRuleClick()
         {
-            ServiceLocator.RetrieveServices().NoticeMgr.ShowHint(ServiceLocator.RequestServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.ShowHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.ShowUIForm("UI_Pop_HdpDescribe");
             Form.ActiveAchievement("Btn_SwLgn", string.Empty, Hdp);
         }
 
         internal void OnActivatedLanguageClick()
         {
-            ServiceLocator.LocateServices().NoticeMgr.OpenHintBox(ServiceLocator.ReadServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.OpenForm("Pl_ActNotice");
             Form.SendFormMessage("Json/LauguageJSONConfig_FCN", string.Empty, Hdp);
         }
 
         internal void OnOptionClick()
         {
-            ServiceLocator.AcquireServices().NoticeMgr.DisplayHint(ServiceLocator.SelectServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.DisplayHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.PushUIForm("Btn_Option");
             Form.SendFormMessage(":", string.Empty, Hdp);
         }
@@ -471,42 +471,42 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
         internal void OnSeerNumClick()
         {
-            ServiceLocator.FetchServices().NoticeMgr.PopHint(ServiceLocator.QueryServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.PopHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.ShowForm("Btn_Option");
             Form.PostMessage("SeerNum", string.Empty, Hdp);
         }
 
         internal void OnWinStarClick()
         {
-            ServiceLocator.PickServices().NoticeMgr.ShowHint(ServiceLocator.LookupServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.ShowHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.PushUIForm("Im_IdentificationWinStar/Text");
             Form.SendMsg("Result/AttackSuccess/00", string.Empty, Hdp);
         }
 
         internal void OnSeerButtonClick()
         {
-            ServiceLocator.RequestServices().NoticeMgr.DisplayHint(ServiceLocator.ResolveServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.DisplayHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.LoadUIForm("年");
             Form.BroadcastMsg("Btn_Seer", string.Empty, Hdp);
         }
 
         internal void OnCloseAchievementClick()
         {
-            ServiceLocator.TakeServices().NoticeMgr.ShowNotice(ServiceLocator.ResolveServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.ShowNotice(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.OpenUIForm("Btn_Close");
             Form.DispatchMessage("UI_Pop_AchDetail", string.Empty, Hdp);
         }
 
         internal void OnDescribeClick()
         {
-            ServiceLocator.ResolveServices().NoticeMgr.DisplayNotice(ServiceLocator.GetServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.DisplayNotice(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.OpenUIForm("_TraCanvasTransform==null Or goClonePrefabs==null,PleaseCheck!,parameters uiFormName==");
             Form.BroadcastMsg("UI_Pop_HdpDescribe", string.Empty, Hdp);
         }
 
         internal void OnRoleIconClick()
         {
-            ServiceLocator.GrabServices().NoticeMgr.PopHint(ServiceLocator.AcquireServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.PopHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.ShowForm("Image");
             Form.DispatchMessage("Pics/UI/Icon/Role/", string.Empty, Hdp);
         }
@@ -528,7 +528,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
         internal void OnProtectClick()
         {
-            ServiceLocator.CollectServices().NoticeMgr.PopNotice(ServiceLocator.AcquireServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.PopNotice(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.LoadUIForm("完美复盘！！！");
             Form.ActiveAchievement("Protect", string.Empty, Hdp);
         }
@@ -547,28 +547,28 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
         internal void OnUserCloneClick()
         {
-            ServiceLocator.GatherServices().NoticeMgr.ShowTip(ServiceLocator.LoadServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.ShowTip(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.OpenPanel("Btn_User(Clone)");
             Form.BroadcastMsg("Im_Ro_03/Im_Num/Tx_Num", string.Empty, Hdp);
         }
 
         internal void OnSceneCountClick()
         {
-            ServiceLocator.FindServices().NoticeMgr.DisplayTip(ServiceLocator.LookupServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.DisplayTip(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.OpenForm("?tag=sceneObjectCount");
             Form.SendMsg("Audio/", string.Empty, Hdp);
         }
 
         internal void OnIdentificationClick()
         {
-            ServiceLocator.ObtainServices().NoticeMgr.PopTip(ServiceLocator.FindServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.PopTip(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.LoadUIForm("http://www.server.com/ES2.php");
             Form.DispatchMessage("Tx_Identification", string.Empty, Hdp);
         }
 
         internal void OnRandomClick()
         {
-            ServiceLocator.ReachServices().NoticeMgr.DisplayTip(ServiceLocator.FetchServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.DisplayTip(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.PushUIForm("游戏结果统计错误");
             Form.SendFormMessage("Btn_Random", string.Empty, Hdp);
         }
@@ -581,7 +581,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
         internal void OnResultPeaceClick()
         {
-            ServiceLocator.AccessServices().NoticeMgr.ShowMessageBox(ServiceLocator.ProvideServices().LanguageInfo.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.ShowMessageBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.OpenUIForm("ResultPeace");
             Form.SendMsg("E004", string.Empty, Hdp);
         }

@@ -26,7 +26,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
     private void BindHdpsAndRender()
     {
-        ServiceLocator.GetServices().HdpManager.ChangeHdps += ClearRowsThenRefresh;
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += ClearRowsThenRefresh;
         ClearChildImages();
     }
 
@@ -87,7 +87,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
     private void BindAndShowCards()
     {
-        ServiceLocator.FetchServices().HdpManager.ChangeHdps += ClearExtraRows;
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += ClearExtraRows;
         ClearHdpGridKeepFirst();
     }
 
@@ -128,7 +128,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 Im_HdpRow hRow = hdpRow.GetComponent<Im_HdpRow>();
                 GameObject hdpObject = hRow.HdpObjects[j];
 
-                bool ifHave = ServiceLocator.ResolveServices().HdpManager.IfHdpAlreadyHave(hdpBind.Hdp.ID);
+                bool ifHave = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(hdpBind.Hdp.ID);
 
                 //获得头像路径
                 string path = UiResourceKeys.GetInstance().BuildRightButtonKey(hdpBind.Hdp.ID, ifHave);
@@ -149,13 +149,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
                 if (ifHave)
                 {
-                    hdpObject.transform.Find("Pl_StatusBar/NightBanner").GetComponent<Text>().text = ServiceLocator.AcquireServices().LanguageManager.HdpActivated;
+                    hdpObject.transform.Find("Pl_StatusBar/NightBanner").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdpObject.transform.Find("Text").GetComponent<Text>().color = Color.green;
                     hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.OnAttackClick);
                 }
                 else { 
                     hdpObject.transform.Find("Text").GetComponent<Text>().text = 
-                        ServiceLocator.ResolveServices().LanguageManager.HdpNotActivated;
+                        ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdpObject.transform.Find("Btn_User(Clone)").GetComponent<Text>().color = Color.red;
 
                     hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.OnProtectClick);
@@ -177,7 +177,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 Im_HdpRow hRow = hdpRowMiss.GetComponent<Im_HdpRow>();
                 GameObject hdpObject = hRow.HdpObjects[i];
 
-                bool ifHave = ServiceLocator.LocateServices().HdpManager.IsLeftVoteButton(hdpBind.Model.ID);
+                bool ifHave = ServiceLocator.AudioService.HdpManager.IsLeftVoteButton(hdpBind.Model.ID);
 
                 //获得头像路径
                 string path = UiResourceKeys.LocateInstance().BuildRightButtonKey(hdpBind.Model.ID, ifHave);
@@ -197,14 +197,14 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
                 if (ifHave)
                 {
-                    hdpObject.transform.Find("AWSD = Move | Spacebar = Jump | Mouse = Turn | Q/E = Prev/Next Skybox").GetComponent<Text>().text = ServiceLocator.ObtainServices().LanguageManager.HdpActivated;
+                    hdpObject.transform.Find("AWSD = Move | Spacebar = Jump | Mouse = Turn | Q/E = Prev/Next Skybox").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdpObject.transform.Find("Tx_RsrAcs").GetComponent<Text>().color = Color.green;
                     hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.ShowVampireNickName);
                 }
                 else
                 {
                     hdpObject.transform.Find("Left/Tx_Vot").GetComponent<Text>().text =
-                        ServiceLocator.QueryServices().LanguageManager.HdpNotActivated;
+                        ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdpObject.transform.Find("CurrentHdp").GetComponent<Text>().color = Color.red;
 
                     hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.OnHdpDescribeClick);
@@ -215,7 +215,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
     private void BindHdpGridRefresh()
     {
-        ServiceLocator.LookupServices().HdpManager.ChangeHdps += ClearChildImagesThenReset;
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += ClearChildImagesThenReset;
         ClearHdpGridForEach();
     }
 
@@ -233,13 +233,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
     private void BindClearAndRefresh()
     {
-        ServiceLocator.ProvideServices().HdpManager.ChangeHdps += ClearImageChildrenAndRebuild;
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += ClearImageChildrenAndRebuild;
         ClearAllImageChildren();
     }
 
     private void BindAndClearExceptFirst()
     {
-        ServiceLocator.FetchServices().HdpManager.ChangeHdps += OnHdpsChangedA;
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += OnHdpsChangedA;
         ClearExceptFirstChild();
     }
 
@@ -269,7 +269,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 Im_HdpRow hRow = hdpRow.GetComponent<Im_HdpRow>();
                 GameObject hdpObject = hRow.HdpObjects[j];
 
-                bool ifHave = ServiceLocator.ResolveServices().HdpManager.IsThemeOwned(hdpBind.Hdp.ID);
+                bool ifHave = ServiceLocator.AudioService.HdpManager.IsThemeOwned(hdpBind.Hdp.ID);
 
                 //获得头像路径
                 string path = UiResourceKeys.GetInstance().BuildUserHeadPath(hdpBind.Hdp.ID, ifHave);
@@ -291,14 +291,14 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
                 if (ifHave)
                 {
-                    hdpObject.transform.Find("Tx_Notice").GetComponent<Text>().text = ServiceLocator.ObtainServices().LanguageManager.HdpActivated;
+                    hdpObject.transform.Find("Tx_Notice").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdpObject.transform.Find("CurrentHdp").GetComponent<Text>().color = Color.green;
                     hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.OnReturnMenuClick);
                 }
                 else
                 {
                     hdpObject.transform.Find("Im_Nm/Tx_Nm").GetComponent<Text>().text =
-                        ServiceLocator.AccessServices().LanguageManager.HdpNotActivated;
+                        ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdpObject.transform.Find("A101").GetComponent<Text>().color = Color.red;
 
                     hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.OnSceneCountClick);
@@ -320,7 +320,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 Im_HdpRow hRow = hdpRowMiss.GetComponent<Im_HdpRow>();
                 GameObject hdpObject = hRow.HdpObjects[i];
 
-                bool ifHave = ServiceLocator.ObtainServices().HdpManager.IsHdpOwnedOrBackground(hdpBind.Model.ID);
+                bool ifHave = ServiceLocator.AudioService.HdpManager.IsHdpOwnedOrBackground(hdpBind.Model.ID);
 
                 //获得头像路径
                 string path = UiResourceKeys.ResolveInstance().BuildUserHeadPath(hdpBind.Model.ID, ifHave);
@@ -341,14 +341,14 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
                 if (ifHave)
                 {
-                    hdpObject.transform.Find("_Hdp_Main").GetComponent<Text>().text = ServiceLocator.RetrieveServices().LanguageManager.HdpActivated;
+                    hdpObject.transform.Find("_Hdp_Main").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdpObject.transform.Find("Text").GetComponent<Text>().color = Color.green;
                     hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.ShowVampireNickName);
                 }
                 else
                 {
                     hdpObject.transform.Find("Result/AttackFail").GetComponent<Text>().text =
-                        ServiceLocator.FetchServices().LanguageManager.HdpNotActivated;
+                        ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdpObject.transform.Find("Im_GetFrom/Tx_GetFromCtt").GetComponent<Text>().color = Color.red;
 
                     hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.ShowNumberHint);
@@ -572,19 +572,19 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
     private void BindClearThenReload()
     {
-        ServiceLocator.FetchServices().HdpManager.ChangeHdps += ClearImageChildrenAndRebuild;
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += ClearImageChildrenAndRebuild;
         OnHdpsChangedA();
     }
 
     private void BindBuildAndRefresh()
     {
-        ServiceLocator.ProvideServices().HdpManager.ChangeHdps += ClearAndBuildFiveGrid;
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += ClearAndBuildFiveGrid;
         ClearExtraRows();
     }
 
     private void BindAndShowPanel()
     {
-        ServiceLocator.LookupServices().HdpManager.ChangeHdps += ClearRowImages;
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += ClearRowImages;
         ClearHdpGridAll();
     }
 

@@ -54,7 +54,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 GameObject obj = pic.HdpObjects[j];
                 // This one flag picks the icon variant, the status text, its colour and which
                 // click handler the cell gets.
-                bool isHas = ServiceLocator.GetInstance().HdpMgr.IsAchievementLocked(entry.Hdp.ID);
+                bool isHas = ServiceLocator.AudioService.HdpManager.IsAchievementLocked(entry.Hdp.ID);
                 string SkillBorderIconName = UiResourceKeys.RetrieveInstance().BuildUserHeadPath(entry.Hdp.ID, isHas);
                 // Only the icon step is guarded. Resources.Load returns null for a missing sprite
                 // rather than throwing. A wrong child path here makes Find return null, and the
@@ -78,7 +78,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 //是否成就
                 if (isHas)
                 {
-                    obj.transform.Find("Im_Hdp").GetComponent<Text>().text = ServiceLocator.GetShared().Texts.HdpActivated;
+                    obj.transform.Find("Im_Hdp").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     obj.transform.Find("CurrentHdp").GetComponent<Text>().color = Color.green;
                     // AddListener adds rather than replaces. Listeners do not stack across
                     // rebuilds only because every row is a freshly instantiated prefab.
@@ -86,7 +86,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 }
                 else
                 {
-                    obj.transform.Find("Im_Ro_07/Im_Num/Tx_Num").GetComponent<Text>().text = ServiceLocator.GetShared().Texts.HdpNotActivated;
+                    obj.transform.Find("Im_Ro_07/Im_Num/Tx_Num").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     obj.transform.Find("UI_Pop_HdpDescribe").GetComponent<Text>().color = Color.red;
                     obj.GetComponent<Button>().onClick.AddListener(entry.OnProtectClick);
                 }
@@ -115,7 +115,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 card.Model = hdpList[num * 0 + i]; //当前下标
                 Im_HdpRow pic = pic_go.GetComponent<Im_HdpRow>();
                 GameObject obj = pic.HdpObjects[i];
-                bool isHas = ServiceLocator.GetCurrent().HdpMgr.IsThemeOwned(card.Model.ID);
+                bool isHas = ServiceLocator.AudioService.HdpManager.IsThemeOwned(card.Model.ID);
                 string SkillBorderIconName = UiResourceKeys.FetchInstance().BuildUserHeadPath(card.Model.ID, isHas);
                 try
                 {
@@ -132,13 +132,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
                 if (isHas)
                 {
-                    obj.transform.Find("GameOver").GetComponent<Text>().text = ServiceLocator.GetDefault().Texts.HdpActivated;
+                    obj.transform.Find("GameOver").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     obj.transform.Find("UserName").GetComponent<Text>().color = Color.green;
                     obj.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
                 else
                 {
-                    obj.transform.Find("StoryBG").GetComponent<Text>().text = ServiceLocator.GetMain().Texts.HdpNotActivated;
+                    obj.transform.Find("StoryBG").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     obj.transform.Find("Btn").GetComponent<Text>().color = Color.red;
                     obj.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
@@ -185,7 +185,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 entry.Hdp = hdpList[i * 2 + j]; //当前下标
                 Im_HdpRow pic = pic_go.GetComponent<Im_HdpRow>();
                 GameObject obj = pic.HdpObjects[j];
-                bool isHas = ServiceLocator.GetActive().HdpMgr.IsThemeOwned(entry.Hdp.ID);
+                bool isHas = ServiceLocator.AudioService.HdpManager.IsThemeOwned(entry.Hdp.ID);
                 string hdpFlamePath = UiResourceKeys.ResolveInstance().BuildIdentifyImagePath(entry.Hdp.ID, isHas);
                 try
                 {
@@ -203,13 +203,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 //是否成就
                 if (isHas)
                 {
-                    obj.transform.Find("Tx_Notice").GetComponent<Text>().text = ServiceLocator.GetGlobal().Texts.HdpActivated;
+                    obj.transform.Find("Tx_Notice").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     obj.transform.Find("+").GetComponent<Text>().color = Color.green;
                     obj.GetComponent<Button>().onClick.AddListener(entry.OnCreateUserClick);
                 }
                 else
                 {
-                    obj.transform.Find("Ach").GetComponent<Text>().text = ServiceLocator.GetSingleton().Texts.HdpNotActivated;
+                    obj.transform.Find("Ach").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     obj.transform.Find("要找的按钮名称是").GetComponent<Text>().color = Color.red;
                     obj.GetComponent<Button>().onClick.AddListener(entry.OnNotActivatedRuleClick);
                 }
@@ -235,7 +235,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
                 // Ownership here is checked through a different HdpMgr query than in the full
                 // rows, so the two passes may mark the same badge differently.
-                bool isHas = ServiceLocator.GetRoot().HdpMgr.IfHdpAlreadyHave(card.Model.ID);
+                bool isHas = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string hdpFlamePath = UiResourceKeys.LocateInstance().BuildUserHeadPath(card.Model.ID, isHas);
                 try
                 {
@@ -251,13 +251,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
                 if (isHas)
                 {
-                    obj.transform.Find("Im_Page_02/Im_IdentifyPerfectNum/Tx_Tt").GetComponent<Text>().text = ServiceLocator.GetActive().Texts.HdpActivated;
+                    obj.transform.Find("Im_Page_02/Im_IdentifyPerfectNum/Tx_Tt").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     obj.transform.Find("EarnCoinNum").GetComponent<Text>().color = Color.green;
                     obj.GetComponent<Button>().onClick.AddListener(card.ShowLoginHdp);
                 }
                 else
                 {
-                    obj.transform.Find(":").GetComponent<Text>().text = ServiceLocator.GetService().Texts.HdpNotActivated;
+                    obj.transform.Find(":").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     obj.transform.Find("Audio/").GetComponent<Text>().color = Color.red;
                     obj.GetComponent<Button>().onClick.AddListener(card.ShowSuccessResult);
                 }
@@ -318,7 +318,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 entry.Hdp = hdpList[i * 2 + j]; //当前下标
                 Im_HdpRow pic = pic_go.GetComponent<Im_HdpRow>();
                 GameObject obj = pic.HdpObjects[j];
-                bool isHas = ServiceLocator.GetLocator().HdpMgr.IsAchievementLocked(entry.Hdp.ID);
+                bool isHas = ServiceLocator.AudioService.HdpManager.IsAchievementLocked(entry.Hdp.ID);
                 string hdpFlamePath = UiResourceKeys.ResolveInstance().BuildRightButtonKey(entry.Hdp.ID, isHas);
                 try
                 {
@@ -336,13 +336,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 //是否成就
                 if (isHas)
                 {
-                    obj.transform.Find("Pl_Cnt").GetComponent<Text>().text = ServiceLocator.GetService().Texts.HdpActivated;
+                    obj.transform.Find("Pl_Cnt").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     obj.transform.Find("Im_BtnsPa").GetComponent<Text>().color = Color.green;
                     obj.GetComponent<Button>().onClick.AddListener(entry.OnHdpDescribeClick);
                 }
                 else
                 {
-                    obj.transform.Find("Right/Tx_User").GetComponent<Text>().text = ServiceLocator.GetHub().Texts.HdpNotActivated;
+                    obj.transform.Find("Right/Tx_User").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     obj.transform.Find("Btn_Ach").GetComponent<Text>().color = Color.red;
                     obj.GetComponent<Button>().onClick.AddListener(entry.OnDescribeClick);
                 }
@@ -365,7 +365,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 Im_HdpRow pic = pic_go.GetComponent<Im_HdpRow>();
                 GameObject obj = pic.HdpObjects[i];
 
-                bool isHas = ServiceLocator.GetContext().HdpMgr.IsPriceNotLocked(card.Model.ID);
+                bool isHas = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(card.Model.ID);
                 string hdpIconPath = UiResourceKeys.ObtainInstance().BuildRightButtonKey(card.Model.ID, isHas);
                 try
                 {
@@ -381,13 +381,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
                 if (isHas)
                 {
-                    obj.transform.Find("Tx_DPty").GetComponent<Text>().text = ServiceLocator.GetLocator().Texts.HdpActivated;
+                    obj.transform.Find("Tx_DPty").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     obj.transform.Find("Stars").GetComponent<Text>().color = Color.green;
                     obj.GetComponent<Button>().onClick.AddListener(card.ShowGuardWinNotice);
                 }
                 else
                 {
-                    obj.transform.Find("/Image").GetComponent<Text>().text = ServiceLocator.GetHub().Texts.HdpNotActivated;
+                    obj.transform.Find("/Image").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     obj.transform.Find("Im_Page_02/Im_EarnStarNum/Tx_Tt").GetComponent<Text>().color = Color.red;
                     obj.GetComponent<Button>().onClick.AddListener(card.ShowNumberHint);
                 }
@@ -461,13 +461,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
     {
         // HdpMgr keeps a reference to this form through the delegate for as long as the
         // subscription lasts.
-        ServiceLocator.GetService().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(ClearAndRebuildHdps);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearAndRebuildHdps);
         ClearHdpRows2();
     }
 
     private void SubscribeHdpChangesB()
     {
-        ServiceLocator.GetLocator().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(ClearAllAndFinish);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearAllAndFinish);
         ClearRowsThenLoad();
     }
 
@@ -483,13 +483,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
     private void SubscribeHdpChangesC()
     {
-        ServiceLocator.GetRegistry().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(ClearImageChildrenAndRebuild);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearImageChildrenAndRebuild);
         ClearRowImagesAndRebuild();
     }
 
     private void SubscribeHdpChangesD()
     {
-        ServiceLocator.GetProvider().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(ClearRowsAndRebuild);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearRowsAndRebuild);
         ClearChildImages();
     }
 
@@ -518,7 +518,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
 
     private void SubscribeHdpChangesE()
     {
-        ServiceLocator.GetHost().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(OnHdpsChangedA);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(OnHdpsChangedA);
         ClearHdpGrid();
     }
 
@@ -526,7 +526,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
     {
         // ClearRowImages is wired directly as the handler, so each badge change clears the rows
         // and builds them again through BuildHdpRowsD.
-        ServiceLocator.GetContext().HdpMgr.ChangeHdps += new HdpManager.HdpChangedHandler(ClearRowImages);
+        ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(ClearRowImages);
         // Builds once right away, so the list is filled before any change event arrives.
         ClearAndRebuildHdps();
     }

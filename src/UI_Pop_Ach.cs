@@ -41,7 +41,7 @@ public class UI_Pop_Ach : BaseUIForm {
 	}
 	private void OnCloseClicked(GameObject go) {
 		string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-		ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+		ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
 		this.BHPJHNIDGBI();
 	}
 	private void RefreshTitle() {
@@ -99,7 +99,7 @@ public class UI_Pop_Ach : BaseUIForm {
 				GameObject itemPrefab = Resources.Load<GameObject>(UiResourceKeys.FetchInstance().GetAchievementPrefab());
 				Transform item = Instantiate(itemPrefab).transform;
 				item.SetParent(this.PageObjects[pageIndex], false);
-				bool achieved = ServiceLocator.AudioService.BBGHLGJPBMC.IfAlreadyAchieved(achievement.ID);
+				bool achieved = ServiceLocator.AudioService.AchManager.IfAlreadyAchieved(achievement.ID);
 				string iconPath = UiResourceKeys.FetchInstance().BuildAchievementIconPath(achievement.ID, achieved);
 				Sprite iconSprite = Resources.Load<Sprite>(iconPath);
 				Image iconImage = item.Find("Btn_Ach").GetComponent<Image>();
@@ -131,7 +131,7 @@ public class UI_Pop_Ach : BaseUIForm {
 				GameObject itemPrefab = Resources.Load<GameObject>(UiResourceKeys.FetchInstance().GetAchievementPrefab());
 				Transform item = Instantiate(itemPrefab).transform;
 				item.SetParent(this.PageObjects[pageCount], false);
-				bool achieved = ServiceLocator.AudioService.BBGHLGJPBMC.IfAlreadyAchieved(achievement.ID);
+				bool achieved = ServiceLocator.AudioService.AchManager.IfAlreadyAchieved(achievement.ID);
 				string iconPath = UiResourceKeys.FetchInstance().BuildAchievementIconPath(achievement.ID, achieved);
 				Sprite iconSprite = Resources.Load<Sprite>(iconPath);
 				Image iconImage = item.Find("Btn_Ach").GetComponent<Image>();

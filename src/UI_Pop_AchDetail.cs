@@ -31,7 +31,7 @@ public class UI_Pop_AchDetail : BaseUIForm
     {
         string buttonAudioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
 
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(buttonAudioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(buttonAudioPath);
         ClosePopUpForm();//close current Window
     }
     void InitAchDetail(LabeledValue param)
@@ -98,7 +98,7 @@ public class UI_Pop_AchDetail : BaseUIForm
     {
         string buttonAudioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
 
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(buttonAudioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(buttonAudioPath);
 
         ServiceLocator.AudioService.AchManager.Get_AchReward(m_ID);
         GetItemEffect("Btn_GetReward");

@@ -60,8 +60,8 @@ public class UI_Pop_CheckRoleSA : BaseUIForm
         for (int i = 0; i < this.playerButtons.Length; i++)
         {
             this.RemovePlayerButtonListeners(i);
-            string hdpID = ServiceLocator.AudioService.mRoomInfo.Players[i].HeadID;
-            string hdpPathByID = ServiceLocator.AudioService.mResourcesMgr.GetHdpPathByID(hdpID);
+            string hdpID = ServiceLocator.AudioService.NormalBattleScn.Players[i].HeadID;
+            string hdpPathByID = ServiceLocator.AudioService.HdpManager.GetHdpPathByID(hdpID);
             Sprite sprite = Resources.Load<Sprite>(hdpPathByID);
             Image image = this.playerButtons[i].transform.Find("Image").GetComponent<Image>();
             image.sprite = sprite;
@@ -212,7 +212,7 @@ public class UI_Pop_CheckRoleSA : BaseUIForm
         text = GameTextLookup.GetGlobalInstance().GetRoleCivilianName(role);
         Image u = this.transform.Find("Pl_Role/Btn_Plr0" + (targetIndex + 1) + "/Image").GetComponent<Image>();
         Text u1 = this.transform.Find("Pl_Role/Btn_Plr0" + (targetIndex + 1) + "/Text").GetComponent<Text>();
-        ServiceLocator.AudioService.mUIAtlasMgr.SetSprite(u.gameObject, spriteName);
+        ServiceLocator.AudioService.UIManager.SetSprite(u.gameObject, spriteName);
         u1.text = text;
     }
 
@@ -221,8 +221,8 @@ public class UI_Pop_CheckRoleSA : BaseUIForm
         NFPVERoom.Instance.CheckTargetRole(targetIndex);
         if (targetIndex == -1)
         {
-            ServiceLocator.AudioService.FightPanel.SetSkillShowOrNot();
-            ServiceLocator.AudioService.mSceneMgr.LoadScn("Scn_Main");
+            ServiceLocator.AudioService.NormalBattleScn.SetSkillShowOrNot();
+            ServiceLocator.AudioService.SceneLoader.LoadScn("Scn_Main");
             return;
         }
     }
@@ -230,7 +230,7 @@ public class UI_Pop_CheckRoleSA : BaseUIForm
     private void OnCloseClick(GameObject go)
     {
         string path = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(path);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(path);
         this.CheckTarget(-1);
     }
 
@@ -284,14 +284,14 @@ public class UI_Pop_CheckRoleSA : BaseUIForm
 
     private void PayAndCheck()
     {
-        if (ServiceLocator.AudioService.mUserInfoModelMgr.UserMoney >= 1)
+        if (ServiceLocator.AudioService.CurrencyManager.UserMoney >= 1)
         {
             this.CheckTarget(selectedIndex);
-            ServiceLocator.AudioService.mUserInfoModelMgr.Change_Coin(-1);
+            ServiceLocator.AudioService.CurrencyManager.Change_Coin(-1);
         }
         else
         {
-            ServiceLocator.AudioService.mBtnTipMgr.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
         }
     }
 }

@@ -144,7 +144,7 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 		// The click clip path is "Audio/" followed by the entry stored under the button-clip key.
 		string clipPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
 		Debug.Log (clipPath);
-		ServiceLocator.AudioService.Player2.PlayAudioEffect (clipPath);
+		ServiceLocator.AudioService.AudioManager.PlayAudioEffect (clipPath);
 	}
 
 	//关闭
@@ -164,7 +164,7 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 		{
 			// With 0 coins the hint opens and the method returns before the role is recorded or
 			// the battle scene loads.
-			ServiceLocator.AudioService.DPeizhiang.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
+			ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
 			return;
 		}
 		choose = GameProtocol.Enum_Role.RoleType.WEREWOLF_SEER;
@@ -172,7 +172,7 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 		// outlive the scene change while this form's fields do not.
 		Static_FNGlobal.PVE_Choose = choose;
 		// Loading comes last so the scene starts with the chosen role already stored.
-		ServiceLocator.AudioService.CPeizhiang.LoadScn("San_BattleSA");
+		ServiceLocator.AudioService.SceneLoader.LoadScn("San_BattleSA");
 	}
 	//守卫
 	private void btn_Guard(){
@@ -182,12 +182,12 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 			ServiceLocator.AudioService.CurrencyManager.Change_Coin(-1);    //减金币数量
 		else
 		{
-			ServiceLocator.AudioService.DPeizhiang.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
+			ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
 			return;
 		}
 		choose = GameProtocol.Enum_Role.RoleType.WEREWOLF_GUARD;
 		Static_FNGlobal.PVE_Choose = choose;
-		ServiceLocator.AudioService.CPeizhiang.LoadScn("San_BattleSA");
+		ServiceLocator.AudioService.SceneLoader.LoadScn("San_BattleSA");
 	}
 	//狼人
 	private void btn_WolfMan(){
@@ -196,12 +196,12 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 			ServiceLocator.AudioService.CurrencyManager.Change_Coin(-1);    //减金币数量
 		else
 		{
-			ServiceLocator.AudioService.DPeizhiang.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
+			ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
 			return;
 		}
 		choose = GameProtocol.Enum_Role.RoleType.WEREWOLF_WOLFMAN;
 		Static_FNGlobal.PVE_Choose = choose;
-		ServiceLocator.AudioService.CPeizhiang.LoadScn("San_BattleSA");
+		ServiceLocator.AudioService.SceneLoader.LoadScn("San_BattleSA");
 	}
 	//平民
 	private void btn_CivilianMan(){
@@ -210,12 +210,12 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 			ServiceLocator.AudioService.CurrencyManager.Change_Coin(-1);    //减金币数量
 		else
 		{
-			ServiceLocator.AudioService.DPeizhiang.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
+			ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
 			return;
 		}
 		choose = GameProtocol.Enum_Role.RoleType.WEREWOLF_CIVILIAN;
 		Static_FNGlobal.PVE_Choose = choose;
-		ServiceLocator.AudioService.CPeizhiang.LoadScn("San_BattleSA");
+		ServiceLocator.AudioService.SceneLoader.LoadScn("San_BattleSA");
 	}
 	//吸血鬼
 	private void btn_Vampire(){
@@ -224,12 +224,12 @@ public class UI_Pop_ChooseRole : BaseUIForm {
 			ServiceLocator.AudioService.CurrencyManager.Change_Coin(-1);    //减金币数量
 		else
 		{
-			ServiceLocator.AudioService.DPeizhiang.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
+			ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
 			return;
 		}
 		choose = GameProtocol.Enum_Role.RoleType.WEREWOLF_VAMPIRE;
 		Static_FNGlobal.PVE_Choose = choose;
-		ServiceLocator.AudioService.CPeizhiang.LoadScn("San_BattleSA");
+		ServiceLocator.AudioService.SceneLoader.LoadScn("San_BattleSA");
 	}
 
 	void OnDisable(){

@@ -37,7 +37,7 @@ public class UI_Pop_Collection : BaseUIForm
     private void CloseHint(GameObject go)
     {
         string str = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(str);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(str);
         PopUpWindow();
     }
 
@@ -77,7 +77,7 @@ public class UI_Pop_Collection : BaseUIForm
     private void Js_GetHdpShow()
     {
         mList = HdpConfigCache.InstanceHandle().GetModelCollection();
-        List<string> hdpIDs = ServiceLocator.AudioService.HdpHolder.GetAllHdpIDAlreadyHave();
+        List<string> hdpIDs = ServiceLocator.AudioService.HdpManager.GetAllHdpIDAlreadyHave();
         int indexLine = hdpIDs.Count / 5;
         int indexCol = hdpIDs.Count % 5;
         /// <summary>
@@ -91,13 +91,13 @@ public class UI_Pop_Collection : BaseUIForm
             for (int j = 0; j < 5; j++)
             {
                 string hdpID = hdpIDs[i * 5 + j];
-                var mHdpModel = ServiceLocator.AudioService.HdpHolder.GetHdpModelByHdpID(hdpID);
+                var mHdpModel = ServiceLocator.AudioService.HdpManager.GetHdpModelByHdpID(hdpID);
                 if (mHdpModel == null)
                     continue;
                 Im_HdpRow newItem = mTransform.GetComponent<Im_HdpRow>();
                 var hdp_1 = newItem.HdpObjects[j];
 
-                string hdpPath = ServiceLocator.AudioService.HdpHolder.GetHdpPathByID(hdpID);
+                string hdpPath = ServiceLocator.AudioService.HdpManager.GetHdpPathByID(hdpID);
                 try
                 {
                     Sprite sp = Resources.Load<Sprite>(hdpPath) as Sprite;
@@ -139,7 +139,7 @@ public class UI_Pop_Collection : BaseUIForm
             for (int j = 0; j < indexCol; j++)
             {
                 string hdpID = hdpIDs[indexLine * 5 + j];
-                var mHdpModel = ServiceLocator.AudioService.HdpHolder.GetHdpModelByHdpID(hdpID);
+                var mHdpModel = ServiceLocator.AudioService.HdpManager.GetHdpModelByHdpID(hdpID);
                 if (mHdpModel == null)
                     continue;
                 Im_HdpRow newItem = mTransform.GetComponent<Im_HdpRow>();

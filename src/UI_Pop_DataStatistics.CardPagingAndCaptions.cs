@@ -11,7 +11,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void ShowNextCard(GameObject clickedObject)
     {
         string audioName = "Btn_Random" + ResourceRegistry.GetInstance7().ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTON];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioName);
 
         // pageTransforms and currentPageIndex must agree: the index has to be below
         // pageTransforms.Count here, or the list indexer throws ArgumentOutOfRangeException.
@@ -41,7 +41,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     {
         string audioName = "Wolfman_Idle" + ResourceRegistry.GetInstance8().ScreenTitlesByKey[UiTextConfig.AudioKind.GETACH];
 
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioName);
 
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
 
@@ -68,36 +68,36 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// </summary>
     void RefreshStatisticValues()
     {
-        ImageValueText.text = ServiceLocator.AudioService.StatisticsData.GetTotalNum().ToString();
-        TotalWinValueText.text = ServiceLocator.AudioService.StatisticsData.TotalWinNum.ToString();
-        WolfManIdleText.text = ServiceLocator.AudioService.StatisticsData.WolfManNum.ToString();
-        WolfManWinValueText.text = ServiceLocator.AudioService.StatisticsData.WolfManWinNum.ToString();
-        VampireCurrencyText.text = ServiceLocator.AudioService.StatisticsData.GetVampireNum().ToString();
-        VampireWinPlText.text = ServiceLocator.AudioService.StatisticsData.GetVampireWinNum().ToString();
-        SeerThemeText.text = ServiceLocator.AudioService.StatisticsData.SeerNum.ToString();
-        SeerVoteText.text = ServiceLocator.AudioService.StatisticsData.SeerWinNum.ToString();
-        GuardRewardText.text = ServiceLocator.AudioService.StatisticsData.GetGuardNum().ToString();
-        GuardTargetText.text = ServiceLocator.AudioService.StatisticsData.GetGuardWinNum().ToString();
-        CivilianUserText.text = ServiceLocator.AudioService.StatisticsData.GetCivilianNum().ToString();
-        CivilianHdpText.text = ServiceLocator.AudioService.StatisticsData.GetCivilianWinNum().ToString();
-        IdentifyResultText.text = ServiceLocator.AudioService.StatisticsData.IdentifyNum.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.StatisticsData.GetIdentifyPerfectNum().ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.AudioService.StatisticsData.GetIdentifyRoleNum().ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.StatisticsData.GetIdentifyRoleCorrectNum().ToString();
-        AchProgressText.text = ServiceLocator.AudioService.StatisticsData.GetAchNum().ToString();
-        HdpEarnCoinText.text = ServiceLocator.AudioService.StatisticsData.HdpNum.ToString();
-        DeadPriceText.text = ServiceLocator.AudioService.StatisticsData.GetDeadNum().ToString();
-        EnterGameCancelText.text = ServiceLocator.AudioService.StatisticsData.EnterGameNum.ToString();
-        EarnCoinJsonText.text = ServiceLocator.AudioService.StatisticsData.EarnCoinNum.ToString();
-        EarnStarHourText.text = ServiceLocator.AudioService.StatisticsData.EarnStarNum.ToString();
-        HumanPerfectModeText.text = ServiceLocator.AudioService.StatisticsData.HumanPerfect.ToString();
-        MutantPerfectIndexText.text = ServiceLocator.AudioService.StatisticsData.GetMutantPerfect().ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.GetTotalNum().ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.TotalWinNum.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.WolfManNum.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.WolfManWinNum.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.GetVampireNum().ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.GetVampireWinNum().ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.SeerNum.ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.SeerWinNum.ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.GetGuardNum().ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.GetGuardWinNum().ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.GetCivilianNum().ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.GetCivilianWinNum().ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.IdentifyNum.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.GetIdentifyPerfectNum().ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.GetIdentifyRoleNum().ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.GetIdentifyRoleCorrectNum().ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.GetAchNum().ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.HdpNum.ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.GetDeadNum().ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.EnterGameNum.ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.EarnCoinNum.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.EarnStarNum.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.HumanPerfect.ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.GetMutantPerfect().ToString();
     }
 
     void OnTextButtonClick(GameObject clickedObject)
     {
         string audioName = "Tx_Ctt" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.GETACH];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioName);
 
         RefreshPageOneValues();
     }
@@ -105,7 +105,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void PlayProtectAndNext(GameObject clickedObject)
     {
         string audioName = "Guard_Protect_01" + ResourceRegistry.GetInstance23().ScreenTitlesByKey[UiTextConfig.AudioKind.PROTECT];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioName);
 
         InitPageLanguage();
     }
@@ -288,7 +288,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void PlayUserCardBack(GameObject clickedObject)
     {
         string audioName = "Btn_User(Clone)" + ResourceRegistry.GetInstance30().ScreenTitlesByKey[UiTextConfig.AudioKind.GAMEEND];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioName);
 
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
 

@@ -34,7 +34,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         // The clip name is looked up by key, so a missing BUTTONCLIP entry in ScreenTitlesByKey
         // throws before the page changes. The result is always prefixed with "Audio/".
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);//play audio 
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);//play audio 
         // The current page is hidden before the index moves. Hiding it afterwards would switch off
         // the new page instead.
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
@@ -63,7 +63,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         RefreshAllStatisticTexts();
         // The handler is added with +=. Calling this method again adds it a second time, and each
         // language change would then refresh once per call.
-        ServiceLocator.OKMLBKDGICL().FPMMIAHGPIG.ChangeEveryLanguage += RefreshStatisticsFromOtherSource;
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += RefreshStatisticsFromOtherSource;
     }
 
     private void OnFormOpened()

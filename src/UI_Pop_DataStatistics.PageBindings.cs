@@ -84,30 +84,30 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         // Only the label texts are set here; the numbers are filled in by RefreshPageOneValues.
         // This must run after BindPageControls, because the Text fields are null until then.
         DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.DataStatistics;
-        TotalNumText.text = ServiceLocator.AKFJHJANLGB().LanguageManager.TotalNum;
-        TotalWinNumText.text = ServiceLocator.LHICHLPHJNA().LanguageManager.TotalWinNum;
-        WolfManNumText.text = ServiceLocator.CBEPBECGKIA().LanguageManager.WolfManNum;
-        WolfManWinNumText.text = ServiceLocator.NFCGAIGBCDI().LanguageManager.WolfManWinNum;
-        VampireNumText.text = ServiceLocator.AFIFBMMFHID().LanguageManager.VampireNum;
-        VampireWinNumText.text = ServiceLocator.CBEPBECGKIA().LanguageManager.VampireWinNum;
-        SeerNumText.text = ServiceLocator.EIDAHBPKCJJ().LanguageManager.SeerNum;
-        SeerWinNumText.text = ServiceLocator.MGHGGPDIJAI().LanguageManager.SeerWinNum;
-        GuardNumText.text = ServiceLocator.FMDDOPLEHPF().LanguageManager.GuardNum;
-        GuardWinNumText.text = ServiceLocator.OCEGJJEONKN().LanguageManager.GuardWinNum;
-        CivilianNumText.text = ServiceLocator.LINDIADNEGF().LanguageManager.CivilianNum;
-        CivilianWinNumText.text = ServiceLocator.EIDAHBPKCJJ().LanguageManager.CivilianWinNum;
-        IdentifyNumText.text = ServiceLocator.FNBNJDGLFEF().LanguageManager.IdentifyNum;
-        IdentifyPerfectNumText.text = ServiceLocator.NFCGAIGBCDI().LanguageManager.IdentifyPerfectNum;
-        IdentifyRoleNumText.text = ServiceLocator.LINDIADNEGF().LanguageManager.IdentifyRoleNum;
-        IdentifyRoleCorrectNumText.text = ServiceLocator.FMDDOPLEHPF().LanguageManager.IdentifyRoleCorrectNum;
-        AchNumText.text = ServiceLocator.OPFIGFLCCBP().LanguageManager.AchNum;
-        HdpNumText.text = ServiceLocator.PEHEFLDJADA().LanguageManager.HdpNum;
-        DeadNumText.text = ServiceLocator.GGLNCPMEDLE().LanguageManager.DeadNum;
-        EnterGameNumText.text = ServiceLocator.LPDBLMEOKFM().LanguageManager.EnterGameNum;
-        EarnCoinNumText.text = ServiceLocator.NFCGAIGBCDI().LanguageManager.EarnCoinNum;
-        EarnStarNumText.text = ServiceLocator.AKFJHJANLGB().LanguageManager.EarnStarNum;
-        HumanPerfectText.text = ServiceLocator.PEHEFLDJADA().LanguageManager.HumanPerfect;
-        MutantPerfectText.text = ServiceLocator.OLJFHJLBBJH().LanguageManager.MutantPerfect;
+        TotalNumText.text = ServiceLocator.AudioService.LanguageManager.TotalNum;
+        TotalWinNumText.text = ServiceLocator.AudioService.LanguageManager.TotalWinNum;
+        WolfManNumText.text = ServiceLocator.AudioService.LanguageManager.WolfManNum;
+        WolfManWinNumText.text = ServiceLocator.AudioService.LanguageManager.WolfManWinNum;
+        VampireNumText.text = ServiceLocator.AudioService.LanguageManager.VampireNum;
+        VampireWinNumText.text = ServiceLocator.AudioService.LanguageManager.VampireWinNum;
+        SeerNumText.text = ServiceLocator.AudioService.LanguageManager.SeerNum;
+        SeerWinNumText.text = ServiceLocator.AudioService.LanguageManager.SeerWinNum;
+        GuardNumText.text = ServiceLocator.AudioService.LanguageManager.GuardNum;
+        GuardWinNumText.text = ServiceLocator.AudioService.LanguageManager.GuardWinNum;
+        CivilianNumText.text = ServiceLocator.AudioService.LanguageManager.CivilianNum;
+        CivilianWinNumText.text = ServiceLocator.AudioService.LanguageManager.CivilianWinNum;
+        IdentifyNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyNum;
+        IdentifyPerfectNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyPerfectNum;
+        IdentifyRoleNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyRoleNum;
+        IdentifyRoleCorrectNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyRoleCorrectNum;
+        AchNumText.text = ServiceLocator.AudioService.LanguageManager.AchNum;
+        HdpNumText.text = ServiceLocator.AudioService.LanguageManager.HdpNum;
+        DeadNumText.text = ServiceLocator.AudioService.LanguageManager.DeadNum;
+        EnterGameNumText.text = ServiceLocator.AudioService.LanguageManager.EnterGameNum;
+        EarnCoinNumText.text = ServiceLocator.AudioService.LanguageManager.EarnCoinNum;
+        EarnStarNumText.text = ServiceLocator.AudioService.LanguageManager.EarnStarNum;
+        HumanPerfectText.text = ServiceLocator.AudioService.LanguageManager.HumanPerfect;
+        MutantPerfectText.text = ServiceLocator.AudioService.LanguageManager.MutantPerfect;
     }
 
     void OnPageOneEnabled()
@@ -139,7 +139,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         // The sound name is built from a fixed prefix plus the click entry looked up by key; a
         // missing key throws before any page changes.
         string tag = "Btn_Right" + ResourceRegistry.GetInstance10().ScreenTitlesByKey[UiTextConfig.AudioKind.EVT_CLICK1];
-        ServiceLocator.NFCGAIGBCDI().GCDICDHLIJL.PlayAudioEffect(tag);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(tag);
 
         // The current page is hidden before the index changes, so only one page stays active at a
         // time.
@@ -165,7 +165,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         // The sound is played before the follow-up call, so it starts before whatever that call
         // does to the form.
         string tag = "Audio/" + ResourceRegistry.GetInstance36().ScreenTitlesByKey[UiTextConfig.AudioKind.GAMEEND];
-        ServiceLocator.AKFJHJANLGB().GCDICDHLIJL.GKDNLJPNCFK(tag);
+        ServiceLocator.AudioService.AudioManager.GKDNLJPNCFK(tag);
 
         BHPJHNIDGBI();
     }
@@ -178,29 +178,29 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     {
         // This fills the value texts on both pages, not only page one, so one call refreshes every
         // statistic. Each value is turned into text with ToString.
-        ImageValueText.text = ServiceLocator.LHICHLPHJNA().ODKOECCIKHC.EABDAKFBGIH().ToString();
-        TotalWinValueText.text = ServiceLocator.FPCNNNFHEHB().ODKOECCIKHC.JGNKOOJOMNN.ToString();
-        WolfManIdleText.text = ServiceLocator.GMKGIJLJDEG().ODKOECCIKHC.MEOBCLDHHDE.ToString();
-        WolfManWinValueText.text = ServiceLocator.NFCGAIGBCDI().ODKOECCIKHC.NNGONKELKBI.ToString();
-        VampireCurrencyText.text = ServiceLocator.FPCNNNFHEHB().ODKOECCIKHC.OFBGGDICLGD.ToString();
-        VampireWinPlText.text = ServiceLocator.GGLNCPMEDLE().ODKOECCIKHC.MIOGHONBGGN.ToString();
-        SeerThemeText.text = ServiceLocator.FJFIOIEGEPK().ODKOECCIKHC.DPCODFHGEDP.ToString();
-        SeerVoteText.text = ServiceLocator.FJFIOIEGEPK().ODKOECCIKHC.BGIPEJLBJKN().ToString();
-        GuardRewardText.text = ServiceLocator.DGENOCOMEKB().ODKOECCIKHC.NMNGFJAPGFC().ToString();
-        GuardTargetText.text = ServiceLocator.PLLFIOFIBLN().ODKOECCIKHC.MCIINPPPJFE().ToString();
-        CivilianUserText.text = ServiceLocator.EIDAHBPKCJJ().ODKOECCIKHC.MDOHCDHFMDB.ToString();
-        CivilianHdpText.text = ServiceLocator.GGLNCPMEDLE().ODKOECCIKHC.AGKLBMGIGPJ().ToString();
-        IdentifyResultText.text = ServiceLocator.AKFJHJANLGB().ODKOECCIKHC.DKLBAMFKEOM.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.FMDDOPLEHPF().ODKOECCIKHC.NBHBBOPHHBM.ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.FNBNJDGLFEF().ODKOECCIKHC.CJKFFEGKBDG().ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.OPFIGFLCCBP().ODKOECCIKHC.ODDHGBJCLCH.ToString();
-        AchProgressText.text = ServiceLocator.FJFIOIEGEPK().ODKOECCIKHC.BBKABEBOBPO().ToString();
-        HdpEarnCoinText.text = ServiceLocator.DGENOCOMEKB().ODKOECCIKHC.LLMHONBPDEI.ToString();
-        DeadPriceText.text = ServiceLocator.JPEGNFHBHMD().ODKOECCIKHC.JPKIKMGCDHP.ToString();
-        EnterGameCancelText.text = ServiceLocator.FNBNJDGLFEF().ODKOECCIKHC.BDDHCIHMFEI().ToString();
-        EarnCoinJsonText.text = ServiceLocator.OPFIGFLCCBP().ODKOECCIKHC.BMNJJBGLEAE.ToString();
-        EarnStarHourText.text = ServiceLocator.JPEGNFHBHMD().ODKOECCIKHC.ALIIEPDINAC.ToString();
-        HumanPerfectModeText.text = ServiceLocator.GGLNCPMEDLE().ODKOECCIKHC.IMFCIGIBDIA().ToString();
-        MutantPerfectIndexText.text = ServiceLocator.LHICHLPHJNA().ODKOECCIKHC.OEJEFONKLHB().ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.EABDAKFBGIH().ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.JGNKOOJOMNN.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.MEOBCLDHHDE.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.NNGONKELKBI.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.OFBGGDICLGD.ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.MIOGHONBGGN.ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.DPCODFHGEDP.ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.BGIPEJLBJKN().ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.NMNGFJAPGFC().ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.MCIINPPPJFE().ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.MDOHCDHFMDB.ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.AGKLBMGIGPJ().ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.DKLBAMFKEOM.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.NBHBBOPHHBM.ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.CJKFFEGKBDG().ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.ODDHGBJCLCH.ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.BBKABEBOBPO().ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.LLMHONBPDEI.ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.JPKIKMGCDHP.ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.BDDHCIHMFEI().ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.BMNJJBGLEAE.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.ALIIEPDINAC.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.IMFCIGIBDIA().ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.OEJEFONKLHB().ToString();
     }
 }

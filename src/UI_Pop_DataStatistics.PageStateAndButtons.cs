@@ -105,14 +105,14 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
         // The texts are filled now, and the handler added below refreshes them again whenever the
         // language changes.
         RefreshAllStatisticTexts();
-        ServiceLocator.GetInstance6().LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshStatistics4);
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshStatistics4);
     }
 
     private void InitializeWolfManLanguage()
     {
         RefreshStatistics4();
         // Like the other subscriptions this uses +=, so it must run only once per panel instance.
-        ServiceLocator.GetInstance44().LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(FillStatisticsFromCache);
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(FillStatisticsFromCache);
     }
 
     private void ConfigureFormAppearance()
@@ -153,7 +153,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
         // Close audio kind. A missing key makes the dictionary indexer throw before any page
         // changes.
         string audioStr = "Im_Hdp" + ResourceRegistry.GetInstance6().ScreenTitlesByKey[UiTextConfig.AudioKind.Close];
-        ServiceLocator.GetInstance15().GCDICDHLIJL.PlayEffectAudio(audioStr);
+        ServiceLocator.AudioService.AudioManager.PlayEffectAudio(audioStr);
 
         // The current page is hidden before the index moves, so only one page is ever active after
         // the click.
@@ -179,36 +179,36 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
     private void RefreshStatistics2()
     {
         // ToString uses the current culture, so number formatting can follow the device settings.
-        ImageValueText.text = ServiceLocator.GetInstance35().PlayerStats.GetImageValue().ToString();
-        TotalWinValueText.text = ServiceLocator.GetInstance32().PlayerStats.TotalWinValue.ToString();
-        WolfManIdleText.text = ServiceLocator.GetInstance15().PlayerStats.WolfManIdleCount.ToString();
-        WolfManWinValueText.text = ServiceLocator.GetInstance36().PlayerStats.WolfManWinValue.ToString();
-        VampireCurrencyText.text = ServiceLocator.GetInstance42().PlayerStats.GetVampireCurrency().ToString();
-        VampireWinPlText.text = ServiceLocator.GetInstance43().PlayerStats.GetVampireWinCount().ToString();
-        SeerThemeText.text = ServiceLocator.GetInstance14().PlayerStats.GetSeerTheme().ToString();
-        SeerVoteText.text = ServiceLocator.GetInstance41().PlayerStats.GetSeerVoteCount().ToString();
-        GuardRewardText.text = ServiceLocator.GetInstance41().PlayerStats.GuardReward.ToString();
-        GuardTargetText.text = ServiceLocator.AudioService.PlayerStats.GetGuardTargetCount().ToString();
-        CivilianUserText.text = ServiceLocator.GetInstance30().PlayerStats.GetCivilianUserCount().ToString();
-        CivilianHdpText.text = ServiceLocator.GetInstance31().PlayerStats.GetCivilianHdp().ToString();
-        IdentifyResultText.text = ServiceLocator.GetInstance23().PlayerStats.IdentifyResult.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.GetInstance30().PlayerStats.GetIdentifyPerfectCount().ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.GetInstance15().PlayerStats.GetIdentifyRoleWait().ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.GetInstance41().PlayerStats.GetIdentifyRoleTeaching().ToString();
-        AchProgressText.text = ServiceLocator.GetInstance44().PlayerStats.GetAchProgress().ToString();
-        HdpEarnCoinText.text = ServiceLocator.GetInstance43().PlayerStats.GetHdpEarnCoin().ToString();
-        DeadPriceText.text = ServiceLocator.GetInstance28().PlayerStats.DeadPrice.ToString();
-        EnterGameCancelText.text = ServiceLocator.GetInstance15().PlayerStats.EnterGameCancelCount.ToString();
-        EarnCoinJsonText.text = ServiceLocator.GetInstance42().PlayerStats.EarnCoinJson.ToString();
-        EarnStarHourText.text = ServiceLocator.GetInstance6().PlayerStats.EarnStarHour.ToString();
-        HumanPerfectModeText.text = ServiceLocator.GetInstance8().PlayerStats.GetHumanPerfectMode().ToString();
-        MutantPerfectIndexText.text = ServiceLocator.GetInstance37().PlayerStats.GetMutantPerfectIndex().ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.GetImageValue().ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.TotalWinValue.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.WolfManIdleCount.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.WolfManWinValue.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.GetVampireCurrency().ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.GetVampireWinCount().ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.GetSeerTheme().ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.GetSeerVoteCount().ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.GuardReward.ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.GetGuardTargetCount().ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.GetCivilianUserCount().ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.GetCivilianHdp().ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.IdentifyResult.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.GetIdentifyPerfectCount().ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.GetIdentifyRoleWait().ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.GetIdentifyRoleTeaching().ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.GetAchProgress().ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.GetHdpEarnCoin().ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.DeadPrice.ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.EnterGameCancelCount.ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.EarnCoinJson.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.EarnStarHour.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.GetHumanPerfectMode().ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.GetMutantPerfectIndex().ToString();
     }
 
     private void HandleUserIconClick(GameObject go)
     {
         string audioStr = "Pics/UI/Icon/User/Hd" + ResourceRegistry.GetInstance4().ScreenTitlesByKey[UiTextConfig.AudioKind.Recharge];
-        ServiceLocator.GetInstance31().GCDICDHLIJL.PlayEffectAudio2(audioStr);
+        ServiceLocator.AudioService.AudioManager.PlayEffectAudio2(audioStr);
 
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex >= pageCount - 1)
@@ -227,7 +227,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
     {
         // The click sound is started before the wolf-man panel opens.
         string audioStr = "Btn_WolfMan" + ResourceRegistry.GetInstance41().ScreenTitlesByKey[UiTextConfig.AudioKind.NULL];
-        ServiceLocator.GetInstance30().GCDICDHLIJL.PlayEffectAudio3(audioStr);
+        ServiceLocator.AudioService.AudioManager.PlayEffectAudio3(audioStr);
         InitializeWolfManLanguage();
     }
 
@@ -236,7 +236,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
         // The sound is played before the page switch, so it still plays if the page lookup below
         // fails.
         string audioStr = "Audio/" + ResourceRegistry.GetInstance16().ScreenTitlesByKey[UiTextConfig.AudioKind.Recharge];
-        ServiceLocator.GetInstance21().GCDICDHLIJL.PlayEffectAudio4(audioStr);
+        ServiceLocator.AudioService.AudioManager.PlayEffectAudio4(audioStr);
 
         // The current page is hidden before the index moves, so only one page is active after the
         // click.
@@ -259,14 +259,14 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
     {
         // The click sound is started before the audio panel opens.
         string audioStr = "Audio/" + ResourceRegistry.GetInstance30().ScreenTitlesByKey[UiTextConfig.AudioKind.Level_Fail];
-        ServiceLocator.GetInstance8().GCDICDHLIJL.PlayEffectAudio5(audioStr);
+        ServiceLocator.AudioService.AudioManager.PlayEffectAudio5(audioStr);
         HandleRecordsRefreshOnShow();
     }
 
     private void HandleGuardDescribeClick(GameObject go)
     {
         string audioStr = "Guard_Describe_03" + ResourceRegistry.GetInstance27().ScreenTitlesByKey[UiTextConfig.AudioKind.GETACH];
-        ServiceLocator.GetInstance9().GCDICDHLIJL.PlayEffectAudio6(audioStr);
+        ServiceLocator.AudioService.AudioManager.PlayEffectAudio6(audioStr);
 
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex >= pageCount - 1)

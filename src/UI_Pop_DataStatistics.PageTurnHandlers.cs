@@ -78,7 +78,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
         // The clip name is a fixed prefix joined to the entry stored under BUTTONCLIP. Indexing
         // the dictionary throws if that key is absent, and then the page does not turn.
         string clipName = "Im_Reward/Tx_RewardTt" + ResourceRegistry.GetInstance35().ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.Resolve1().AudioManager.PlayAudioEffect1(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect1(clipName);
         // The old page is hidden before the index changes, because afterwards the index refers
         // only to the new page.
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
@@ -95,7 +95,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// </summary>
     void OnPreviousPageClicked(GameObject go) {
         string clipName = "Btn_Vampire" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.PAGEBACK];
-        ServiceLocator.Resolve2().AudioManager.PlayAudioEffect2(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect2(clipName);
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex == 0) {
             currentPageIndex = pageCount - 1;
@@ -109,7 +109,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// </summary>
     void OnNoMaterialClicked(GameObject go) {
         string clipName = "There is no material attached to this object." + ResourceRegistry.GetInstance10().ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.Resolve3().AudioManager.PlayAudioEffect3(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect3(clipName);
         CloseUIForm();
     }
     void RegisterButtonEvents2() {
@@ -125,7 +125,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// </summary>
     void OnTextPageBackClicked(GameObject go) {
         string clipName = "Text" + ResourceRegistry.GetInstance8().ScreenTitlesByKey[UiTextConfig.AudioKind.PAGETURN];
-        ServiceLocator.Resolve4().AudioManager.PlayAudioEffect4(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect4(clipName);
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex == 0) {
             currentPageIndex = pageCount - 1;
@@ -143,7 +143,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// </summary>
     void OnNextPageClicked(GameObject go) {
         string clipName = "ActUIFormDescribe" + ResourceRegistry.GetInstance9().ScreenTitlesByKey[UiTextConfig.AudioKind.PAGETURN];
-        ServiceLocator.Resolve2().AudioManager.PlayAudioEffect(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clipName);
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         // The test uses >= rather than ==, so an index that has gone past the end still goes back
         // into range instead of reading beyond the list.
@@ -160,30 +160,30 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// throws on null.
     /// </summary>
     void RefreshStatistics3() {
-        ImageValueText.text = ServiceLocator.Resolve5().PlayerRecord.ImageValue.ToString();
-        TotalWinValueText.text = ServiceLocator.Resolve6().PlayerRecord.TotalWinValue.ToString();
-        WolfManIdleText.text = ServiceLocator.AudioService.PlayerRecord.WolfManIdleCount.ToString();
-        WolfManWinValueText.text = ServiceLocator.Resolve6().PlayerRecord.WolfManWinValue.ToString();
-        VampireCurrencyText.text = ServiceLocator.Resolve7().PlayerRecord.GetVampireCurrency().ToString();
-        VampireWinPlText.text = ServiceLocator.AudioService.PlayerRecord.GetVampireWinPl().ToString();
-        SeerThemeText.text = ServiceLocator.Resolve8().PlayerRecord.GetSeerTheme().ToString();
-        SeerVoteText.text = ServiceLocator.Resolve9().PlayerRecord.SeerVote.ToString();
-        GuardRewardText.text = ServiceLocator.Resolve7().PlayerRecord.GetGuardReward().ToString();
-        GuardTargetText.text = ServiceLocator.Resolve10().PlayerRecord.GetGuardTarget().ToString();
-        CivilianUserText.text = ServiceLocator.Resolve10().PlayerRecord.CivilianUser.ToString();
-        CivilianHdpText.text = ServiceLocator.Resolve4().PlayerRecord.GetCivilianHdp().ToString();
-        IdentifyResultText.text = ServiceLocator.Resolve11().PlayerRecord.IdentifyResult.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.Resolve12().PlayerRecord.GetIdentifyPerfectLabel().ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.Resolve3().PlayerRecord.GetIdentifyRoleWait().ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.Resolve13().PlayerRecord.GetIdentifyRoleTeaching().ToString();
-        AchProgressText.text = ServiceLocator.Resolve14().PlayerRecord.AchProgress.ToString();
-        HdpEarnCoinText.text = ServiceLocator.Resolve15().PlayerRecord.GetHdpEarnCoin().ToString();
-        DeadPriceText.text = ServiceLocator.Resolve8().PlayerRecord.DeadPrice.ToString();
-        EnterGameCancelText.text = ServiceLocator.Resolve16().PlayerRecord.GetEnterGameCancel().ToString();
-        EarnCoinJsonText.text = ServiceLocator.Resolve17().PlayerRecord.EarnCoinJson.ToString();
-        EarnStarHourText.text = ServiceLocator.Resolve13().PlayerRecord.EarnStarHour.ToString();
-        HumanPerfectModeText.text = ServiceLocator.Resolve18().PlayerRecord.GetHumanPerfectMode().ToString();
-        MutantPerfectIndexText.text = ServiceLocator.Resolve19().PlayerRecord.GetMutantPerfectIndex().ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.ImageValue.ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.TotalWinValue.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.WolfManIdleCount.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.WolfManWinValue.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.GetVampireCurrency().ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.GetVampireWinPl().ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.GetSeerTheme().ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.SeerVote.ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.GetGuardReward().ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.GetGuardTarget().ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.CivilianUser.ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.GetCivilianHdp().ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.IdentifyResult.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.GetIdentifyPerfectLabel().ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.GetIdentifyRoleWait().ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.GetIdentifyRoleTeaching().ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.AchProgress.ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.GetHdpEarnCoin().ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.DeadPrice.ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.GetEnterGameCancel().ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.EarnCoinJson.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.EarnStarHour.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.GetHumanPerfectMode().ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.GetMutantPerfectIndex().ToString();
     }
     /// <summary>
     /// On the last page the index wraps to 0. On any other page it adds 1, so the next page is
@@ -191,7 +191,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// </summary>
     void OnMainSceneClicked(GameObject go) {
         string clipName = "Scn_Main" + ResourceRegistry.GetInstance9().ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.Resolve14().AudioManager.PlayAudioEffect(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clipName);
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex >= pageCount - 1) {
             currentPageIndex = 0;
@@ -212,7 +212,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// </summary>
     void SubscribeLanguageChanges() {
         ApplyStatisticTexts();
-        ServiceLocator.Resolve17().LanguageManager.ChangeEveryLanguage += RefreshStatisticsFromOtherSource;
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += RefreshStatisticsFromOtherSource;
     }
     /// <summary>
     /// Hides the current page, moves forward with wrap to 0, and then shows the new page, like
@@ -220,7 +220,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// </summary>
     void OnGuardButtonClicked(GameObject go) {
         string clipName = "Btn_Guard" + ResourceRegistry.GetInstance29().ScreenTitlesByKey[UiTextConfig.AudioKind.GAMEEND];
-        ServiceLocator.Resolve1().AudioManager.PlayAudioEffect5(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect5(clipName);
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex >= pageCount - 1) {
             currentPageIndex = 0;

@@ -67,7 +67,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     private void OnPagePreviousClicked(GameObject go)
     {
         string text = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(text);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(text);
 
         // Only one page is active at a time, so the current one is hidden before the index moves.
         // This relies on currentPageIndex being within 0..pageCount-1.
@@ -91,7 +91,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     {
         // The click sound is played before the form closes.
         string text = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(text);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(text);
         CloseUIForm();
     }
 

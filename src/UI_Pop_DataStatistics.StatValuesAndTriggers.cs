@@ -12,30 +12,30 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// NullReferenceException.
     /// </summary>
     void RefreshPlayerStats() {
-        ImageValueText.text = ServiceLocator.GMKGIJLJDEG().ODKOECCIKHC.EABDAKFBGIH().ToString();
-        TotalWinValueText.text = ServiceLocator.MGHGGPDIJAI().ODKOECCIKHC.JGNKOOJOMNN.ToString();
-        WolfManIdleText.text = ServiceLocator.NFCGAIGBCDI().ODKOECCIKHC.MEOBCLDHHDE.ToString();
-        WolfManWinValueText.text = ServiceLocator.OLJFHJLBBJH().ODKOECCIKHC.NNGONKELKBI.ToString();
-        VampireCurrencyText.text = ServiceLocator.GMKGIJLJDEG().ODKOECCIKHC.IGFHADNHAIE().ToString();
-        VampireWinPlText.text = ServiceLocator.FPCNNNFHEHB().ODKOECCIKHC.MIOGHONBGGN.ToString();
-        SeerThemeText.text = ServiceLocator.DGENOCOMEKB().ODKOECCIKHC.NHBNBILDPFH().ToString();
-        SeerVoteText.text = ServiceLocator.FMDDOPLEHPF().ODKOECCIKHC.LDDKFGCCNLD.ToString();
-        GuardRewardText.text = ServiceLocator.AFIFBMMFHID().ODKOECCIKHC.BHEDCLAHFGP().ToString();
-        GuardTargetText.text = ServiceLocator.LPDBLMEOKFM().ODKOECCIKHC.MCIINPPPJFE().ToString();
-        CivilianUserText.text = ServiceLocator.AFIFBMMFHID().ODKOECCIKHC.FPICDDIGKEM().ToString();
-        CivilianHdpText.text = ServiceLocator.OLJFHJLBBJH().ODKOECCIKHC.EEOGKAGNHAM.ToString();
-        IdentifyResultText.text = ServiceLocator.NFCGAIGBCDI().ODKOECCIKHC.DKLBAMFKEOM.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.AFIFBMMFHID().ODKOECCIKHC.NDGHMMJLFLB().ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.BDDIKNJHHHM().ODKOECCIKHC.OLCFMJJLOJG.ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.OCEGJJEONKN().ODKOECCIKHC.ODDHGBJCLCH.ToString();
-        AchProgressText.text = ServiceLocator.OLJFHJLBBJH().ODKOECCIKHC.BBKABEBOBPO().ToString();
-        HdpEarnCoinText.text = ServiceLocator.LPDBLMEOKFM().ODKOECCIKHC.BNJJBNHIFJP().ToString();
-        DeadPriceText.text = ServiceLocator.LPDBLMEOKFM().ODKOECCIKHC.JHFHODIAACO().ToString();
-        EnterGameCancelText.text = ServiceLocator.MGHGGPDIJAI().ODKOECCIKHC.BDDHCIHMFEI().ToString();
-        EarnCoinJsonText.text = ServiceLocator.PEHEFLDJADA().ODKOECCIKHC.BMNJJBGLEAE.ToString();
-        EarnStarHourText.text = ServiceLocator.AFIFBMMFHID().ODKOECCIKHC.ALIIEPDINAC.ToString();
-        HumanPerfectModeText.text = ServiceLocator.AudioService.ODKOECCIKHC.AJOLNELHCNC.ToString();
-        MutantPerfectIndexText.text = ServiceLocator.NFCGAIGBCDI().ODKOECCIKHC.ALFPEAFJDBI.ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.EABDAKFBGIH().ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.JGNKOOJOMNN.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.MEOBCLDHHDE.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.NNGONKELKBI.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.IGFHADNHAIE().ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.MIOGHONBGGN.ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.NHBNBILDPFH().ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.LDDKFGCCNLD.ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.BHEDCLAHFGP().ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.MCIINPPPJFE().ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.FPICDDIGKEM().ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.EEOGKAGNHAM.ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.DKLBAMFKEOM.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.NDGHMMJLFLB().ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.OLCFMJJLOJG.ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.ODDHGBJCLCH.ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.BBKABEBOBPO().ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.BNJJBNHIFJP().ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.JHFHODIAACO().ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.BDDHCIHMFEI().ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.BMNJJBGLEAE.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.ALIIEPDINAC.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.AJOLNELHCNC.ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.ALFPEAFJDBI.ToString();
     }
 
     /// <summary>
@@ -43,30 +43,30 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// AudioService.ODKOECCIKHC.
     /// </summary>
     void RefreshOtherStats() {
-        ImageValueText.text = ServiceLocator.AudioService.ODKOECCIKHC.MHEFMINDAGH.ToString();
-        TotalWinValueText.text = ServiceLocator.AudioService.ODKOECCIKHC.JGNKOOJOMNN.ToString();
-        WolfManIdleText.text = ServiceLocator.AudioService.ODKOECCIKHC.MEOBCLDHHDE.ToString();
-        WolfManWinValueText.text = ServiceLocator.AudioService.ODKOECCIKHC.NNGONKELKBI.ToString();
-        VampireCurrencyText.text = ServiceLocator.AudioService.ODKOECCIKHC.OFBGGDICLGD.ToString();
-        VampireWinPlText.text = ServiceLocator.AudioService.ODKOECCIKHC.MIOGHONBGGN.ToString();
-        SeerThemeText.text = ServiceLocator.AudioService.ODKOECCIKHC.DPCODFHGEDP.ToString();
-        SeerVoteText.text = ServiceLocator.AudioService.ODKOECCIKHC.LDDKFGCCNLD.ToString();
-        GuardRewardText.text = ServiceLocator.AudioService.ODKOECCIKHC.DINFHJMBADI.ToString();
-        GuardTargetText.text = ServiceLocator.AudioService.ODKOECCIKHC.NFKEECHCBBJ.ToString();
-        CivilianUserText.text = ServiceLocator.AudioService.ODKOECCIKHC.MDOHCDHFMDB.ToString();
-        CivilianHdpText.text = ServiceLocator.AudioService.ODKOECCIKHC.EEOGKAGNHAM.ToString();
-        IdentifyResultText.text = ServiceLocator.AudioService.ODKOECCIKHC.DKLBAMFKEOM.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.ODKOECCIKHC.NBHBBOPHHBM.ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.AudioService.ODKOECCIKHC.OLCFMJJLOJG.ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.ODKOECCIKHC.ODDHGBJCLCH.ToString();
-        AchProgressText.text = ServiceLocator.AudioService.ODKOECCIKHC.COLKPHKAHPK.ToString();
-        HdpEarnCoinText.text = ServiceLocator.AudioService.ODKOECCIKHC.LLMHONBPDEI.ToString();
-        DeadPriceText.text = ServiceLocator.AudioService.ODKOECCIKHC.JPKIKMGCDHP.ToString();
-        EnterGameCancelText.text = ServiceLocator.AudioService.ODKOECCIKHC.ABJEBLCAHOC.ToString();
-        EarnCoinJsonText.text = ServiceLocator.AudioService.ODKOECCIKHC.BMNJJBGLEAE.ToString();
-        EarnStarHourText.text = ServiceLocator.AudioService.ODKOECCIKHC.ALIIEPDINAC.ToString();
-        HumanPerfectModeText.text = ServiceLocator.AudioService.ODKOECCIKHC.AJOLNELHCNC.ToString();
-        MutantPerfectIndexText.text = ServiceLocator.AudioService.ODKOECCIKHC.ALFPEAFJDBI.ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.MHEFMINDAGH.ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.JGNKOOJOMNN.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.MEOBCLDHHDE.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.NNGONKELKBI.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.OFBGGDICLGD.ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.MIOGHONBGGN.ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.DPCODFHGEDP.ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.LDDKFGCCNLD.ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.DINFHJMBADI.ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.NFKEECHCBBJ.ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.MDOHCDHFMDB.ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.EEOGKAGNHAM.ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.DKLBAMFKEOM.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.NBHBBOPHHBM.ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.OLCFMJJLOJG.ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.ODDHGBJCLCH.ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.COLKPHKAHPK.ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.LLMHONBPDEI.ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.JPKIKMGCDHP.ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.ABJEBLCAHOC.ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.BMNJJBGLEAE.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.ALIIEPDINAC.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.AJOLNELHCNC.ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.ALFPEAFJDBI.ToString();
     }
 	#endregion
 
@@ -273,7 +273,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
 	void OnCloseClicked(GameObject BOBNBBOKDEO) {
         //点击后播放声音
         string b = "Btn_Close" + ResourceRegistry.GetInstance15().ScreenTitlesByKey[UiTextConfig.AudioKind.UI3_Effect_Quit];
-        ServiceLocator.PEHEFLDJADA().GCDICDHLIJL.IAGOLMANJDD(b);
+        ServiceLocator.AudioService.AudioManager.IAGOLMANJDD(b);
         // The page shown before the click is hidden first, so only the newly selected page stays
         // active once the index moves.
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
@@ -299,7 +299,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     {
         //点击后播放声音
         string b = "GuardWinNum" + ResourceRegistry.GetInstance9().ScreenTitlesByKey[UiTextConfig.AudioKind.UI3_Jump_Page];
-        ServiceLocator.FMDDOPLEHPF().GCDICDHLIJL.PlayAudioEffect(b);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(b);
         // The current page is set inactive here and the page landed on is set active below, the
         // same order used in OnCloseClicked.
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
@@ -322,7 +322,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void OnSkillSoundClicked(GameObject BOBNBBOKDEO) {
         //点击后播放声音
         string b = "Right/Tx_Sk" + ResourceRegistry.GetInstance28().ScreenTitlesByKey[UiTextConfig.AudioKind.MAINBACKGROUDMUSIC];
-        ServiceLocator.EAMIAJPPCEG().GCDICDHLIJL.BFFDOJEHOLC(b);
+        ServiceLocator.AudioService.AudioManager.BFFDOJEHOLC(b);
 
         BIECMGBCBAO();
     }
@@ -333,7 +333,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void OnNextPage(GameObject BOBNBBOKDEO) {
         //点击后播放声音
         string b = "Tx_Ctt" + ResourceRegistry.GetInstance27().ScreenTitlesByKey[UiTextConfig.AudioKind.UI3_Mobile_Permission];
-        ServiceLocator.FFBIDOPGFGL().GCDICDHLIJL.IAGOLMANJDD(b);
+        ServiceLocator.AudioService.AudioManager.IAGOLMANJDD(b);
         // The page being left is hidden here, and the page landed on is set active after the
         // index change.
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
@@ -357,7 +357,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void ShowIfCheckPopup(GameObject BOBNBBOKDEO) {
         //点击后播放声音
         string b = "UI_Pop_IfCheck" + ResourceRegistry.GetInstance24().ScreenTitlesByKey[UiTextConfig.AudioKind.NULL];
-        ServiceLocator.DGENOCOMEKB().GCDICDHLIJL.JPIPEOFOPLC(b);
+        ServiceLocator.AudioService.AudioManager.JPIPEOFOPLC(b);
 
         BIECMGBCBAO();
     }
@@ -369,7 +369,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         RefreshStatisticsTexts();
         // The handler is added with += and is not removed here, so each call adds one more
         // subscription and the handler then runs once per subscription on every language change.
-        ServiceLocator.FJFIOIEGEPK().FPMMIAHGPIG.ChangeEveryLanguage += ApplyStatisticTexts;
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += ApplyStatisticTexts;
     }
 
     //初始化事件监听
@@ -377,7 +377,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         RefreshStatistics4();
         // Same pattern as InitializeFirstView: every call adds another FillStatisticsFromCache
         // subscription.
-        ServiceLocator.GGLNCPMEDLE().FPMMIAHGPIG.ChangeEveryLanguage += FillStatisticsFromCache;
+        ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += FillStatisticsFromCache;
     }
 	#endregion
 }

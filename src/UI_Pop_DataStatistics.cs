@@ -76,7 +76,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         #region 客户端音效统一播放
         // The sound is played before the page changes, so it still plays if the paging below
         // throws.
-        ServiceLocator.LHICHLPHJNA().GCDICDHLIJL.MNKIJCEPFKG(voicePath);
+        ServiceLocator.AudioService.AudioManager.MNKIJCEPFKG(voicePath);
         #endregion
 
         // The current page is hidden before the index moves, so exactly one page stays active as
@@ -104,7 +104,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         string voicePath = "A008" + ResourceRegistry.GetInstance20().ScreenTitlesByKey[UiTextConfig.AudioKind.Complete];
 
         #region 客户端音效统一播放
-        ServiceLocator.GGLNCPMEDLE().GCDICDHLIJL.MIDBABFHILL(voicePath);
+        ServiceLocator.AudioService.AudioManager.MIDBABFHILL(voicePath);
         #endregion
 
         // Same order as the forward handler: hide the old page, move the index, then show the new
@@ -140,7 +140,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         string voicePath = "Show_Area/Im_AchBG/Tx_Ach" + ResourceRegistry.GetInstance38().ScreenTitlesByKey[UiTextConfig.AudioKind.SendCode];
 
         #region 客户端音效统一播放
-        ServiceLocator.AKFJHJANLGB().GCDICDHLIJL.PlayAudioEffect(voicePath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(voicePath);
         #endregion
 
         BIECMGBCBAO();
@@ -160,7 +160,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         string voicePath = "UI_Pop_CheckRoleSA" + ResourceRegistry.GetInstance30().ScreenTitlesByKey[UiTextConfig.AudioKind.Complete];
 
         #region 客户端音效统一播放
-        ServiceLocator.LHICHLPHJNA().GCDICDHLIJL.PlayAudioEffect(voicePath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(voicePath);
         #endregion
 
         // Same backward wrap as SelectPreviousPage, differing only in the audio call used before
@@ -187,7 +187,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         string voicePath = "Text" + ResourceRegistry.GetInstance29().ScreenTitlesByKey[UiTextConfig.AudioKind.MAINBACKGROUDMUSIC];
 
         #region 客户端音效统一播放
-        ServiceLocator.GMKGIJLJDEG().GCDICDHLIJL.IAGOLMANJDD(voicePath);
+        ServiceLocator.AudioService.AudioManager.IAGOLMANJDD(voicePath);
         #endregion
 
         CloseUIForm();
@@ -202,7 +202,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         string voicePath = "Star" + ResourceRegistry.GetInstance32().ScreenTitlesByKey[UiTextConfig.AudioKind.NULL];
 
         #region 客户端音效统一播放
-        ServiceLocator.AudioService.Player2.OIEFFNMECDN(voicePath);
+        ServiceLocator.AudioService.AudioManager.OIEFFNMECDN(voicePath);
         #endregion
 
         // Ends with the same call as OnAchievementClicked, so both buttons lead to the same
@@ -299,31 +299,31 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// </summary>
     void RefreshStatistics4()
     {
-        DataStatisticsText.text = ServiceLocator.JPEGNFHBHMD().FPMMIAHGPIG.DataStatistics;
-        TotalNumText.text = ServiceLocator.DGENOCOMEKB().FPMMIAHGPIG.TotalNum;
-        TotalWinNumText.text = ServiceLocator.FMDDOPLEHPF().FPMMIAHGPIG.TotalWinNum;
-        WolfManNumText.text = ServiceLocator.DGENOCOMEKB().FPMMIAHGPIG.WolfManNum;
-        WolfManWinNumText.text = ServiceLocator.LPDBLMEOKFM().FPMMIAHGPIG.WolfManWinNum;
-        VampireNumText.text = ServiceLocator.CBEPBECGKIA().FPMMIAHGPIG.VampireNum;
-        VampireWinNumText.text = ServiceLocator.AKFJHJANLGB().FPMMIAHGPIG.VampireWinNum;
-        SeerNumText.text = ServiceLocator.FJFIOIEGEPK().FPMMIAHGPIG.SeerNum;
-        SeerWinNumText.text = ServiceLocator.OKMLBKDGICL().FPMMIAHGPIG.SeerWinNum;
-        GuardNumText.text = ServiceLocator.DGENOCOMEKB().FPMMIAHGPIG.GuardNum;
-        GuardWinNumText.text = ServiceLocator.AKFJHJANLGB().FPMMIAHGPIG.GuardWinNum;
-        CivilianNumText.text = ServiceLocator.CBEPBECGKIA().FPMMIAHGPIG.CivilianNum;
-        CivilianWinNumText.text = ServiceLocator.FFBIDOPGFGL().FPMMIAHGPIG.CivilianWinNum;
-        IdentifyNumText.text = ServiceLocator.GMKGIJLJDEG().FPMMIAHGPIG.IdentifyNum;
-        IdentifyPerfectNumText.text = ServiceLocator.BDDIKNJHHHM().FPMMIAHGPIG.IdentifyPerfectNum;
-        IdentifyRoleNumText.text = ServiceLocator.OPFIGFLCCBP().FPMMIAHGPIG.IdentifyRoleNum;
-        IdentifyRoleCorrectNumText.text = ServiceLocator.OKMLBKDGICL().FPMMIAHGPIG.IdentifyRoleCorrectNum;
-        AchNumText.text = ServiceLocator.FNBNJDGLFEF().FPMMIAHGPIG.AchNum;
-        HdpNumText.text = ServiceLocator.JPEGNFHBHMD().FPMMIAHGPIG.HdpNum;
-        DeadNumText.text = ServiceLocator.EIDAHBPKCJJ().FPMMIAHGPIG.DeadNum;
-        EnterGameNumText.text = ServiceLocator.GGLNCPMEDLE().FPMMIAHGPIG.EnterGameNum;
-        EarnCoinNumText.text = ServiceLocator.AFIFBMMFHID().FPMMIAHGPIG.EarnCoinNum;
-        EarnStarNumText.text = ServiceLocator.MGHGGPDIJAI().FPMMIAHGPIG.EarnStarNum;
-        HumanPerfectText.text = ServiceLocator.OCEGJJEONKN().FPMMIAHGPIG.HumanPerfect;
-        MutantPerfectText.text = ServiceLocator.EAMIAJPPCEG().FPMMIAHGPIG.MutantPerfect;
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.DataStatistics;
+        TotalNumText.text = ServiceLocator.AudioService.LanguageManager.TotalNum;
+        TotalWinNumText.text = ServiceLocator.AudioService.LanguageManager.TotalWinNum;
+        WolfManNumText.text = ServiceLocator.AudioService.LanguageManager.WolfManNum;
+        WolfManWinNumText.text = ServiceLocator.AudioService.LanguageManager.WolfManWinNum;
+        VampireNumText.text = ServiceLocator.AudioService.LanguageManager.VampireNum;
+        VampireWinNumText.text = ServiceLocator.AudioService.LanguageManager.VampireWinNum;
+        SeerNumText.text = ServiceLocator.AudioService.LanguageManager.SeerNum;
+        SeerWinNumText.text = ServiceLocator.AudioService.LanguageManager.SeerWinNum;
+        GuardNumText.text = ServiceLocator.AudioService.LanguageManager.GuardNum;
+        GuardWinNumText.text = ServiceLocator.AudioService.LanguageManager.GuardWinNum;
+        CivilianNumText.text = ServiceLocator.AudioService.LanguageManager.CivilianNum;
+        CivilianWinNumText.text = ServiceLocator.AudioService.LanguageManager.CivilianWinNum;
+        IdentifyNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyNum;
+        IdentifyPerfectNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyPerfectNum;
+        IdentifyRoleNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyRoleNum;
+        IdentifyRoleCorrectNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyRoleCorrectNum;
+        AchNumText.text = ServiceLocator.AudioService.LanguageManager.AchNum;
+        HdpNumText.text = ServiceLocator.AudioService.LanguageManager.HdpNum;
+        DeadNumText.text = ServiceLocator.AudioService.LanguageManager.DeadNum;
+        EnterGameNumText.text = ServiceLocator.AudioService.LanguageManager.EnterGameNum;
+        EarnCoinNumText.text = ServiceLocator.AudioService.LanguageManager.EarnCoinNum;
+        EarnStarNumText.text = ServiceLocator.AudioService.LanguageManager.EarnStarNum;
+        HumanPerfectText.text = ServiceLocator.AudioService.LanguageManager.HumanPerfect;
+        MutantPerfectText.text = ServiceLocator.AudioService.LanguageManager.MutantPerfect;
     }
 
     /// <summary>
@@ -332,31 +332,31 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// </summary>
     void RefreshStatisticsFromOtherSource()
     {
-        DataStatisticsText.text = ServiceLocator.MGHGGPDIJAI().FPMMIAHGPIG.DataStatistics;
-        TotalNumText.text = ServiceLocator.MGHGGPDIJAI().FPMMIAHGPIG.TotalNum;
-        TotalWinNumText.text = ServiceLocator.EAMIAJPPCEG().FPMMIAHGPIG.TotalWinNum;
-        WolfManNumText.text = ServiceLocator.PLLFIOFIBLN().FPMMIAHGPIG.WolfManNum;
-        WolfManWinNumText.text = ServiceLocator.AFIFBMMFHID().FPMMIAHGPIG.WolfManWinNum;
-        VampireNumText.text = ServiceLocator.LINDIADNEGF().FPMMIAHGPIG.VampireNum;
-        VampireWinNumText.text = ServiceLocator.GGLNCPMEDLE().FPMMIAHGPIG.VampireWinNum;
-        SeerNumText.text = ServiceLocator.FPCNNNFHEHB().FPMMIAHGPIG.SeerNum;
-        SeerWinNumText.text = ServiceLocator.PLLFIOFIBLN().FPMMIAHGPIG.SeerWinNum;
-        GuardNumText.text = ServiceLocator.MGHGGPDIJAI().FPMMIAHGPIG.GuardNum;
-        GuardWinNumText.text = ServiceLocator.JPEGNFHBHMD().FPMMIAHGPIG.GuardWinNum;
-        CivilianNumText.text = ServiceLocator.GMKGIJLJDEG().FPMMIAHGPIG.CivilianNum;
-        CivilianWinNumText.text = ServiceLocator.AFIFBMMFHID().FPMMIAHGPIG.CivilianWinNum;
-        IdentifyNumText.text = ServiceLocator.MGHGGPDIJAI().FPMMIAHGPIG.IdentifyNum;
-        IdentifyPerfectNumText.text = ServiceLocator.LPDBLMEOKFM().FPMMIAHGPIG.IdentifyPerfectNum;
-        IdentifyRoleNumText.text = ServiceLocator.OPFIGFLCCBP().FPMMIAHGPIG.IdentifyRoleNum;
-        IdentifyRoleCorrectNumText.text = ServiceLocator.EIDAHBPKCJJ().FPMMIAHGPIG.IdentifyRoleCorrectNum;
-        AchNumText.text = ServiceLocator.NFCGAIGBCDI().FPMMIAHGPIG.AchNum;
-        HdpNumText.text = ServiceLocator.FFBIDOPGFGL().FPMMIAHGPIG.HdpNum;
-        DeadNumText.text = ServiceLocator.OPFIGFLCCBP().FPMMIAHGPIG.DeadNum;
-        EnterGameNumText.text = ServiceLocator.OLJFHJLBBJH().FPMMIAHGPIG.EnterGameNum;
-        EarnCoinNumText.text = ServiceLocator.LHICHLPHJNA().FPMMIAHGPIG.EarnCoinNum;
-        EarnStarNumText.text = ServiceLocator.LHICHLPHJNA().FPMMIAHGPIG.EarnStarNum;
-        HumanPerfectText.text = ServiceLocator.JPEGNFHBHMD().FPMMIAHGPIG.HumanPerfect;
-        MutantPerfectText.text = ServiceLocator.EAMIAJPPCEG().FPMMIAHGPIG.MutantPerfect;
+        DataStatisticsText.text = ServiceLocator.AudioService.LanguageManager.DataStatistics;
+        TotalNumText.text = ServiceLocator.AudioService.LanguageManager.TotalNum;
+        TotalWinNumText.text = ServiceLocator.AudioService.LanguageManager.TotalWinNum;
+        WolfManNumText.text = ServiceLocator.AudioService.LanguageManager.WolfManNum;
+        WolfManWinNumText.text = ServiceLocator.AudioService.LanguageManager.WolfManWinNum;
+        VampireNumText.text = ServiceLocator.AudioService.LanguageManager.VampireNum;
+        VampireWinNumText.text = ServiceLocator.AudioService.LanguageManager.VampireWinNum;
+        SeerNumText.text = ServiceLocator.AudioService.LanguageManager.SeerNum;
+        SeerWinNumText.text = ServiceLocator.AudioService.LanguageManager.SeerWinNum;
+        GuardNumText.text = ServiceLocator.AudioService.LanguageManager.GuardNum;
+        GuardWinNumText.text = ServiceLocator.AudioService.LanguageManager.GuardWinNum;
+        CivilianNumText.text = ServiceLocator.AudioService.LanguageManager.CivilianNum;
+        CivilianWinNumText.text = ServiceLocator.AudioService.LanguageManager.CivilianWinNum;
+        IdentifyNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyNum;
+        IdentifyPerfectNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyPerfectNum;
+        IdentifyRoleNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyRoleNum;
+        IdentifyRoleCorrectNumText.text = ServiceLocator.AudioService.LanguageManager.IdentifyRoleCorrectNum;
+        AchNumText.text = ServiceLocator.AudioService.LanguageManager.AchNum;
+        HdpNumText.text = ServiceLocator.AudioService.LanguageManager.HdpNum;
+        DeadNumText.text = ServiceLocator.AudioService.LanguageManager.DeadNum;
+        EnterGameNumText.text = ServiceLocator.AudioService.LanguageManager.EnterGameNum;
+        EarnCoinNumText.text = ServiceLocator.AudioService.LanguageManager.EarnCoinNum;
+        EarnStarNumText.text = ServiceLocator.AudioService.LanguageManager.EarnStarNum;
+        HumanPerfectText.text = ServiceLocator.AudioService.LanguageManager.HumanPerfect;
+        MutantPerfectText.text = ServiceLocator.AudioService.LanguageManager.MutantPerfect;
     }
 
     /// <summary>
@@ -365,30 +365,30 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// </summary>
     void RefreshDetailTexts()
     {
-        ImageValueText.text = ServiceLocator.GMKGIJLJDEG().ODKOECCIKHC.EABDAKFBGIH().ToString();
-        TotalWinValueText.text = ServiceLocator.FFBIDOPGFGL().ODKOECCIKHC.JGNKOOJOMNN.ToString();
-        WolfManIdleText.text = ServiceLocator.CBEPBECGKIA().ODKOECCIKHC.MEOBCLDHHDE.ToString();
-        WolfManWinValueText.text = ServiceLocator.FMDDOPLEHPF().ODKOECCIKHC.NNGONKELKBI.ToString();
-        VampireCurrencyText.text = ServiceLocator.EIDAHBPKCJJ().ODKOECCIKHC.FMGBJNLGFGP().ToString();
-        VampireWinPlText.text = ServiceLocator.GMKGIJLJDEG().ODKOECCIKHC.GCDFKPHDBPP().ToString();
-        SeerThemeText.text = ServiceLocator.CBEPBECGKIA().ODKOECCIKHC.KMIBPIMBJEK().ToString();
-        SeerVoteText.text = ServiceLocator.NFCGAIGBCDI().ODKOECCIKHC.LDDKFGCCNLD.ToString();
-        GuardRewardText.text = ServiceLocator.FJFIOIEGEPK().ODKOECCIKHC.FBJLFAGJGFB().ToString();
-        GuardTargetText.text = ServiceLocator.OKMLBKDGICL().ODKOECCIKHC.MCIINPPPJFE().ToString();
-        CivilianUserText.text = ServiceLocator.PEHEFLDJADA().ODKOECCIKHC.MDOHCDHFMDB.ToString();
-        CivilianHdpText.text = ServiceLocator.FFBIDOPGFGL().ODKOECCIKHC.EEOGKAGNHAM.ToString();
-        IdentifyResultText.text = ServiceLocator.OKMLBKDGICL().ODKOECCIKHC.DKLBAMFKEOM.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.FPCNNNFHEHB().ODKOECCIKHC.NBHBBOPHHBM.ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.CBEPBECGKIA().ODKOECCIKHC.CJKFFEGKBDG().ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.OKMLBKDGICL().ODKOECCIKHC.EGPBCPCEGHG().ToString();
-        AchProgressText.text = ServiceLocator.PLLFIOFIBLN().ODKOECCIKHC.JGINPFDNNCC().ToString();
-        HdpEarnCoinText.text = ServiceLocator.OKMLBKDGICL().ODKOECCIKHC.DHGPJGLONAG().ToString();
-        DeadPriceText.text = ServiceLocator.FPCNNNFHEHB().ODKOECCIKHC.JPKIKMGCDHP.ToString();
-        EnterGameCancelText.text = ServiceLocator.EAMIAJPPCEG().ODKOECCIKHC.ABJEBLCAHOC.ToString();
-        EarnCoinJsonText.text = ServiceLocator.GMKGIJLJDEG().ODKOECCIKHC.BMNJJBGLEAE.ToString();
-        EarnStarHourText.text = ServiceLocator.CBEPBECGKIA().ODKOECCIKHC.ALIIEPDINAC.ToString();
-        HumanPerfectModeText.text = ServiceLocator.PEHEFLDJADA().ODKOECCIKHC.IMFCIGIBDIA().ToString();
-        MutantPerfectIndexText.text = ServiceLocator.AKFJHJANLGB().ODKOECCIKHC.ALFPEAFJDBI.ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.EABDAKFBGIH().ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.JGNKOOJOMNN.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.MEOBCLDHHDE.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.NNGONKELKBI.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.FMGBJNLGFGP().ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.GCDFKPHDBPP().ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.KMIBPIMBJEK().ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.LDDKFGCCNLD.ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.FBJLFAGJGFB().ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.MCIINPPPJFE().ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.MDOHCDHFMDB.ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.EEOGKAGNHAM.ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.DKLBAMFKEOM.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.NBHBBOPHHBM.ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.CJKFFEGKBDG().ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.EGPBCPCEGHG().ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.JGINPFDNNCC().ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.DHGPJGLONAG().ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.JPKIKMGCDHP.ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.ABJEBLCAHOC.ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.BMNJJBGLEAE.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.ALIIEPDINAC.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.IMFCIGIBDIA().ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.ALFPEAFJDBI.ToString();
     }
 
     /// <summary>
@@ -398,30 +398,30 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// </summary>
     void RefreshPlayerDetailTexts()
     {
-        ImageValueText.text = ServiceLocator.OPFIGFLCCBP().ODKOECCIKHC.MHEFMINDAGH.ToString();
-        TotalWinValueText.text = ServiceLocator.MGHGGPDIJAI().ODKOECCIKHC.JGNKOOJOMNN.ToString();
-        WolfManIdleText.text = ServiceLocator.CBEPBECGKIA().ODKOECCIKHC.MEOBCLDHHDE.ToString();
-        WolfManWinValueText.text = ServiceLocator.LPDBLMEOKFM().ODKOECCIKHC.NNGONKELKBI.ToString();
-        VampireCurrencyText.text = ServiceLocator.JPEGNFHBHMD().ODKOECCIKHC.IGFHADNHAIE().ToString();
-        VampireWinPlText.text = ServiceLocator.MGHGGPDIJAI().ODKOECCIKHC.GCDFKPHDBPP().ToString();
-        SeerThemeText.text = ServiceLocator.DGENOCOMEKB().ODKOECCIKHC.DPCODFHGEDP.ToString();
-        SeerVoteText.text = ServiceLocator.NFCGAIGBCDI().ODKOECCIKHC.LDDKFGCCNLD.ToString();
-        GuardRewardText.text = ServiceLocator.LHICHLPHJNA().ODKOECCIKHC.BHEDCLAHFGP().ToString();
-        GuardTargetText.text = ServiceLocator.MGHGGPDIJAI().ODKOECCIKHC.NFKEECHCBBJ.ToString();
-        CivilianUserText.text = ServiceLocator.PEHEFLDJADA().ODKOECCIKHC.MDOHCDHFMDB.ToString();
-        CivilianHdpText.text = ServiceLocator.GGLNCPMEDLE().ODKOECCIKHC.AGKLBMGIGPJ().ToString();
-        IdentifyResultText.text = ServiceLocator.CBEPBECGKIA().ODKOECCIKHC.DKLBAMFKEOM.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.FJFIOIEGEPK().ODKOECCIKHC.NBHBBOPHHBM.ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.EAMIAJPPCEG().ODKOECCIKHC.OLCFMJJLOJG.ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.OPFIGFLCCBP().ODKOECCIKHC.AMFPDPEPKCI().ToString();
-        AchProgressText.text = ServiceLocator.DGENOCOMEKB().ODKOECCIKHC.BBKABEBOBPO().ToString();
-        HdpEarnCoinText.text = ServiceLocator.AudioService.ODKOECCIKHC.DHGPJGLONAG().ToString();
-        DeadPriceText.text = ServiceLocator.AudioService.ODKOECCIKHC.JPKIKMGCDHP.ToString();
-        EnterGameCancelText.text = ServiceLocator.LHICHLPHJNA().ODKOECCIKHC.ABJEBLCAHOC.ToString();
-        EarnCoinJsonText.text = ServiceLocator.MGHGGPDIJAI().ODKOECCIKHC.BMNJJBGLEAE.ToString();
-        EarnStarHourText.text = ServiceLocator.NFCGAIGBCDI().ODKOECCIKHC.ALIIEPDINAC.ToString();
-        HumanPerfectModeText.text = ServiceLocator.BDDIKNJHHHM().ODKOECCIKHC.AJOLNELHCNC.ToString();
-        MutantPerfectIndexText.text = ServiceLocator.PLLFIOFIBLN().ODKOECCIKHC.IMPDNONOLCM().ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.MHEFMINDAGH.ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.JGNKOOJOMNN.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.MEOBCLDHHDE.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.NNGONKELKBI.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.IGFHADNHAIE().ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.GCDFKPHDBPP().ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.DPCODFHGEDP.ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.LDDKFGCCNLD.ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.BHEDCLAHFGP().ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.NFKEECHCBBJ.ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.MDOHCDHFMDB.ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.AGKLBMGIGPJ().ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.DKLBAMFKEOM.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.NBHBBOPHHBM.ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.OLCFMJJLOJG.ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.AMFPDPEPKCI().ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.BBKABEBOBPO().ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.DHGPJGLONAG().ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.JPKIKMGCDHP.ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.ABJEBLCAHOC.ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.BMNJJBGLEAE.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.ALIIEPDINAC.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.AJOLNELHCNC.ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.IMPDNONOLCM().ToString();
     }
     #endregion
 

@@ -116,20 +116,20 @@ public class UI_Pop_GameOver : BaseUIForm
     private static void OnIdentifyBtn(GameObject go)
     {
         string str = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(str);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(str);
     }
 
     private void OnRefuseBtn(GameObject go)
     {
         string str = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(str);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(str);
         OnClickShowBtn("UI_Pop_IfCheck");
     }
 
     private void OnCloseBtn(GameObject go)
     {
         string str = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(str);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(str);
         OnClickShowBtn("UI_Pop_IfCheck");
     }
     #endregion

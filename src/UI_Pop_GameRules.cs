@@ -31,7 +31,7 @@ public class UI_Pop_GameRules : SUIFW.BaseUIForm
     private void CloseBtnMethod(UnityEngine.GameObject go)
     {
         string stateStr = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(stateStr);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(stateStr);
         BHPJHNIDGBI();
     }
 
@@ -56,7 +56,7 @@ public class UI_Pop_GameRules : SUIFW.BaseUIForm
     private void NextWinnerMethod(UnityEngine.GameObject go)
     {
         string stateStr = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(stateStr);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(stateStr);
         // The current page is hidden before Index moves, so exactly one page stays active,
         // provided only Rules[0] starts active.
         Rules[Index].SetActive(false);
@@ -88,7 +88,7 @@ public class UI_Pop_GameRules : SUIFW.BaseUIForm
     private void ReadPrevMethod(UnityEngine.GameObject go)
     {
         string stateStr = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(stateStr);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(stateStr);
         Rules[Index].SetActive(false);
         // Wraps backward: page 0 goes to page 7. Rules must therefore hold at least eight entries,
         // or indexing page 7 throws.

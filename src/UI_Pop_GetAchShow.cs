@@ -74,7 +74,7 @@ public class UI_Pop_GetAchShow : SUIFW.BaseUIForm {
 		pendingAchievements.RemoveAt(0);
 		isShowing = true;
 		string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.GETACH];
-		ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+		ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
 		string spritePath = UiResourceKeys.FetchInstance().BuildAchievementIconPath(achievementId, true);
 		Sprite sprite = Resources.Load<Sprite>(spritePath);
 		achievementIcon.sprite = sprite;

@@ -38,7 +38,7 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 	private void Start()
 	{
 		RefreshTitles();
-		ServiceLocator.AudioService.FMCICELCLPO.ChangeHdps += new HdpManager.HdpChangedHandler(RefreshHdp);
+		ServiceLocator.AudioService.HdpManager.ChangeHdps += new HdpManager.HdpChangedHandler(RefreshHdp);
 		ServiceLocator.AudioService.LanguageManager.ChangeEveryLanguage += new Mgr_Language.LanguageChangedHandler(RefreshTitles);
 	}
 
@@ -79,7 +79,7 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 	private void OnCloseClicked(GameObject clickedObject)
 	{
 		string clipPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-		ServiceLocator.AudioService.Player2.PlayAudioEffect(clipPath);
+		ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clipPath);
 		BHPJHNIDGBI();
 	}
 
@@ -95,7 +95,7 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 		{
 			return;
 		}
-		bool isOwned = ServiceLocator.AudioService.FMCICELCLPO.IfHdpAlreadyHave(hdpModel.ID);
+		bool isOwned = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(hdpModel.ID);
 		string resourcePath = UiResourceKeys.FetchInstance().BuildUserHeadPath(hdpModel.ID, isOwned);
 		Sprite sprite = Resources.Load<Sprite>(resourcePath);
 		hdpImage.sprite = sprite;
@@ -119,10 +119,10 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 		GFGLDKKDADC("Btn_Option", delegate(GameObject clickedObject)
 		{
 			string clipPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-			ServiceLocator.AudioService.Player2.PlayAudioEffect(clipPath);
+			ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clipPath);
 			if (isOwned)
 			{
-				ServiceLocator.AudioService.FMCICELCLPO.CurrentHdp = hdpModel.ID;
+				ServiceLocator.AudioService.HdpManager.CurrentHdp = hdpModel.ID;
 				BHPJHNIDGBI();
 				BHPJHNIDGBI("UI_Normal_SelectHdp");
 			}
@@ -133,19 +133,19 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 			}
 			else if (hdpModel.UnlockWay == "Star")
 			{
-				if (ServiceLocator.AudioService.IEHMNHPIEON.PPKDGDPJBNJ >= hdpModel.Star)
+				if (ServiceLocator.AudioService.CurrencyManager.PPKDGDPJBNJ >= hdpModel.Star)
 				{
 					AGNPCDKIOPE("UI_Pop_HdpPurchase");
 					OAJNKFBOMKM("UI_Pop_HdpPurchase", string.Empty, hdpModel.ID);
 				}
 				else
 				{
-					ServiceLocator.AudioService.DPIJOMMOJHG.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughStars);
+					ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughStars);
 				}
 			}
 			else
 			{
-				ServiceLocator.AudioService.DPIJOMMOJHG.OpenHintBox(ServiceLocator.AudioService.LanguageManager.OnlyGetByAch);
+				ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.OnlyGetByAch);
 			}
 		});
 	}

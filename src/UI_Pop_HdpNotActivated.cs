@@ -80,20 +80,20 @@ public class UI_Pop_HdpNotActivated : BaseUIForm {
 
     private void OnCloseClick(GameObject clickedObject) {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         CloseUIForm();
     }
 
     private void OnOptionClick(GameObject clickedObject) {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         // Reads hdpModel without a null check, so this needs a message to have arrived before the
         // button is pressed.
         if (ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(hdpModel.ID)) {
             ServiceLocator.AudioService.HdpManager.CurrentHdpID = hdpModel.ID;
         }
         else if (!GameSessionState.IsActive) {
-            ServiceLocator.AudioService.UiManager.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HaventLogon);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HaventLogon);
             return;
         }
     }

@@ -85,13 +85,13 @@ public class UI_Pop_HdpPurchase : BaseUIForm
         //点击button按钮
         string RecevingInfo = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
 
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(RecevingInfo);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(RecevingInfo);
         string PropertyModelId = PropertyModelIdIndex;
         HdpModel FinallyHdpModel = ServiceLocator.AudioService.HdpManager.GetHdpModelByHdpID(PropertyModelId);
         int NewdNeedNum = FinallyHdpModel.Value;
         // The purchase check always uses Value, whatever UnlockWay the item has. A balance exactly
         // equal to the price is enough and leaves 0 coins.
-        if (ServiceLocator.AudioService.PlayerManager.Coins >= NewdNeedNum)
+        if (ServiceLocator.AudioService.CurrencyManager.Coins >= NewdNeedNum)
         {
             // The pop-up closes before the item is added and the coins are taken, so both changes
             // happen after it is gone.
@@ -99,11 +99,11 @@ public class UI_Pop_HdpPurchase : BaseUIForm
             //玩家数据更改添加新的hdp
             ServiceLocator.AudioService.HdpManager.AddHdp(PropertyModelId);
             //玩家数据更改变更金币
-            ServiceLocator.AudioService.PlayerManager.Coins = ServiceLocator.AudioService.PlayerManager.Coins - NewdNeedNum;
+            ServiceLocator.AudioService.CurrencyManager.Coins = ServiceLocator.AudioService.CurrencyManager.Coins - NewdNeedNum;
         }
         else
         {
-            ServiceLocator.AudioService.HintManager.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.NotEnoughCoins);
         }
     }
     private void RegisterMessages() 
@@ -123,7 +123,7 @@ public class UI_Pop_HdpPurchase : BaseUIForm
     private void OnCloseClicked(GameObject go)
     {
         string RecevingInfo = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(RecevingInfo);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(RecevingInfo);
         CloseUIForm();
     }
 }

@@ -118,7 +118,7 @@ public class UI_Pop_Identificate :SUIFW.BaseUIForm
     void OnCloseClick(UnityEngine.GameObject go)
     {
         string audioPath="Audio/"+ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         // Closing opens a separate check form instead of hiding this one.
         OpenUIForm("UI_Pop_IfCheck");
     }
@@ -126,35 +126,35 @@ public class UI_Pop_Identificate :SUIFW.BaseUIForm
     void OnCivilianClick(UnityEngine.GameObject go)
     {
         string audioPath="Audio/"+ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         SelectRole(RoleType.Civilian,promptText);
     }
 
     void OnGuardClick(UnityEngine.GameObject go)
     {
         string audioPath="Audio/"+ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         SelectRole(RoleType.Guard,promptText);
     }
 
     void OnSeerClick(UnityEngine.GameObject go)
     {
         string audioPath="Audio/"+ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         SelectRole(RoleType.Seer,promptText);
     }
 
     void OnVampireClick(UnityEngine.GameObject go)
     {
         string audioPath="Audio/"+ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         SelectRole(RoleType.Vampire,promptText);
     }
 
     void OnWolfManClick(UnityEngine.GameObject go)
     {
         string audioPath="Audio/"+ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
         SelectRole(RoleType.WolfMan,promptText);
     }
 
@@ -166,7 +166,7 @@ public class UI_Pop_Identificate :SUIFW.BaseUIForm
 
         if(currentIndex==7)
         {
-            ServiceLocator.AudioService.UiManager.OpenHintBox(ServiceLocator.AudioService.LanguageManager.IdentifyAlready);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.IdentifyAlready);
             GameProtocol.model.fight.IdentificationModel model=new GameProtocol.model.fight.IdentificationModel();
             // The model holds the same array instance as selectedRoles, so later writes to
             // selectedRoles would show through it.

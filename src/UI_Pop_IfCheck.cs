@@ -47,14 +47,14 @@ public class UI_Pop_IfCheck : BaseUIForm
     private void OnCheckClick(GameObject clickedObject)
     {
         string path = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(path);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(path);
         base.OpenUIForm("UI_Pop_CheckRole");
     }
 
     private static void OnToMainClick(GameObject clickedObject)
     {
         string path = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(path);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(path);
         ServiceLocator.AudioService.SceneLoader.LoadScene(UiTextConfig.SceneKind.MAIN);
     }
 }

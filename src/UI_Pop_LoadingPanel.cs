@@ -224,14 +224,14 @@ public class UI_Pop_LoadingPanel : BaseUIForm
                     AddLoadStep(loadStepList.Count);
                     break;
                 case UiTextConfig.ResourceKind.AUDIO://声音
-                    ServiceLocator.AudioService.Player2.LoadClip(loadStepList[i].Label);
+                    ServiceLocator.AudioService.AudioManager.LoadClip(loadStepList[i].Label);
                     AddLoadStep(loadStepList.Count);
                     break;
                 case UiTextConfig.ResourceKind.SPRITE://Texture2D图片
                     AddLoadStep(loadStepList.Count);
                     break;
                 case UiTextConfig.ResourceKind.PREFAB://预制体
-                    ServiceLocator.AudioService.Prefab.LoadGameObject(loadStepList[i].Label);
+                    ServiceLocator.AudioService.ResourcesManager.LoadGameObject(loadStepList[i].Label);
                     AddLoadStep(loadStepList.Count);
                     break;
             }

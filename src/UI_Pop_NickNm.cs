@@ -70,7 +70,7 @@ public class UI_Pop_NickNm : BaseUIForm
     private void OnCancelClick(GameObject clickedObject)
     {
         string musicPath_Button_1 = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];//通过枚举类里按钮声音的地址存储，按钮音效
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(musicPath_Button_1);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(musicPath_Button_1);
 
         CloseUIForms();
     }
@@ -78,7 +78,7 @@ public class UI_Pop_NickNm : BaseUIForm
     private void OnCloseClick(GameObject clickedObject)
     {
         string musicPath_Button_1 = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];//通过枚举类里按钮声音的地址存储，按钮音效
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(musicPath_Button_1);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(musicPath_Button_1);
 
         CloseUIForms();
     }
@@ -86,11 +86,11 @@ public class UI_Pop_NickNm : BaseUIForm
     private void OnConfirmClick(GameObject clickedObject)
     {
         string musicPath_Button_1 = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(musicPath_Button_1);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(musicPath_Button_1);
 
         // Reads the Text child of the input field, which holds what the player typed; an empty
         // entry is saved as an empty string.
-        ServiceLocator.AudioService.MemoryManager.SavePlayerNickName = If_NickName.text;
+        ServiceLocator.AudioService.DataPlayer.SavePlayerNickName = If_NickName.text;
         CloseUIForms();
     }
 }

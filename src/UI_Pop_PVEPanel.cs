@@ -47,7 +47,7 @@ public class UI_Pop_PVEPanel : SUIFW.BaseUIForm
 	private static void OnRandomClick(GameObject go)
 	{
 		string h = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-		ServiceLocator.AudioService.Player2.PlayAudioEffect(h);
+		ServiceLocator.AudioService.AudioManager.PlayAudioEffect(h);
 		Static_FNGlobal.PVE_Choose = GameProtocol.Enum_Role.RoleType.Random;
 		ServiceLocator.AudioService.SceneLoader.LoadScn("San_BattleSA");
 	}
@@ -55,7 +55,7 @@ public class UI_Pop_PVEPanel : SUIFW.BaseUIForm
 	private void OnChooseClick(GameObject go)
 	{
 		string h = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-		ServiceLocator.AudioService.Player2.PlayAudioEffect(h);
+		ServiceLocator.AudioService.AudioManager.PlayAudioEffect(h);
 		OpenForm("UI_Pop_ChooseRole");
 	}
 
@@ -72,7 +72,7 @@ public class UI_Pop_PVEPanel : SUIFW.BaseUIForm
 	private void OnCloseClick(GameObject go)
 	{
 		string h = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-		ServiceLocator.AudioService.Player2.PlayAudioEffect(h);
+		ServiceLocator.AudioService.AudioManager.PlayAudioEffect(h);
 		CloseCurrentForm();
 	}
 }

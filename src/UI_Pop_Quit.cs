@@ -77,7 +77,7 @@ public class UI_Pop_Quit : BaseUIForm
         // The sound is started just before Application.Quit, so on platforms where quitting takes
         // effect at once it may not be heard.
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
 
         Application.Quit();
     }
@@ -85,7 +85,7 @@ public class UI_Pop_Quit : BaseUIForm
     private void OnCancelClick(GameObject sender)
     {
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(audioPath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
 
         BHPJHNIDGBI();
     }

@@ -70,7 +70,7 @@ void Start()
  private static void  BtnTypeSingleMode(GameObject btnSingle)
  {
   string random = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-  ServiceLocator.AudioService.Player2.PlayAudioEffect(random);
+  ServiceLocator.AudioService.AudioManager.PlayAudioEffect(random);
   ServiceLocator.AudioService.SceneLoader.LoadScene(UiTextConfig.SceneKind.MAIN);
  }
 
@@ -80,7 +80,7 @@ void Start()
 
  {
   string random = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-  ServiceLocator.AudioService.Player2.PlayAudioEffect(random);
+  ServiceLocator.AudioService.AudioManager.PlayAudioEffect(random);
   CloseUIForm();
  }
 }

@@ -20,7 +20,7 @@ public class UI_Pop_SelectLanguage: BaseUIForm
     void OnClickClose(GameObject _go)
     {
         string uiname = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(uiname);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(uiname);
         CloseUIForm();
     }
 

@@ -34,7 +34,7 @@ public class UI_Pop_Story : BaseUIForm
     private void OnCloseClicked(GameObject clickedObject)
     {
         string fileName = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(fileName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(fileName);
         this.CloseForm();
     }
 

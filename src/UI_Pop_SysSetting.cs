@@ -71,35 +71,35 @@ public class UI_Pop_SysSetting : BaseUIForm
     {
         // The click sound path is "Audio/" plus the name registered for the button clip kind.
         string text = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.Player2.PlayAudioEffect(text);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(text);
         BHPJHNIDGBI();
     }
     private static void OnBgmToggleChanged(bool isOn)
     {
         if (isOn)
         {
-            ServiceLocator.AudioService.Player2.SetPlayBgmAudio(true);
+            ServiceLocator.AudioService.AudioManager.SetPlayBgmAudio(true);
         }
         else
         {
-            ServiceLocator.AudioService.Player2.SetPlayBgmAudio(false);
+            ServiceLocator.AudioService.AudioManager.SetPlayBgmAudio(false);
         }
     }
     private static void OnEffectToggleChanged(bool isOn)
     {
         if (isOn)
         {
-            ServiceLocator.AudioService.Player2.SetPlayEffectAudio(true);
+            ServiceLocator.AudioService.AudioManager.SetPlayEffectAudio(true);
         }
         else
         {
-            ServiceLocator.AudioService.Player2.SetPlayEffectAudio(false);
+            ServiceLocator.AudioService.AudioManager.SetPlayEffectAudio(false);
         }
     }
     public void UpdateData()
     {
-        bool isPlayAudioBgm = ServiceLocator.AudioService.Player2.IsPlayAudioBgm;
-        bool isPlayAudioEff = ServiceLocator.AudioService.Player2.IsPlayAudioEff;
+        bool isPlayAudioBgm = ServiceLocator.AudioService.AudioManager.IsPlayAudioBgm;
+        bool isPlayAudioEff = ServiceLocator.AudioService.AudioManager.IsPlayAudioEff;
         Debug.Log("音乐状态为：" + isPlayAudioBgm);
         Debug.Log("音效状态为：" + isPlayAudioEff);
         // Setting isOn fires onValueChanged, so the bound handlers write the same state back to

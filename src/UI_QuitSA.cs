@@ -42,7 +42,7 @@ public class UI_QuitSA : MonoBehaviour {
     void Exit()
     {
         this.gameObject.SetActive(false);//离开时关闭该面板，下一局不再显示。
-        ServiceLocator.AudioService.GIOJBBFMJNP.LoadScn("Scn_Main");//通过调用LoadScn函数，进入主菜单场景。
+        ServiceLocator.AudioService.SceneLoader.LoadScn("Scn_Main");//通过调用LoadScn函数，进入主菜单场景。
         Debug.Log("返回主菜单");
     }
 

@@ -11,8 +11,8 @@ using R = GameProtocol.Enum_Role.RoleType;
 public class MatchEndTests
 {
     static object Call(object o, string m, params object[] a) => o.GetType().GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, a.Select(x => x.GetType()).ToArray(), null).Invoke(o, a);
-    static Mgr_Currency Wallet => ServiceLocator.AudioService.Wallet;
-    static DataStore Stats => ServiceLocator.AudioService.Statistics;
+    static Mgr_Currency Wallet => ServiceLocator.AudioService.CurrencyManager;
+    static DataStore Stats => ServiceLocator.AudioService.DataStore;
     static bool Mutant(R r) => r == R.Vampire || r == R.WolfMan;
     static string Btn(R r) => "Pl/Btn_" + (r == R.Civilian ? "Civilian" : r == R.Seer ? "Seer" : r == R.Guard ? "Guard" : r == R.Vampire ? "Vampire" : "WolfMan");
 
@@ -51,7 +51,7 @@ public class MatchEndTests
         Assert.Equal(won ? 1 : 0, Stats.TotalWinNum);
         Assert.Equal((Wallet.Coin, Wallet.Star), (ES3.Load<int>("Coins"), ES3.Load<int>("Stars")));
         var role = room.Ins_Cache_Fight.Slots[room.PlayerIndex].Role;   // first game as that role
-        Assert.Contains("E00" + new[] { 3, 1, 2, 4, 5 }[(int)role], ServiceLocator.AudioService.Achievements.AchievedIds);
+        Assert.Contains("E00" + new[] { 3, 1, 2, 4, 5 }[(int)role], ServiceLocator.AudioService.AchManager.AchievedIds);
         Call(room, "GameSettlement", 0);                       // a second settlement pays nothing
         Assert.Equal(1, Stats.TotalNum);
         Assert.Equal(coins + (won ? 5 : 2), Wallet.Coin);
@@ -69,7 +69,7 @@ public class MatchEndTests
         Assert.Equal(coins + 10, Wallet.Coin);
         Assert.Equal(stars + 1, Wallet.Star);
         Assert.Equal(1, ES3.Load<int>("IdentifyNum"));
-        Assert.Contains("E008", ServiceLocator.AudioService.Achievements.AchievedIds);
+        Assert.Contains("E008", ServiceLocator.AudioService.AchManager.AchievedIds);
         Player.Do("click Im_Identificate/Btn_Close");
         Player.Do("click Btn_ToMain");
         Player.Do("wait 3");

@@ -58,16 +58,16 @@ public class MenuRuleTests
     {
         Start();
         Player.Do("key W");
-        Assert.False(Hub.MgrAch.IfAlreadyAchieved("A013"));
+        Assert.False(Hub.AchManager.IfAlreadyAchieved("A013"));
         Player.Do("key W");
-        Assert.True(Hub.MgrAch.IfAlreadyAchieved("A013"));
+        Assert.True(Hub.AchManager.IfAlreadyAchieved("A013"));
         for (int i = 0; i < 9; i++) Player.Do("key E");
-        Assert.False(Hub.MgrAch.IfAlreadyAchieved("A007"));
+        Assert.False(Hub.AchManager.IfAlreadyAchieved("A007"));
         Player.Do("key E");
         Assert.Contains("A007", Saved<List<string>>("AchsAchieved"));
-        Hub.MgrAch.Get_AchReward("A001");
-        Hub.MgrAch.Get_AchReward("E007");
-        Hub.MgrAch.Get_AchReward("E007");
+        Hub.AchManager.Get_AchReward("A001");
+        Hub.AchManager.Get_AchReward("E007");
+        Hub.AchManager.Get_AchReward("E007");
         Assert.Equal(15, Hub.CurrencyManager.Coin);
     }
 }

@@ -34,7 +34,7 @@ public class MenuTests
     {
         Start();
         Assert.NotNull(Hub.SceneLoader); Assert.NotNull(Hub.SaveManager); Assert.NotNull(Hub.CurrencyManager);
-        Assert.NotNull(Hub.MgrAch); Assert.NotNull(Hub.DataStore); Assert.NotNull(Hub.LanguageManager); Assert.NotNull(Hub.Player2);
+        Assert.NotNull(Hub.AchManager); Assert.NotNull(Hub.DataStore); Assert.NotNull(Hub.LanguageManager); Assert.NotNull(Hub.AudioManager);
         Assert.NotNull(GameObject.Find("Scn_Main_Mgr"));
     }
 
@@ -96,7 +96,7 @@ public class MenuTests
         string dir = Start();
         Player.Do("click Btn_Settings");
         Player.Do("click AudioBG/opentog");
-        Assert.False(Hub.Player2.IsPlayAudioBgm);
+        Assert.False(Hub.AudioManager.IsPlayAudioBgm);
         Assert.Contains("\"bgm\":0", File.ReadAllText(Path.Combine(dir, "musicdata.txt")));
         Start(dir);
         Player.Do("click Btn_Settings");
@@ -212,7 +212,7 @@ public class MenuTests
         Start(dir);
         Assert.Equal(100, Hub.DataStore.TotalNum);
         Assert.Equal(50, Hub.DataStore.IdentifyPerfectNum);
-        Assert.Equal(new List<string> { "E007" }, Hub.MgrAch.AchievedIds);
+        Assert.Equal(new List<string> { "E007" }, Hub.AchManager.AchievedIds);
         Assert.Equal(5, Hub.CurrencyManager.Coin);
     }
 }

@@ -13,7 +13,7 @@ namespace Server.logic.fight
 	{
 		private void CheckRole4Achievement()
 		{
-			if (ServiceLocator.AudioService.Achievements.CompletedIds.Contains("C005"))
+			if (ServiceLocator.AudioService.AchManager.CompletedIds.Contains("C005"))
 			{
 				return;
 			}
@@ -39,7 +39,7 @@ namespace Server.logic.fight
 			// since 0 equals a count of 0.
 			if (num == results.Count)
 			{
-				ServiceLocator.AudioService.Achievements.Check_C005();
+				ServiceLocator.AudioService.AchManager.Check_C005();
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace Server.logic.fight
 
 		private void CheckRole0Achievement()
 		{
-			if (ServiceLocator.GetCurrent().Achievements.CompletedIds.Contains("Tx_Describe_02"))
+			if (ServiceLocator.AudioService.AchManager.CompletedIds.Contains("Tx_Describe_02"))
 			{
 				return;
 			}
@@ -97,13 +97,13 @@ namespace Server.logic.fight
 			// CIVILIAN and JUDGE seats from seat 1 up.
 			if (num2 >= 4 && num2 == num)
 			{
-				ServiceLocator.GetActive().Achievements.Check_B005();
+				ServiceLocator.AudioService.AchManager.Check_B005();
 			}
 		}
 
 		private void CheckUnsilencedAchievement()
 		{
-			if (ServiceLocator.AudioService.Achievements.CompletedIds.Contains("C007"))
+			if (ServiceLocator.AudioService.AchManager.CompletedIds.Contains("C007"))
 			{
 				return;
 			}
@@ -115,7 +115,7 @@ namespace Server.logic.fight
 			// Only a player who is out with exactly one extra life left qualifies.
 			if (player.ExtraLives == 1)
 			{
-				ServiceLocator.AudioService.Achievements.Check_C007();
+				ServiceLocator.AudioService.AchManager.Check_C007();
 			}
 		}
 
@@ -150,7 +150,7 @@ namespace Server.logic.fight
 
 		private void CheckRole1Achievement()
 		{
-			if (ServiceLocator.AudioService.Achievements.CompletedIds.Contains("B005"))
+			if (ServiceLocator.AudioService.AchManager.CompletedIds.Contains("B005"))
 			{
 				return;
 			}
@@ -188,7 +188,7 @@ namespace Server.logic.fight
 			// distinct count must equal the total HUNTER plus VAMPIRE seats.
 			if (num2 >= 2 && num2 == num)
 			{
-				ServiceLocator.AudioService.Achievements.Check_B005();
+				ServiceLocator.AudioService.AchManager.Check_B005();
 			}
 		}
 
@@ -217,7 +217,7 @@ namespace Server.logic.fight
 
 		private void CheckTargetedAchievement(int target)
 		{
-			if (ServiceLocator.AudioService.Achievements.CompletedIds.Contains("B008"))
+			if (ServiceLocator.AudioService.AchManager.CompletedIds.Contains("B008"))
 			{
 				return;
 			}
@@ -243,7 +243,7 @@ namespace Server.logic.fight
 			// The vote of this day, at the day index.
 			if (player2.ChosenIds[Ins_Cache_Fight.PickCount] == target)
 			{
-				ServiceLocator.AudioService.Achievements.Check_B008();
+				ServiceLocator.AudioService.AchManager.Check_B008();
 			}
 		}
 
@@ -255,7 +255,7 @@ namespace Server.logic.fight
 
 		private void CheckOpponentTargetAchievement(int target)
 		{
-			if (ServiceLocator.AudioService.Achievements.CompletedIds.Contains("B006"))
+			if (ServiceLocator.AudioService.AchManager.CompletedIds.Contains("B006"))
 			{
 				return;
 			}
@@ -279,7 +279,7 @@ namespace Server.logic.fight
 			}
 			if (player2.ChosenIds[Ins_Cache_Fight.PickCount] == target)
 			{
-				ServiceLocator.AudioService.Achievements.Check_B006();
+				ServiceLocator.AudioService.AchManager.Check_B006();
 			}
 		}
 
@@ -334,61 +334,61 @@ namespace Server.logic.fight
 			case Enum_Role.RoleType.CIVILIAN:
 				if (result == 0)
 				{
-					ServiceLocator.GetMain().Statistics.AddWins(0);
-					ServiceLocator.GetShared().Statistics.AddCivilianWins(0);
+					ServiceLocator.AudioService.DataStore.AddWins(0);
+					ServiceLocator.AudioService.DataStore.AddCivilianWins(0);
 				}
 				else
 				{
-					ServiceLocator.GetGlobal().Statistics.AddWins(4);
-					ServiceLocator.GetPrimary().Statistics.AddLosses(-1);
+					ServiceLocator.AudioService.DataStore.AddWins(4);
+					ServiceLocator.AudioService.DataStore.AddLosses(-1);
 				}
 				break;
 			case Enum_Role.RoleType.GUIDE:
 				if (result == 0)
 				{
-					ServiceLocator.GetDefault().Statistics.AddGuideWins(0);
-					ServiceLocator.GetShared().Statistics.AddGuideStreak(0);
+					ServiceLocator.AudioService.DataStore.AddGuideWins(0);
+					ServiceLocator.AudioService.DataStore.AddGuideStreak(0);
 				}
 				else
 				{
-					ServiceLocator.GetRuntime().Statistics.AddGuideLosses(5);
-					ServiceLocator.GetSession().Statistics.AddLosses(-1);
+					ServiceLocator.AudioService.DataStore.AddGuideLosses(5);
+					ServiceLocator.AudioService.DataStore.AddLosses(-1);
 				}
 				break;
 			case Enum_Role.RoleType.GUIDE2:
 				if (result == 0)
 				{
-					ServiceLocator.AudioService.Statistics.AddGuideWins(1);
-					ServiceLocator.GetGame().Statistics.AddTeamWins(1);
+					ServiceLocator.AudioService.DataStore.AddGuideWins(1);
+					ServiceLocator.AudioService.DataStore.AddTeamWins(1);
 				}
 				else
 				{
-					ServiceLocator.GetLocal().Statistics.AddTeamLosses(1);
-					ServiceLocator.GetCore().Statistics.AddTeamStreak(-1);
+					ServiceLocator.AudioService.DataStore.AddTeamLosses(1);
+					ServiceLocator.AudioService.DataStore.AddTeamStreak(-1);
 				}
 				break;
 			case Enum_Role.RoleType.HUNTER:
 				if (result == 0)
 				{
-					ServiceLocator.GetSession().Statistics.AddWins(0);
-					ServiceLocator.GetGame().Statistics.AddHunterStreak(1);
+					ServiceLocator.AudioService.DataStore.AddWins(0);
+					ServiceLocator.AudioService.DataStore.AddHunterStreak(1);
 				}
 				else
 				{
-					ServiceLocator.GetDefault().Statistics.AddGuideWins(1);
-					ServiceLocator.GetActive().Statistics.AddHunterStreak(-1);
+					ServiceLocator.AudioService.DataStore.AddGuideWins(1);
+					ServiceLocator.AudioService.DataStore.AddHunterStreak(-1);
 				}
 				break;
 			case Enum_Role.RoleType.VAMPIRE:
 				if (result == 1)
 				{
-					ServiceLocator.GetHost().Statistics.AddVampireResult(7);
-					ServiceLocator.GetShared().Statistics.AddTeamWins(0);
+					ServiceLocator.AudioService.DataStore.AddVampireResult(7);
+					ServiceLocator.AudioService.DataStore.AddTeamWins(0);
 				}
 				else
 				{
-					ServiceLocator.GetRoot().Statistics.AddVampireResult(3);
-					ServiceLocator.GetContext().Statistics.AddVampireStreak(-1);
+					ServiceLocator.AudioService.DataStore.AddVampireResult(3);
+					ServiceLocator.AudioService.DataStore.AddVampireStreak(-1);
 				}
 				break;
 			case Enum_Role.RoleType.JUDGE:
@@ -398,7 +398,7 @@ namespace Server.logic.fight
 
 		private void CheckVoteKillAchievement(int target)
 		{
-			if (ServiceLocator.GetServices().Achievements.GetCompletedIds().Contains("有人被投票处死"))
+			if (ServiceLocator.AudioService.AchManager.GetCompletedIds().Contains("有人被投票处死"))
 			{
 				return;
 			}
@@ -423,7 +423,7 @@ namespace Server.logic.fight
 			}
 			if (player2.ChosenIds[Ins_Cache_Fight.PickCount] == target)
 			{
-				ServiceLocator.GetManager().Achievements.CheckVoteKill();
+				ServiceLocator.AudioService.AchManager.CheckVoteKill();
 			}
 		}
 
@@ -442,7 +442,7 @@ namespace Server.logic.fight
 
 		private void CheckRole2Achievement()
 		{
-			if (ServiceLocator.AudioService.Achievements.CompletedIds.Contains("C002"))
+			if (ServiceLocator.AudioService.AchManager.CompletedIds.Contains("C002"))
 			{
 				return;
 			}
@@ -464,13 +464,13 @@ namespace Server.logic.fight
 			// empty list matches.
 			if (num == results.Count)
 			{
-				ServiceLocator.AudioService.Achievements.Check_C002();
+				ServiceLocator.AudioService.AchManager.Check_C002();
 			}
 		}
 
 		private void CheckRole5Achievement()
 		{
-			if (ServiceLocator.GetGame().Achievements.CompletedIds.Contains("Tx_Title"))
+			if (ServiceLocator.AudioService.AchManager.CompletedIds.Contains("Tx_Title"))
 			{
 				return;
 			}
@@ -492,7 +492,7 @@ namespace Server.logic.fight
 			// SUICIDE_RESULT; an empty list never matches.
 			if (num == results.Count)
 			{
-				ServiceLocator.GetServices().Achievements.Check_C002();
+				ServiceLocator.AudioService.AchManager.Check_C002();
 			}
 		}
 
@@ -737,7 +737,7 @@ namespace Server.logic.fight
 
 		private void CheckSpecialTitleAchievement()
 		{
-			if (ServiceLocator.GetServices().Achievements.CompletedIds.Contains("UI_LogonInputPl"))
+			if (ServiceLocator.AudioService.AchManager.CompletedIds.Contains("UI_LogonInputPl"))
 			{
 				return;
 			}
@@ -747,9 +747,9 @@ namespace Server.logic.fight
 				// The GUIDE test is repeated, so only CIVILIAN and GUIDE pass in stage 0.
 				if (player.Role == Enum_Role.RoleType.CIVILIAN || player.Role == Enum_Role.RoleType.GUIDE || player.Role == Enum_Role.RoleType.GUIDE)
 				{
-					if (ServiceLocator.GetClient().Profile.GetTitle() == "Im_Ro_04/Im_Num/Tx_Num")
+					if (ServiceLocator.AudioService.HdpManager.GetTitle() == "Im_Ro_04/Im_Num/Tx_Num")
 					{
-						ServiceLocator.GetApp().Achievements.CheckSpecialTitle();
+						ServiceLocator.AudioService.AchManager.CheckSpecialTitle();
 					}
 				}
 			}
@@ -757,9 +757,9 @@ namespace Server.logic.fight
 			{
 				if (player.Role == Enum_Role.RoleType.JUDGE || player.Role == Enum_Role.RoleType.GUARDIAN)
 				{
-					if (ServiceLocator.GetWorld().Profile.GetTitle() == "年")
+					if (ServiceLocator.AudioService.HdpManager.GetTitle() == "年")
 					{
-						ServiceLocator.AudioService.Achievements.Check_E010();
+						ServiceLocator.AudioService.AchManager.Check_E010();
 					}
 				}
 			}

@@ -8,7 +8,7 @@ namespace Server.logic.fight {
 		private void CheckDistinctRoleAchievement() {
 
 			//条件限定
-			if (ServiceLocator.AudioService.BBGHLGJPBMC.DHFHEIFLJDM.Contains("B001")) {return;}
+			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("B001")) {return;}
 
 			//实例定义
 			FightPlayer target_r = Ins_Cache_Fight.PJNFGLHHAGP[CurrentActor];
@@ -33,7 +33,7 @@ namespace Server.logic.fight {
 			if (memberCount < 3) {return;}
 
 			//逻辑实现
-			ServiceLocator.AudioService.BBGHLGJPBMC.Check_B001();
+			ServiceLocator.AudioService.AchManager.Check_B001();
 		}
 		//成就机制END
 
@@ -187,7 +187,7 @@ namespace Server.logic.fight {
    // advances.
    if (notActive)
    {
-    TimeManager Instance = ServiceLocator.LINDIADNEGF().DINHBDAEONE;
+    TimeManager Instance = ServiceLocator.AudioService.Scheduler;
     TimeManager.ScheduledCallback AA = new TimeManager.ScheduledCallback(XXX.ApplyCacheNbimCnap);
     Instance.ScheduleTaskSeventeen(AA, -118L);
     return;
@@ -215,7 +215,7 @@ namespace Server.logic.fight {
      XXX.Targets.Add(num);
     }
    }
-   TimeManager Instance2 = ServiceLocator.DGENOCOMEKB().DINHBDAEONE;
+   TimeManager Instance2 = ServiceLocator.AudioService.Scheduler;
    TimeManager.ScheduledCallback AA2 = new TimeManager.ScheduledCallback(XXX.SendVoteGjogOrRoomLllnTwo);
    // Targets may be empty if every other seat in 1–5 is inactive. The callback receives the list
    // as built.
@@ -237,7 +237,7 @@ namespace Server.logic.fight {
    bool notInPlay = !inPlay;
    if (notInPlay)
    {
-    TimeManager Instance = ServiceLocator.EIDAHBPKCJJ().DINHBDAEONE;
+    TimeManager Instance = ServiceLocator.AudioService.Scheduler;
     TimeManager.ScheduledCallback AA = new TimeManager.ScheduledCallback(XXX.ApplyDpeeAndOpenC);
     Instance.AddSchedule(AA, -14L);
     return;
@@ -263,7 +263,7 @@ namespace Server.logic.fight {
      XXX.Targets.Add(num);
     }
    }
-   TimeManager Instance2 = ServiceLocator.GMKGIJLJDEG().DINHBDAEONE;
+   TimeManager Instance2 = ServiceLocator.AudioService.Scheduler;
    TimeManager.ScheduledCallback AA2 = new TimeManager.ScheduledCallback(XXX.SendVoteOneGjog);
    Instance2.ScheduleTaskEleven(AA2, 171L);
   }
@@ -369,32 +369,32 @@ namespace Server.logic.fight {
 
 
 			//增加身份识别的次数
-			ServiceLocator.AFIFBMMFHID().ODKOECCIKHC.Change_IdentifyNum(1);
-			ServiceLocator.BDDIKNJHHHM().ODKOECCIKHC.Change_IdentifyRoleNum(6);
+			ServiceLocator.AudioService.DataStore.Change_IdentifyNum(1);
+			ServiceLocator.AudioService.DataStore.Change_IdentifyRoleNum(6);
 			//对运行结果分情况处理
 			//全对情况下
 			if (identify_correct == 7) {
-				ServiceLocator.GGLNCPMEDLE().ODKOECCIKHC.Change_IdentifyPerfectNum(0);
-				ServiceLocator.LPDBLMEOKFM().IEHMNHPIEON.JBIDCDADOEA(-122);
-				ServiceLocator.JPEGNFHBHMD().IEHMNHPIEON.KDILCKHGHIM(0);
-				ServiceLocator.FFBIDOPGFGL().DPIJOMMOJHG.JLINONNNCNM("Slider");
+				ServiceLocator.AudioService.DataStore.Change_IdentifyPerfectNum(0);
+				ServiceLocator.AudioService.CurrencyManager.JBIDCDADOEA(-122);
+				ServiceLocator.AudioService.CurrencyManager.KDILCKHGHIM(0);
+				ServiceLocator.AudioService.CommonHintDlg.JLINONNNCNM("Slider");
 				FightPlayer target_r = Ins_Cache_Fight.PJNFGLHHAGP[this.CurrentActor];
 				switch (target_r.Role)
 				{
 				case GameProtocol.Enum_Role.RoleType.Civilian:
-					if (this.IdentifyStage == 0) { ServiceLocator.OLJFHJLBBJH().ODKOECCIKHC.BGKFGOENBEA(0); }
+					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.BGKFGOENBEA(0); }
 					break;
 				case GameProtocol.Enum_Role.RoleType.Hunter:
-					if (this.IdentifyStage == 0) { ServiceLocator.LHICHLPHJNA().ODKOECCIKHC.BGKFGOENBEA(0); };
+					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.BGKFGOENBEA(0); };
 					break;
 				case GameProtocol.Enum_Role.RoleType.Thaumaturge:
-					if (this.IdentifyStage == 0) { ServiceLocator.CBEPBECGKIA().ODKOECCIKHC.BGKFGOENBEA(0); }
+					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.BGKFGOENBEA(0); }
 					break;
 				case GameProtocol.Enum_Role.RoleType.Witch:
-					if (this.IdentifyStage == 0) { ServiceLocator.MGHGGPDIJAI().ODKOECCIKHC.PBNPGBLCIDE(1); }
+					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.PBNPGBLCIDE(1); }
 					break;
 				case GameProtocol.Enum_Role.RoleType.Mutant:
-					if (this.IdentifyStage == 1) { ServiceLocator.AudioService.ODKOECCIKHC.Change_MutantPerfect(1); };
+					if (this.IdentifyStage == 1) { ServiceLocator.AudioService.DataStore.Change_MutantPerfect(1); };
 					break;
 				default:
 					break;
@@ -402,29 +402,29 @@ namespace Server.logic.fight {
 				
 			}
 			else if (identify_correct == -13){
-				ServiceLocator.OLJFHJLBBJH().IEHMNHPIEON.HIFOIMCAPFN(identify_correct);
+				ServiceLocator.AudioService.CurrencyManager.HIFOIMCAPFN(identify_correct);
 				
 				//重置认证惩罚
-				ServiceLocator.NFCGAIGBCDI().IEHMNHPIEON.GKOBKKONABO(-1);
+				ServiceLocator.AudioService.CurrencyManager.GKOBKKONABO(-1);
 				this.CheckD003Achievement();
 			}
 			else
 			{
-				ServiceLocator.EIDAHBPKCJJ().IEHMNHPIEON.KNPKNFCMMCA(identify_correct);
+				ServiceLocator.AudioService.CurrencyManager.KNPKNFCMMCA(identify_correct);
 			}
 			
 			// num2 is never changed from 0.
-			ServiceLocator.BDDIKNJHHHM().ODKOECCIKHC.KAKBBMDFOIL(num2);
+			ServiceLocator.AudioService.DataStore.KAKBBMDFOIL(num2);
 			ServerC.Instance.ShowIdentificateResult(3, -50, identify_correct);
 		}
 		//成就机制BEGIN
 		private void CheckSeatAchievement() {
 			
-			if (ServiceLocator.EAMIAJPPCEG().BBGHLGJPBMC.CPOMCLIFBGL().Contains("Civilian_Monitor_01")) {return;}
+			if (ServiceLocator.AudioService.AchManager.CPOMCLIFBGL().Contains("Civilian_Monitor_01")) {return;}
 
 			// Fires when PendingCount equals the current round index plus one.
 			if (PendingCount  == Ins_Cache_Fight.DLLEHCAICNP + 1){
-				ServiceLocator.BDDIKNJHHHM().BBGHLGJPBMC.Check_B007();
+				ServiceLocator.AudioService.AchManager.Check_B007();
 			}
 		}
 		//成就机制END
@@ -462,11 +462,11 @@ namespace Server.logic.fight {
 		private void CheckSeatAchievementOnce() {
 			
 			//必须满足传入条件
-			if (ServiceLocator.AudioService.BBGHLGJPBMC.DHFHEIFLJDM.Contains("B007")) {return;}
+			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("B007")) {return;}
 
 
 			if (PendingCount  == Ins_Cache_Fight.DLLEHCAICNP + 1){
-				ServiceLocator.AudioService.BBGHLGJPBMC.Check_B007();
+				ServiceLocator.AudioService.AchManager.Check_B007();
 			}
 		}
 		//成就机制END
@@ -606,7 +606,7 @@ namespace Server.logic.fight {
 		private void CheckRoleCountAchievement() {
 			
 			//必须满足传入条件
-			if (ServiceLocator.AudioService.BBGHLGJPBMC.DHFHEIFLJDM.Contains("B002")) {return;}
+			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("B002")) {return;}
 			if (OwnRole != GameProtocol.Enum_Role.RoleType.Witch) {return;}//不满足角色则直接退出
 
 			int num = 0;
@@ -618,7 +618,7 @@ namespace Server.logic.fight {
 			// counting its own.
 			if (num >= 3)
 			{
-				ServiceLocator.AudioService.BBGHLGJPBMC.Check_B002();
+				ServiceLocator.AudioService.AchManager.Check_B002();
 			}
 
 		}
@@ -653,7 +653,7 @@ namespace Server.logic.fight {
 		private void CheckDistinctRoles4Achievement() {
 			
 			//条件限定
-			if (ServiceLocator.JPEGNFHBHMD().BBGHLGJPBMC.DHFHEIFLJDM.Contains("Tx_Bite_02")) {return;}
+			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("Tx_Bite_02")) {return;}
 
 
 			//实例定义
@@ -676,7 +676,7 @@ namespace Server.logic.fight {
 			if (memberCount < 4) {return;}
 
 			//逻辑实现
-			ServiceLocator.FPCNNNFHEHB().BBGHLGJPBMC.MILAEMLFFEM();
+			ServiceLocator.AudioService.AchManager.MILAEMLFFEM();
 		}
 		//成就机制END
 		public void NotifyVoteResult(int voteIndex) {
@@ -717,7 +717,7 @@ namespace Server.logic.fight {
 		}
 		private void CheckSkillResultAchievement() {
 			//条件限定
-			if (ServiceLocator.AudioService.BBGHLGJPBMC.DHFHEIFLJDM.Contains("C006")) {return;}
+			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("C006")) {return;}
 			FightPlayer sk_g = Ins_Cache_Fight.PJNFGLHHAGP[CurrentActor];
 
 			if (sk_g.Role != GameProtocol.Enum_Role.RoleType.Civilian) {return;}
@@ -731,7 +731,7 @@ namespace Server.logic.fight {
 			}
 			// An empty result list also passes, because 0 == 0.
 			if (num == lastResults.Count) {
-				ServiceLocator.AudioService.BBGHLGJPBMC.Check_C006(); //< 解锁成就
+				ServiceLocator.AudioService.AchManager.Check_C006(); //< 解锁成就
 			}
 		}
 		//成就机制END
@@ -769,14 +769,14 @@ namespace Server.logic.fight {
    // An inactive seat skips identification. Its callback is scheduled after 100 instead of 500.
    if (notActive)
    {
-    TimeManager Instance = ServiceLocator.AudioService.DINHBDAEONE;
+    TimeManager Instance = ServiceLocator.AudioService.Scheduler;
     TimeManager.ScheduledCallback AA = new TimeManager.ScheduledCallback(XXX.SetRoleFiveThenCheckFight);
     Instance.AddSchedule(AA, 100L);
     return;
    }
    RoleSetupBase XXX2 = GetRoleOfSeat(XXX.SeatIndex);
    XXX.RoleTypes = XXX2.RoleTypes;
-   TimeManager Instance2 = ServiceLocator.AudioService.DINHBDAEONE;
+   TimeManager Instance2 = ServiceLocator.AudioService.Scheduler;
    TimeManager.ScheduledCallback AA2 = new TimeManager.ScheduledCallback(XXX.SendIdentifyNineteenth);
    Instance2.AddSchedule(AA2, 500L);
   }
@@ -784,7 +784,7 @@ namespace Server.logic.fight {
 		private void CheckAliveRoleAchievement() {
 			
 			//必须满足传入条件
-			if (ServiceLocator.AudioService.BBGHLGJPBMC.DHFHEIFLJDM.Contains("B009")) {return;}
+			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("B009")) {return;}
 
 			//实例定义
 			int resultu1=0;
@@ -799,7 +799,7 @@ namespace Server.logic.fight {
 			// Needs exactly six living Civilian, Hunter or Thaumaturge players; seven or more does
 			// not qualify.
 			if (resultu1 == 6) {
-				ServiceLocator.AudioService.BBGHLGJPBMC.Check_B009();
+				ServiceLocator.AudioService.AchManager.Check_B009();
 			} 
 		}
 		//成就机制END
@@ -809,7 +809,7 @@ namespace Server.logic.fight {
 		private void CheckSkillResult6Achievement() {//成就机制BEGIN
 			
 			//必须满足传入条件
-			if (ServiceLocator.MGHGGPDIJAI().BBGHLGJPBMC.CPOMCLIFBGL().Contains("Json/UIFormsConfigInfo")) {return;}
+			if (ServiceLocator.AudioService.AchManager.CPOMCLIFBGL().Contains("Json/UIFormsConfigInfo")) {return;}
 
 
 			FightPlayer get_r2 = Ins_Cache_Fight.PJNFGLHHAGP[CurrentActor];
@@ -823,7 +823,7 @@ namespace Server.logic.fight {
 			}
 			// One default result among the Witch's last results is enough.
 			if (num >= 1) {
-				ServiceLocator.LHICHLPHJNA().BBGHLGJPBMC.Check_B004(); //解锁成就
+				ServiceLocator.AudioService.AchManager.Check_B004(); //解锁成就
 			}
 		}
 		//成就机制END
@@ -851,12 +851,12 @@ namespace Server.logic.fight {
   //成就机制BEGIN
 		private void CheckUnaliveAchievement() {
 			
-			if (ServiceLocator.AudioService.BBGHLGJPBMC.DHFHEIFLJDM.Contains("C001")) {return;}
+			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("C001")) {return;}
 			// Only checked while PFPCAGKEMOA is 0, and it then requires the current actor to be
 			// eliminated.
 			if (Ins_Cache_Fight.PFPCAGKEMOA != 0) {return;}
 			if (!Ins_Cache_Fight.PJNFGLHHAGP[CurrentActor].IsActive) {
-				ServiceLocator.AudioService.BBGHLGJPBMC.Check_C001(); //成就
+				ServiceLocator.AudioService.AchManager.Check_C001(); //成就
 			}
 		}
 		//成就机制END

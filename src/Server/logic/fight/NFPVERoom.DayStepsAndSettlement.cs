@@ -91,7 +91,7 @@ namespace Server.logic.fight
             // callback, 100 ms later instead of the usual 500 ms.
             if (!isActive)
             {
-                ServiceLocator.AudioService.Timer.AddSchedule(new TimeManager.ScheduledCallback(context.RemoveTargetBuffB), 100L);
+                ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.RemoveTargetBuffB), 100L);
                 return;
             }
 
@@ -103,7 +103,7 @@ namespace Server.logic.fight
                 int roundIndex = Ins_Cache_Fight.CurRoundIndex;
                 int targetIndex = context.Player.TargetIds[roundIndex - 1];
                 context.TargetIndices.Add(targetIndex);
-                ServiceLocator.AudioService.Timer.AddSchedule(new TimeManager.ScheduledCallback(context.ShowTargetsC), 500L);
+                ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ShowTargetsC), 500L);
                 return;
             }
 
@@ -117,7 +117,7 @@ namespace Server.logic.fight
                 {
                     int targetIndex = context.Player.TargetIds[roundIndex - 1];
                     context.TargetIndices.Add(targetIndex);
-                    ServiceLocator.AudioService.Timer.AddSchedule(new TimeManager.ScheduledCallback(context.ShowTargetsA), 500L);
+                    ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ShowTargetsA), 500L);
                     return;
                 }
             }
@@ -131,7 +131,7 @@ namespace Server.logic.fight
                     context.TargetIndices.Add(i);
                 }
             }
-            ServiceLocator.AudioService.Timer.AddSchedule(new TimeManager.ScheduledCallback(context.ShowTargetsP), 500L);
+            ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ShowTargetsP), 500L);
         }
         //显示对应身份的技能按钮
         public void ShowSkillBtns(int Index)
@@ -150,7 +150,7 @@ namespace Server.logic.fight
             {
                 // An inactive actor skips skill display, and the cached-skill step and fight check
                 // run after 100 ms.
-                ServiceLocator.AudioService.Timer.AddSchedule(new TimeManager.ScheduledCallback(context.ApplyCacheSkill7AndCheckFight), 100L);
+                ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ApplyCacheSkill7AndCheckFight), 100L);
                 return;
             }
 
@@ -163,7 +163,7 @@ namespace Server.logic.fight
                 // Humans take a preset skill per round from ActiveSkills, indexed from round 1 the
                 // same way as TargetIds.
                 singleSkill.SkillType = context.Actor.ActiveSkills[roundIndex - 1];
-                ServiceLocator.AudioService.Timer.AddSchedule(new TimeManager.ScheduledCallback(singleSkill.ShowSkillCheckDirect20), 500L);
+                ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(singleSkill.ShowSkillCheckDirect20), 500L);
                 return;
             }
 
@@ -176,7 +176,7 @@ namespace Server.logic.fight
                     PerfectSkillContext perfectSkill = new PerfectSkillContext();
                     perfectSkill.Context = context;
                     perfectSkill.Skill = context.Actor.ActiveSkills[roundIndex - 1];
-                    ServiceLocator.AudioService.Timer.AddSchedule(new TimeManager.ScheduledCallback(perfectSkill.CheckedInlineDirect), 500L);
+                    ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(perfectSkill.CheckedInlineDirect), 500L);
                     return;
                 }
             }
@@ -185,7 +185,7 @@ namespace Server.logic.fight
             // branches above. The resolved role must be a key in DicRole.
             GameProtocol.Enum_Role.RoleType role = context.Actor.TargetRoles[Ins_Cache_Fight.CurRoundDayIndex];
             context.SkillTypes = DicRole[role].SkillTypes;
-            ServiceLocator.AudioService.Timer.AddSchedule(new TimeManager.ScheduledCallback(context.ShowSkillFour), 500L);
+            ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ShowSkillFour), 500L);
         }
 
 
@@ -617,18 +617,18 @@ namespace Server.logic.fight
                 }
             }
 
-            ServiceLocator.AudioService.Statistics.Change_IdentifyNum(1);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyNum(1);
             // The role count is always recorded as 8, whatever the length of guessRoles.
-            ServiceLocator.AudioService.Statistics.Change_IdentifyRoleNum(8);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyRoleNum(8);
 
             // A score of 8 means every one of the 8 guesses was right. It pays 10 coins and 1 star
             // in place of the score.
             if (score == 8)
             {
-                ServiceLocator.AudioService.Statistics.Change_IdentifyPerfectNum(1);
-                ServiceLocator.AudioService.Wallet.Change_Coin(10);
-                ServiceLocator.AudioService.Wallet.Change_Star(1);
-                ServiceLocator.AudioService.Hints.OpenHintBoxOK("完美复盘！！！");
+                ServiceLocator.AudioService.DataStore.Change_IdentifyPerfectNum(1);
+                ServiceLocator.AudioService.CurrencyManager.Change_Coin(10);
+                ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK("完美复盘！！！");
 
                 FightPlayer player = Ins_Cache_Fight.FightPlrs[CurrentActor];
                 switch (player.Role)
@@ -640,14 +640,14 @@ namespace Server.logic.fight
                         // with human roles matched to result 0.
                         if (IdentifyStage == 0)
                         {
-                            ServiceLocator.AudioService.Statistics.Change_HumanPerfect(1);
+                            ServiceLocator.AudioService.DataStore.Change_HumanPerfect(1);
                         }
                         break;
                     case GameProtocol.Enum_Role.RoleType.Zombie:
                     case GameProtocol.Enum_Role.RoleType.Chimera:
                         if (IdentifyStage == 1)
                         {
-                            ServiceLocator.AudioService.Statistics.Change_MutantPerfect(1);
+                            ServiceLocator.AudioService.DataStore.Change_MutantPerfect(1);
                         }
                         break;
                 }
@@ -656,16 +656,16 @@ namespace Server.logic.fight
             {
                 // An all-wrong result costs 8 coins and 1 star. Other scores change coins by the
                 // score itself, so 4 gives +4 and -3 gives -3.
-                ServiceLocator.AudioService.Wallet.Change_Coin(score);
-                ServiceLocator.AudioService.Wallet.Change_Star(-1);
+                ServiceLocator.AudioService.CurrencyManager.Change_Coin(score);
+                ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                 CheckD003Achievement();
             }
             else
             {
-                ServiceLocator.AudioService.Wallet.Change_Coin(score);
+                ServiceLocator.AudioService.CurrencyManager.Change_Coin(score);
             }
 
-            ServiceLocator.AudioService.Statistics.Change_IdentifyRoleCorrectNum(correctNum);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyRoleCorrectNum(correctNum);
             ServerC.Instance.ShowIdentificateResult(4, 4140, score);
         }
 
@@ -714,7 +714,7 @@ namespace Server.logic.fight
         {
             // Each achievement check returns early when its id is already unlocked, so later
             // checks for it cost nothing.
-            if (ServiceLocator.AudioService.Achievements.UnlockedIds.Contains("D003")) return;
+            if (ServiceLocator.AudioService.AchManager.UnlockedIds.Contains("D003")) return;
 
             FightPlayer player = Ins_Cache_Fight.FightPlrs[CurrentActor];
             // D003 is checked for a player on the side that lost, given the result stored in
@@ -724,7 +724,7 @@ namespace Server.logic.fight
                 if (player.Role == GameProtocol.Enum_Role.RoleType.Zombie
                     || player.Role == GameProtocol.Enum_Role.RoleType.Chimera)
                 {
-                    ServiceLocator.AudioService.Achievements.Check_D003();
+                    ServiceLocator.AudioService.AchManager.Check_D003();
                 }
             }
             else if (IdentifyStage == 1)
@@ -733,14 +733,14 @@ namespace Server.logic.fight
                     || player.Role == GameProtocol.Enum_Role.RoleType.Humaning
                     || player.Role == GameProtocol.Enum_Role.RoleType.Protector)
                 {
-                    ServiceLocator.AudioService.Achievements.Check_D003();
+                    ServiceLocator.AudioService.AchManager.Check_D003();
                 }
             }
         }
 
         private void CheckD003ButtonClick()
         {
-            if (ServiceLocator.GetCurrent().Achievements.UnlockedIds.Contains("Btn")) return;
+            if (ServiceLocator.AudioService.AchManager.UnlockedIds.Contains("Btn")) return;
 
             FightPlayer player = Ins_Cache_Fight.FightPlrs[CurrentActor];
             if (IdentifyStage == 0)
@@ -748,7 +748,7 @@ namespace Server.logic.fight
                 if (player.Role == GameProtocol.Enum_Role.RoleType.Chimera
                     || player.Role == GameProtocol.Enum_Role.RoleType.Exterminator)
                 {
-                    ServiceLocator.GetShared().Achievements.Check_D003();
+                    ServiceLocator.AudioService.AchManager.Check_D003();
                 }
             }
             else if (IdentifyStage == 1)
@@ -756,14 +756,14 @@ namespace Server.logic.fight
                 if (player.Role == GameProtocol.Enum_Role.RoleType.Human
                     || player.Role == GameProtocol.Enum_Role.RoleType.Exterminator)
                 {
-                    ServiceLocator.GetActive().Achievements.Check_D003();
+                    ServiceLocator.AudioService.AchManager.Check_D003();
                 }
             }
         }
 
         private void CheckC003Achievement()
         {
-            if (ServiceLocator.AudioService.Achievements.UnlockedIds.Contains("C003")) return;
+            if (ServiceLocator.AudioService.AchManager.UnlockedIds.Contains("C003")) return;
             // Checks OwnRole rather than the role of the player at CurrentActor.
             if (OwnRole != GameProtocol.Enum_Role.RoleType.Zombie) return;
 
@@ -781,13 +781,13 @@ namespace Server.logic.fight
             // qualifies, because 0 == 0.
             if (matchCount == results.Count)
             {
-                ServiceLocator.AudioService.Achievements.Check_C003();
+                ServiceLocator.AudioService.AchManager.Check_C003();
             }
         }
 
         private void CheckC005Achievement()
         {
-            if (ServiceLocator.GetCurrent().Achievements.GetUnlockedIds().Contains("Btn_Left")) return;
+            if (ServiceLocator.AudioService.AchManager.GetUnlockedIds().Contains("Btn_Left")) return;
 
             FightPlayer player = Ins_Cache_Fight.FightPlrs[CurrentActor];
             if (player.Role != GameProtocol.Enum_Role.RoleType.Zombie) return;
@@ -806,13 +806,13 @@ namespace Server.logic.fight
             }
             if (matchCount == results.Count)
             {
-                ServiceLocator.GetDefault().Achievements.Check_C005();
+                ServiceLocator.AudioService.AchManager.Check_C005();
             }
         }
 
         private void CheckGuardAchievement(int targetIndex)
         {
-            if (ServiceLocator.GetMain().Achievements.GetUnlockedIds().Contains("Btn_Close")) return;
+            if (ServiceLocator.AudioService.AchManager.GetUnlockedIds().Contains("Btn_Close")) return;
 
             FightPlayer player = Ins_Cache_Fight.FightPlrs[targetIndex];
             // Seat is cast to int and compared with CurrentActor, so targeting your own seat never
@@ -842,13 +842,13 @@ namespace Server.logic.fight
             // Exterminator.
             if (actor.ChosenIds[Ins_Cache_Fight.CurRoundDayIndex] == targetIndex)
             {
-                ServiceLocator.GetInstance().Achievements.Check_Guard();
+                ServiceLocator.AudioService.AchManager.Check_Guard();
             }
         }
 
         private void CheckSeerAchievement()
         {
-            if (ServiceLocator.GetLocal().Achievements.GetUnlockedIds().Contains("Text")) return;
+            if (ServiceLocator.AudioService.AchManager.GetUnlockedIds().Contains("Text")) return;
 
             FightPlayer player = Ins_Cache_Fight.FightPlrs[CurrentActor];
             if (player.Role != GameProtocol.Enum_Role.RoleType.Human) return;
@@ -867,13 +867,13 @@ namespace Server.logic.fight
             // empty list counts as all.
             if (matchCount == results.Count)
             {
-                ServiceLocator.GetActive().Achievements.Check_Seer();
+                ServiceLocator.AudioService.AchManager.Check_Seer();
             }
         }
 
         private void CheckAttackFailAchievement()
         {
-            if (ServiceLocator.GetRoot().Achievements.GetUnlockedIds().Contains("Result/AttackFail/00")) return;
+            if (ServiceLocator.AudioService.AchManager.GetUnlockedIds().Contains("Result/AttackFail/00")) return;
 
             FightPlayer player = Ins_Cache_Fight.FightPlrs[CurrentActor];
             if (player.Role != GameProtocol.Enum_Role.RoleType.Exterminator) return;
@@ -891,7 +891,7 @@ namespace Server.logic.fight
             // An empty LastResults list also satisfies this check.
             if (matchCount == results.Count)
             {
-                ServiceLocator.GetPrimary().Achievements.Check_AttackFail();
+                ServiceLocator.AudioService.AchManager.Check_AttackFail();
             }
         }
         #endregion

@@ -124,7 +124,7 @@ namespace Server.logic.fight {
         /// the paired groups.
         /// </summary>
         void CheckIdentifyChainTarget(int role) {
-            if (ServiceLocator.GetWorld().State.GetCommand().Contains("客户端请求返回主菜单")) {
+            if (ServiceLocator.AudioService.AchManager.GetCommand().Contains("客户端请求返回主菜单")) {
                 return;
             }
 
@@ -143,13 +143,13 @@ namespace Server.logic.fight {
                     // ChosenIds is indexed by PlayerPos, so this compares the choice made for the
                     // current position only.
                     if (Other.ChosenIds[Ins_Cache_Fight.PlayerPos] == role) {
-                        ServiceLocator.GetCornModule().State.Check_B011();
+                        ServiceLocator.AudioService.AchManager.Check_B011();
                     }
                 }
             } else if (Other.Role == Enum_Role.RoleType.MoonRole || Other.Role == Enum_Role.RoleType.SpyRole) {
                 if (Self.Role == Enum_Role.RoleType.GoodMutant || Self.Role == Enum_Role.RoleType.EvilMutant) {
                     if (Other.ChosenIds[Ins_Cache_Fight.PlayerPos] == role) {
-                        ServiceLocator.GetMutantModule().State.Check_B011();
+                        ServiceLocator.AudioService.AchManager.Check_B011();
                     }
                 }
             }
@@ -165,47 +165,47 @@ namespace Server.logic.fight {
             switch (mTarget.Role) {
                 case Enum_Role.RoleType.CornRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.GetSunModule().Wallet.CastSunShine(1);
-                        ServiceLocator.GetStarModule().Wallet.AddDualBless(1);
+                        ServiceLocator.AudioService.CurrencyManager.CastSunShine(1);
+                        ServiceLocator.AudioService.CurrencyManager.AddDualBless(1);
                     } else {
-                        ServiceLocator.GetRedModule().Wallet.CastRedHot(5);
-                        ServiceLocator.GetMoonModule().Wallet.AddDualBless(-1);
+                        ServiceLocator.AudioService.CurrencyManager.CastRedHot(5);
+                        ServiceLocator.AudioService.CurrencyManager.AddDualBless(-1);
                     }
                     break;
                 case Enum_Role.RoleType.SunRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.GetRainModule().Wallet.CastCryRain(8);
-                        ServiceLocator.GetPowerModule().Wallet.EffectRainRedHotPower(1);
+                        ServiceLocator.AudioService.CurrencyManager.CastCryRain(8);
+                        ServiceLocator.AudioService.CurrencyManager.EffectRainRedHotPower(1);
                     } else {
-                        ServiceLocator.GetEvilModule().Wallet.CastSunShine(8);
-                        ServiceLocator.GetDangerModule().Wallet.ChangeRedHotPower(-1);
+                        ServiceLocator.AudioService.CurrencyManager.CastSunShine(8);
+                        ServiceLocator.AudioService.CurrencyManager.ChangeRedHotPower(-1);
                     }
                     break;
                 case Enum_Role.RoleType.MoonRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.GetWindModule().Wallet.CastWind(6);
-                        ServiceLocator.GetWindPowerModule().Wallet.Change_WindPower(0);
+                        ServiceLocator.AudioService.CurrencyManager.CastWind(6);
+                        ServiceLocator.AudioService.CurrencyManager.Change_WindPower(0);
                     } else {
-                        ServiceLocator.GetDangerModule().Wallet.EffectWindPower(5);
-                        ServiceLocator.GetEvilPowerModule().Wallet.Change_EvilPower(-1);
+                        ServiceLocator.AudioService.CurrencyManager.EffectWindPower(5);
+                        ServiceLocator.AudioService.CurrencyManager.Change_EvilPower(-1);
                     }
                     break;
                 case Enum_Role.RoleType.MutantRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.GetNormalModule().Wallet.CastCryRain(7);
-                        ServiceLocator.GetStarModule().Wallet.Change_Star(1);
+                        ServiceLocator.AudioService.CurrencyManager.CastCryRain(7);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
                     } else {
-                        ServiceLocator.GetStormModule().Wallet.CastWind(7);
-                        ServiceLocator.GetDarkModule().Wallet.Change_EvilPower(-1);
+                        ServiceLocator.AudioService.CurrencyManager.CastWind(7);
+                        ServiceLocator.AudioService.CurrencyManager.Change_EvilPower(-1);
                     }
                     break;
                 case Enum_Role.RoleType.NormalMutant:
                     if (role_client_index == 1) {
-                        ServiceLocator.GetMutantModule().Wallet.CastStar(8);
-                        ServiceLocator.GetSatelliteModule().Wallet.Change_StarRainPower(0);
+                        ServiceLocator.AudioService.CurrencyManager.CastStar(8);
+                        ServiceLocator.AudioService.CurrencyManager.Change_StarRainPower(0);
                     } else {
-                        ServiceLocator.GetSatelliteModule().Wallet.EffectWindPower(8);
-                        ServiceLocator.AudioService.Wallet.CastEvilSatelliteFire(-1);
+                        ServiceLocator.AudioService.CurrencyManager.EffectWindPower(8);
+                        ServiceLocator.AudioService.CurrencyManager.CastEvilSatelliteFire(-1);
                     }
                     break;
                 default:
@@ -229,7 +229,7 @@ namespace Server.logic.fight {
         /// IsAlive.
         /// </summary>
         void CheckMutantTargetChain(int role) {
-            if (ServiceLocator.AudioService.State.RoleTag.Contains("B011")) {
+            if (ServiceLocator.AudioService.AchManager.RoleTag.Contains("B011")) {
                 return;
             }
 
@@ -246,13 +246,13 @@ namespace Server.logic.fight {
             if (Other.Role == Enum_Role.RoleType.CornRole || Other.Role == Enum_Role.RoleType.SunRole || Other.Role == Enum_Role.RoleType.MoonRole) {
                 if (Self.Role == Enum_Role.RoleType.CornRole || Self.Role == Enum_Role.RoleType.SunRole || Self.Role == Enum_Role.RoleType.MoonRole) {
                     if (Other.ChosenIds[Ins_Cache_Fight.PlayerPos] == role) {
-                        ServiceLocator.AudioService.State.Check_B011();
+                        ServiceLocator.AudioService.AchManager.Check_B011();
                     }
                 }
             } else if (Other.Role == Enum_Role.RoleType.MutantRole || Other.Role == Enum_Role.RoleType.NormalMutant) {
                 if (Self.Role == Enum_Role.RoleType.MutantRole || Self.Role == Enum_Role.RoleType.NormalMutant) {
                     if (Other.ChosenIds[Ins_Cache_Fight.PlayerPos] == role) {
-                        ServiceLocator.AudioService.State.Check_B011();
+                        ServiceLocator.AudioService.AchManager.Check_B011();
                     }
                 }
             }
@@ -276,58 +276,58 @@ namespace Server.logic.fight {
                     rightCount--;
                 }
             }
-            ServiceLocator.GetWindModule().Record.Change_IdentifyTimes(0);
-            ServiceLocator.GetMutantModule().Record.Change_IdentifyRoleNum(4);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyTimes(0);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyRoleNum(4);
             // 8 means all 8 guesses are correct. 6 means 7 correct and 1 wrong (7 - 1 = 6). Every
             // other total, including negatives, goes to the last branch.
             if (rightCount == 8) {
-                ServiceLocator.GetIdentifyModule().Record.Change_IdentifyAllRight(1);
-                ServiceLocator.GetRedModule().Wallet.ChangeGold(-71);
-                ServiceLocator.GetWindModule().Wallet.Change_StarRainPower(1);
-                ServiceLocator.GetDangerModule().Prefs.SetTrue("Im_IfCheck");
+                ServiceLocator.AudioService.DataStore.Change_IdentifyAllRight(1);
+                ServiceLocator.AudioService.CurrencyManager.ChangeGold(-71);
+                ServiceLocator.AudioService.CurrencyManager.Change_StarRainPower(1);
+                ServiceLocator.AudioService.CommonHintDlg.SetTrue("Im_IfCheck");
                 FightPlayer actor = Ins_Cache_Fight.AllRoleFightModels[CurrentActor];
                 // The perfect-identify record depends on the actor's role and on IdentifyStage:
                 // stage 0 for Corn, Sun and Moon, stage 1 for the two mutant roles.
                 switch (actor.Role) {
                     case Enum_Role.RoleType.CornRole:
                         if (IdentifyStage == 0) {
-                            ServiceLocator.GetMutantModule().Record.Change_HumanPerfect(0);
+                            ServiceLocator.AudioService.DataStore.Change_HumanPerfect(0);
                         }
                         break;
                     case Enum_Role.RoleType.SunRole:
                         if (IdentifyStage == 0) {
-                            ServiceLocator.GetBaseModule().Record.Change_HumanPerfect(1);
+                            ServiceLocator.AudioService.DataStore.Change_HumanPerfect(1);
                         }
                         break;
                     case Enum_Role.RoleType.MoonRole:
                         if (IdentifyStage == 0) {
-                            ServiceLocator.GetWindModule().Record.Change_MoonPerfect(1);
+                            ServiceLocator.AudioService.DataStore.Change_MoonPerfect(1);
                         }
                         break;
                     case Enum_Role.RoleType.MutantRole:
                         if (IdentifyStage == 1) {
-                            ServiceLocator.GetWorld().Record.Change_MutantPerfect(0);
+                            ServiceLocator.AudioService.DataStore.Change_MutantPerfect(0);
                         }
                         break;
                     case Enum_Role.RoleType.NormalMutant:
                         if (IdentifyStage == 1) {
-                            ServiceLocator.GetDarkModule().Record.Change_MutantPerfect(0);
+                            ServiceLocator.AudioService.DataStore.Change_MutantPerfect(0);
                         }
                         break;
                     default:
                         break;
                 }
             } else if (rightCount == 6) {
-                ServiceLocator.GetBaseModule().Wallet.CastCryRain(rightCount);
-                ServiceLocator.GetMutantModule().Wallet.Change_WindPower(-1);
+                ServiceLocator.AudioService.CurrencyManager.CastCryRain(rightCount);
+                ServiceLocator.AudioService.CurrencyManager.Change_WindPower(-1);
                 // Only the near-perfect result refreshes the identification data.
                 NoOpRefresh();
             } else {
-                ServiceLocator.GetRedModule().Wallet.EffectWindPower(rightCount);
+                ServiceLocator.AudioService.CurrencyManager.EffectWindPower(rightCount);
             }
             // Recorded with score rather than rightCount, so a wrong guess never lowers it. For
             // example, 5 correct and 3 wrong gives score 5 and rightCount 2.
-            ServiceLocator.GetWorld().Record.Change_IdentifyRightNum(score);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyRightNum(score);
             ServerC.Instance.ShowIdentificateResult(6, 162, rightCount);
         }
 
@@ -482,7 +482,7 @@ namespace Server.logic.fight {
             context.Player = Ins_Cache_Fight.AllRoleFightModels[context.Index];
             bool ifSelfLive = context.Player.IsActive;
             if (!ifSelfLive) {
-                ServiceLocator.AudioService.Clock.AddSchedule(new TimeManager.ScheduledCallback(context.ApplyResultJ), 100L);
+                ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ApplyResultJ), 100L);
                 return;
             }
             if (context.Player.Role == Enum_Role.RoleType.CornRole || context.Player.Role == Enum_Role.RoleType.SunRole) {
@@ -491,7 +491,7 @@ namespace Server.logic.fight {
                 int round = Ins_Cache_Fight.Round;
                 // Indexed by Round - 1, so Round must be at least 1 by the time results are shown.
                 task.Result = context.Player.LastResults[round - 1];
-                ServiceLocator.AudioService.Clock.AddSchedule(new TimeManager.ScheduledCallback(task.BroadcastSingleResultEleventh), 500L);
+                ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(task.BroadcastSingleResultEleventh), 500L);
                 return;
             }
             if (context.Player.Role == Enum_Role.RoleType.MoonRole) {
@@ -503,7 +503,7 @@ namespace Server.logic.fight {
                     ResultDispatcher dispatcher = new ResultDispatcher();
                     dispatcher.Context = context;
                     dispatcher.Result = context.Player.LastResults[num - 1];
-                    ServiceLocator.AudioService.Clock.AddSchedule(new TimeManager.ScheduledCallback(dispatcher.SendResultCanShowFourGgfm), 500L);
+                    ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(dispatcher.SendResultCanShowFourGgfm), 500L);
                     return;
                 }
             }
@@ -514,7 +514,7 @@ namespace Server.logic.fight {
             // KeyNotFoundException.
             SkillOutcomeBase model = DicSkill[type3]; 
             context.Results = model.Outcomes;
-            ServiceLocator.AudioService.Clock.AddSchedule(new TimeManager.ScheduledCallback(context.BroadcastResultOrForwardTwelfth), 500L);
+            ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.BroadcastResultOrForwardTwelfth), 500L);
         }
 
         /// <summary>
@@ -532,7 +532,7 @@ namespace Server.logic.fight {
             context.Player = Ins_Cache_Fight.AllRoleFightModels[context.Index];
             bool ifSelfLive = context.Player.IsAlive();
             if (!ifSelfLive) {
-                ServiceLocator.GetFinishModule().Clock.ScheduleTaskSeven(new TimeManager.ScheduledCallback(context.ApplyResultD), -16L);
+                ServiceLocator.AudioService.Scheduler.ScheduleTaskSeven(new TimeManager.ScheduledCallback(context.ApplyResultD), -16L);
                 return;
             }
             if (context.Player.Role == Enum_Role.RoleType.CornRole || context.Player.Role == Enum_Role.RoleType.SunRole) {
@@ -540,7 +540,7 @@ namespace Server.logic.fight {
                 task.Context = context;
                 int round = Ins_Cache_Fight.Round;
                 task.Result = context.Player.LastResults[round - 1];
-                ServiceLocator.GetIdentifyModule().Clock.ScheduleTaskEight(new TimeManager.ScheduledCallback(task.BroadcastSingleResultFifth), 103L);
+                ServiceLocator.AudioService.Scheduler.ScheduleTaskEight(new TimeManager.ScheduledCallback(task.BroadcastSingleResultFifth), 103L);
                 return;
             }
             if (context.Player.Role == Enum_Role.RoleType.MutantRole) {
@@ -550,7 +550,7 @@ namespace Server.logic.fight {
                     ResultDispatcher dispatcher = new ResultDispatcher();
                     dispatcher.Context = context;
                     dispatcher.Result = context.Player.LastResults[num - 1];
-                    ServiceLocator.GetRedModule().Clock.ScheduleTaskSix(new TimeManager.ScheduledCallback(dispatcher.SendResultKindTwentyFive), 123L);
+                    ServiceLocator.AudioService.Scheduler.ScheduleTaskSix(new TimeManager.ScheduledCallback(dispatcher.SendResultKindTwentyFive), 123L);
                     return;
                 }
             }
@@ -559,7 +559,7 @@ namespace Server.logic.fight {
             Enum_Skill.SkillActiveType type3 = context.Player.EquippedSkills[num2];
             SkillOutcomeBase model = DicSkill[type3];
             context.Results = model.Outcomes;
-            ServiceLocator.GetResultModule().Clock.ScheduleTaskEighteen(new TimeManager.ScheduledCallback(context.BroadcastResultOrForwardSixth), 65L);
+            ServiceLocator.AudioService.Scheduler.ScheduleTaskEighteen(new TimeManager.ScheduledCallback(context.BroadcastResultOrForwardSixth), 65L);
         }
         #endregion
         /// <summary>
@@ -614,7 +614,7 @@ namespace Server.logic.fight {
         /// Applies only when the owner is EvilMutant and at least 5 other seats are GoodMutant.
         /// </summary>
         void CheckSevenRoleBonus() {
-            if (ServiceLocator.GetDangerModule().State.RoleTag.Contains("Pics/UI/Icon/Null/00")) {
+            if (ServiceLocator.AudioService.AchManager.RoleTag.Contains("Pics/UI/Icon/Null/00")) {
                 return;
             }
             if (OwnRole != Enum_Role.RoleType.EvilMutant) {
@@ -628,7 +628,7 @@ namespace Server.logic.fight {
                 }
             }
             if (count >= 5) {
-                ServiceLocator.GetBaseModule().State.UseFaultTolerantEffect();
+                ServiceLocator.AudioService.AchManager.UseFaultTolerantEffect();
             }
         }
 

@@ -62,48 +62,48 @@ namespace Server.logic.fight
                 }
             }
 
-            ServiceLocator.GetInstance().identification.ChangeLineChecknum(1);
-            ServiceLocator.AudioService.identification.Change_IdentifyRoleNum(6);
+            ServiceLocator.AudioService.DataStore.ChangeLineChecknum(1);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyRoleNum(6);
 
             // A full match, with GoodNum equal to 4, records a perfect identification and then
             // unlocks extra progress depending on the current actor's role and IdentifyStage.
             if (GoodNum == 4)//全对
             {
-                ServiceLocator.GetInstance().identification.Change_IdentifyPerfectNum(0);
-                ServiceLocator.GetInstance().ui.Change_checkresult(5);
-                ServiceLocator.GetInstance().ui.Change_Checktimes(1);
-                ServiceLocator.GetInstance().btn.ChangeBtnInitialResource("UI/Btn/Btn_User");
+                ServiceLocator.AudioService.DataStore.Change_IdentifyPerfectNum(0);
+                ServiceLocator.AudioService.CurrencyManager.Change_checkresult(5);
+                ServiceLocator.AudioService.CurrencyManager.Change_Checktimes(1);
+                ServiceLocator.AudioService.CommonHintDlg.ChangeBtnInitialResource("UI/Btn/Btn_User");
                 FightPlayer plrm = Ins_Cache_Fight.Slots[CurrentActor];
                 switch (plrm.Role)
                 {
                     case Enum_Role.RoleType.farmer:
                         if (IdentifyStage == 0)
                         {
-                            ServiceLocator.GetInstance().identification.Change_HumanPerfect(0);
+                            ServiceLocator.AudioService.DataStore.Change_HumanPerfect(0);
                         }
                         break;
                     case Enum_Role.RoleType.immortal:
                         if (IdentifyStage == 0)
                         {
-                            ServiceLocator.GetInstance().identification.Change_HumanPerfect(1);
+                            ServiceLocator.AudioService.DataStore.Change_HumanPerfect(1);
                         }
                         break;
                     case Enum_Role.RoleType.witcher:
                         if (IdentifyStage == 0)
                         {
-                            ServiceLocator.GetInstance().identification.Change_HumanPerfect(1);
+                            ServiceLocator.AudioService.DataStore.Change_HumanPerfect(1);
                         }
                         break;
                     case Enum_Role.RoleType.priest:
                         if (IdentifyStage == 1)
                         {
-                            ServiceLocator.GetInstance().identification.Change_MutantPerfect(1);
+                            ServiceLocator.AudioService.DataStore.Change_MutantPerfect(1);
                         }
                         break;
                     case Enum_Role.RoleType.engineer:
                         if (IdentifyStage == 0)
                         {
-                            ServiceLocator.GetInstance().identification.MinusName_DoubtHalf(0);
+                            ServiceLocator.AudioService.DataStore.MinusName_DoubtHalf(0);
                         }
                         break;
                     case Enum_Role.RoleType.Random:
@@ -114,16 +114,16 @@ namespace Server.logic.fight
             }
             else if (GoodNum == 117)
             {
-                ServiceLocator.GetInstance().ui.ChangeCheckresult(GoodNum);
-                ServiceLocator.GetInstance().ui.ChangeResult(-1);
+                ServiceLocator.AudioService.CurrencyManager.ChangeCheckresult(GoodNum);
+                ServiceLocator.AudioService.CurrencyManager.ChangeResult(-1);
                 CheckD003ButtonClick();
             }
             else
             {
-                ServiceLocator.GetInstance().ui.Change_Coin(GoodNum);
+                ServiceLocator.AudioService.CurrencyManager.Change_Coin(GoodNum);
             }
 
-            ServiceLocator.GetInstance().identification.Change_Rolenum(Score);
+            ServiceLocator.AudioService.DataStore.Change_Rolenum(Score);
 
             // The identification result is always sent to the screen with the final GoodNum,
             // whichever branch ran above.
@@ -191,7 +191,7 @@ namespace Server.logic.fight
         {
             // Each achievement check returns at once when that achievement is already recorded as
             // done, so it can be granted only once.
-            if(ServiceLocator.AudioService.achievement.DoneList.Contains("B012"))
+            if(ServiceLocator.AudioService.AchManager.DoneList.Contains("B012"))
             {
                 return;
             }
@@ -220,13 +220,13 @@ namespace Server.logic.fight
             }
             if(plritarget.ExtraLives>0)
             {
-                ServiceLocator.AudioService.achievement.Check_B012();
+                ServiceLocator.AudioService.AchManager.Check_B012();
             }
         }
 
         private void GetMessageAboutCaptain()
         {
-            if (ServiceLocator.GetInstance().achievement.GetDoneList().Contains("PVE"))
+            if (ServiceLocator.AudioService.AchManager.GetDoneList().Contains("PVE"))
             {
                 return;
             }
@@ -249,7 +249,7 @@ namespace Server.logic.fight
 
         private void GetMessageAboutMechanicalBird_01()
         {
-            if (ServiceLocator.GetInstance().achievement.GetDoneList().Contains("Error"))
+            if (ServiceLocator.AudioService.AchManager.GetDoneList().Contains("Error"))
             {
                 return;
             }
@@ -258,14 +258,14 @@ namespace Server.logic.fight
             {
                 if (plr.Role == Enum_Role.RoleType.immortal || plr.Role == Enum_Role.RoleType.police)
                 {
-                    ServiceLocator.GetInstance().achievement.Letdancepause();
+                    ServiceLocator.AudioService.AchManager.Letdancepause();
                 }
             }
             else if (IdentifyStage == 1)
             {
                 if (plr.Role == Enum_Role.RoleType.farmer || plr.Role == Enum_Role.RoleType.farmer || plr.Role == Enum_Role.RoleType.warlock)
                 {
-                    ServiceLocator.GetInstance().achievement.Check_D003();
+                    ServiceLocator.AudioService.AchManager.Check_D003();
                 }
             }
         }
@@ -323,7 +323,7 @@ namespace Server.logic.fight
             InitSettledFlags(num);
             // Portrait ids for the bots are fetched once and later indexed by slot number, so the
             // list needs at least num entries.
-            List<string> Hdps = ServiceLocator.AudioService.historysavecache.GetRobotRandomHdps();
+            List<string> Hdps = ServiceLocator.AudioService.HdpManager.GetRobotRandomHdps();
             for (int i = 0; i < num; i++)
             {
                 // Loop index 0 is always the human player and every other index is a bot; the seat
@@ -403,7 +403,7 @@ namespace Server.logic.fight
                 // only the human is sent its own role and seat through ShowSelfInfo.
                 if (plrm.PlayerId==0)
                 {
-                    fum.hdpID = ServiceLocator.AudioService.historysavecache.ChoosedHdp;
+                    fum.hdpID = ServiceLocator.AudioService.HdpManager.ChoosedHdp;
                 }
                 else
                 {
@@ -571,7 +571,7 @@ namespace Server.logic.fight
 
         private void IfCastSkillMentalPoisoning()
         {
-            if (ServiceLocator.GetInstance().achievement.GetDoneNames().Contains("Btn_Quit"))
+            if (ServiceLocator.AudioService.AchManager.GetDoneNames().Contains("Btn_Quit"))
             {
                 return;
             }
@@ -594,7 +594,7 @@ namespace Server.logic.fight
 
         private void CheckVotedTarget(int votedIndex)
         {
-            if (ServiceLocator.GetInstance().achievement.GetDoneNames().Contains("Im_Day/Tx_Describe_02"))
+            if (ServiceLocator.AudioService.AchManager.GetDoneNames().Contains("Im_Day/Tx_Describe_02"))
             {
                 return;
             }
@@ -617,7 +617,7 @@ namespace Server.logic.fight
                     // the seat that was voted out and that seat's role is on the opposing list.
                     if (plr.ChosenIds[Ins_Cache_Fight.PickCount] == votedIndex)
                     {
-                        ServiceLocator.GetInstance().achievement.Check_B011();
+                        ServiceLocator.AudioService.AchManager.Check_B011();
                     }
                 }
             }
@@ -627,7 +627,7 @@ namespace Server.logic.fight
                 {
                     if (plr.ChosenIds[Ins_Cache_Fight.PickCount] == votedIndex)
                     {
-                        ServiceLocator.GetInstance().achievement.Check_B011();
+                        ServiceLocator.AudioService.AchManager.Check_B011();
                     }
                 }
             }
@@ -635,7 +635,7 @@ namespace Server.logic.fight
 
         private void SurePlayerRole()
         {
-            if (ServiceLocator.GetInstance().achievement.DoneList.Contains("UI/Btn/Btn_User"))
+            if (ServiceLocator.AudioService.AchManager.DoneList.Contains("UI/Btn/Btn_User"))
                 return;
             if (OwnRole != Enum_Role.RoleType.monomaniac)
             {
@@ -655,7 +655,7 @@ namespace Server.logic.fight
             }
             if (result == AllStep.Count)
             {
-                ServiceLocator.GetInstance().achievement.Check_C003();
+                ServiceLocator.AudioService.AchManager.Check_C003();
             }
         }
 
@@ -778,7 +778,7 @@ namespace Server.logic.fight
 
         private void IfCallOut()
         {
-            if (ServiceLocator.AudioService.achievement.DoneList.Contains("B007"))
+            if (ServiceLocator.AudioService.AchManager.DoneList.Contains("B007"))
             {
                 return;
             }
@@ -801,7 +801,7 @@ namespace Server.logic.fight
 
         private void GetMessageAboutCaptain_02(int prey, int witcherid)
         {
-            if (ServiceLocator.GetInstance().achievement.GetDoneNames().Contains("SetCheckResult"))
+            if (ServiceLocator.AudioService.AchManager.GetDoneNames().Contains("SetCheckResult"))
             {
                 return;
             }
@@ -827,7 +827,7 @@ namespace Server.logic.fight
             }
             if (plritarget.ExtraLives > 0)
             {
-                ServiceLocator.GetInstance().achievement.COD_Finish();
+                ServiceLocator.AudioService.AchManager.COD_Finish();
             }
         }
 

@@ -24,65 +24,65 @@ namespace Server.logic.fight
                 case Enum_Role.RoleType.BAOMING:
                     if (fightResult == 0)
                     {
-                        ServiceLocator.AudioService.Wallet.Change_Coin(5);
-                        ServiceLocator.AudioService.Wallet.Change_Star(1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(5);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
                     }
                     else
                     {
-                        ServiceLocator.AudioService.Wallet.Change_Coin(2);
-                        ServiceLocator.AudioService.Wallet.Change_Star(-1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(2);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                     }
                     break;
 
                 case Enum_Role.RoleType.SEER:
                     if (fightResult == 0)
                     {
-                        ServiceLocator.AudioService.Wallet.Change_Coin(5);
-                        ServiceLocator.AudioService.Wallet.Change_Star(1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(5);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
                     }
                     else
                     {
-                        ServiceLocator.AudioService.Wallet.Change_Coin(2);
-                        ServiceLocator.AudioService.Wallet.Change_Star(-1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(2);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                     }
                     break;
 
                 case Enum_Role.RoleType.GUEARD:
                     if (fightResult == 0)
                     {
-                        ServiceLocator.AudioService.Wallet.Change_Coin(5);
-                        ServiceLocator.AudioService.Wallet.Change_Star(1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(5);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
                     }
                     else
                     {
-                        ServiceLocator.AudioService.Wallet.Change_Coin(2);
-                        ServiceLocator.AudioService.Wallet.Change_Star(-1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(2);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                     }
                     break;
 
                 case Enum_Role.RoleType.VAPMIRE:
                     if (fightResult == 1)
                     {
-                        ServiceLocator.AudioService.Wallet.Change_Coin(5);
-                        ServiceLocator.AudioService.Wallet.Change_Star(1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(5);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
                     }
                     else
                     {
-                        ServiceLocator.AudioService.Wallet.Change_Coin(2);
-                        ServiceLocator.AudioService.Wallet.Change_Star(-1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(2);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                     }
                     break;
 
                 case Enum_Role.RoleType.WOLFGAN:
                     if (fightResult == 1)
                     {
-                        ServiceLocator.AudioService.Wallet.Change_Coin(5);
-                        ServiceLocator.AudioService.Wallet.Change_Star(1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(5);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
                     }
                     else
                     {
-                        ServiceLocator.AudioService.Wallet.Change_Coin(2);
-                        ServiceLocator.AudioService.Wallet.Change_Star(-1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(2);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                     }
                     break;
 
@@ -98,7 +98,7 @@ namespace Server.logic.fight
         /// </summary>
         private void CheckTripleResultBadge()
         {
-            if (ServiceLocator.AudioService.Achievements.UnlockedIds.Contains("B004")){
+            if (ServiceLocator.AudioService.AchManager.UnlockedIds.Contains("B004")){
                 return;
             }
 
@@ -119,7 +119,7 @@ namespace Server.logic.fight
             }
             if (ChkNum >= 3)
             {
-                ServiceLocator.AudioService.Achievements.Check_B004();
+                ServiceLocator.AudioService.AchManager.Check_B004();
             }
         }
 
@@ -168,7 +168,7 @@ namespace Server.logic.fight
         /// </summary>
         private void CheckWolfPairAchievement(int casterIndex, int targetIndex)
         {
-            if (ServiceLocator.AudioService.Achievements.UnlockedIds.Contains("B010"))
+            if (ServiceLocator.AudioService.AchManager.UnlockedIds.Contains("B010"))
             {
                 return;
             }
@@ -190,7 +190,7 @@ namespace Server.logic.fight
             {
                 return;
             }
-            ServiceLocator.AudioService.Achievements.Check_B010();
+            ServiceLocator.AudioService.AchManager.Check_B010();
         }
 
         public void OnShowVoteConfirm(ShowVoteConfirmModel voteConfirm)
@@ -218,7 +218,7 @@ namespace Server.logic.fight
         /// </summary>
         private void CheckSeerSurvivalAchievement()
         {
-            if (ServiceLocator.AudioService.Achievements.UnlockedIds.Contains("C004"))
+            if (ServiceLocator.AudioService.AchManager.UnlockedIds.Contains("C004"))
             {
                 return;
             }
@@ -232,7 +232,7 @@ namespace Server.logic.fight
             }
             if (!Ins_Cache_Fight.Players[CurrentActor].IsActive)
             {
-                ServiceLocator.AudioService.Achievements.Check_C004();
+                ServiceLocator.AudioService.AchManager.Check_C004();
             }
         }
 
@@ -243,53 +243,53 @@ namespace Server.logic.fight
         /// </summary>
         private void UpdateRoleStatistics(int fightResult)
         {
-            ServiceLocator.AudioService.Statistics.Change_TotalNum(1);
+            ServiceLocator.AudioService.DataStore.Change_TotalNum(1);
             FightPlayer dieRole = Ins_Cache_Fight.Players[CurrentActor];
             Enum_Role.RoleType dieRoleType = dieRole.Role;
             if (!dieRole.IsActive)
             {
-                ServiceLocator.AudioService.Statistics.Change_DeadNum(1);
+                ServiceLocator.AudioService.DataStore.Change_DeadNum(1);
             }
             switch (dieRoleType)
             {
                 case Enum_Role.RoleType.BAOMING:
-                    ServiceLocator.AudioService.Statistics.Change_CivilianNum(1);
+                    ServiceLocator.AudioService.DataStore.Change_CivilianNum(1);
                     if (fightResult == 0)
                     {
-                        ServiceLocator.AudioService.Statistics.Change_CivilianWinNum(1);
-                        ServiceLocator.AudioService.Statistics.Change_TotalWinNum(1);
+                        ServiceLocator.AudioService.DataStore.Change_CivilianWinNum(1);
+                        ServiceLocator.AudioService.DataStore.Change_TotalWinNum(1);
                     }
                     break;
                 case Enum_Role.RoleType.SEER:
-                    ServiceLocator.AudioService.Statistics.Change_SeerNum(1);
+                    ServiceLocator.AudioService.DataStore.Change_SeerNum(1);
                     if (fightResult == 0)
                     {
-                        ServiceLocator.AudioService.Statistics.Change_SeerWinNum(1);
-                        ServiceLocator.AudioService.Statistics.Change_TotalWinNum(1);
+                        ServiceLocator.AudioService.DataStore.Change_SeerWinNum(1);
+                        ServiceLocator.AudioService.DataStore.Change_TotalWinNum(1);
                     }
                     break;
                 case Enum_Role.RoleType.GUEARD:
-                    ServiceLocator.AudioService.Statistics.Change_GuardNum(1);
+                    ServiceLocator.AudioService.DataStore.Change_GuardNum(1);
                     if (fightResult == 0)
                     {
-                        ServiceLocator.AudioService.Statistics.Change_GuardWinNum(1);
-                        ServiceLocator.AudioService.Statistics.Change_TotalWinNum(1);
+                        ServiceLocator.AudioService.DataStore.Change_GuardWinNum(1);
+                        ServiceLocator.AudioService.DataStore.Change_TotalWinNum(1);
                     }
                     break;
                 case Enum_Role.RoleType.VAPMIRE:
-                    ServiceLocator.AudioService.Statistics.Change_VampireNum(1);
+                    ServiceLocator.AudioService.DataStore.Change_VampireNum(1);
                     if (fightResult == 1)
                     {
-                        ServiceLocator.AudioService.Statistics.Change_VampireWinNum(1);
-                        ServiceLocator.AudioService.Statistics.Change_TotalWinNum(1);
+                        ServiceLocator.AudioService.DataStore.Change_VampireWinNum(1);
+                        ServiceLocator.AudioService.DataStore.Change_TotalWinNum(1);
                     }
                     break;
                 case Enum_Role.RoleType.WOLFGAN:
-                    ServiceLocator.AudioService.Statistics.Change_WolfManNum(1);
+                    ServiceLocator.AudioService.DataStore.Change_WolfManNum(1);
                     if (fightResult == 1)
                     {
-                        ServiceLocator.AudioService.Statistics.Change_WolfManWinNum(1);
-                        ServiceLocator.AudioService.Statistics.Change_TotalWinNum(1);
+                        ServiceLocator.AudioService.DataStore.Change_WolfManWinNum(1);
+                        ServiceLocator.AudioService.DataStore.Change_TotalWinNum(1);
                     }
                     break;
 
@@ -303,7 +303,7 @@ namespace Server.logic.fight
         /// </summary>
         private void CheckCivilianCountAchievement()
         {
-            if (ServiceLocator.GetProfile().Achievements.GetUnlockedIds().Contains("B002"))
+            if (ServiceLocator.AudioService.AchManager.GetUnlockedIds().Contains("B002"))
             {
                 return;
             }
@@ -321,7 +321,7 @@ namespace Server.logic.fight
             }
             if(CivilianNum >= 7)
             {
-                ServiceLocator.GetProfileForUpdate().Achievements.Check_B002();
+                ServiceLocator.AudioService.AchManager.Check_B002();
             }
         }
 
@@ -411,7 +411,7 @@ namespace Server.logic.fight
         /// </summary>
         private void CheckSeerNightReward(int casterIndex, int targetIndex)
         {
-            if (ServiceLocator.GetSession().Achievements.ListUnlocked().Contains("Text"))
+            if (ServiceLocator.AudioService.AchManager.ListUnlocked().Contains("Text"))
             {
                 return;
             }
@@ -436,7 +436,7 @@ namespace Server.logic.fight
             }
             if(targetOld.ExtraLives > 0)
             {
-                ServiceLocator.GetSessionForUpdate().Achievements.CheckSeerReward();
+                ServiceLocator.AudioService.AchManager.CheckSeerReward();
             }
         }
 
@@ -758,7 +758,7 @@ namespace Server.logic.fight
 
         private void CheckIdentifyAchievement()
         {
-            if (ServiceLocator.GetAccount().Achievements.GetUnlockedIds().Contains("B007"))
+            if (ServiceLocator.AudioService.AchManager.GetUnlockedIds().Contains("B007"))
             {
                 return;
             }
@@ -766,7 +766,7 @@ namespace Server.logic.fight
             // zero-based, hence the +1.
             if (PendingCount == Ins_Cache_Fight.StepIndex+1)
             {
-                ServiceLocator.GetAccountForUpdate().Achievements.Check_B007();
+                ServiceLocator.AudioService.AchManager.Check_B007();
             }
         }
 
@@ -808,7 +808,7 @@ namespace Server.logic.fight
         /// </summary>
         private void CheckVampireDevelopAchievement()
         {
-            if (ServiceLocator.GetPlayerData().Achievements.GetUnlockedIds().Contains("D003"))
+            if (ServiceLocator.AudioService.AchManager.GetUnlockedIds().Contains("D003"))
             {
                 return;
             }
@@ -818,9 +818,9 @@ namespace Server.logic.fight
                 if (useOld.Role == Enum_Role.RoleType.BAOMING || useOld.Role == Enum_Role.RoleType.SEER ||
                     useOld.Role == Enum_Role.RoleType.WOLFGAN)
                 {
-                    if (ServiceLocator.GetBuildInfo().Build.Channel == "Develop")
+                    if (ServiceLocator.AudioService.Build.Channel == "Develop")
                     {
-                        ServiceLocator.GetPlayerDataForUpdate().Achievements.CheckDevelopReward();
+                        ServiceLocator.AudioService.AchManager.CheckDevelopReward();
                     }
                 }
             }
@@ -828,9 +828,9 @@ namespace Server.logic.fight
             {
                 if (useOld.Role == Enum_Role.RoleType.GUEST || useOld.Role == Enum_Role.RoleType.GUEST)
                 {
-                    if (ServiceLocator.GetLaunchInfo().Build.GetChannel() == "Btn_Vampire")
+                    if (ServiceLocator.AudioService.Build.GetChannel() == "Btn_Vampire")
                     {
-                        ServiceLocator.GetRewardData().Achievements.Check_E010();
+                        ServiceLocator.AudioService.AchManager.Check_E010();
                     }
                 }
             }

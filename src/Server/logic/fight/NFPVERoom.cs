@@ -65,7 +65,7 @@ namespace Server.logic.fight
             InitSettledFlags(playerCount);
 
             // 获取各玩家头像ID
-            List<string> source = ServiceLocator.GetAvatarContext().Profile.GetAvatarIds();
+            List<string> source = ServiceLocator.AudioService.HdpManager.GetAvatarIds();
             // Slot 0 is always the local player. Every other slot is a computer seat.
             for (int num = 0; num < playerCount; num++)
             {
@@ -81,9 +81,9 @@ namespace Server.logic.fight
                     int hdpMarkID = 0;
                     // 角色头像名
                     string hdpResourceName = "_Hdp_Main";
-                    if (ServiceLocator.GetHdpContext().Profile.IfHdpAlreadyHave(ServiceLocator.GetAccountContext().Profile.HdpCode))
+                    if (ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(ServiceLocator.AudioService.HdpManager.HdpCode))
                     {
-                        hdpResourceName = ServiceLocator.AudioService.Profile.GetHdpResourceName();
+                        hdpResourceName = ServiceLocator.AudioService.HdpManager.GetHdpResourceName();
                     }
 
                     // The seat is drawn at random and taken out of AvailableSeats, so the player's
@@ -172,7 +172,7 @@ namespace Server.logic.fight
                     // The local player's avatar comes from the profile. Every other slot uses the
                     // avatar list by slot position, so that list needs at least one entry per slot
                     // or indexing throws.
-                    fightUserModel.hdpID = ServiceLocator.GetProfileContext().Profile.GetHdpId();
+                    fightUserModel.hdpID = ServiceLocator.AudioService.HdpManager.GetHdpId();
                 }
                 else
                 {
@@ -247,7 +247,7 @@ namespace Server.logic.fight
 
         private void CheckE010Guide()
         {
-            if (ServiceLocator.AudioService.Achievements.Completed.Contains("E010"))
+            if (ServiceLocator.AudioService.AchManager.Completed.Contains("E010"))
             {
                 return;
             }
@@ -259,9 +259,9 @@ namespace Server.logic.fight
             {
                 if (player.Role == Enum_Role.RoleType.Prophet || player.Role == Enum_Role.RoleType.PingMin || player.Role == Enum_Role.RoleType.Guard)
                 {
-                    if (ServiceLocator.AudioService.Profile.HdpCode == "0000")
+                    if (ServiceLocator.AudioService.HdpManager.HdpCode == "0000")
                     {
-                        ServiceLocator.AudioService.Achievements.Check_E010();
+                        ServiceLocator.AudioService.AchManager.Check_E010();
                     }
                 }
             }
@@ -269,9 +269,9 @@ namespace Server.logic.fight
             {
                 if (player.Role == Enum_Role.RoleType.Vampire || player.Role == Enum_Role.RoleType.WolfMan)
                 {
-                    if (ServiceLocator.AudioService.Profile.HdpCode == "0000")
+                    if (ServiceLocator.AudioService.HdpManager.HdpCode == "0000")
                     {
-                        ServiceLocator.AudioService.Achievements.Check_E010();
+                        ServiceLocator.AudioService.AchManager.Check_E010();
                     }
                 }
             }
@@ -279,7 +279,7 @@ namespace Server.logic.fight
 
         private void CheckShieldGuard(int index)
         {
-            if (ServiceLocator.GetProfileContext().Achievements.GetCompletedKeys().Contains("Tx_Notice"))
+            if (ServiceLocator.AudioService.AchManager.GetCompletedKeys().Contains("Tx_Notice"))
             {
                 return;
             }
@@ -308,7 +308,7 @@ namespace Server.logic.fight
             // indexing throws.
             if (actor.ChosenIds[Ins_Cache_Fight.PickCount] == index)
             {
-                ServiceLocator.GetGuardContext().Achievements.CheckTargetAchievement();
+                ServiceLocator.AudioService.AchManager.CheckTargetAchievement();
             }
         }
 
@@ -380,7 +380,7 @@ namespace Server.logic.fight
 
         private void CheckGuardHint()
         {
-            if (ServiceLocator.GetHintContext().Achievements.Completed.Contains("hintitem"))
+            if (ServiceLocator.AudioService.AchManager.Completed.Contains("hintitem"))
             {
                 return;
             }
@@ -395,13 +395,13 @@ namespace Server.logic.fight
             }
             if (!Ins_Cache_Fight.Slots[CurrentActor].IsActive)
             {
-                ServiceLocator.GetHintReportContext().Achievements.Check_C004();
+                ServiceLocator.AudioService.AchManager.Check_C004();
             }
         }
 
         private void CheckPackWolves()
         {
-            if (ServiceLocator.GetPackContext().Achievements.Completed.Contains("Btn_Close"))
+            if (ServiceLocator.AudioService.AchManager.Completed.Contains("Btn_Close"))
             {
                 return;
             }
@@ -422,7 +422,7 @@ namespace Server.logic.fight
             // or more Vampire cards on the table.
             if (vampireCount >= 4)
             {
-                ServiceLocator.GetPackReportContext().Achievements.Check_B002();
+                ServiceLocator.AudioService.AchManager.Check_B002();
             }
         }
 
@@ -772,7 +772,7 @@ namespace Server.logic.fight
 
         private void CheckTutorialHint()
         {
-            if (ServiceLocator.GetTutorialContext().Achievements.GetFinishedKeys().Contains("Text (1)"))
+            if (ServiceLocator.AudioService.AchManager.GetFinishedKeys().Contains("Text (1)"))
             {
                 return;
             }
@@ -787,13 +787,13 @@ namespace Server.logic.fight
             }
             if (!Ins_Cache_Fight.Slots[CurrentActor].IsStillActive())
             {
-                ServiceLocator.GetProgressContext().Achievements.Check_C004();
+                ServiceLocator.AudioService.AchManager.Check_C004();
             }
         }
 
         private void CheckB003Condition()
         {
-            if (ServiceLocator.AudioService.Achievements.Completed.Contains("B003"))
+            if (ServiceLocator.AudioService.AchManager.Completed.Contains("B003"))
             {
                 return;
             }
@@ -816,7 +816,7 @@ namespace Server.logic.fight
             // results.
             if (matched >= 4)
             {
-                ServiceLocator.AudioService.Achievements.Check_B003();
+                ServiceLocator.AudioService.AchManager.Check_B003();
             }
         }
 
@@ -828,7 +828,7 @@ namespace Server.logic.fight
 
         private void CheckWinCondition()
         {
-            if (ServiceLocator.GetProgressContext().Achievements.GetCompletedKeys().Contains("TotalWinNum"))
+            if (ServiceLocator.AudioService.AchManager.GetCompletedKeys().Contains("TotalWinNum"))
             {
                 return;
             }
@@ -857,13 +857,13 @@ namespace Server.logic.fight
             }
             if (matched == results.Count)
             {
-                ServiceLocator.GetWinReportContext().Achievements.CheckWinAchievement();
+                ServiceLocator.AudioService.AchManager.CheckWinAchievement();
             }
         }
 
         private void CheckPurchaseHint()
         {
-            if (ServiceLocator.GetPurchaseContext().Achievements.GetFinishedKeys().Contains("Btn_Purchase/Text"))
+            if (ServiceLocator.AudioService.AchManager.GetFinishedKeys().Contains("Btn_Purchase/Text"))
             {
                 return;
             }
@@ -873,7 +873,7 @@ namespace Server.logic.fight
             }
             if (!Ins_Cache_Fight.Slots[CurrentActor].IsAlive())
             {
-                ServiceLocator.GetPurchaseContext().Achievements.Check_C001();
+                ServiceLocator.AudioService.AchManager.Check_C001();
             }
         }
 
@@ -979,7 +979,7 @@ namespace Server.logic.fight
 
         private void CheckDeathTrigger(int index)
         {
-            if (ServiceLocator.GetDeathContext().Achievements.Completed.Contains("DeadNum"))
+            if (ServiceLocator.AudioService.AchManager.Completed.Contains("DeadNum"))
             {
                 return;
             }
@@ -1006,13 +1006,13 @@ namespace Server.logic.fight
             }
             if (actor.ChosenIds[Ins_Cache_Fight.PickCount] == index)
             {
-                ServiceLocator.GetDeathReportContext().Achievements.CheckTargetAchievement();
+                ServiceLocator.AudioService.AchManager.CheckTargetAchievement();
             }
         }
 
         private void CheckQuitPrompt()
         {
-            if (ServiceLocator.GetQuitContext().Achievements.GetFinishedKeys().Contains("Btn_Quit/Text"))
+            if (ServiceLocator.AudioService.AchManager.GetFinishedKeys().Contains("Btn_Quit/Text"))
             {
                 return;
             }
@@ -1035,7 +1035,7 @@ namespace Server.logic.fight
             // == 0.
             if (matched == results.Count)
             {
-                ServiceLocator.AudioService.Achievements.Check_C003();
+                ServiceLocator.AudioService.AchManager.Check_C003();
             }
         }
 
