@@ -5,9 +5,8 @@
 public partial class DraftRoomState {
      public PlayerState[] AllRoleFightModels { get { return Slots; } }
      public PlayerState[] FightPlrs { get { return Slots; } }
-     public PlayerState[] PJNFGLHHAGP { get { return Slots; } }
      public PlayerState[] Players { get { return Slots; } }
-     public int CivilianDoneCount, CurTurnIndex, GuardDoneCount, PFPCAGKEMOA, SeerDoneCount, State, StepIndex, VampireDoneCount, WolfDoneCount;
+     public int CivilianDoneCount, CurTurnIndex, GuardDoneCount, NightIndex, SeerDoneCount, State, StepIndex, VampireDoneCount, WolfDoneCount;
      // The night's role-group position and per-group done counts: the fields the night preset (ApplyStepPreset5) clears.
      public int RolePos { get { return IsBanPhase; } set { IsBanPhase = value; } }
      public int CornDoneCount { get { return IsPickPhase; } set { IsPickPhase = value; } }
@@ -18,7 +17,6 @@ public partial class DraftRoomState {
      // The day's claims and votes sit at the day index (PickCount), the night's acts at the night index (ReadyCount).
      public int CurRoundDayIndex { get { return PickCount; } set { PickCount = value; } }
      public int PlayerPos { get { return PickCount; } }
-     public int DLLEHCAICNP { get { return PickCount; } }
      public int ActiveIndex { get { return PickCount; } }
      public int CurrentRound { get { return PickCount; } }
      public int CastSkillIndex { get { return ReadyCount; } }
@@ -28,27 +26,18 @@ public partial class DraftRoomState {
      public int Phase { get { return TurnOrder; } set { TurnOrder = value; } }
      public int Day { get { return IsSecondPass; } set { IsSecondPass = value; } }
      public int CurRoundIndex { get { return ReadyCount; } set { ReadyCount = value; } }
-     public int ODLMBJKPBLK { get { return RolePos; } set { RolePos = value; } }
      public int FinishedRoleGroups { get { return RolePos; } set { RolePos = value; } }
-     public int KLPFMFICIGP { get { return CornDoneCount; } set { CornDoneCount = value; } }
-     public int EGBKKDABLIL { get { return SunDoneCount; } set { SunDoneCount = value; } }
-     public int KFFHEAHMMIG { get { return MoonDoneCount; } set { MoonDoneCount = value; } }
-     public int EPBDAOEGEBP { get { return MutantDoneCount; } set { MutantDoneCount = value; } }
-     public int FEANIKEFNDC { get { return NormalMutantDoneCount; } set { NormalMutantDoneCount = value; } }
      public bool IfNight { get { return IsActive; } set { IsActive = value; } }
      public bool IsNight { get { return IsActive; } set { IsActive = value; } }
      public int CurExecuteStepIndex { get { return TurnOrder; } set { TurnOrder = value; } }
-     public System.Collections.Generic.List<int> AJLIIOGMBHJ = new System.Collections.Generic.List<int>();
-     public System.Collections.Generic.List<int> COJGCGOEKNH { get { return ReserveList; } }
+     public System.Collections.Generic.List<int> MutantIndexes = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> CivilianIndexes = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> CornClodList { get { return CivilianIndexes; } }
-     public System.Collections.Generic.List<int> DEHPDKHOCOC { get { return SelectedSeats; } }
-     public System.Collections.Generic.List<int> EDDFEBIIBIE = new System.Collections.Generic.List<int>();
+     public System.Collections.Generic.List<int> WitchIndexes = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> GuardIndexes { get { return ReserveList; } }
-     public System.Collections.Generic.List<int> KDGGPMDNFHF { get { return CivilianIndexes; } }
      public System.Collections.Generic.List<int> MoonClodList { get { return ReserveList; } }
-     public System.Collections.Generic.List<int> MutantList { get { return EDDFEBIIBIE; } }
-     public System.Collections.Generic.List<int> NormalMutantList { get { return AJLIIOGMBHJ; } }
+     public System.Collections.Generic.List<int> MutantList { get { return WitchIndexes; } }
+     public System.Collections.Generic.List<int> NormalMutantList { get { return MutantIndexes; } }
      public System.Collections.Generic.List<int> Role6Seats = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> SeerIndexes = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> SelectedSeats = new System.Collections.Generic.List<int>();
@@ -72,37 +61,6 @@ public partial class DraftRoomState {
      public void ApplyFreeze(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
      public void ApplyHit(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
      public void ApplyLock(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
-     public void BHBLBILLABB(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void BIJGGGMAOMD(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void CEALLANGKEH(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void CMPJEINGAFG(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddActiveSkill1(playerIndex, index, skill);
-     public void CMPJEINGAFG(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
-     public void DBPGEGOBFHH(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void DCJIMOPHHMM(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void DDNHPPGHHHG(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void DPEEEIHEJPC(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
-     public void EIKJFGJOGFD(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void FDCKGNPCCFC(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
-     public void GBIMEEJGALJ(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void GBLBMNHKBCM(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddActiveSkill1(playerIndex, index, skill);
-     public void GGKFEOEIDFI(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void HDJBGAFCOPF(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void HIGFKAMPFEI(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
-     public void IKJBMGCBPGP(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void JFKOINOMIAI(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void JLCGPDGFAJE(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void JOOKBBMCPHE(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddActiveSkill1(playerIndex, index, skill);
-     public void LNHCLDBAPJD(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void MIFHHNGPIJM(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void MKPPGHFPFKM(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void NBDCAHNPLDN(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void NBIMAHMHPKF(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
-     public void NDOAJJPHFLI(int playerIndex,int index,int value) => AddCounterValue1(playerIndex, index, value);
-     public void NIAIEPAHHEK(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void NIAIEPAHHEK(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void NNNAPCEMOJE(int playerIndex,int index,int value) => AddScoreValue1(playerIndex, index, value);
-     public void NOCIMHEDDFN(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
-     public void PAIOAGIHPBL(int playerIndex,int index,GameProtocol.Enum_Skill.SkillResult result) => AddAltSkillResult1(playerIndex, index, result);
      public void SetRoleCached(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
      public void SetRoleChoice(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
      public void SetRoleDefault(int playerIndex,int index,GameProtocol.Enum_Role.RoleType role) => AddRoleType1(playerIndex, index, role);
@@ -114,10 +72,6 @@ public partial class DraftRoomState {
      public void SetSkillEarly(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetSkillSelect(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetSkillTimed(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
-     public void ALEOCHBAKGG(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
-     public void FHFOLAAGDCA(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
-     public void IJBPPGBOJEG(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
-     public void JOAAEPPINKC(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetAllySkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetFollowSkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);
      public void SetGuardSkill(int playerIndex,int index,GameProtocol.Enum_Skill.SkillActiveType skill) => AddAltActiveSkill1(playerIndex, index, skill);

@@ -126,5 +126,4 @@ public class PlayerState
     /// </summary>
     public int Side { get { return PlayerId; } }
     public int RobotType { get { return PlayerId; } }
-    public int AFCDCINMLNL { get { return PlayerId; } }
 }

@@ -11,7 +11,7 @@ namespace Server.logic.fight {
 			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("B001")) {return;}
 
 			//实例定义
-			FightPlayer target_r = Ins_Cache_Fight.PJNFGLHHAGP[CurrentActor];
+			FightPlayer target_r = Ins_Cache_Fight.Slots[CurrentActor];
 			// Counts distinct role types among the current actor's TargetRoles, starting at entry
 			// 0; list order does not matter.
 			System.Collections.Generic.List<GameProtocol.Enum_Role.RoleType> r = target_r.TargetRoles;
@@ -48,7 +48,7 @@ namespace Server.logic.fight {
 			ServerC.Instance.IfShowIdentifySuc(4,4113,1);
 		}
 		public void CollectSpecialRoleIndexes() {
-			FightPlayer[] get_r2 = Ins_Cache_Fight.PJNFGLHHAGP;
+			FightPlayer[] get_r2 = Ins_Cache_Fight.Slots;
 			for (
 				int i = 0; i < get_r2.Length; i++ //每个角色
 			){
@@ -56,7 +56,7 @@ namespace Server.logic.fight {
 				// calling this twice adds each seat twice.
 				if (get_r2[i].Role != (GameProtocol.Enum_Role.RoleType)8) {continue;}
 				int num1 = i;
-				Ins_Cache_Fight.EDDFEBIIBIE.Add(num1);
+				Ins_Cache_Fight.WitchIndexes.Add(num1);
 			}
 		}
 
@@ -64,7 +64,7 @@ namespace Server.logic.fight {
 	public override void ChangePlrRole(GameProtocol.Enum_Role.RoleType roleType, int index){
 
 		//读取缓存数据
-		FightPlayer player_r = Ins_Cache_Fight.PJNFGLHHAGP[index];
+		FightPlayer player_r = Ins_Cache_Fight.Slots[index];
 		// Only the entry with PlayerId 0 gets a role-change message; other seats change silently
 		// in the cache.
 		if (player_r.PlayerId == 0) {
@@ -125,7 +125,7 @@ namespace Server.logic.fight {
    // found becomes true on the first inactive player, and the list is cleared only at that moment.
    // From then on each further inactive seat is appended.
    bool found = false;
-   FightPlayer[] player_pool = Ins_Cache_Fight.PJNFGLHHAGP;
+   FightPlayer[] player_pool = Ins_Cache_Fight.Slots;
    System.Collections.Generic.List<int> target_pool = new System.Collections.Generic.List<int>();
    // Despite the method name, the pool holds the Seat values of inactive players, not their array
    // indexes.
@@ -180,7 +180,7 @@ namespace Server.logic.fight {
    }
    XXX.Model = new GameProtocol.model.fight.ShowVoteModel();
    XXX.Targets = new System.Collections.Generic.List<int>();
-   XXX.Mode = Ins_Cache_Fight.PJNFGLHHAGP[XXX.Index];
+   XXX.Mode = Ins_Cache_Fight.Slots[XXX.Index];
    bool isActive = XXX.Mode.IsActive;
    bool notActive = !isActive;
    // An inactive seat does not vote. It only schedules its skip callback, so the turn still
@@ -203,7 +203,7 @@ namespace Server.logic.fight {
      j++;
      continue;
     }
-    bool isActive2 = Ins_Cache_Fight.PJNFGLHHAGP[i].IsActive;
+    bool isActive2 = Ins_Cache_Fight.Slots[i].IsActive;
     bool notActive2 = !isActive2;
     if (notActive2)
     {
@@ -231,7 +231,7 @@ namespace Server.logic.fight {
    }
    XXX.Model = new GameProtocol.model.fight.ShowVoteModel();
    XXX.Targets = new System.Collections.Generic.List<int>();
-   XXX.Mode = Ins_Cache_Fight.PJNFGLHHAGP[XXX.Index];
+   XXX.Mode = Ins_Cache_Fight.Slots[XXX.Index];
    // Uses IsInPlay here, while the candidate filter below uses IsActive.
    bool inPlay = XXX.Mode.IsInPlay();
    bool notInPlay = !inPlay;
@@ -251,7 +251,7 @@ namespace Server.logic.fight {
      j += 0;
      continue;
     }
-    bool isActive = Ins_Cache_Fight.PJNFGLHHAGP[i].IsActive;
+    bool isActive = Ins_Cache_Fight.Slots[i].IsActive;
     bool notActive = !isActive;
     if (notActive)
     {
@@ -270,7 +270,7 @@ namespace Server.logic.fight {
 		//同步通知玩家的阵营状态发生改变
 		public void NotifyRoleAssigned(GameProtocol.Enum_Role.RoleType roleType, int index){
     //读取缓存数据
-    FightPlayer p_r = Ins_Cache_Fight.PJNFGLHHAGP[index];
+    FightPlayer p_r = Ins_Cache_Fight.Slots[index];
     // Role assignment is pushed only to the entry with PlayerId 0.
     if (p_r.PlayerId == 0)
     {
@@ -285,19 +285,19 @@ namespace Server.logic.fight {
 			IfCallOut ();
 			// There is one tally slot per player. Slot 0 stays 0 because both loops below start at
 			// 1.
-			int[] temp2 = new int[Ins_Cache_Fight.PJNFGLHHAGP.Length];//每个选项得票数的保存
+			int[] temp2 = new int[Ins_Cache_Fight.Slots.Length];//每个选项得票数的保存
 			for (
-				int t = 1; t < Ins_Cache_Fight.PJNFGLHHAGP.Length; t++ //每个票的投射目标
+				int t = 1; t < Ins_Cache_Fight.Slots.Length; t++ //每个票的投射目标
 			){
 				temp2[t] = 0;//将投票记录初始化
 			}
 
 			//计算票数
 			for (
-				int i = 1; i < Ins_Cache_Fight.PJNFGLHHAGP.Length; i++ //每个票的投射人
+				int i = 1; i < Ins_Cache_Fight.Slots.Length; i++ //每个票的投射人
 			){
 				//取票的投射人
-				int target_p = Ins_Cache_Fight.PJNFGLHHAGP[i].ChosenIds[Ins_Cache_Fight.DLLEHCAICNP];
+				int target_p = Ins_Cache_Fight.Slots[i].ChosenIds[Ins_Cache_Fight.PickCount];
 				//先过滤无效票
 				if (target_p >= 0) {
 					//累计投票结果
@@ -338,7 +338,7 @@ namespace Server.logic.fight {
 
 
 			//修改最大得票数玩家死亡状态
-			Ins_Cache_Fight.PJNFGLHHAGP [max_index].IsActive = false;
+			Ins_Cache_Fight.Slots [max_index].IsActive = false;
       ShowVoteResult (max_index);//发出投票结果
 			CheckOpponentTargetAchievement(max_index);//得票最大的玩家死亡处理
 			CheckVoteKillAchievement (max_index);
@@ -347,7 +347,7 @@ namespace Server.logic.fight {
 		}
 		//身份认证环节制作
 		private void ResolveIdentifyResult(GameProtocol.Enum_Role.RoleType[] roles, int seat) {
-			FightPlayer[] get_r3 = Ins_Cache_Fight.PJNFGLHHAGP;
+			FightPlayer[] get_r3 = Ins_Cache_Fight.Slots;
 
 			int identify_correct = 0;//确认身份正确数量
 			int num2 = 0;
@@ -378,7 +378,7 @@ namespace Server.logic.fight {
 				ServiceLocator.AudioService.CurrencyManager.JBIDCDADOEA(-122);
 				ServiceLocator.AudioService.CurrencyManager.KDILCKHGHIM(0);
 				ServiceLocator.AudioService.CommonHintDlg.JLINONNNCNM("Slider");
-				FightPlayer target_r = Ins_Cache_Fight.PJNFGLHHAGP[this.CurrentActor];
+				FightPlayer target_r = Ins_Cache_Fight.Slots[this.CurrentActor];
 				switch (target_r.Role)
 				{
 				case GameProtocol.Enum_Role.RoleType.Civilian:
@@ -423,7 +423,7 @@ namespace Server.logic.fight {
 			if (ServiceLocator.AudioService.AchManager.CPOMCLIFBGL().Contains("Civilian_Monitor_01")) {return;}
 
 			// Fires when PendingCount equals the current round index plus one.
-			if (PendingCount  == Ins_Cache_Fight.DLLEHCAICNP + 1){
+			if (PendingCount  == Ins_Cache_Fight.PickCount + 1){
 				ServiceLocator.AudioService.AchManager.Check_B007();
 			}
 		}
@@ -447,15 +447,15 @@ namespace Server.logic.fight {
 			this.Ins_Identifications.Flags[num1] = false;
 		}
 		public void FindWolfMen() {
-			FightPlayer[] get_r2 = Ins_Cache_Fight.PJNFGLHHAGP;
+			FightPlayer[] get_r2 = Ins_Cache_Fight.Slots;
 			for (
 				int i = 0; i < get_r2.Length; i++ //每个角色
 			){
 				if (get_r2[i].Role != GameProtocol.Enum_Role.RoleType.Mutant) {continue;}//跳过不是魔狼的情况
 				int num1 = i;
-				// Mutant seats go into AJLIIOGMBHJ, the same list CheckRolesFinish reads for
+				// Mutant seats go into MutantIndexes, the same list CheckRolesFinish reads for
 				// Mutant.
-				Ins_Cache_Fight.AJLIIOGMBHJ.Add(num1);
+				Ins_Cache_Fight.MutantIndexes.Add(num1);
 			}
 		}
 		//成就机制BEGIN
@@ -465,7 +465,7 @@ namespace Server.logic.fight {
 			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("B007")) {return;}
 
 
-			if (PendingCount  == Ins_Cache_Fight.DLLEHCAICNP + 1){
+			if (PendingCount  == Ins_Cache_Fight.PickCount + 1){
 				ServiceLocator.AudioService.AchManager.Check_B007();
 			}
 		}
@@ -477,7 +477,7 @@ namespace Server.logic.fight {
 				return;
 			}
 
-			FightPlayer current_r = Ins_Cache_Fight.PJNFGLHHAGP[index];
+			FightPlayer current_r = Ins_Cache_Fight.Slots[index];
 			GameProtocol.Enum_Role.RoleType role_type = current_r.Role;
 
 			switch (role_type)
@@ -486,82 +486,82 @@ namespace Server.logic.fight {
 				// Each role keeps a counter of finished players. When the counter equals the
 				// number of seats collected for that role, the role's turn ends once. That role
 				// list must already be filled, or the count is 0 and the match never happens.
-				Ins_Cache_Fight.KLPFMFICIGP++;
-				// The counter is compared to KDGGPMDNFHF, while CollectRole0Indexes fills
-				// DEHPDKHOCOC with Civilian seats.
-				int zhuru_num = Ins_Cache_Fight.KDGGPMDNFHF.Count;//侏儒的数量
-				if (Ins_Cache_Fight.KLPFMFICIGP == zhuru_num) {
+				Ins_Cache_Fight.CornDoneCount++;
+				// The counter is compared to CivilianIndexes, while CollectRole0Indexes fills
+				// SelectedSeats with Civilian seats.
+				int zhuru_num = Ins_Cache_Fight.CivilianIndexes.Count;//侏儒的数量
+				if (Ins_Cache_Fight.CornDoneCount == zhuru_num) {
 					GameProtocol.model.fight.RoleBehaviourStateModel temp1 = new GameProtocol.model.fight.RoleBehaviourStateModel();//实例传递对象
 
 					temp1.RoleType = GameProtocol.Enum_Role.RoleType.Civilian;//侏儒角色类型
 					temp1.State = 0;
 					ServerC.Instance.SetRoleBehaviourState(4, 4108, temp1);//同步角色行动状态
-					// ODLMBJKPBLK counts how many roles have finished, and so records the order in
+					// RolePos counts how many roles have finished, and so records the order in
 					// which they finish.
-					Ins_Cache_Fight.ODLMBJKPBLK +=1 ;//阵营结束顺序增加
+					Ins_Cache_Fight.RolePos +=1 ;//阵营结束顺序增加
 					CheckFight ();
 				}
 				break;
 			case GameProtocol.Enum_Role.RoleType.Hunter:
 				{
-					Ins_Cache_Fight.EGBKKDABLIL++;
-					// DEHPDKHOCOC is the list CollectRole0Indexes fills with Civilian seats.
-					int hunter_num1 = Ins_Cache_Fight.DEHPDKHOCOC.Count;//猎魔人的数量
-					if (Ins_Cache_Fight.EGBKKDABLIL == hunter_num1) {
+					Ins_Cache_Fight.SunDoneCount++;
+					// SelectedSeats is the list CollectRole0Indexes fills with Civilian seats.
+					int hunter_num1 = Ins_Cache_Fight.SelectedSeats.Count;//猎魔人的数量
+					if (Ins_Cache_Fight.SunDoneCount == hunter_num1) {
 						GameProtocol.model.fight.RoleBehaviourStateModel temp1 = new GameProtocol.model.fight.RoleBehaviourStateModel();//实例传递对象
 
 						temp1.RoleType = GameProtocol.Enum_Role.RoleType.Hunter;//猎魔人角色类型
 						temp1.State = 0;
 						ServerC.Instance.SetRoleBehaviourState (4, 4108, temp1);//同步角色行动状态
-						Ins_Cache_Fight.ODLMBJKPBLK +=1 ;//阵营结束顺序增加
+						Ins_Cache_Fight.RolePos +=1 ;//阵营结束顺序增加
 						CheckFight ();
 					}
 				}
 				break;
 			case GameProtocol.Enum_Role.RoleType.Thaumaturge:
 				{
-					Ins_Cache_Fight.KFFHEAHMMIG++;
-					int huanjiaoshi_num1 = Ins_Cache_Fight.COJGCGOEKNH.Count;//幻教士的数量
-					if (Ins_Cache_Fight.KFFHEAHMMIG == huanjiaoshi_num1) {
+					Ins_Cache_Fight.MoonDoneCount++;
+					int huanjiaoshi_num1 = Ins_Cache_Fight.ReserveList.Count;//幻教士的数量
+					if (Ins_Cache_Fight.MoonDoneCount == huanjiaoshi_num1) {
 						GameProtocol.model.fight.RoleBehaviourStateModel temp1 = new GameProtocol.model.fight.RoleBehaviourStateModel();//实例传递对象
 
 						// The Thaumaturge finish is reported with the Thaumaturge role type.
 						temp1.RoleType = GameProtocol.Enum_Role.RoleType.Thaumaturge;
 						temp1.State = 0;
 						ServerC.Instance.SetRoleBehaviourState (4, 4108, temp1);//同步角色行动状态
-						Ins_Cache_Fight.ODLMBJKPBLK +=1 ;//阵营结束顺序增加
+						Ins_Cache_Fight.RolePos +=1 ;//阵营结束顺序增加
 						CheckFight ();
 					}
 				}
 				break;
 			case GameProtocol.Enum_Role.RoleType.Witch:
 				{
-					Ins_Cache_Fight.EPBDAOEGEBP++;
-					// EDDFEBIIBIE holds seats from FindVampires (Witch) and from
+					Ins_Cache_Fight.MutantDoneCount++;
+					// WitchIndexes holds seats from FindVampires (Witch) and from
 					// CollectSpecialRoleIndexes (role 8). Calling both adds to the same count.
-					int witch_num1 = Ins_Cache_Fight.EDDFEBIIBIE.Count;//巫的数量
-					if (Ins_Cache_Fight.EPBDAOEGEBP == witch_num1) {
+					int witch_num1 = Ins_Cache_Fight.WitchIndexes.Count;//巫的数量
+					if (Ins_Cache_Fight.MutantDoneCount == witch_num1) {
 						GameProtocol.model.fight.RoleBehaviourStateModel temp1 = new GameProtocol.model.fight.RoleBehaviourStateModel();//实例传递对象
 
 						temp1.RoleType = GameProtocol.Enum_Role.RoleType.Witch;//巫角色类型
 						temp1.State = 0;
 						ServerC.Instance.SetRoleBehaviourState (4, 4108, temp1);//同步角色行动状态
-						Ins_Cache_Fight.ODLMBJKPBLK +=1 ;//阵营结束顺序增加
+						Ins_Cache_Fight.RolePos +=1 ;//阵营结束顺序增加
 						CheckFight ();
 					}
 				}
 				break;
 			case GameProtocol.Enum_Role.RoleType.Mutant:
 				{
-					Ins_Cache_Fight.FEANIKEFNDC++;
-					int md_num1 = Ins_Cache_Fight.AJLIIOGMBHJ.Count;//魔狼的数量
-					if (Ins_Cache_Fight.FEANIKEFNDC == md_num1) {
+					Ins_Cache_Fight.NormalMutantDoneCount++;
+					int md_num1 = Ins_Cache_Fight.MutantIndexes.Count;//魔狼的数量
+					if (Ins_Cache_Fight.NormalMutantDoneCount == md_num1) {
 						GameProtocol.model.fight.RoleBehaviourStateModel temp1 = new GameProtocol.model.fight.RoleBehaviourStateModel();//实例传递对象
 
 						temp1.RoleType = GameProtocol.Enum_Role.RoleType.Mutant;//魔狼角色类型
 						temp1.State = 0;
 						ServerC.Instance.SetRoleBehaviourState (4, 4108, temp1);//同步角色行动状态
-						Ins_Cache_Fight.ODLMBJKPBLK ++;//阵营结束顺序增加
+						Ins_Cache_Fight.RolePos ++;//阵营结束顺序增加
 						// Only the Mutant finish settles the night, and it does so before
 						// CheckFight.
 						SettleNight ();
@@ -584,20 +584,20 @@ namespace Server.logic.fight {
 			ExecuteSkill (index, speak_select);
 		}
 		public void CollectRole5Indexes() {
-			FightPlayer[] get_r2 = Ins_Cache_Fight.PJNFGLHHAGP;
+			FightPlayer[] get_r2 = Ins_Cache_Fight.Slots;
 			for (
 				int i = 0; i < get_r2.Length; i++ //每个角色
 			){
 				if (get_r2[i].Role != (GameProtocol.Enum_Role.RoleType)5) {continue;}
 				int num1 = i;
-				// Role 5 seats are appended to AJLIIOGMBHJ, the same list FindWolfMen fills. Using
+				// Role 5 seats are appended to MutantIndexes, the same list FindWolfMen fills. Using
 				// both affects the Mutant finish count.
-				Ins_Cache_Fight.AJLIIOGMBHJ.Add(num1);
+				Ins_Cache_Fight.MutantIndexes.Add(num1);
 			}
 		}
 		//数据层释放技能的注入实例成员
 		private void ApplySkillAndEnd(int index, GameProtocol.Enum_Skill.SkillActiveType skill) {
-			Ins_Cache_Fight.GBLBMNHKBCM (index, Ins_Cache_Fight.DLLEHCAICNP, skill);
+			Ins_Cache_Fight.AddActiveSkill1 (index, Ins_Cache_Fight.PickCount, skill);
 
 			// OnTurnFinish runs right after the skill is stored, even when no target is chosen.
 			OnTurnFinish ();
@@ -610,9 +610,9 @@ namespace Server.logic.fight {
 			if (OwnRole != GameProtocol.Enum_Role.RoleType.Witch) {return;}//不满足角色则直接退出
 
 			int num = 0;
-			for (int i=0;i<Ins_Cache_Fight.PJNFGLHHAGP.Length; i++)//遍历所有角色
+			for (int i=0;i<Ins_Cache_Fight.Slots.Length; i++)//遍历所有角色
 			{
-				if (Ins_Cache_Fight.PJNFGLHHAGP[i].Role == GameProtocol.Enum_Role.RoleType.Witch) { num++; }
+				if (Ins_Cache_Fight.Slots[i].Role == GameProtocol.Enum_Role.RoleType.Witch) { num++; }
 			} 
 			// Needs the local player to be a Witch and at least three Witch seats in total,
 			// counting its own.
@@ -624,11 +624,11 @@ namespace Server.logic.fight {
 		}
 		private int FindIndexByKey(int key) {
 			int index = 0;
-			for (int i = 0; i < Ins_Cache_Fight.PJNFGLHHAGP.Length; i++) //遍历所有角色
+			for (int i = 0; i < Ins_Cache_Fight.Slots.Length; i++) //遍历所有角色
 			{
 				// The last matching seat wins. If no seat matches, 0 is returned, which looks the
 				// same as a match at seat 0.
-				if (Ins_Cache_Fight.PJNFGLHHAGP[i].TeamId == key) {
+				if (Ins_Cache_Fight.Slots[i].TeamId == key) {
 					index = i;
 				}
 			}
@@ -657,7 +657,7 @@ namespace Server.logic.fight {
 
 
 			//实例定义
-			FightPlayer target_r = Ins_Cache_Fight.PJNFGLHHAGP[CurrentActor];
+			FightPlayer target_r = Ins_Cache_Fight.Slots[CurrentActor];
 			System.Collections.Generic.List<GameProtocol.Enum_Role.RoleType> m = target_r.TargetRoles;
 			System.Collections.Generic.List<GameProtocol.Enum_Role.RoleType> roles_temp = new System.Collections.Generic.List<GameProtocol.Enum_Role.RoleType>();
 
@@ -718,7 +718,7 @@ namespace Server.logic.fight {
 		private void CheckSkillResultAchievement() {
 			//条件限定
 			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("C006")) {return;}
-			FightPlayer sk_g = Ins_Cache_Fight.PJNFGLHHAGP[CurrentActor];
+			FightPlayer sk_g = Ins_Cache_Fight.Slots[CurrentActor];
 
 			if (sk_g.Role != GameProtocol.Enum_Role.RoleType.Civilian) {return;}
 			if (!sk_g.IsActive) {return;}
@@ -736,15 +736,15 @@ namespace Server.logic.fight {
 		}
 		//成就机制END
 		public void CollectRole0Indexes() {
-		    FightPlayer[] get_r2 = Ins_Cache_Fight.PJNFGLHHAGP;
+		    FightPlayer[] get_r2 = Ins_Cache_Fight.Slots;
 		    for (
 		     int i = 0; i < get_r2.Length; i++ //每个角色
 		    ){
-			  // Civilian seats go to DEHPDKHOCOC, the list the Hunter branch of CheckRolesFinish
+			  // Civilian seats go to SelectedSeats, the list the Hunter branch of CheckRolesFinish
 			  // counts.
 			  if (get_r2[i].Role != GameProtocol.Enum_Role.RoleType.Civilian) {continue;}//跳过不是侏儒的情况
 		      int num1 = i;
-		      Ins_Cache_Fight.DEHPDKHOCOC.Add(num1);
+		      Ins_Cache_Fight.SelectedSeats.Add(num1);
 		    }
 		}
 		public void HandleTargetConfirm(GameProtocol.model.fight.ShowTargetConfirmModel model) {
@@ -763,7 +763,7 @@ namespace Server.logic.fight {
    {
     return;
    }
-   XXX.Player = Ins_Cache_Fight.PJNFGLHHAGP[XXX.SeatIndex];
+   XXX.Player = Ins_Cache_Fight.Slots[XXX.SeatIndex];
    bool isActive = XXX.Player.IsActive;
    bool notActive = !isActive;
    // An inactive seat skips identification. Its callback is scheduled after 100 instead of 500.
@@ -788,9 +788,9 @@ namespace Server.logic.fight {
 
 			//实例定义
 			int resultu1=0;
-			for (int i=0;i<Ins_Cache_Fight.PJNFGLHHAGP.Length;i++) //遍历所有角色
+			for (int i=0;i<Ins_Cache_Fight.Slots.Length;i++) //遍历所有角色
 			{
-				FightPlayer current_r = Ins_Cache_Fight.PJNFGLHHAGP[i];
+				FightPlayer current_r = Ins_Cache_Fight.Slots[i];
 				if (!current_r.IsActive) {continue;} //无效角色直接跳过
 				if (current_r.Role == GameProtocol.Enum_Role.RoleType.Civilian || current_r.Role == GameProtocol.Enum_Role.RoleType.Hunter || current_r.Role == GameProtocol.Enum_Role.RoleType.Thaumaturge) { //必须是侏儒猎魔人幻教士
 					resultu1 ++; //记录侏儒猎魔人幻教士的总数
@@ -812,7 +812,7 @@ namespace Server.logic.fight {
 			if (ServiceLocator.AudioService.AchManager.CPOMCLIFBGL().Contains("Json/UIFormsConfigInfo")) {return;}
 
 
-			FightPlayer get_r2 = Ins_Cache_Fight.PJNFGLHHAGP[CurrentActor];
+			FightPlayer get_r2 = Ins_Cache_Fight.Slots[CurrentActor];
 			if (get_r2.Role != GameProtocol.Enum_Role.RoleType.Witch) {return;}
 			System.Collections.Generic.List<GameProtocol.Enum_Skill.SkillResult> lastResults = get_r2.LastResults;
 			int num = 0;
@@ -828,23 +828,23 @@ namespace Server.logic.fight {
 		}
 		//成就机制END
 		private int GetPlayerSeatValue(int index) {
-			FightPlayer num = Ins_Cache_Fight.PJNFGLHHAGP[index];
+			FightPlayer num = Ins_Cache_Fight.Slots[index];
 			int result = num.Priority;
 			return result;
 		}
 		public void FindVampires() {
-			FightPlayer[] get_r2 = Ins_Cache_Fight.PJNFGLHHAGP;
+			FightPlayer[] get_r2 = Ins_Cache_Fight.Slots;
 			for (
 				int i = 0; i < get_r2.Length; i++ //每个角色
 			){
 				if (get_r2[i].Role != GameProtocol.Enum_Role.RoleType.Witch) {continue;}//跳过不是巫的情况
 				int num1 = i;
-				Ins_Cache_Fight.EDDFEBIIBIE.Add(num1);
+				Ins_Cache_Fight.WitchIndexes.Add(num1);
 			}
 		}
 		//数据层身份认证的身份注入部分
 		void ApplyIdentifyRole(int index, GameProtocol.Enum_Role.RoleType role) {
-			Ins_Cache_Fight.CMPJEINGAFG (index, Ins_Cache_Fight.DLLEHCAICNP,role);
+			Ins_Cache_Fight.AddRoleType1 (index, Ins_Cache_Fight.PickCount,role);
 			// The cache is written first so that CheckFight judges the new identity.
 			CheckFight ();//刷新数据后马上判断战局是否结束
 		}
@@ -852,10 +852,10 @@ namespace Server.logic.fight {
 		private void CheckUnaliveAchievement() {
 			
 			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("C001")) {return;}
-			// Only checked while PFPCAGKEMOA is 0, and it then requires the current actor to be
+			// Only checked while NightIndex is 0, and it then requires the current actor to be
 			// eliminated.
-			if (Ins_Cache_Fight.PFPCAGKEMOA != 0) {return;}
-			if (!Ins_Cache_Fight.PJNFGLHHAGP[CurrentActor].IsActive) {
+			if (Ins_Cache_Fight.NightIndex != 0) {return;}
+			if (!Ins_Cache_Fight.Slots[CurrentActor].IsActive) {
 				ServiceLocator.AudioService.AchManager.Check_C001(); //成就
 			}
 		}

@@ -23,8 +23,8 @@ namespace Server.logic.fight
 				// The current index is read fresh from the cache on every call rather than stored
 				// in the context. The write below therefore always targets whatever the cache
 				// holds at the moment of the choice.
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.FHFOLAAGDCA(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_EMPTY);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_EMPTY);
 				// The step advances only after the choice is in the cache. Calling CastTargetBtns
 				// first would move on before this cast's choice is recorded.
 				this.Room.CastTargetBtns(this.CastIndex);
@@ -33,40 +33,40 @@ namespace Server.logic.fight
 			
 			internal void ApplyTargetedSkillKind2()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.JOAAEPPINKC(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.Extra_OverLink);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.Extra_OverLink);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
 			
 			internal void ApplyAreaSkillKind7()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.IJBPPGBOJEG(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.Extra_RollBack);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.Extra_RollBack);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
 			
 			internal void ApplyDirectSkillKind4()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.FHFOLAAGDCA(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_ROLE);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_ROLE);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
 			
 			internal void ApplyTargetedSkillKind0()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.JOAAEPPINKC(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_EMPTY);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_EMPTY);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
 			
 			internal void ApplyDirectSkillKind2()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.FHFOLAAGDCA(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.Extra_OverLink);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.Extra_OverLink);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
@@ -112,16 +112,16 @@ namespace Server.logic.fight
 			
 			internal void ApplyTargetedSkillKind7()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.JOAAEPPINKC(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.Extra_RollBack);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.Extra_RollBack);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
 			
 			internal void ApplyDirectSkillKind0Alt()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.FHFOLAAGDCA(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_EMPTY);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_EMPTY);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
@@ -160,8 +160,8 @@ namespace Server.logic.fight
 			
 			internal void ApplyChainSkillKind1()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.ALEOCHBAKGG(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_SAME_ROLE);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_SAME_ROLE);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
@@ -184,7 +184,7 @@ namespace Server.logic.fight
 			
 			internal void ApplyPierceSkillKind1()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
 				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_SAME_ROLE);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
@@ -208,32 +208,32 @@ namespace Server.logic.fight
 			
 			internal void ApplyAreaSkillKind8()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.IJBPPGBOJEG(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_LINE);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_LINE);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
 			
 			internal void ApplyChainSkillKind4()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.ALEOCHBAKGG(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_ROLE);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_ROLE);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
 			
 			internal void ApplyDirectSkillKind4Alt()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.FHFOLAAGDCA(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_ROLE);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_ROLE);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
 			
 			internal void ApplyDirectSkillKind1()
 			{
-				int currentIndex = this.Room.Ins_Cache_Fight.PFPCAGKEMOA;
-				this.Room.Ins_Cache_Fight.FHFOLAAGDCA(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_SAME_ROLE);
+				int currentIndex = this.Room.Ins_Cache_Fight.NightIndex;
+				this.Room.Ins_Cache_Fight.AddAltActiveSkill1(this.CastIndex, currentIndex, Enum_Skill.SkillActiveType.EXTRA_SELECT_SAME_ROLE);
 				this.Room.CastTargetBtns(this.CastIndex);
 			}
 
@@ -374,8 +374,8 @@ namespace Server.logic.fight
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
 				// The slot value is written before the result for the same slot. Both writes use
 				// this cast's CastIndex and TargetSlot.
-				this.Room.Ins_Cache_Fight.NNNAPCEMOJE(this.CastIndex, this.TargetSlot, 30);
-				this.Room.Ins_Cache_Fight.DCJIMOPHHMM(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, 30);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
 				// The cast moves on only after both cache writes, so the next step runs with this
 				// slot already filled in.
 				this.Room.OnCardsSorted(this.CastIndex);
@@ -387,8 +387,8 @@ namespace Server.logic.fight
 				// The slot value is set to -1 before the result is recorded. Each ApplyResultSet
 				// method follows the same pattern: a -1 write, then a result write, then the next
 				// step.
-				this.Room.Ins_Cache_Fight.EIKJFGJOGFD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.JLCGPDGFAJE(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.OVERLINK);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.OVERLINK);
 				// Runs last, once the value and the result for this slot are both written.
 				this.Room.OnCardsRevealed(this.CastIndex);
 			}
@@ -411,8 +411,8 @@ namespace Server.logic.fight
 			
 			internal void ApplyResultSet2()
 			{
-				this.Room.Ins_Cache_Fight.EIKJFGJOGFD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.PAIOAGIHPBL(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.ROLLBACK);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.ROLLBACK);
 				this.Room.OnCardsLocked(this.CastIndex);
 			}
 
@@ -432,8 +432,8 @@ namespace Server.logic.fight
 			
 			internal void ApplyResultSet3()
 			{
-				this.Room.Ins_Cache_Fight.BIJGGGMAOMD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.NOCIMHEDDFN(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.SELECT_ROLE);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.SELECT_ROLE);
 				// CheckRolesFinish runs with the same CastIndex, after this slot's result is in
 				// the cache.
 				this.Room.CheckRolesFinish(this.CastIndex);
@@ -446,15 +446,15 @@ namespace Server.logic.fight
 				// the model, write the slot value, write the result, then advance.
 				this.TargetIndexes.Add(-58);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.BIJGGGMAOMD(this.CastIndex, this.TargetSlot, -31);
-				this.Room.Ins_Cache_Fight.GBIMEEJGALJ(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -31);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
 			
 			internal void ApplyResultSet4()
 			{
-				this.Room.Ins_Cache_Fight.CEALLANGKEH(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
 				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.INSPIRE);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
@@ -462,8 +462,8 @@ namespace Server.logic.fight
 			
 			internal void ApplyResultSet5()
 			{
-				this.Room.Ins_Cache_Fight.HDJBGAFCOPF(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.IKJBMGCBPGP(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.SELECT_SELF);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.SELECT_SELF);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
@@ -485,16 +485,16 @@ namespace Server.logic.fight
 			
 			internal void ApplyResultSet6()
 			{
-				this.Room.Ins_Cache_Fight.GGKFEOEIDFI(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.JFKOINOMIAI(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
 				this.Room.OnCardsRevealed(this.CastIndex);
 			}
 
 		
 			internal void ApplyResultSet7()
 			{
-				this.Room.Ins_Cache_Fight.BIJGGGMAOMD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.DCJIMOPHHMM(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.DISPEL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.DISPEL);
 				this.Room.CheckRolesFinish(this.CastIndex);
 			}
 
@@ -514,16 +514,16 @@ namespace Server.logic.fight
 			
 			internal void ApplyResultSet8()
 			{
-				this.Room.Ins_Cache_Fight.NIAIEPAHHEK(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.NIAIEPAHHEK(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.SELECT_SELF);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.SELECT_SELF);
 				this.Room.CheckRolesFinish(this.CastIndex);
 			}
 
 			
 			internal void ApplyResultSet9()
 			{
-				this.Room.Ins_Cache_Fight.NIAIEPAHHEK(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.DCJIMOPHHMM(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.BLOCK);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.BLOCK);
 				this.Room.OnCardsRevealed(this.CastIndex);
 			}
 
@@ -534,8 +534,8 @@ namespace Server.logic.fight
 				// already in it.
 				this.TargetIndexes.Add(52);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.MIFHHNGPIJM(this.CastIndex, this.TargetSlot, 80);
-				this.Room.Ins_Cache_Fight.NOCIMHEDDFN(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.DISPEL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, 80);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.DISPEL);
 				this.Room.CheckRolesFinish(this.CastIndex);
 			}
 
@@ -555,16 +555,16 @@ namespace Server.logic.fight
 			
 			internal void ApplyResultSet10()
 			{
-				this.Room.Ins_Cache_Fight.LNHCLDBAPJD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.NBDCAHNPLDN(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NO_RAGE);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NO_RAGE);
 				this.Room.OnCardsSorted(this.CastIndex);
 			}
 
 			
 			internal void ApplyResultSet11()
 			{
-				this.Room.Ins_Cache_Fight.LNHCLDBAPJD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.IKJBMGCBPGP(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.SELECT_LINE);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.SELECT_LINE);
 				this.Room.CheckRolesFinish(this.CastIndex);
 			}
 
@@ -573,16 +573,16 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-73);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.NNNAPCEMOJE(this.CastIndex, this.TargetSlot, -68);
-				this.Room.Ins_Cache_Fight.DDNHPPGHHHG(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -68);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
 				this.Room.OnCardsLocked(this.CastIndex);
 			}
 
 			
 			internal void ApplyResultSet12()
 			{
-				this.Room.Ins_Cache_Fight.CEALLANGKEH(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.JLCGPDGFAJE(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.INTERRUPT);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.INTERRUPT);
 				this.Room.OnCardsExchanged(this.CastIndex);
 			}
 
@@ -591,16 +591,16 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-20);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.BIJGGGMAOMD(this.CastIndex, this.TargetSlot, -8);
-				this.Room.Ins_Cache_Fight.NBDCAHNPLDN(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -8);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
 				this.Room.OnCardsLocked(this.CastIndex);
 			}
 
 			
 			internal void ApplyResultSet13()
 			{
-				this.Room.Ins_Cache_Fight.EIKJFGJOGFD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.MKPPGHFPFKM(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.INTERRUPT);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.INTERRUPT);
 				this.Room.OnCardsSorted(this.CastIndex);
 			}
 
@@ -609,7 +609,7 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(14);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.CEALLANGKEH(this.CastIndex, this.TargetSlot, -81);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -81);
 				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
@@ -661,8 +661,8 @@ namespace Server.logic.fight
 			
 			internal void ApplyResultSet14()
 			{
-				this.Room.Ins_Cache_Fight.NNNAPCEMOJE(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.JLCGPDGFAJE(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.DISPEL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.DISPEL);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
@@ -671,8 +671,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-120);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.EIKJFGJOGFD(this.CastIndex, this.TargetSlot, -32);
-				this.Room.Ins_Cache_Fight.NIAIEPAHHEK(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -32);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
 				this.Room.OnCardsSorted(this.CastIndex);
 			}
 
@@ -694,24 +694,24 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-48);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.BHBLBILLABB(this.CastIndex, this.TargetSlot, 63);
-				this.Room.Ins_Cache_Fight.NIAIEPAHHEK(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, 63);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
 				this.Room.OnCardsExchanged(this.CastIndex);
 			}
 
 			
 			internal void ApplyResultSet15()
 			{
-				this.Room.Ins_Cache_Fight.MIFHHNGPIJM(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.JFKOINOMIAI(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.BLOCK);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.BLOCK);
 				this.Room.CheckRolesFinish(this.CastIndex);
 			}
 
 			
 			internal void ApplyResultSet16()
 			{
-				this.Room.Ins_Cache_Fight.GGKFEOEIDFI(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.NBDCAHNPLDN(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.INTERRUPT);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.INTERRUPT);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
@@ -720,8 +720,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-36);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.BHBLBILLABB(this.CastIndex, this.TargetSlot, -105);
-				this.Room.Ins_Cache_Fight.GBIMEEJGALJ(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -105);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
 				this.Room.OnCardsSorted(this.CastIndex);
 			}
 
@@ -754,16 +754,16 @@ namespace Server.logic.fight
 			
 			internal void ApplyResultSet17()
 			{
-				this.Room.Ins_Cache_Fight.CEALLANGKEH(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.NBDCAHNPLDN(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.INSPIRE);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.INSPIRE);
 				this.Room.OnCardsSorted(this.CastIndex);
 			}
 
 			
 			internal void ApplyResultSet18()
 			{
-				this.Room.Ins_Cache_Fight.NIAIEPAHHEK(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.DDNHPPGHHHG(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.OVERLINK);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.OVERLINK);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
@@ -772,8 +772,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-104);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.EIKJFGJOGFD(this.CastIndex, this.TargetSlot, 67);
-				this.Room.Ins_Cache_Fight.DDNHPPGHHHG(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, 67);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, Enum_Skill.SkillResult.NORMAL);
 				this.Room.OnCardsRevealed(this.CastIndex);
 			}
 		}

@@ -9,7 +9,7 @@ namespace Server.logic.fight
 		{
 			#region
 			/// <summary>
-			/// Shared shape of every method in this class: when Actor.AFCDCINMLNL is 0 a person
+			/// Shared shape of every method in this class: when Actor.PlayerId is 0 a person
 			/// controls the seat, so a fresh ShowSkillModel is built and handed to ServerC; any
 			/// other value routes the same single skill to the room's automatic path instead.
 			/// </summary>
@@ -19,7 +19,7 @@ namespace Server.logic.fight
 				// Only exactly 0 takes the manual branch; negative and positive values alike fall
 				// through to the room, so a new flag value never reaches the button code by
 				// accident.
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					// A new model is assigned on every call rather than reused, so the previous
 					// offer held in Context.ShowModel is replaced, not merged, and a later reader
@@ -53,7 +53,7 @@ namespace Server.logic.fight
 			internal void ShowSkillTeamDirect02()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[1] {SkillType};
@@ -73,7 +73,7 @@ namespace Server.logic.fight
 			internal void ShowSkillTeamDirect03()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -91,7 +91,7 @@ namespace Server.logic.fight
 			internal void ShowSkillTeamDirect04()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[] {SkillType};
@@ -113,7 +113,7 @@ namespace Server.logic.fight
 			internal void ShowSkillSoloDirect05()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[] {SkillType};
@@ -131,7 +131,7 @@ namespace Server.logic.fight
 			internal void ShowSkillGroupDirect06()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -153,7 +153,7 @@ namespace Server.logic.fight
 			internal void ShowSkillSoloQueued07()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -178,7 +178,7 @@ namespace Server.logic.fight
 			internal void ShowSkillCheckQueued08()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -200,7 +200,7 @@ namespace Server.logic.fight
 			internal void ShowSkillCheckDirect09()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -221,7 +221,7 @@ namespace Server.logic.fight
 			internal void ShowSkillGroupQueued10()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[1] {SkillType};
@@ -239,7 +239,7 @@ namespace Server.logic.fight
 			internal void ShowSkillSoloDirect11()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -257,7 +257,7 @@ namespace Server.logic.fight
 			internal void ShowSkillSoloDirect12()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -275,7 +275,7 @@ namespace Server.logic.fight
 			internal void ShowSkillGroupDirect13()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[] {SkillType};
@@ -293,7 +293,7 @@ namespace Server.logic.fight
 			internal void ShowSkillTeamDirect14()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -311,7 +311,7 @@ namespace Server.logic.fight
 			internal void ShowSkillTeamDirect15()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[1] {SkillType};
@@ -329,7 +329,7 @@ namespace Server.logic.fight
 			internal void ShowSkillSoloDirect16()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[] {SkillType};
@@ -350,7 +350,7 @@ namespace Server.logic.fight
 			internal void ShowSkillTeamQueued17()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -367,7 +367,7 @@ namespace Server.logic.fight
 			internal void ShowSkillTeamQueued18()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -385,7 +385,7 @@ namespace Server.logic.fight
 			internal void ShowSkillGroupDirect19()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -407,7 +407,7 @@ namespace Server.logic.fight
 			internal void ShowSkillCheckDirect20()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[] {SkillType};
@@ -424,7 +424,7 @@ namespace Server.logic.fight
 			internal void ShowSkillSoloDirect21()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[] {SkillType};
@@ -442,7 +442,7 @@ namespace Server.logic.fight
 			internal void ShowSkillTeamQueued22()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[0 + 1] {SkillType};
@@ -460,7 +460,7 @@ namespace Server.logic.fight
 			internal void ShowSkillSoloDirect23()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[] {SkillType};
@@ -481,7 +481,7 @@ namespace Server.logic.fight
 			internal void ShowSkillSoloQueued24()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[1] {SkillType};
@@ -499,7 +499,7 @@ namespace Server.logic.fight
 			internal void ShowSkillGroupDirect25()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[1] {SkillType};
@@ -517,7 +517,7 @@ namespace Server.logic.fight
 			internal void ShowSkillGroupDirect26()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[] {SkillType};
@@ -539,7 +539,7 @@ namespace Server.logic.fight
 			internal void ShowSkillTeamQueued27()
 			{
 
-				if (this.Context.Actor.AFCDCINMLNL == 0)
+				if (this.Context.Actor.PlayerId == 0)
 				{
 					this.Context.ShowModel = new ShowSkillModel();
 					this.Context.ShowModel.Skills = new GameProtocol.Enum_Skill.SkillActiveType[] {SkillType};

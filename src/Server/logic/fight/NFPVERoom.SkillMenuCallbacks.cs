@@ -75,7 +75,7 @@ namespace Server.logic.fight
             /// </summary>
             internal void ApplyCacheSkill6AndRefreshA()
             {
-                Room.Ins_Cache_Fight.CMPJEINGAFG(SeatIndex, Room.Ins_Cache_Fight.DLLEHCAICNP, GameProtocol.Enum_Skill.SkillActiveType.Herb_3);
+                Room.Ins_Cache_Fight.AddActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.PickCount, GameProtocol.Enum_Skill.SkillActiveType.Herb_3);
                 // Swapping this line with the cache write would run OnCardPlayed before the skill
                 // is recorded for this seat.
                 Room.OnCardPlayed();
@@ -129,7 +129,7 @@ namespace Server.logic.fight
             /// </summary>
             internal void ApplyCacheSkill2AndRefreshB()
             {
-                Room.Ins_Cache_Fight.JOOKBBMCPHE(SeatIndex, Room.Ins_Cache_Fight.DLLEHCAICNP, GameProtocol.Enum_Skill.SkillActiveType.Flame_3);
+                Room.Ins_Cache_Fight.AddActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.PickCount, GameProtocol.Enum_Skill.SkillActiveType.Flame_3);
                 Room.OnCardDrawn();
             }
 
@@ -139,7 +139,7 @@ namespace Server.logic.fight
             /// </summary>
             internal void ApplyCacheSkill3AndRefresh()
             {
-                Room.Ins_Cache_Fight.AddActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.DLLEHCAICNP, GameProtocol.Enum_Skill.SkillActiveType.Rock_3);
+                Room.Ins_Cache_Fight.AddActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.PickCount, GameProtocol.Enum_Skill.SkillActiveType.Rock_3);
                 Room.OnCardDrawn();
             }
 
@@ -149,7 +149,7 @@ namespace Server.logic.fight
             /// </summary>
             internal void ApplyCacheSkill7AndCheckFight()
             {
-                Room.Ins_Cache_Fight.CMPJEINGAFG(SeatIndex, Room.Ins_Cache_Fight.DLLEHCAICNP, GameProtocol.Enum_Skill.SkillActiveType.MelodyOfTheWoodsBuff);
+                Room.Ins_Cache_Fight.AddActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.PickCount, GameProtocol.Enum_Skill.SkillActiveType.MelodyOfTheWoodsBuff);
                 Room.CheckFight();
             }
 
@@ -188,7 +188,7 @@ namespace Server.logic.fight
             /// </summary>
             internal void ApplyCacheSkill8AndRefreshC()
             {
-                Room.Ins_Cache_Fight.GBLBMNHKBCM(SeatIndex, Room.Ins_Cache_Fight.DLLEHCAICNP, GameProtocol.Enum_Skill.SkillActiveType.Wood_2);
+                Room.Ins_Cache_Fight.AddActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.PickCount, GameProtocol.Enum_Skill.SkillActiveType.Wood_2);
                 // This is the only method here that moves to OnFightEnd after recording a skill.
                 Room.OnFightEnd();
             }
@@ -212,7 +212,7 @@ namespace Server.logic.fight
             /// </summary>
             internal void ApplyCacheSkill1AndRefresh()
             {
-                Room.Ins_Cache_Fight.GBLBMNHKBCM(SeatIndex, Room.Ins_Cache_Fight.DLLEHCAICNP, GameProtocol.Enum_Skill.SkillActiveType.Wood_1);
+                Room.Ins_Cache_Fight.AddActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.PickCount, GameProtocol.Enum_Skill.SkillActiveType.Wood_1);
                 Room.OnRoundStart();
             }
 
@@ -250,7 +250,7 @@ namespace Server.logic.fight
             /// </summary>
             internal void ApplyCacheSkill8AndRefreshD()
             {
-                Room.Ins_Cache_Fight.GBLBMNHKBCM(SeatIndex, Room.Ins_Cache_Fight.DLLEHCAICNP, GameProtocol.Enum_Skill.SkillActiveType.Wood_2);
+                Room.Ins_Cache_Fight.AddActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.PickCount, GameProtocol.Enum_Skill.SkillActiveType.Wood_2);
                 Room.OnCardPlayed();
             }
 
@@ -274,7 +274,7 @@ namespace Server.logic.fight
             /// </summary>
             internal void ApplyCacheSkill7AndRefreshE()
             {
-                Room.Ins_Cache_Fight.JOOKBBMCPHE(SeatIndex, Room.Ins_Cache_Fight.DLLEHCAICNP, GameProtocol.Enum_Skill.SkillActiveType.MelodyOfTheWoodsBuff);
+                Room.Ins_Cache_Fight.AddActiveSkill1(SeatIndex, Room.Ins_Cache_Fight.PickCount, GameProtocol.Enum_Skill.SkillActiveType.MelodyOfTheWoodsBuff);
                 Room.OnTimerTick();
             }
 

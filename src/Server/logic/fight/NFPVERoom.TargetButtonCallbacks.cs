@@ -8,7 +8,6 @@ namespace Server.logic.fight
     {
         // The closures' robot branches hand the offered results to the robot pick under these names.
         private void ShowSkillResultQueued(int index, Enum_Skill.SkillResult[] results) => IfShowResult(index, results);
-        private void GGFMGLHIPNJ(int index, Enum_Skill.SkillResult[] results) => IfShowResult(index, results);
         private void ApplySkillResults(int index, Enum_Skill.SkillResult[] results) => IfShowResult(index, results);
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace Server.logic.fight
             internal NFPVERoom Room;
 
             /// <summary>
-            /// Every ApplyCache method follows one order: read DLLEHCAICNP, pass it with Index and
+            /// Every ApplyCache method follows one order: read PickCount, pass it with Index and
             /// -1 to a cache method, then advance the room. The cache call comes first so that any
             /// cache read inside the room step already sees this update.
             /// </summary>
@@ -37,8 +37,8 @@ namespace Server.logic.fight
             {
                 // This is read fresh on each call rather than kept in the context, so it is always
                 // the value the cache holds at this moment.
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.HIGFKAMPFEI(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnFightBegin();
             }
 
@@ -49,15 +49,15 @@ namespace Server.logic.fight
             /// </summary>
             internal void ApplyCacheFdckRefresh()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.FDCKGNPCCFC(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnCardDiscarded();
             }
 
             internal void ApplyCacheFdckCheckFight()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.FDCKGNPCCFC(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.CheckFight();
             }
 
@@ -90,22 +90,22 @@ namespace Server.logic.fight
 
             internal void ApplyCacheNbimKpf()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.NBIMAHMHPKF(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnTimerTick();
             }
 
             internal void ApplyCacheNdoaOckp()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.NDOAJJPHFLI(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnRoundFinish();
             }
 
             internal void ApplyCacheNbimHkpo()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.NBIMAHMHPKF(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnTurnBegin();
             }
 
@@ -129,15 +129,15 @@ namespace Server.logic.fight
 
             internal void ApplyCacheDpeeDoj()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.DPEEEIHEJPC(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnTimerExpired();
             }
 
             internal void ApplyCacheNdoaCnap()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.NDOAJJPHFLI(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnCardPlayed();
             }
 
@@ -175,8 +175,8 @@ namespace Server.logic.fight
 
             internal void ApplyCacheDpeeAhhh()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.DPEEEIHEJPC(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnCardDiscarded();
             }
 
@@ -196,15 +196,15 @@ namespace Server.logic.fight
 
             internal void ApplyCacheDpeeBnah()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.DPEEEIHEJPC(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnRoundStart();
             }
 
             internal void ApplyCacheFdckCheckFightTwo()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.FDCKGNPCCFC(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.CheckFight();
             }
 
@@ -224,15 +224,15 @@ namespace Server.logic.fight
 
             internal void ApplyCacheNbimNlmb()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.NBIMAHMHPKF(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnVoteEnd();
             }
 
             internal void ApplyCacheFdckOckp()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.FDCKGNPCCFC(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnRoundFinish();
             }
 
@@ -266,14 +266,14 @@ namespace Server.logic.fight
 
             internal void ApplyCacheNdoaAhhh()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.NDOAJJPHFLI(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnCardDiscarded();
             }
 
             internal void ApplyCacheEeanKpfp()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
                 Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnTimerTick();
             }
@@ -294,15 +294,15 @@ namespace Server.logic.fight
 
             internal void ApplyCacheOkknOinp()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
                 Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnTurnFinish();
             }
 
             internal void ApplyCacheHigfAhhh()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.HIGFKAMPFEI(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnCardDiscarded();
             }
 
@@ -340,8 +340,8 @@ namespace Server.logic.fight
 
             internal void ApplyCacheDpeeHkpo()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.DPEEEIHEJPC(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnTurnBegin();
             }
 
@@ -361,8 +361,8 @@ namespace Server.logic.fight
 
             internal void ApplyCacheNbimDoj()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.NBIMAHMHPKF(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnTimerExpired();
             }
 
@@ -385,8 +385,8 @@ namespace Server.logic.fight
 
             internal void ApplyCacheNdoaOckpTwo()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.NDOAJJPHFLI(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnRoundFinish();
             }
 
@@ -448,15 +448,15 @@ namespace Server.logic.fight
 
             internal void ApplyCacheDpeeKpfpTwo()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.DPEEEIHEJPC(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnTimerTick();
             }
 
             internal void ApplyCacheNdoaKpfpTwo()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.NDOAJJPHFLI(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnTimerTick();
             }
 
@@ -476,8 +476,8 @@ namespace Server.logic.fight
 
             internal void ApplyCacheNbimCnap()
             {
-                int HeroIndex = Room.Ins_Cache_Fight.DLLEHCAICNP;
-                Room.Ins_Cache_Fight.NBIMAHMHPKF(Index, HeroIndex, -1);
+                int HeroIndex = Room.Ins_Cache_Fight.PickCount;
+                Room.Ins_Cache_Fight.AddCounterValue1(Index, HeroIndex, -1);
                 Room.OnCardPlayed();
             }
 
@@ -563,7 +563,7 @@ namespace Server.logic.fight
             }
 
             /// <summary>
-            /// Same branching as the other dispatch methods, but the room branch calls GGFMGLHIPNJ
+            /// Same branching as the other dispatch methods, but the room branch calls IfShowResult
             /// instead of ShowSkillResultConfirm. Both take Context.Index and a one-element array.
             /// </summary>
             internal void SendResultCanShowGgfm()
@@ -579,7 +579,7 @@ namespace Server.logic.fight
                 }
                 else
                 {
-                    Context.Room.GGFMGLHIPNJ(Context.Index, new SkillResult[] { Result });
+                    Context.Room.IfShowResult(Context.Index, new SkillResult[] { Result });
                 }
             }
 
@@ -613,7 +613,7 @@ namespace Server.logic.fight
                 }
                 else
                 {
-                    Context.Room.GGFMGLHIPNJ(Context.Index, new SkillResult[] { Result });
+                    Context.Room.IfShowResult(Context.Index, new SkillResult[] { Result });
                 }
             }
 
@@ -628,7 +628,7 @@ namespace Server.logic.fight
                 }
                 else
                 {
-                    Context.Room.GGFMGLHIPNJ(Context.Index, new SkillResult[] { Result });
+                    Context.Room.IfShowResult(Context.Index, new SkillResult[] { Result });
                 }
             }
 
@@ -648,7 +648,7 @@ namespace Server.logic.fight
                 }
                 else
                 {
-                    Context.Room.GGFMGLHIPNJ(Context.Index, new SkillResult[] { Result });
+                    Context.Room.IfShowResult(Context.Index, new SkillResult[] { Result });
                 }
             }
 
@@ -663,7 +663,7 @@ namespace Server.logic.fight
                 }
                 else
                 {
-                    Context.Room.GGFMGLHIPNJ(Context.Index, new SkillResult[] { Result });
+                    Context.Room.IfShowResult(Context.Index, new SkillResult[] { Result });
                 }
             }
 
@@ -678,7 +678,7 @@ namespace Server.logic.fight
                 }
                 else
                 {
-                    Context.Room.GGFMGLHIPNJ(Context.Index, new SkillResult[] { Result });
+                    Context.Room.IfShowResult(Context.Index, new SkillResult[] { Result });
                 }
             }
 
@@ -693,7 +693,7 @@ namespace Server.logic.fight
                 }
                 else
                 {
-                    Context.Room.GGFMGLHIPNJ(Context.Index, new SkillResult[] { Result });
+                    Context.Room.IfShowResult(Context.Index, new SkillResult[] { Result });
                 }
             }
 
@@ -708,13 +708,13 @@ namespace Server.logic.fight
                 }
                 else
                 {
-                    Context.Room.GGFMGLHIPNJ(Context.Index, new SkillResult[] { Result });
+                    Context.Room.IfShowResult(Context.Index, new SkillResult[] { Result });
                 }
             }
 
             /// <summary>
             /// The only ShowResultButtonsOnFight method whose room branch goes to
-            /// ShowSkillResultConfirm. The other OnFight methods use GGFMGLHIPNJ.
+            /// ShowSkillResultConfirm. The other OnFight methods use IfShowResult.
             /// </summary>
             internal void SendResultIgjdOneKmff()
             {

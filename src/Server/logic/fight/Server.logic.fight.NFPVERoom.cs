@@ -20,8 +20,8 @@ namespace Server.logic.fight
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
 				// Both cache writes are keyed by CastIndex and TargetSlot. They must come before
 				// OnCardsLocked, which moves the phase on from the recorded result.
-				this.Room.Ins_Cache_Fight.BHBLBILLABB(this.CastIndex, this.TargetSlot, 13);
-				this.Room.Ins_Cache_Fight.JFKOINOMIAI(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, 13);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
 				// This is the last step. Nothing after it in this method touches the cache.
 				this.Room.OnCardsLocked(this.CastIndex);
 			}
@@ -57,8 +57,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-54);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.CEALLANGKEH(this.CastIndex, this.TargetSlot, -52);
-				this.Room.Ins_Cache_Fight.JFKOINOMIAI(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -52);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
@@ -69,8 +69,8 @@ namespace Server.logic.fight
 			/// </summary>
 			internal void ApplyEffectToCasterAndFinish()
 			{
-				this.Room.Ins_Cache_Fight.HDJBGAFCOPF(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.JLCGPDGFAJE(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)105);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)105);
 				this.Room.OnCardsLocked(this.CastIndex);
 			}
 
@@ -110,8 +110,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-88);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.LNHCLDBAPJD(this.CastIndex, this.TargetSlot, -107);
-				this.Room.Ins_Cache_Fight.DCJIMOPHHMM(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -107);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
 				this.Room.OnCardsExchanged(this.CastIndex);
 			}
 
@@ -138,8 +138,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(120);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.EIKJFGJOGFD(this.CastIndex, this.TargetSlot, 98);
-				this.Room.Ins_Cache_Fight.PAIOAGIHPBL(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, 98);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
@@ -173,8 +173,8 @@ namespace Server.logic.fight
 			/// </summary>
 			internal void ApplyEffectToCasterWithPlainFinish()
 			{
-				this.Room.Ins_Cache_Fight.BIJGGGMAOMD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.JFKOINOMIAI(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)45);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)45);
 				this.Room.OnCardsRevealed(this.CastIndex);
 			}
 
@@ -198,8 +198,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-72);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.HDJBGAFCOPF(this.CastIndex, this.TargetSlot, -76);
-				this.Room.Ins_Cache_Fight.NOCIMHEDDFN(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -76);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
 				this.Room.CheckRolesFinish(this.CastIndex);
 			}
 
@@ -221,8 +221,8 @@ namespace Server.logic.fight
 			/// </summary>
 			internal void ApplyNegativeEffectToCaster()
 			{
-				this.Room.Ins_Cache_Fight.NNNAPCEMOJE(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.GBIMEEJGALJ(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)(-76));
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)(-76));
 				this.Room.OnCardsLocked(this.CastIndex);
 			}
 
@@ -230,8 +230,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(50);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.EIKJFGJOGFD(this.CastIndex, this.TargetSlot, -115);
-				this.Room.Ins_Cache_Fight.DBPGEGOBFHH(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -115);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
 				this.Room.OnCardsRevealed(this.CastIndex);
 			}
 
@@ -273,8 +273,8 @@ namespace Server.logic.fight
 
 			internal void ApplyPoisonToCasterAndFinish()
 			{
-				this.Room.Ins_Cache_Fight.EIKJFGJOGFD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.NBDCAHNPLDN(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)119);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)119);
 				this.Room.OnCardsRevealed(this.CastIndex);
 			}
 
@@ -282,8 +282,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-92);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.EIKJFGJOGFD(this.CastIndex, this.TargetSlot, 88);
-				this.Room.Ins_Cache_Fight.MKPPGHFPFKM(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, 88);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
@@ -291,8 +291,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(97);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.CEALLANGKEH(this.CastIndex, this.TargetSlot, -108);
-				this.Room.Ins_Cache_Fight.GBIMEEJGALJ(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -108);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
@@ -315,15 +315,15 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(102);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.GGKFEOEIDFI(this.CastIndex, this.TargetSlot, 27);
-				this.Room.Ins_Cache_Fight.GBIMEEJGALJ(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, 27);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
 				this.Room.OnCardsSorted(this.CastIndex);
 			}
 
 			internal void ApplyDebuffToCasterAndFinish()
 			{
-				this.Room.Ins_Cache_Fight.BHBLBILLABB(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.IKJBMGCBPGP(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)(-115));
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)(-115));
 				this.Room.OnCardsLocked(this.CastIndex);
 			}
 
@@ -331,8 +331,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(36);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.BHBLBILLABB(this.CastIndex, this.TargetSlot, -123);
-				this.Room.Ins_Cache_Fight.JFKOINOMIAI(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -123);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
 				this.Room.OnCardsRevealed(this.CastIndex);
 			}
 
@@ -390,8 +390,8 @@ namespace Server.logic.fight
 			/// </summary>
 			internal void ApplyRootToCasterAndRoleCheck()
 			{
-				this.Room.Ins_Cache_Fight.BHBLBILLABB(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.DDNHPPGHHHG(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)102);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)102);
 				this.Room.CheckRolesFinish(this.CastIndex);
 			}
 
@@ -399,8 +399,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(11);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.HDJBGAFCOPF(this.CastIndex, this.TargetSlot, -23);
-				this.Room.Ins_Cache_Fight.PAIOAGIHPBL(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -23);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
@@ -458,8 +458,8 @@ namespace Server.logic.fight
 			/// </summary>
 			internal void ApplyDefenseToCasterAndRouteEnd()
 			{
-				this.Room.Ins_Cache_Fight.BIJGGGMAOMD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.NOCIMHEDDFN(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)3);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)3);
 				this.Room.OnCardsExchanged(this.CastIndex);
 			}
 
@@ -467,8 +467,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-116);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.BHBLBILLABB(this.CastIndex, this.TargetSlot, 120);
-				this.Room.Ins_Cache_Fight.DCJIMOPHHMM(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, 120);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
 				this.Room.OnCardsLocked(this.CastIndex);
 			}
 
@@ -498,8 +498,8 @@ namespace Server.logic.fight
 
 			internal void ApplySpecialEffectToCasterAndFinish()
 			{
-				this.Room.Ins_Cache_Fight.MIFHHNGPIJM(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.DBPGEGOBFHH(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)111);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)111);
 				this.Room.OnCardsRevealed(this.CastIndex);
 			}
 
@@ -519,15 +519,15 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-38);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.CEALLANGKEH(this.CastIndex, this.TargetSlot, -107);
-				this.Room.Ins_Cache_Fight.DBPGEGOBFHH(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -107);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)1);
 				this.Room.OnCardsRevealed(this.CastIndex);
 			}
 
 			internal void ApplyBarrierToCasterAndEnd()
 			{
-				this.Room.Ins_Cache_Fight.BIJGGGMAOMD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.MKPPGHFPFKM(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)(-8));
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)(-8));
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 
@@ -539,8 +539,8 @@ namespace Server.logic.fight
 			{
 				this.TargetIndexes.Add(-2);
 				this.TargetModel.TargetsIndex = this.TargetIndexes;
-				this.Room.Ins_Cache_Fight.NIAIEPAHHEK(this.CastIndex, this.TargetSlot, -2);
-				this.Room.Ins_Cache_Fight.NIAIEPAHHEK(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -2);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)0);
 				this.Room.CheckRolesFinish(this.CastIndex);
 			}
 
@@ -558,8 +558,8 @@ namespace Server.logic.fight
 
 			internal void ApplyCurseToCasterAndEnd()
 			{
-				this.Room.Ins_Cache_Fight.LNHCLDBAPJD(this.CastIndex, this.TargetSlot, -1);
-				this.Room.Ins_Cache_Fight.DBPGEGOBFHH(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)103);
+				this.Room.Ins_Cache_Fight.AddScoreValue1(this.CastIndex, this.TargetSlot, -1);
+				this.Room.Ins_Cache_Fight.AddAltSkillResult1(this.CastIndex, this.TargetSlot, (Enum_Skill.SkillResult)103);
 				this.Room.OnCardsCleared(this.CastIndex);
 			}
 		}
