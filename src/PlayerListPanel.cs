@@ -10,16 +10,16 @@ public class PlayerListPanel : BaseUIForm
 
     private void Awake()
     {
-        UIFormConfig.KODBDPALDLN = PanelMode.PopUp;
-        UIFormConfig.FKCICLLNEEE = ChangeMode.ReverseChange;
-        UIFormConfig.BLECEOPJHLF = TransparencyLevel.Translucence;
-        GFGLDKKDADC("Btn_Close", new EventTriggerListener.ClickHandler(OnCloseClicked));
+        UIFormConfig.PanelMode = PanelMode.PopUp;
+        UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
+        UIFormConfig.TransparencyLevel = TransparencyLevel.Translucence;
+        RegisterButtonObjectEvent("Btn_Close", new EventTriggerListener.ClickHandler(OnCloseClicked));
         GeneratePropList();
     }
 
     private void OnCloseClicked(GameObject arg1)
     {
-        BHPJHNIDGBI();
+        CloseUIForm();
     }
 
     private void GeneratePropList()
@@ -53,7 +53,7 @@ public class PlayerListPanel : BaseUIForm
             instantiate_ui1.Find("Image").GetComponent<Image>().sprite = itemSprite;
             instantiate_ui1.name = "Btn" + menuAgt.Code;
 
-            GFGLDKKDADC(instantiate_ui1.name, new EventTriggerListener.ClickHandler(menuAgt.OnPropsClicked));
+            RegisterButtonObjectEvent(instantiate_ui1.name, new EventTriggerListener.ClickHandler(menuAgt.OnPropsClicked));
         }
     }
 
@@ -64,8 +64,8 @@ public class PlayerListPanel : BaseUIForm
 
         internal void OnPropsClicked(GameObject arg1)
         {
-            Owner.AGNPCDKIOPE("");
-            Owner.OAJNKFBOMKM("Props", "cc", Code);
+            Owner.OpenUIForm("");
+            Owner.SendMessage("Props", "cc", Code);
         }
     }
 }

@@ -15,16 +15,16 @@ public class UIMdr_Cnt : BaseUIForm
     private string selfName;
     private string targetName;
     void Awake() {
-        UIFormConfig.KODBDPALDLN = PanelMode.PopUp;
-        UIFormConfig.FKCICLLNEEE = ChangeMode.ReverseChange;
-        UIFormConfig.BLECEOPJHLF = TransparencyLevel.Translucence;
+        UIFormConfig.PanelMode = PanelMode.PopUp;
+        UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
+        UIFormConfig.TransparencyLevel = TransparencyLevel.Translucence;
         InitComponents();
-        GFGLDKKDADC("Btn_Close", OnCloseClick);
+        RegisterButtonObjectEvent("Btn_Close", OnCloseClick);
         // The own avatar path repeats the same setting as folder and file prefix.
         selfAvatarSprite = Resources.Load<Sprite>("Pics/Pr/" + RuntimeSettings.SettingSlot01 + "/" + RuntimeSettings.SettingSlot01 + "_Hdp_Main");
         selfAvatarImage.sprite = selfAvatarSprite;
         ReceiveMessage("UIMdr_Cnt", OnTargetInfoReceived);
-        GFGLDKKDADC("Btn_SendMsg", OnSendClick);
+        RegisterButtonObjectEvent("Btn_SendMsg", OnSendClick);
     }
     void InitComponents() {
         inputField = transform.Find("IF_Input").GetComponent<UnityEngine.UI.InputField>();
@@ -33,7 +33,7 @@ public class UIMdr_Cnt : BaseUIForm
         contentText = transform.Find("Im_CntMask/Tx_Cnt").GetComponent<UnityEngine.UI.Text>();
     }
     void OnCloseClick(GameObject go) {
-        BHPJHNIDGBI();
+        CloseUIForm();
     }
     void OnSendClick(GameObject go) {
         if (!string.IsNullOrEmpty(inputField.text)) {

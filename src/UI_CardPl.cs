@@ -10,14 +10,14 @@ public class UI_CardPl : SUIFW.BaseUIForm
     void Awake()
     {
         // 设置UI状态
-        UIFormConfig.FKCICLLNEEE = ChangeMode.HideOther;
+        UIFormConfig.ChangeMode = ChangeMode.HideOther;
 
         // 初始化
         Strt_Role_2();
 
         // Assign
-        GFGLDKKDADC("BtnBack", Event_Btn_Back_1);
-        GFGLDKKDADC("BtnCheck", Event_Btn_Check_1);
+        RegisterButtonObjectEvent("BtnBack", Event_Btn_Back_1);
+        RegisterButtonObjectEvent("BtnCheck", Event_Btn_Check_1);
     }
 
     // 基本方法
@@ -49,8 +49,8 @@ public class UI_CardPl : SUIFW.BaseUIForm
     void Pp_LoadScene()
     {
         // The loading screen is opened before the load message is sent.
-        AGNPCDKIOPE("UI_LoadScnPl");
-        OAJNKFBOMKM("LoadScn", "cc", 1);
+        OpenUIForm("UI_LoadScnPl");
+        SendMessage("LoadScn", "cc", 1);
     }
 
     void Tips_Ono()

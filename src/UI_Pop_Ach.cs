@@ -13,9 +13,9 @@ public class UI_Pop_Ach : BaseUIForm {
 	private const string RightButtonName = "Btn_Right";
 	private Text FirstLabel;
 	private void Awake() {
-		UIFormConfig.KODBDPALDLN = PanelMode.PopUp;
-		UIFormConfig.FKCICLLNEEE = ChangeMode.ReverseChange;
-		UIFormConfig.BLECEOPJHLF = TransparencyLevel.ImPenetrable;
+		UIFormConfig.PanelMode = PanelMode.PopUp;
+		UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
+		UIFormConfig.TransparencyLevel = TransparencyLevel.ImPenetrable;
 		this.FindTitleText();
 		this.RegisterCloseButton();
 	}
@@ -34,7 +34,7 @@ public class UI_Pop_Ach : BaseUIForm {
 		this.FirstLabel = base.transform.Find("Im_TitleBG/Tx_Title").GetComponent<Text>();
 	}
 	private void RegisterCloseButton() {
-		this.GFGLDKKDADC("Btn_Close", ((GameObject go) =>  {
+		this.RegisterButtonObjectEvent("Btn_Close", ((GameObject go) =>  {
 			this.OnCloseClicked(go);
 		}
 		));
@@ -42,7 +42,7 @@ public class UI_Pop_Ach : BaseUIForm {
 	private void OnCloseClicked(GameObject go) {
 		string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
 		ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
-		this.BHPJHNIDGBI();
+		this.CloseUIForm();
 	}
 	private void RefreshTitle() {
 		this.FirstLabel.text = ServiceLocator.AudioService.LanguageManager.MyAchievement;
@@ -56,9 +56,9 @@ public class UI_Pop_Ach : BaseUIForm {
 		this.BuildPages();
 	}
 	private void RegisterPageButtons(int pageCount) {
-		this.DDBEECOFPFL("Btn_Left");
-		this.DDBEECOFPFL("Btn_Right");
-		this.GFGLDKKDADC("Btn_Left", ((GameObject go) =>  {
+		this.RemoveButtonObjectEvent("Btn_Left");
+		this.RemoveButtonObjectEvent("Btn_Right");
+		this.RegisterButtonObjectEvent("Btn_Left", ((GameObject go) =>  {
 			((Component)this.PageObjects[this.CurrentPageIndex]).gameObject.SetActive(false);
 			if (this.CurrentPageIndex == 0) {
 				this.CurrentPageIndex = pageCount - 1;
@@ -68,7 +68,7 @@ public class UI_Pop_Ach : BaseUIForm {
 			((Component)this.PageObjects[this.CurrentPageIndex]).gameObject.SetActive(true);
 		}
 		));
-		this.GFGLDKKDADC("Btn_Right", ((GameObject go) =>  {
+		this.RegisterButtonObjectEvent("Btn_Right", ((GameObject go) =>  {
 			((Component)this.PageObjects[this.CurrentPageIndex]).gameObject.SetActive(false);
 			if (this.CurrentPageIndex == pageCount - 1) {
 				this.CurrentPageIndex = 0;
@@ -111,8 +111,8 @@ public class UI_Pop_Ach : BaseUIForm {
 				}
 				Button achievementButton = item.Find("Btn_Ach").GetComponent<Button>();
 				achievementButton.onClick.AddListener(delegate  {
-					this.AGNPCDKIOPE("UI_Pop_AchDetail");
-					this.OAJNKFBOMKM("UI_Pop_AchDetail", string.Empty, achievement.ID);
+					this.OpenUIForm("UI_Pop_AchDetail");
+					this.SendMessage("UI_Pop_AchDetail", string.Empty, achievement.ID);
 				}
 				);
 			}
@@ -143,8 +143,8 @@ public class UI_Pop_Ach : BaseUIForm {
 				}
 				Button achievementButton = item.Find("Btn_Ach").GetComponent<Button>();
 				achievementButton.onClick.AddListener(delegate  {
-					this.AGNPCDKIOPE("UI_Pop_AchDetail");
-					this.OAJNKFBOMKM("UI_Pop_AchDetail", string.Empty, achievement.ID);
+					this.OpenUIForm("UI_Pop_AchDetail");
+					this.SendMessage("UI_Pop_AchDetail", string.Empty, achievement.ID);
 				}
 				);
 			}

@@ -12,11 +12,11 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// </summary>
     private void InitializeForm()
     {
-        // NODOHIIOMFK and CGFIJLDKBAF are used here only as sources of the mode settings the form
+        // UIFormConfig is used here only as the source of the mode settings the form
         // carries.
-        NODOHIIOMFK().KODBDPALDLN = PanelMode.PopUp;
-        CGFIJLDKBAF().FKCICLLNEEE = ChangeMode.Normal;
-        CGFIJLDKBAF().BLECEOPJHLF = TransparencyLevel.Translucence;
+        UIFormConfig.PanelMode = PanelMode.PopUp;
+        UIFormConfig.ChangeMode = ChangeMode.Normal;
+        UIFormConfig.TransparencyLevel = TransparencyLevel.Translucence;
         // The first layout is bound here. BindSecondLayoutControls and BindThirdLayoutControls
         // assign the same fields, so whichever runs last decides which child objects the form
         // reads.
@@ -77,9 +77,9 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// </summary>
     private void RegisterButtonEvents()
     {
-        GFGLDKKDADC("Btn_Close", OnBackClicked);
-        GFGLDKKDADC("Btn_Left", OnPagePreviousClicked);
-        GFGLDKKDADC("Btn_Right", ShowNextPage);
+        RegisterButtonObjectEvent("Btn_Close", OnBackClicked);
+        RegisterButtonObjectEvent("Btn_Left", OnPagePreviousClicked);
+        RegisterButtonObjectEvent("Btn_Right", ShowNextPage);
     }
 
     /// <summary>

@@ -167,7 +167,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         string tag = "Audio/" + ResourceRegistry.GetInstance36().ScreenTitlesByKey[UiTextConfig.AudioKind.GAMEEND];
         ServiceLocator.AudioService.AudioManager.GKDNLJPNCFK(tag);
 
-        BHPJHNIDGBI();
+        CloseUIForm();
     }
     #endregion
 

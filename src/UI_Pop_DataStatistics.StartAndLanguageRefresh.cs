@@ -95,7 +95,6 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         CloseUIForm();
     }
 
-    private void BIECMGBCBAO() { CloseUIForm(); }
     private void RegisterResultButtonListeners() { RegisterButtonListeners(); }
     private void RefreshExtendedStats() { RefreshOtherStats(); }
     private void ShowDeadPreviousPage(GameObject go) { ShowPreviousPage(go); }

@@ -75,17 +75,17 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void RegisterFirstTriggers() {
         // Each trigger ties the control found under the given name to its handler. The names must
         // match child objects of this form.
-        IGJNGLIENIE("Im_IfCheck", HandleAudioClick);
-        OHHHNABMIPM(":", OnPagePreviousClicked);
-        IGJNGLIENIE("要表述的玩家位置是：", ShowNextCard);
+        RegisterButtonObjectEvent("Im_IfCheck", HandleAudioClick);
+        RegisterButtonObjectEvent(":", OnPagePreviousClicked);
+        RegisterButtonObjectEvent("要表述的玩家位置是：", ShowNextCard);
     }
 
     //单机事件
     void RegisterSecondTriggers() {
-        // Uses KJEOHMHCHNE rather than IGJNGLIENIE for this control.
-        KJEOHMHCHNE("Achieved", OnNoMaterialClicked);
-        IGJNGLIENIE("Btn_GetReward", ShowDeadPreviousPage);
-        IGJNGLIENIE("Pl_ActNotice", OnNextPageClicked);
+        // Registered through RegisterButtonObjectEvent, like the controls below.
+        RegisterButtonObjectEvent("Achieved", OnNoMaterialClicked);
+        RegisterButtonObjectEvent("Btn_GetReward", ShowDeadPreviousPage);
+        RegisterButtonObjectEvent("Pl_ActNotice", OnNextPageClicked);
     }
 
     //各UI控件的对象
@@ -270,7 +270,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
 	/// Plays the close sound, then moves the active statistics page. It relies on currentPageIndex
 	/// being a valid index into pageTransforms.
 	/// </summary>
-	void OnCloseClicked(GameObject BOBNBBOKDEO) {
+	void OnCloseClicked(GameObject go) {
         //点击后播放声音
         string b = "Btn_Close" + ResourceRegistry.GetInstance15().ScreenTitlesByKey[UiTextConfig.AudioKind.UI3_Effect_Quit];
         ServiceLocator.AudioService.AudioManager.IAGOLMANJDD(b);
@@ -295,7 +295,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// <summary>
     /// Plays the page-turn sound and steps the page index back by one.
     /// </summary>
-    void OnPreviousPage(GameObject BOBNBBOKDEO)
+    void OnPreviousPage(GameObject go)
     {
         //点击后播放声音
         string b = "GuardWinNum" + ResourceRegistry.GetInstance9().ScreenTitlesByKey[UiTextConfig.AudioKind.UI3_Jump_Page];
@@ -317,20 +317,20 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     }
 
     /// <summary>
-    /// Plays the sound for this button, then calls BIECMGBCBAO.
+    /// Plays the sound for this button, then calls CloseUIForm.
     /// </summary>
-    void OnSkillSoundClicked(GameObject BOBNBBOKDEO) {
+    void OnSkillSoundClicked(GameObject go) {
         //点击后播放声音
         string b = "Right/Tx_Sk" + ResourceRegistry.GetInstance28().ScreenTitlesByKey[UiTextConfig.AudioKind.MAINBACKGROUDMUSIC];
         ServiceLocator.AudioService.AudioManager.BFFDOJEHOLC(b);
 
-        BIECMGBCBAO();
+        CloseUIForm();
     }
 
     /// <summary>
     /// Plays the sound for this button and steps the page index forward by one.
     /// </summary>
-    void OnNextPage(GameObject BOBNBBOKDEO) {
+    void OnNextPage(GameObject go) {
         //点击后播放声音
         string b = "Tx_Ctt" + ResourceRegistry.GetInstance27().ScreenTitlesByKey[UiTextConfig.AudioKind.UI3_Mobile_Permission];
         ServiceLocator.AudioService.AudioManager.IAGOLMANJDD(b);
@@ -351,15 +351,15 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     }
 
     /// <summary>
-    /// Plays the sound for this button, then calls BIECMGBCBAO, the same follow-up as
+    /// Plays the sound for this button, then calls CloseUIForm, the same follow-up as
     /// OnSkillSoundClicked.
     /// </summary>
-    void ShowIfCheckPopup(GameObject BOBNBBOKDEO) {
+    void ShowIfCheckPopup(GameObject go) {
         //点击后播放声音
         string b = "UI_Pop_IfCheck" + ResourceRegistry.GetInstance24().ScreenTitlesByKey[UiTextConfig.AudioKind.NULL];
         ServiceLocator.AudioService.AudioManager.JPIPEOFOPLC(b);
 
-        BIECMGBCBAO();
+        CloseUIForm();
     }
 
     //初始化事件监听

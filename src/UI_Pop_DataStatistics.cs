@@ -136,14 +136,14 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void OnAchievementClicked(GameObject uiButtonNode)
     {
         // As in the other handlers, the dictionary lookup must succeed before anything else
-        // happens here. A missing key stops both the sound and the BIECMGBCBAO call.
+        // happens here. A missing key stops both the sound and the CloseUIForm call.
         string voicePath = "Show_Area/Im_AchBG/Tx_Ach" + ResourceRegistry.GetInstance38().ScreenTitlesByKey[UiTextConfig.AudioKind.SendCode];
 
         #region 客户端音效统一播放
         ServiceLocator.AudioService.AudioManager.PlayAudioEffect(voicePath);
         #endregion
 
-        BIECMGBCBAO();
+        CloseUIForm();
     }
     /// <summary>
     /// 关闭点击事件
@@ -207,7 +207,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
 
         // Ends with the same call as OnAchievementClicked, so both buttons lead to the same
         // follow-up after their own sounds.
-        BIECMGBCBAO();
+        CloseUIForm();
     }
     /// <summary>
     /// 刷新点击事件
@@ -432,9 +432,9 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     /// </summary>
     void ApplySettings()
     {
-        HDPNPBKGBGH().KODBDPALDLN = PanelMode.PopUp;
-        BIPOJOFPMKD().FKCICLLNEEE = ChangeMode.ReverseChange;
-        CAAFDLPHLNH().BLECEOPJHLF = TransparencyLevel.Translucence;
+        UIFormConfig.PanelMode = PanelMode.PopUp;
+        UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
+        UIFormConfig.TransparencyLevel = TransparencyLevel.Translucence;
         BindSecondLayoutControls();
         RegisterSecondTriggers();
     }

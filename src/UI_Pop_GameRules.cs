@@ -11,9 +11,9 @@ public class UI_Pop_GameRules : SUIFW.BaseUIForm
 
     private void Awake()
     {
-        UIFormConfig.KODBDPALDLN = PanelMode.PopUp;
-        UIFormConfig.FKCICLLNEEE = ChangeMode.ReverseChange;
-        UIFormConfig.BLECEOPJHLF = TransparencyLevel.ImPenetrable;
+        UIFormConfig.PanelMode = PanelMode.PopUp;
+        UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
+        UIFormConfig.TransparencyLevel = TransparencyLevel.ImPenetrable;
         // RiseMap must run before ShowRulesText, since ShowRulesText writes to FirstLabel, which
         // RiseMap looks up.
         RiseMap();
@@ -23,16 +23,16 @@ public class UI_Pop_GameRules : SUIFW.BaseUIForm
 
     private void CloseEvent()
     {
-        GFGLDKKDADC("Btn_Close", new SUIFW.EventTriggerListener.ClickHandler(CloseBtnMethod));
-        GFGLDKKDADC("Btn_Left", new SUIFW.EventTriggerListener.ClickHandler(ReadPrevMethod));
-        GFGLDKKDADC("Btn_Right", new SUIFW.EventTriggerListener.ClickHandler(NextWinnerMethod));
+        RegisterButtonObjectEvent("Btn_Close", new SUIFW.EventTriggerListener.ClickHandler(CloseBtnMethod));
+        RegisterButtonObjectEvent("Btn_Left", new SUIFW.EventTriggerListener.ClickHandler(ReadPrevMethod));
+        RegisterButtonObjectEvent("Btn_Right", new SUIFW.EventTriggerListener.ClickHandler(NextWinnerMethod));
     }
 
     private void CloseBtnMethod(UnityEngine.GameObject go)
     {
         string stateStr = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         ServiceLocator.AudioService.AudioManager.PlayAudioEffect(stateStr);
-        BHPJHNIDGBI();
+        CloseUIForm();
     }
 
     // Start is called before the first frame update

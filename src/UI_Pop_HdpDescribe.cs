@@ -27,9 +27,9 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 
 	private void Awake()
 	{
-		UIFormConfig.KODBDPALDLN = PanelMode.PopUp;
-		UIFormConfig.FKCICLLNEEE = ChangeMode.ReverseChange;
-		UIFormConfig.BLECEOPJHLF = TransparencyLevel.ImPenetrable;
+		UIFormConfig.PanelMode = PanelMode.PopUp;
+		UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
+		UIFormConfig.TransparencyLevel = TransparencyLevel.ImPenetrable;
 		InitControls();
 		RegisterButtons();
 		RegisterMessages();
@@ -62,7 +62,7 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 
 	private void RegisterButtons()
 	{
-		GFGLDKKDADC("Btn_Close", new EventTriggerListener.ClickHandler(OnCloseClicked));
+		RegisterButtonObjectEvent("Btn_Close", new EventTriggerListener.ClickHandler(OnCloseClicked));
 	}
 
 	private void RegisterMessages()
@@ -80,7 +80,7 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 	{
 		string clipPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
 		ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clipPath);
-		BHPJHNIDGBI();
+		CloseUIForm();
 	}
 
 	private void RefreshTitles()
@@ -115,28 +115,28 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 			stateText.text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
 			stateText.color = Color.red;
 		}
-		DDBEECOFPFL("Btn_Option");
-		GFGLDKKDADC("Btn_Option", delegate(GameObject clickedObject)
+		RemoveButtonObjectEvent("Btn_Option");
+		RegisterButtonObjectEvent("Btn_Option", delegate(GameObject clickedObject)
 		{
 			string clipPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
 			ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clipPath);
 			if (isOwned)
 			{
 				ServiceLocator.AudioService.HdpManager.CurrentHdp = hdpModel.ID;
-				BHPJHNIDGBI();
-				BHPJHNIDGBI("UI_Normal_SelectHdp");
+				CloseUIForm();
+				CloseUIForm("UI_Normal_SelectHdp");
 			}
 			else if (hdpModel.UnlockWay == "None")
 			{
-				AGNPCDKIOPE("UI_Pop_HdpPurchase");
-				OAJNKFBOMKM("UI_Pop_HdpPurchase", string.Empty, hdpModel.ID);
+				OpenUIForm("UI_Pop_HdpPurchase");
+				SendMessage("UI_Pop_HdpPurchase", string.Empty, hdpModel.ID);
 			}
 			else if (hdpModel.UnlockWay == "Star")
 			{
 				if (ServiceLocator.AudioService.CurrencyManager.PPKDGDPJBNJ >= hdpModel.Star)
 				{
-					AGNPCDKIOPE("UI_Pop_HdpPurchase");
-					OAJNKFBOMKM("UI_Pop_HdpPurchase", string.Empty, hdpModel.ID);
+					OpenUIForm("UI_Pop_HdpPurchase");
+					SendMessage("UI_Pop_HdpPurchase", string.Empty, hdpModel.ID);
 				}
 				else
 				{

@@ -43,10 +43,10 @@ public class UI_Pop_HdpPurchase : BaseUIForm
     {
         HintStarNum.text = ServiceLocator.AudioService.LanguageManager.Price;
     }
-    private void OnHdpSelected(LabeledValue BOBNBBOKDEO)
+    private void OnHdpSelected(LabeledValue message)
     {
         // Payload is read with "as string", so a payload of another type leaves the id null.
-        PropertyModelIdIndex = BOBNBBOKDEO.Payload as string;
+        PropertyModelIdIndex = message.Payload as string;
         RefreshHdpInfo();
     }
     private void RefreshHdpInfo()

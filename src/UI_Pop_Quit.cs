@@ -18,9 +18,9 @@ public class UI_Pop_Quit : BaseUIForm
     /// </summary>
     void Awake()
     {
-        UIFormConfig.KODBDPALDLN = PanelMode.PopUp;
-        UIFormConfig.FKCICLLNEEE = ChangeMode.ReverseChange;
-        UIFormConfig.BLECEOPJHLF = TransparencyLevel.ImPenetrable;
+        UIFormConfig.PanelMode = PanelMode.PopUp;
+        UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
+        UIFormConfig.TransparencyLevel = TransparencyLevel.ImPenetrable;
         Btn_Find();
         RegisterButtonObjectEvent();
         Change_QuitLanguage();
@@ -67,9 +67,9 @@ public class UI_Pop_Quit : BaseUIForm
         if(quitClickHandler == null){
             quitClickHandler = new EventTriggerListener.ClickHandler(OnQuitClick);
         }
-        GFGLDKKDADC(buttonName,quitClickHandler);
+        RegisterButtonObjectEvent(buttonName,quitClickHandler);
         //取消
-        GFGLDKKDADC("Btn_Cancel",new EventTriggerListener.ClickHandler(OnCancelClick));
+        RegisterButtonObjectEvent("Btn_Cancel",new EventTriggerListener.ClickHandler(OnCancelClick));
     }
     //退出游戏
     private static void OnQuitClick(GameObject sender)
@@ -87,7 +87,7 @@ public class UI_Pop_Quit : BaseUIForm
         string audioPath = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioPath);
 
-        BHPJHNIDGBI();
+        CloseUIForm();
     }
     #endregion
     

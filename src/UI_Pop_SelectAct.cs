@@ -16,9 +16,9 @@ public class UI_Pop_SelectAct : SUIFW.BaseUIForm {
 
     public UI_Pop_SelectAct() { }
     void Awake() {
-        UIFormConfig.KODBDPALDLN = PanelMode.PopUp;
-        UIFormConfig.FKCICLLNEEE = ChangeMode.ReverseChange;
-        UIFormConfig.BLECEOPJHLF = TransparencyLevel.ImPenetrable;
+        UIFormConfig.PanelMode = PanelMode.PopUp;
+        UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
+        UIFormConfig.TransparencyLevel = TransparencyLevel.ImPenetrable;
         // Must run before the listener is added and before RefreshLanguageTexts, since both use
         // references found here.
         FindComponents();

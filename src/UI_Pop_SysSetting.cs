@@ -12,9 +12,9 @@ public class UI_Pop_SysSetting : BaseUIForm
     private Text effectLabel;
     private void Awake()
     {
-        UIFormConfig.KODBDPALDLN = PanelMode.PopUp;
-        UIFormConfig.FKCICLLNEEE = ChangeMode.ReverseChange;
-        UIFormConfig.BLECEOPJHLF = TransparencyLevel.ImPenetrable;
+        UIFormConfig.PanelMode = PanelMode.PopUp;
+        UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
+        UIFormConfig.TransparencyLevel = TransparencyLevel.ImPenetrable;
         // Controls must be found before listeners are bound and labels filled, since both steps
         // use these fields without null checks.
         FindControls();
@@ -49,7 +49,7 @@ public class UI_Pop_SysSetting : BaseUIForm
     }
     private void RegisterCloseButton()
     {
-        GFGLDKKDADC("Btn_Close", OnCloseClick);
+        RegisterButtonObjectEvent("Btn_Close", OnCloseClick);
     }
     private void BindToggleListeners()
     {
@@ -72,7 +72,7 @@ public class UI_Pop_SysSetting : BaseUIForm
         // The click sound path is "Audio/" plus the name registered for the button clip kind.
         string text = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         ServiceLocator.AudioService.AudioManager.PlayAudioEffect(text);
-        BHPJHNIDGBI();
+        CloseUIForm();
     }
     private static void OnBgmToggleChanged(bool isOn)
     {

@@ -105,16 +105,7 @@ namespace SUIFW
 		protected UIType FetchCurrentUIType() { return this._CurrentUIType; }
 		protected UIType ObtainCurrentUIType() { return this._CurrentUIType; }
 		protected UIType AcquireCurrentUIType() { return this._CurrentUIType; }
-		protected UIType CGFIJLDKBAF() { return this._CurrentUIType; }
-		protected UIType NODOHIIOMFK() { return this._CurrentUIType; }
-		protected UIType HDPNPBKGBGH() { return this._CurrentUIType; }
-		protected UIType BIPOJOFPMKD() { return this._CurrentUIType; }
-		protected UIType CAAFDLPHLNH() { return this._CurrentUIType; }
 		protected void RegisterButtonEvent(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
-		protected void GFGLDKKDADC(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
-		protected void IGJNGLIENIE(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
-		protected void OHHHNABMIPM(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
-		protected void KJEOHMHCHNE(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
 		protected void RegisterTextButtonEvent(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
 		protected void RegisterChildButtonEvent(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
 		protected void RegisterImageButtonEvent(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
@@ -123,11 +114,9 @@ namespace SUIFW
 		protected void Btn_ClickEvent(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
 		protected void _ClickEventListener(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
 		protected void AddHandler(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
-		protected void DDBEECOFPFL(string buttonName) { this.RemoveButtonObjectEvent(buttonName); }
 		protected void SetButtonState(string buttonName) { this.RemoveButtonObjectEvent(buttonName); }
 		protected void GetItemEffect(string buttonName) { this.RemoveButtonObjectEvent(buttonName); }
 		protected void OpenForm(string uiFormName) { this.OpenUIForm(uiFormName); }
-		protected void AGNPCDKIOPE(string uiFormName) { this.OpenUIForm(uiFormName); }
 		protected void OnClickShowBtn(string uiFormName) { this.OpenUIForm(uiFormName); }
 		protected void ShowUIForm(string uiFormName) { this.OpenUIForm(uiFormName); }
 		protected void DisplayUIForm(string uiFormName) { this.OpenUIForm(uiFormName); }
@@ -135,15 +124,12 @@ namespace SUIFW
 		protected void PushUIForm(string uiFormName) { this.OpenUIForm(uiFormName); }
 		protected void ShowForm(string uiFormName) { this.OpenUIForm(uiFormName); }
 		protected void OpenPanel(string uiFormName) { this.OpenUIForm(uiFormName); }
-		protected void BHPJHNIDGBI() { this.CloseUIForm(); }
-		protected void BHPJHNIDGBI(string uiFormName) { this.CloseUIForm(uiFormName); }
 		protected void CloseUIForms() { this.CloseUIForm(); }
 		protected void CloseForm() { this.CloseUIForm(); }
 		protected void ClosePopUpForm() { this.CloseUIForm(); }
 		protected void CloseCurrentForm() { this.CloseUIForm(); }
 		protected void Close() { this.CloseUIForm(); }
 		protected void PopUpWindow() { this.CloseUIForm(); }
-		protected void OAJNKFBOMKM(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
 		protected void SendFormMessage(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
 		protected void SendMsg(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
 		protected void DispatchMessage(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }

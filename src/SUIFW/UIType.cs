@@ -47,8 +47,5 @@ namespace SUIFW
 		public System.Enum cacheUIFormShowMode { set { this.Set(value); } }
 		public System.Enum cacheUIFormLucencyType { set { this.Set(value); } }
 		public System.Enum cacheUIFormSpecialLogicControllType { set { this.Set(value); } }
-		public System.Enum KODBDPALDLN { set { this.Set(value); } }
-		public System.Enum FKCICLLNEEE { set { this.Set(value); } }
-		public System.Enum BLECEOPJHLF { set { this.Set(value); } }
 	}
 }
