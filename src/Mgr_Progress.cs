@@ -62,7 +62,7 @@ public class Mgr_Progress : MonoBehaviour
         {
             List<string> emptyList = new List<string> { };
             ServiceLocator.AudioService.AchManager.DHFHEIFLJDM = emptyList;
-            ServiceLocator.AudioService.DataStore.LLMHONBPDEI = 0;
+            ServiceLocator.AudioService.DataStore.HdpNum = 0;
         }
         if (Input.GetKeyDown(KeyCode.E))
         {

@@ -178,29 +178,29 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     {
         // This fills the value texts on both pages, not only page one, so one call refreshes every
         // statistic. Each value is turned into text with ToString.
-        ImageValueText.text = ServiceLocator.AudioService.DataStore.EABDAKFBGIH().ToString();
-        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.JGNKOOJOMNN.ToString();
-        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.MEOBCLDHHDE.ToString();
-        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.NNGONKELKBI.ToString();
-        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.OFBGGDICLGD.ToString();
-        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.MIOGHONBGGN.ToString();
-        SeerThemeText.text = ServiceLocator.AudioService.DataStore.DPCODFHGEDP.ToString();
-        SeerVoteText.text = ServiceLocator.AudioService.DataStore.BGIPEJLBJKN().ToString();
-        GuardRewardText.text = ServiceLocator.AudioService.DataStore.NMNGFJAPGFC().ToString();
-        GuardTargetText.text = ServiceLocator.AudioService.DataStore.MCIINPPPJFE().ToString();
-        CivilianUserText.text = ServiceLocator.AudioService.DataStore.MDOHCDHFMDB.ToString();
-        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.AGKLBMGIGPJ().ToString();
-        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.DKLBAMFKEOM.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.NBHBBOPHHBM.ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.CJKFFEGKBDG().ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.ODDHGBJCLCH.ToString();
-        AchProgressText.text = ServiceLocator.AudioService.DataStore.BBKABEBOBPO().ToString();
-        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.LLMHONBPDEI.ToString();
-        DeadPriceText.text = ServiceLocator.AudioService.DataStore.JPKIKMGCDHP.ToString();
-        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.BDDHCIHMFEI().ToString();
-        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.BMNJJBGLEAE.ToString();
-        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.ALIIEPDINAC.ToString();
-        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.IMFCIGIBDIA().ToString();
-        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.OEJEFONKLHB().ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.TotalNum.ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.TotalWinNum.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.WolfManNum.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.WolfManWinNum.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.VampireNum.ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.VampireWinNum.ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.SeerNum.ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.SeerWinNum.ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.GuardNum.ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.GuardWinNum.ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.CivilianNum.ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.CivilianWinNum.ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.IdentifyNum.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.IdentifyPerfectNum.ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.IdentifyRoleNum.ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.IdentifyRoleCorrectNum.ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.AchNum.ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.HdpNum.ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.DeadNum.ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.EnterGameNum.ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.EarnCoinNum.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.EarnStarNum.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.HumanPerfect.ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.MutantPerfect.ToString();
     }
 }

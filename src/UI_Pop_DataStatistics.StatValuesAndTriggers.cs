@@ -6,67 +6,67 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
 {
 	#region 统计数据
     /// <summary>
-    /// Fills every value text from the ODKOECCIKHC object reached through the ServiceLocator
+    /// Fills every value text from the DataStore object reached through the ServiceLocator
     /// accessors. Each value is written with ToString and no formatting, so a zero shows as "0".
     /// The text fields must already be bound, or the first assignment throws a
     /// NullReferenceException.
     /// </summary>
     void RefreshPlayerStats() {
-        ImageValueText.text = ServiceLocator.AudioService.DataStore.EABDAKFBGIH().ToString();
-        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.JGNKOOJOMNN.ToString();
-        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.MEOBCLDHHDE.ToString();
-        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.NNGONKELKBI.ToString();
-        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.IGFHADNHAIE().ToString();
-        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.MIOGHONBGGN.ToString();
-        SeerThemeText.text = ServiceLocator.AudioService.DataStore.NHBNBILDPFH().ToString();
-        SeerVoteText.text = ServiceLocator.AudioService.DataStore.LDDKFGCCNLD.ToString();
-        GuardRewardText.text = ServiceLocator.AudioService.DataStore.BHEDCLAHFGP().ToString();
-        GuardTargetText.text = ServiceLocator.AudioService.DataStore.MCIINPPPJFE().ToString();
-        CivilianUserText.text = ServiceLocator.AudioService.DataStore.FPICDDIGKEM().ToString();
-        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.EEOGKAGNHAM.ToString();
-        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.DKLBAMFKEOM.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.NDGHMMJLFLB().ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.OLCFMJJLOJG.ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.ODDHGBJCLCH.ToString();
-        AchProgressText.text = ServiceLocator.AudioService.DataStore.BBKABEBOBPO().ToString();
-        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.BNJJBNHIFJP().ToString();
-        DeadPriceText.text = ServiceLocator.AudioService.DataStore.JHFHODIAACO().ToString();
-        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.BDDHCIHMFEI().ToString();
-        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.BMNJJBGLEAE.ToString();
-        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.ALIIEPDINAC.ToString();
-        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.AJOLNELHCNC.ToString();
-        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.ALFPEAFJDBI.ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.TotalNum.ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.TotalWinNum.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.WolfManNum.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.WolfManWinNum.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.VampireNum.ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.VampireWinNum.ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.SeerNum.ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.SeerWinNum.ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.GuardNum.ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.GuardWinNum.ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.CivilianNum.ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.CivilianWinNum.ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.IdentifyNum.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.IdentifyPerfectNum.ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.IdentifyRoleNum.ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.IdentifyRoleCorrectNum.ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.AchNum.ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.HdpNum.ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.DeadNum.ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.EnterGameNum.ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.EarnCoinNum.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.EarnStarNum.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.HumanPerfect.ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.MutantPerfect.ToString();
     }
 
     /// <summary>
     /// Fills the same value texts as RefreshPlayerStats, but reads every value from
-    /// AudioService.ODKOECCIKHC.
+    /// AudioService.DataStore.
     /// </summary>
     void RefreshOtherStats() {
-        ImageValueText.text = ServiceLocator.AudioService.DataStore.MHEFMINDAGH.ToString();
-        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.JGNKOOJOMNN.ToString();
-        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.MEOBCLDHHDE.ToString();
-        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.NNGONKELKBI.ToString();
-        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.OFBGGDICLGD.ToString();
-        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.MIOGHONBGGN.ToString();
-        SeerThemeText.text = ServiceLocator.AudioService.DataStore.DPCODFHGEDP.ToString();
-        SeerVoteText.text = ServiceLocator.AudioService.DataStore.LDDKFGCCNLD.ToString();
-        GuardRewardText.text = ServiceLocator.AudioService.DataStore.DINFHJMBADI.ToString();
-        GuardTargetText.text = ServiceLocator.AudioService.DataStore.NFKEECHCBBJ.ToString();
-        CivilianUserText.text = ServiceLocator.AudioService.DataStore.MDOHCDHFMDB.ToString();
-        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.EEOGKAGNHAM.ToString();
-        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.DKLBAMFKEOM.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.NBHBBOPHHBM.ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.OLCFMJJLOJG.ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.ODDHGBJCLCH.ToString();
-        AchProgressText.text = ServiceLocator.AudioService.DataStore.COLKPHKAHPK.ToString();
-        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.LLMHONBPDEI.ToString();
-        DeadPriceText.text = ServiceLocator.AudioService.DataStore.JPKIKMGCDHP.ToString();
-        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.ABJEBLCAHOC.ToString();
-        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.BMNJJBGLEAE.ToString();
-        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.ALIIEPDINAC.ToString();
-        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.AJOLNELHCNC.ToString();
-        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.ALFPEAFJDBI.ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.TotalNum.ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.TotalWinNum.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.WolfManNum.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.WolfManWinNum.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.VampireNum.ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.VampireWinNum.ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.SeerNum.ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.SeerWinNum.ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.GuardNum.ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.GuardWinNum.ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.CivilianNum.ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.CivilianWinNum.ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.IdentifyNum.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.IdentifyPerfectNum.ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.IdentifyRoleNum.ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.IdentifyRoleCorrectNum.ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.AchNum.ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.HdpNum.ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.DeadNum.ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.EnterGameNum.ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.EarnCoinNum.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.EarnStarNum.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.HumanPerfect.ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.MutantPerfect.ToString();
     }
 	#endregion
 

@@ -382,16 +382,16 @@ namespace Server.logic.fight {
 				switch (target_r.Role)
 				{
 				case GameProtocol.Enum_Role.RoleType.Civilian:
-					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.BGKFGOENBEA(0); }
+					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.Change_HumanPerfect(0); }
 					break;
 				case GameProtocol.Enum_Role.RoleType.Hunter:
-					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.BGKFGOENBEA(0); };
+					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.Change_HumanPerfect(0); };
 					break;
 				case GameProtocol.Enum_Role.RoleType.Thaumaturge:
-					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.BGKFGOENBEA(0); }
+					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.Change_HumanPerfect(0); }
 					break;
 				case GameProtocol.Enum_Role.RoleType.Witch:
-					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.PBNPGBLCIDE(1); }
+					if (this.IdentifyStage == 0) { ServiceLocator.AudioService.DataStore.Change_MutantPerfect(1); }
 					break;
 				case GameProtocol.Enum_Role.RoleType.Mutant:
 					if (this.IdentifyStage == 1) { ServiceLocator.AudioService.DataStore.Change_MutantPerfect(1); };
@@ -414,7 +414,7 @@ namespace Server.logic.fight {
 			}
 			
 			// num2 is never changed from 0.
-			ServiceLocator.AudioService.DataStore.KAKBBMDFOIL(num2);
+			ServiceLocator.AudioService.DataStore.Change_IdentifyRoleCorrectNum(num2);
 			ServerC.Instance.ShowIdentificateResult(3, -50, identify_correct);
 		}
 		//成就机制BEGIN
