@@ -51,12 +51,6 @@ public class CommonHintDlg:MonoBehaviour
         ShowHintBoxOK();
     }
     // Other names the fight and Hdp screens show hints under.
-    public void CFFBGNJOHAF(string message) { OpenHintBox(message); }
-    public void FAMAJJEKEIJ(string message) { OpenHintBox(message); }
-    public void MLBGFBLOLOA(string message) { OpenHintBox(message); }
-    public void JOPDJLMLJMI(string message) { OpenHintBox(message); }
-    public void FOPHJDHIBOJ(string message) { OpenHintBox(message); }
-    public void OPNLCJKFPFA(string message) { OpenHintBox(message); }
     public void QueueDescribePageHint(string message) { OpenHintBox(message); }
     public void QueueGameOverNoticeHint(string message) { OpenHintBox(message); }
     public void QueueGameOverNoticeHintAlt(string message) { OpenHintBox(message); }
@@ -73,7 +67,6 @@ public class CommonHintDlg:MonoBehaviour
     public void ShowTip(string message) { OpenHintBox(message); }
     public void PopTip(string message) { OpenHintBox(message); }
     public void ShowMessageBox(string message) { OpenHintBox(message); }
-    public void JLINONNNCNM(string message) { OpenHintBoxOK(message); }
     public void ChangeBtnInitialResource(string message) { OpenHintBoxOK(message); }
     public void SetTrue(string message) { OpenHintBoxOK(message); }
 

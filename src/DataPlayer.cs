@@ -18,16 +18,16 @@ public class DataPlayer : MonoBehaviour
 
     #endregion
 
-    private string NCLCOMHLJDM = string.Empty;
+    private string nickName = string.Empty;
 
     #region Public Functions
 
     /// <summary>
     /// Goes through the property so loading a name also raises ChangeNickName.
     /// </summary>
-    public void LoadNickNm(string EGJICGBMPDF)
+    public void LoadNickNm(string nickNm)
     {
-        NickName = EGJICGBMPDF;
+        NickName = nickNm;
     }
 
     public string NickName
@@ -35,7 +35,7 @@ public class DataPlayer : MonoBehaviour
         set
         {
             // Every assignment notifies listeners, even when the new value equals the old one.
-            NCLCOMHLJDM = value;
+            nickName = value;
 
             if ( ChangeNickName != null )
             {
@@ -44,10 +44,9 @@ public class DataPlayer : MonoBehaviour
         }
         get
         {
-            return NCLCOMHLJDM;
+            return nickName;
         }
     }
-    public string MBBGCLPHKPK => NickName;
     public string SavePlayerNickName { set { NickName = value; } }
 
     #endregion

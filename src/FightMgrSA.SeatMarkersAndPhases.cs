@@ -20,7 +20,7 @@ public partial class FightMgrSA : MonoBehaviour
         switch (i)
         {
             case 0:
-                ServiceLocator.AudioService.CommonHintDlg.MLBGFBLOLOA(Kind + "Btn_Check" + "/Text" + BehaviorFinishText);
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(Kind + "Btn_Check" + "/Text" + BehaviorFinishText);
                 Debug.Log("HdpNum");
                 break;
         }
@@ -41,7 +41,7 @@ public partial class FightMgrSA : MonoBehaviour
         for (int i = 0; i < List.Count; i++)
         {
             int j = List[i];
-            GameObject GO = ServiceLocator.AudioService.UIManager.GIDJJABDDLP("_UIMaskMgr");
+            GameObject GO = ServiceLocator.AudioService.UIManager.GetPrefab("_UIMaskMgr");
             Text Tx_User = GO.transform.Find("//").GetComponent<Text>();
             Tx_User.text = DeadText;
             Debug.Log("Pl_Cnt" + j);
@@ -187,7 +187,7 @@ public partial class FightMgrSA : MonoBehaviour
 
         if (Num[0] == -1)
         {
-            ServiceLocator.AudioService.CommonHintDlg.CFFBGNJOHAF(ReturnText + ErrorText);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ReturnText + ErrorText);
         }
         ActionPanel.gameObject.SetActive(true);
         DescribeText.text = PleaseText + ShowText + YourTargetLastNightText;
@@ -198,7 +198,7 @@ public partial class FightMgrSA : MonoBehaviour
             ListItem ResultBtnCopy = new ListItem();
             ResultBtnCopy.Context = ResultBtnItem;
             ResultBtnCopy.TargetId = Num[i];
-            ResultBtnCopy.Button = ServiceLocator.AudioService.UIManager.DKKNLIIFDGN("Pics/UI/Icon/User/Hd/");
+            ResultBtnCopy.Button = ServiceLocator.AudioService.UIManager.GetPrefab("Pics/UI/Icon/User/Hd/");
             Text Tx_BeVotedCount = ResultBtnCopy.Button.transform.Find("SeerWinNum").GetComponent<Text>();
             Tx_BeVotedCount.text = NumLabel + (Num[i] + 1);
             {
@@ -226,8 +226,8 @@ public partial class FightMgrSA : MonoBehaviour
         {
             string name = "UI_Prefabs/CreateUIItem/Btn_User";
             ServiceLocator.AudioService.UIManager.SetMaterial(GO, name, SkinIndex);
-            ServiceLocator.AudioService.UIManager.PHHBMAODCGP(true);
-            ServiceLocator.AudioService.UIManager.JBFHJOMHEAN(false);
+            ServiceLocator.AudioService.UIManager.SetDayBanner(true);
+            ServiceLocator.AudioService.UIManager.SetNightBanner(false);
             {
                 GameObject GO1 = transform.Find("Im_Vote").gameObject;
                 {
@@ -238,7 +238,7 @@ public partial class FightMgrSA : MonoBehaviour
                         // before the role numbers are shown.
                         if (ListInt.Count == 0)
                         {
-                            ServiceLocator.AudioService.CommonHintDlg.FAMAJJEKEIJ(NoLabel + PlayerLabel + DieLabel);
+                            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(NoLabel + PlayerLabel + DieLabel);
                         }
                         else
                         {
@@ -296,7 +296,7 @@ public partial class FightMgrSA : MonoBehaviour
         {
             return;
         }
-        GameObject GO = ServiceLocator.AudioService.UIManager.ANNFBHMNABP("Tx_Notice");
+        GameObject GO = ServiceLocator.AudioService.UIManager.GetPrefab("Tx_Notice");
         Text Tx_Describe_02 = GO.transform.Find("Im_Night/Tx_Describe_02").GetComponent<Text>();
         // This label shows OthersIndex + 1, matching the target screens below, so index 2 reads 3.
         Tx_Describe_02.text = NumLabel + (OthersIndex + 1);
@@ -315,10 +315,10 @@ public partial class FightMgrSA : MonoBehaviour
         if (GameStage_1 == -1)
         {
             Debug.Log("D008");
-            ServiceLocator.AudioService.CommonHintDlg.JOPDJLMLJMI("AchNum");
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("AchNum");
             return;
         }
-        ServiceLocator.AudioService.CommonHintDlg.FOPHJDHIBOJ("Pics/UI/Icon/User/Hd");
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("Pics/UI/Icon/User/Hd");
         ResultPanel.gameObject.SetActive(true);
         Text GameOverResult = ResultPanel.Find("Tx_Ctt").GetComponent<Text>();
         if (GameStage_1 == 0)
@@ -402,18 +402,18 @@ public partial class FightMgrSA : MonoBehaviour
             ServiceLocator.AudioService.UIManager.SetMaterial(GO, name, SkinIndex);
             ServiceLocator.AudioService.UIManager.SetDayBanner(true);
 
-            ServiceLocator.AudioService.UIManager.JKHGKEDOAMK(true);
+            ServiceLocator.AudioService.UIManager.SetNightBanner(true);
             {
                 GameObject GO1 = transform.Find("Audio/").gameObject;
                 {
                     Image Im = GO1.GetComponent<Image>();
                     {
-                        ServiceLocator.AudioService.CommonHintDlg.CFFBGNJOHAF("Btn_Left");
+                        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("Btn_Left");
                         // An empty list shows the no-one-died hint. As in the vote result, this
                         // checks element 0 for -1, so a single-entry list is enough here.
                         if (ListInt.Count == 0)
                         {
-                            ServiceLocator.AudioService.CommonHintDlg.FAMAJJEKEIJ(NoLabel + PlayerLabel + DieLabel);
+                            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(NoLabel + PlayerLabel + DieLabel);
                         }
                         else
                         {
@@ -473,7 +473,7 @@ public partial class FightMgrSA : MonoBehaviour
         {
             return;
         }
-        GameObject GO = ServiceLocator.AudioService.UIManager.IFCLCANCIEH("?tag=parentID");
+        GameObject GO = ServiceLocator.AudioService.UIManager.GetPrefab("?tag=parentID");
         Text Tx_User = GO.transform.Find("Btn_User(Clone)").GetComponent<Text>();
         Tx_User.text = NumLabel + (OthersIndex + 1);
         {
@@ -482,7 +482,7 @@ public partial class FightMgrSA : MonoBehaviour
             trans = trans.Find("00");
             trans = trans.Find("0000");
             trans = trans.Find("Pics/UI/Icon/User/Hd/");
-            ServiceLocator.AudioService.UIManager.INIAJMFAGHM(trans, GO.transform, Me, 1);
+            ServiceLocator.AudioService.UIManager.SetTransform(trans, GO.transform, Me, 1);
         }
     }
 
@@ -533,7 +533,7 @@ public partial class FightMgrSA : MonoBehaviour
         // list throws here.
         if (Num[0] == -1)
         {
-            ServiceLocator.AudioService.CommonHintDlg.OPNLCJKFPFA(ReturnText + ErrorText);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ReturnText + ErrorText);
         }
 
         ActionPanel.gameObject.SetActive(true);
@@ -547,7 +547,7 @@ public partial class FightMgrSA : MonoBehaviour
             ResultBtnCopy.Context = ResultBtnItem;
             ResultBtnCopy.TargetId = Num[i];
 
-            ResultBtnCopy.Button = ServiceLocator.AudioService.UIManager.IFCLCANCIEH("TotalNum");
+            ResultBtnCopy.Button = ServiceLocator.AudioService.UIManager.GetPrefab("TotalNum");
             Text Tx_BeVotedCount = ResultBtnCopy.Button.transform.Find("/Image").GetComponent<Text>();
             Tx_BeVotedCount.text = NumLabel + (Num[i] + 1);
             {

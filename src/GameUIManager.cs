@@ -435,13 +435,6 @@ public class GameUIManager : MonoBehaviour
     // Other names the fight panels load prefabs under.
     public GameObject CreatePrefab(string path) => GetPrefab(path);
     public GameObject LoadPrefab(string path) => GetPrefab(path);
-    public GameObject ANNFBHMNABP(string path) => GetPrefab(path);
-    public GameObject DKKNLIIFDGN(string path) => GetPrefab(path);
-    public GameObject GIDJJABDDLP(string path) => GetPrefab(path);
-    public GameObject IFCLCANCIEH(string path) => GetPrefab(path);
-    public void PHHBMAODCGP(bool yesOrNo) { SetDayBanner(yesOrNo); }
-    public void JBFHJOMHEAN(bool yesOrNo) { SetNightBanner(yesOrNo); }
-    public void JKHGKEDOAMK(bool yesOrNo) { SetNightBanner(yesOrNo); }
 
     public GameObject SpawnPrefabInstance(string path)
     {
@@ -538,5 +531,4 @@ public class GameUIManager : MonoBehaviour
         newItem.transform.SetParent(parent, false);
     }
     public void AttachToPlayer(Transform parent, Transform newItem, int id, int index) { SetTransform(parent, newItem, id, index); }
-    public void INIAJMFAGHM(Transform parent, Transform newItem, int id, int index) { SetTransform(parent, newItem, id, index); }
 }

@@ -37,7 +37,6 @@ public class Mgr_Ach : MonoBehaviour
 
     }
     // Other names the fight code and the progress keys read the unlocked list under.
-    public List<string> DHFHEIFLJDM { get { return AchievedIds; } set { AchievedIds = value; } }
     public List<string> CompletedIds => AchievedIds;
     public List<string> UnlockedIds => AchievedIds;
     public List<string> Completed => AchievedIds;
@@ -50,7 +49,6 @@ public class Mgr_Ach : MonoBehaviour
     public List<string> ListUnlocked() => AchievedIds;
     public List<string> GetDoneList() => AchievedIds;
     public List<string> GetDoneNames() => AchievedIds;
-    public List<string> CPOMCLIFBGL() => AchievedIds;
     public List<string> GetCommand() => AchievedIds;
     List<string> alreadyAchieveAchieve = new List<string>();
     /// <summary>
@@ -531,7 +529,6 @@ public class Mgr_Ach : MonoBehaviour
     public void Check_Seer() => Check_C004();
     public void CheckSeerReward() => Check_C004();
     public void Check_AttackFail() => Check_C006();
-    public void MILAEMLFFEM() => Check_B001();
     public void COD_Finish() => Check_B012();
     public void UseFaultTolerantEffect() => Check_B002();
 }

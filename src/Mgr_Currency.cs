@@ -144,9 +144,6 @@ public class Mgr_Currency : MonoBehaviour {
     }
 
     // Other names the fight code pays coins and stars under, and the balances other screens read.
-    public void JBIDCDADOEA(int amount) => Change_Coin(amount);
-    public void HIFOIMCAPFN(int amount) => Change_Coin(amount);
-    public void KNPKNFCMMCA(int amount) => Change_Coin(amount);
     public void Change_checkresult(int amount) => Change_Coin(amount);
     public void ChangeCheckresult(int amount) => Change_Coin(amount);
     public void CastSunShine(int amount) => Change_Coin(amount);
@@ -156,8 +153,6 @@ public class Mgr_Currency : MonoBehaviour {
     public void CastStar(int amount) => Change_Coin(amount);
     public void EffectWindPower(int amount) => Change_Coin(amount);
     public void ChangeGold(int amount) => Change_Coin(amount);
-    public void KDILCKHGHIM(int amount) => Change_Star(amount);
-    public void GKOBKKONABO(int amount) => Change_Star(amount);
     public void Change_Checktimes(int amount) => Change_Star(amount);
     public void ChangeResult(int amount) => Change_Star(amount);
     public void AddDualBless(int amount) => Change_Star(amount);
@@ -169,16 +164,11 @@ public class Mgr_Currency : MonoBehaviour {
     public void CastEvilSatelliteFire(int amount) => Change_Star(amount);
     public int Coins { get { return Coin; } set { Coin = value; } }
     public int UserMoney => Coin;
-    public int PPKDGDPJBNJ => Star;
     public SelectionState SupplyTime => GetDailyResetTime();
     public SelectionState TargetStamp => GetDailyResetTime();
     public SelectionState GetArenaResetTime() => GetDailyResetTime();
     public SelectionState GetChallengeResetTime() => GetDailyResetTime();
     public SelectionState GetEquipmentResetTime() => GetDailyResetTime();
-    public SelectionState IJLJHJCKGBG() => DailyDate;
-    public SelectionState DILPLAKACHP() => DailyDate;
-    public SelectionState CAGPGJLIPNG() => DailyDate;
-    public SelectionState NMCICDADABH() => DailyDate;
 
     public void Change_Star(int amount)
     {

@@ -61,7 +61,7 @@ public class Mgr_Progress : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.Q))
         {
             List<string> emptyList = new List<string> { };
-            ServiceLocator.AudioService.AchManager.DHFHEIFLJDM = emptyList;
+            ServiceLocator.AudioService.AchManager.AchievedIds = emptyList;
             ServiceLocator.AudioService.DataStore.HdpNum = 0;
         }
         if (Input.GetKeyDown(KeyCode.E))

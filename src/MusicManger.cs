@@ -66,13 +66,6 @@ public class MusicManger : MonoBehaviour
         audio.Play();
     }
     // Other names the statistics screens play effects under.
-    public void OIEFFNMECDN(string path) { PlayAudioEffect(path); }
-    public void IAGOLMANJDD(string path) { PlayAudioEffect(path); }
-    public void GKDNLJPNCFK(string path) { PlayAudioEffect(path); }
-    public void BFFDOJEHOLC(string path) { PlayAudioEffect(path); }
-    public void JPIPEOFOPLC(string path) { PlayAudioEffect(path); }
-    public void MNKIJCEPFKG(string path) { PlayAudioEffect(path); }
-    public void MIDBABFHILL(string path) { PlayAudioEffect(path); }
     public void PlayEffectAudio(string path) { PlayAudioEffect(path); }
     public void PlayEffectAudio2(string path) { PlayAudioEffect(path); }
     public void PlayEffectAudio3(string path) { PlayAudioEffect(path); }

@@ -25,7 +25,7 @@ public class PlayerIns : MonoBehaviour
             // modes keep the given name.
             if (nickName == "玩家")
             {
-                this.NickName = ServiceLocator.AudioService.DataPlayer.MBBGCLPHKPK;
+                this.NickName = ServiceLocator.AudioService.DataPlayer.NickName;
             }
         }
         this.Index = index;

@@ -230,7 +230,7 @@ public partial class TimeMgr : MonoBehaviour {
         SelectionState CurrentTime = CaptureNow2();
         // The stored time comes from the service, so the result depends on what that service last
         // recorded.
-        SelectionState LastPlayTime = ServiceLocator.AudioService.CurrencyManager.IJLJHJCKGBG();
+        SelectionState LastPlayTime = ServiceLocator.AudioService.CurrencyManager.DailyDate;
         int hourdiff = LastPlayTime.Length - CurrentTime.Length;
 
         if (hourdiff > 1)
@@ -291,7 +291,7 @@ public partial class TimeMgr : MonoBehaviour {
     {
         int iret = 0;
         SelectionState CurrentTime = SampleTime();
-        SelectionState LastPlayTime = ServiceLocator.AudioService.CurrencyManager.DILPLAKACHP();
+        SelectionState LastPlayTime = ServiceLocator.AudioService.CurrencyManager.DailyDate;
         int hourdiff = LastPlayTime.Length - CurrentTime.Length;
 
         if (hourdiff > 0)
@@ -317,7 +317,7 @@ public partial class TimeMgr : MonoBehaviour {
     {
         int iret = 1;
         SelectionState CurrentTime = GetCurrentTime();
-        SelectionState LastPlayTime = ServiceLocator.AudioService.CurrencyManager.CAGPGJLIPNG();
+        SelectionState LastPlayTime = ServiceLocator.AudioService.CurrencyManager.DailyDate;
         int hourdiff = LastPlayTime.Length - CurrentTime.Length;
 
         if (hourdiff > 1)
@@ -785,7 +785,7 @@ public partial class TimeMgr : MonoBehaviour {
     {
         int iret = 1;
         SelectionState CurrentTime = CaptureNowStamp();
-        SelectionState LastPlayTime = ServiceLocator.AudioService.CurrencyManager.NMCICDADABH();
+        SelectionState LastPlayTime = ServiceLocator.AudioService.CurrencyManager.DailyDate;
         int hourdiff = LastPlayTime.Length - CurrentTime.Length;
 
         if (hourdiff > 1)

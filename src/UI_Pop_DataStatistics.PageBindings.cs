@@ -165,7 +165,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         // The sound is played before the follow-up call, so it starts before whatever that call
         // does to the form.
         string tag = "Audio/" + ResourceRegistry.GetInstance36().ScreenTitlesByKey[UiTextConfig.AudioKind.GAMEEND];
-        ServiceLocator.AudioService.AudioManager.GKDNLJPNCFK(tag);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(tag);
 
         CloseUIForm();
     }

@@ -273,7 +273,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
 	void OnCloseClicked(GameObject go) {
         //点击后播放声音
         string b = "Btn_Close" + ResourceRegistry.GetInstance15().ScreenTitlesByKey[UiTextConfig.AudioKind.UI3_Effect_Quit];
-        ServiceLocator.AudioService.AudioManager.IAGOLMANJDD(b);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(b);
         // The page shown before the click is hidden first, so only the newly selected page stays
         // active once the index moves.
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
@@ -322,7 +322,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void OnSkillSoundClicked(GameObject go) {
         //点击后播放声音
         string b = "Right/Tx_Sk" + ResourceRegistry.GetInstance28().ScreenTitlesByKey[UiTextConfig.AudioKind.MAINBACKGROUDMUSIC];
-        ServiceLocator.AudioService.AudioManager.BFFDOJEHOLC(b);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(b);
 
         CloseUIForm();
     }
@@ -333,7 +333,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void OnNextPage(GameObject go) {
         //点击后播放声音
         string b = "Tx_Ctt" + ResourceRegistry.GetInstance27().ScreenTitlesByKey[UiTextConfig.AudioKind.UI3_Mobile_Permission];
-        ServiceLocator.AudioService.AudioManager.IAGOLMANJDD(b);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(b);
         // The page being left is hidden here, and the page landed on is set active after the
         // index change.
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
@@ -357,7 +357,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void ShowIfCheckPopup(GameObject go) {
         //点击后播放声音
         string b = "UI_Pop_IfCheck" + ResourceRegistry.GetInstance24().ScreenTitlesByKey[UiTextConfig.AudioKind.NULL];
-        ServiceLocator.AudioService.AudioManager.JPIPEOFOPLC(b);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(b);
 
         CloseUIForm();
     }

@@ -76,7 +76,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         #region 客户端音效统一播放
         // The sound is played before the page changes, so it still plays if the paging below
         // throws.
-        ServiceLocator.AudioService.AudioManager.MNKIJCEPFKG(voicePath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(voicePath);
         #endregion
 
         // The current page is hidden before the index moves, so exactly one page stays active as
@@ -104,7 +104,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         string voicePath = "A008" + ResourceRegistry.GetInstance20().ScreenTitlesByKey[UiTextConfig.AudioKind.Complete];
 
         #region 客户端音效统一播放
-        ServiceLocator.AudioService.AudioManager.MIDBABFHILL(voicePath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(voicePath);
         #endregion
 
         // Same order as the forward handler: hide the old page, move the index, then show the new
@@ -187,7 +187,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         string voicePath = "Text" + ResourceRegistry.GetInstance29().ScreenTitlesByKey[UiTextConfig.AudioKind.MAINBACKGROUDMUSIC];
 
         #region 客户端音效统一播放
-        ServiceLocator.AudioService.AudioManager.IAGOLMANJDD(voicePath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(voicePath);
         #endregion
 
         CloseUIForm();
@@ -202,7 +202,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         string voicePath = "Star" + ResourceRegistry.GetInstance32().ScreenTitlesByKey[UiTextConfig.AudioKind.NULL];
 
         #region 客户端音效统一播放
-        ServiceLocator.AudioService.AudioManager.OIEFFNMECDN(voicePath);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(voicePath);
         #endregion
 
         // Ends with the same call as OnAchievementClicked, so both buttons lead to the same

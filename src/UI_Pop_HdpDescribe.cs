@@ -133,7 +133,7 @@ public class UI_Pop_HdpDescribe : BaseUIForm
 			}
 			else if (hdpModel.UnlockWay == "Star")
 			{
-				if (ServiceLocator.AudioService.CurrencyManager.PPKDGDPJBNJ >= hdpModel.Star)
+				if (ServiceLocator.AudioService.CurrencyManager.Star >= hdpModel.Star)
 				{
 					OpenUIForm("UI_Pop_HdpPurchase");
 					SendMessage("UI_Pop_HdpPurchase", string.Empty, hdpModel.ID);

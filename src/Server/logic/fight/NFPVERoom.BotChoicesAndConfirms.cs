@@ -8,7 +8,7 @@ namespace Server.logic.fight {
 		private void CheckDistinctRoleAchievement() {
 
 			//条件限定
-			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("B001")) {return;}
+			if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("B001")) {return;}
 
 			//实例定义
 			FightPlayer target_r = Ins_Cache_Fight.Slots[CurrentActor];
@@ -375,9 +375,9 @@ namespace Server.logic.fight {
 			//全对情况下
 			if (identify_correct == 7) {
 				ServiceLocator.AudioService.DataStore.Change_IdentifyPerfectNum(0);
-				ServiceLocator.AudioService.CurrencyManager.JBIDCDADOEA(-122);
-				ServiceLocator.AudioService.CurrencyManager.KDILCKHGHIM(0);
-				ServiceLocator.AudioService.CommonHintDlg.JLINONNNCNM("Slider");
+				ServiceLocator.AudioService.CurrencyManager.Change_Coin(-122);
+				ServiceLocator.AudioService.CurrencyManager.Change_Star(0);
+				ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK("Slider");
 				FightPlayer target_r = Ins_Cache_Fight.Slots[this.CurrentActor];
 				switch (target_r.Role)
 				{
@@ -402,15 +402,15 @@ namespace Server.logic.fight {
 				
 			}
 			else if (identify_correct == -13){
-				ServiceLocator.AudioService.CurrencyManager.HIFOIMCAPFN(identify_correct);
+				ServiceLocator.AudioService.CurrencyManager.Change_Coin(identify_correct);
 				
 				//重置认证惩罚
-				ServiceLocator.AudioService.CurrencyManager.GKOBKKONABO(-1);
+				ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
 				this.CheckD003Achievement();
 			}
 			else
 			{
-				ServiceLocator.AudioService.CurrencyManager.KNPKNFCMMCA(identify_correct);
+				ServiceLocator.AudioService.CurrencyManager.Change_Coin(identify_correct);
 			}
 			
 			// num2 is never changed from 0.
@@ -420,7 +420,7 @@ namespace Server.logic.fight {
 		//成就机制BEGIN
 		private void CheckSeatAchievement() {
 			
-			if (ServiceLocator.AudioService.AchManager.CPOMCLIFBGL().Contains("Civilian_Monitor_01")) {return;}
+			if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("Civilian_Monitor_01")) {return;}
 
 			// Fires when PendingCount equals the current round index plus one.
 			if (PendingCount  == Ins_Cache_Fight.PickCount + 1){
@@ -462,7 +462,7 @@ namespace Server.logic.fight {
 		private void CheckSeatAchievementOnce() {
 			
 			//必须满足传入条件
-			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("B007")) {return;}
+			if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("B007")) {return;}
 
 
 			if (PendingCount  == Ins_Cache_Fight.PickCount + 1){
@@ -606,7 +606,7 @@ namespace Server.logic.fight {
 		private void CheckRoleCountAchievement() {
 			
 			//必须满足传入条件
-			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("B002")) {return;}
+			if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("B002")) {return;}
 			if (OwnRole != GameProtocol.Enum_Role.RoleType.Witch) {return;}//不满足角色则直接退出
 
 			int num = 0;
@@ -653,7 +653,7 @@ namespace Server.logic.fight {
 		private void CheckDistinctRoles4Achievement() {
 			
 			//条件限定
-			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("Tx_Bite_02")) {return;}
+			if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("Tx_Bite_02")) {return;}
 
 
 			//实例定义
@@ -676,7 +676,7 @@ namespace Server.logic.fight {
 			if (memberCount < 4) {return;}
 
 			//逻辑实现
-			ServiceLocator.AudioService.AchManager.MILAEMLFFEM();
+			ServiceLocator.AudioService.AchManager.Check_B001();
 		}
 		//成就机制END
 		public void NotifyVoteResult(int voteIndex) {
@@ -717,7 +717,7 @@ namespace Server.logic.fight {
 		}
 		private void CheckSkillResultAchievement() {
 			//条件限定
-			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("C006")) {return;}
+			if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("C006")) {return;}
 			FightPlayer sk_g = Ins_Cache_Fight.Slots[CurrentActor];
 
 			if (sk_g.Role != GameProtocol.Enum_Role.RoleType.Civilian) {return;}
@@ -784,7 +784,7 @@ namespace Server.logic.fight {
 		private void CheckAliveRoleAchievement() {
 			
 			//必须满足传入条件
-			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("B009")) {return;}
+			if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("B009")) {return;}
 
 			//实例定义
 			int resultu1=0;
@@ -809,7 +809,7 @@ namespace Server.logic.fight {
 		private void CheckSkillResult6Achievement() {//成就机制BEGIN
 			
 			//必须满足传入条件
-			if (ServiceLocator.AudioService.AchManager.CPOMCLIFBGL().Contains("Json/UIFormsConfigInfo")) {return;}
+			if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("Json/UIFormsConfigInfo")) {return;}
 
 
 			FightPlayer get_r2 = Ins_Cache_Fight.Slots[CurrentActor];
@@ -851,7 +851,7 @@ namespace Server.logic.fight {
   //成就机制BEGIN
 		private void CheckUnaliveAchievement() {
 			
-			if (ServiceLocator.AudioService.AchManager.DHFHEIFLJDM.Contains("C001")) {return;}
+			if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("C001")) {return;}
 			// Only checked while NightIndex is 0, and it then requires the current actor to be
 			// eliminated.
 			if (Ins_Cache_Fight.NightIndex != 0) {return;}
