@@ -11,13 +11,6 @@ public class LanguageManager
 			Instance = new LanguageManager();
 		return Instance;
 	}
-	public static LanguageManager AcquireInstance() { return GetInstance(); }
-	public static LanguageManager GetDefaultInstance() { return GetInstance(); }
-	public static LanguageManager GetSharedInstance() { return GetInstance(); }
-	public static LanguageManager GetLanguageManager() { return GetInstance(); }
-	public static LanguageManager FetchInstance() { return GetInstance(); }
-	public static LanguageManager GetLanguageSingleton() { return GetInstance(); }
-	public static LanguageManager RetrieveInstance() { return GetInstance(); }
 	public static LanguageManager ProvideInstance() { return GetInstance(); }
 	public static LanguageManager ResolveInstance() { return GetInstance(); }
 	public static LanguageManager GetManagerInstance() { return GetInstance(); }
@@ -71,7 +64,6 @@ public class LanguageManager
 		Debug.Log(this.GetType() + "/ShowText()/Query is Null! Parameter lauguageID:" + languageId);
 		return null;
 	}
-	public string GetE008Text(string languageId) { return GetShowTextQueryText(languageId); }
 	public string GetTextureFileText(string languageId) { return GetShowTextQueryText(languageId); }
 	public string GetAchievementDetailText(string languageId) { return GetShowTextQueryText(languageId); }
 	public string GetLeftButtonText(string languageId) { return GetShowTextQueryText(languageId); }

@@ -10,7 +10,7 @@ public partial class Mgr_Language : MonoBehaviour
 
 	public void SetLanguage(string language)
 	{
-		LanguageManager.AcquireInstance().LoadLogonSystem(language);
+		LanguageManager.GetInstance().LoadLogonSystem(language);
 		this.LoadLocalizedStrings2();
 		if (this.ChangeEveryLanguage != null)
 		{
