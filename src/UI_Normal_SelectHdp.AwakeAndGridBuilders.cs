@@ -7,8 +7,8 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     private void InitLayoutDefault()
     {
         UIFormConfig.Layer = PanelMode.Normal;
-        MyData().Animation_Exit = ChangeMode.ReverseChange;
-        MyData().MaskCfg = TransparencyLevel.Translucence;
+        UIFormConfig.Animation_Exit = ChangeMode.ReverseChange;
+        UIFormConfig.MaskCfg = TransparencyLevel.Translucence;
         ListRoot = transform.Find("D008");
         Debug.Log("Im_State/Tx_State" + GetType().ToString());
     }
@@ -389,7 +389,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
         // Unlike the other layout setups, this one puts the form on the Fixed layer rather than
         // Normal.
         CurrentFormConfig().Layer = PanelMode.Fixed;
-        MyData().Animation_Exit = ChangeMode.Normal;
+        UIFormConfig.Animation_Exit = ChangeMode.Normal;
         ActiveFormConfig().MaskCfg = TransparencyLevel.Lucency;
         ListRoot = transform.Find("Way");
         Debug.Log("Tx_Num" + GetType().ToString());

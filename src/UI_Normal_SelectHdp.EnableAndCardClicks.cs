@@ -442,7 +442,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
         {
             ServiceLocator.AudioService.CommonHintDlg.ShowHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.ShowUIForm("UI_Pop_HdpDescribe");
-            Form.ActiveAchievement("Btn_SwLgn", string.Empty, Hdp);
+            Form.SendMessage("Btn_SwLgn", string.Empty, Hdp);
         }
 
         internal void OnActivatedLanguageClick()
@@ -466,7 +466,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
         internal void OnUserInfoBannerClick()
         {
             Form.OpenUIForm("UI_UserInfoBanner");
-            Form.ActiveAchievement("Logo", string.Empty, Hdp);
+            Form.SendMessage("Logo", string.Empty, Hdp);
         }
 
         internal void OnSeerNumClick()
@@ -530,7 +530,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
         {
             ServiceLocator.AudioService.CommonHintDlg.PopNotice(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.LoadUIForm("完美复盘！！！");
-            Form.ActiveAchievement("Protect", string.Empty, Hdp);
+            Form.SendMessage("Protect", string.Empty, Hdp);
         }
 
         internal void OnResourceMissingClick()
@@ -542,7 +542,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
         internal void OnCreateUserClick()
         {
             Form.PushUIForm(":8");
-            Form.ActiveAchievement("UI_Prefabs/CreateUIItem/Btn_User", string.Empty, Hdp);
+            Form.SendMessage("UI_Prefabs/CreateUIItem/Btn_User", string.Empty, Hdp);
         }
 
         internal void OnUserCloneClick()

@@ -25,7 +25,7 @@ public class UI_Pop_AchDetail : BaseUIForm
     }
     void RegisterButtonObjectEvent()
     {
-        Btn_ClickEvent("Btn_Close", Btn_Close);
+        RegisterButtonObjectEvent("Btn_Close", Btn_Close);
     }
     void Btn_Close(GameObject btnObj)
     {
@@ -80,8 +80,8 @@ public class UI_Pop_AchDetail : BaseUIForm
             {
                 m_RewardBtnText.text = ServiceLocator.AudioService.LanguageManager.Get1;
                 m_RewardBtnText.color = Color.green;
-                GetItemEffect("Btn_GetReward");
-                Btn_ClickEvent("Btn_GetReward", GetItem_OnClick);
+                RemoveButtonObjectEvent("Btn_GetReward");
+                RegisterButtonObjectEvent("Btn_GetReward", GetItem_OnClick);
             }
 
         }
@@ -101,7 +101,7 @@ public class UI_Pop_AchDetail : BaseUIForm
         ServiceLocator.AudioService.AudioManager.PlayAudioEffect(buttonAudioPath);
 
         ServiceLocator.AudioService.AchManager.Get_AchReward(m_ID);
-        GetItemEffect("Btn_GetReward");
+        RemoveButtonObjectEvent("Btn_GetReward");
         m_RewardBtnText.text = ServiceLocator.AudioService.LanguageManager.Already + ServiceLocator.AudioService.LanguageManager.Get1;
         m_RewardBtnText.color = new Color(0.32941177f, 0.34117648f, 0.34117648f, 1.0f);
     }

@@ -31,14 +31,14 @@ public class UI_Pop_Collection : BaseUIForm
 
     private void BtnEvent_05()
     {
-        _ClickEventListener("Btn_Close", CloseHint);
+        RegisterButtonObjectEvent("Btn_Close", CloseHint);
     }
 
     private void CloseHint(GameObject go)
     {
         string str = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         ServiceLocator.AudioService.AudioManager.PlayAudioEffect(str);
-        PopUpWindow();
+        CloseUIForm();
     }
 
     void Start()

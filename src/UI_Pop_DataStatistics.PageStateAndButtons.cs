@@ -119,8 +119,8 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
     {
         // Form type, show mode and transparency are set before the controls and buttons are bound.
         GetUIType().FormType = PanelMode.PopUp;
-        GetUIType2().ShowMode = ChangeMode.Normal;
-        GetUIType3().LucencyType = TransparencyLevel.Translucence;
+        UIFormConfig.ShowMode = ChangeMode.Normal;
+        UIFormConfig.LucencyType = TransparencyLevel.Translucence;
         BindPageControls();
         RegisterButtonEvents();
     }
@@ -131,7 +131,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
         // Impenetrable.
         GetUIType().FormType = PanelMode.PopUp;//变成弹窗
         GetUIType().ShowMode = ChangeMode.ReverseChange;
-        GetUIType4().LucencyType = TransparencyLevel.ImPenetrable;
+        UIFormConfig.LucencyType = TransparencyLevel.ImPenetrable;
 
         BindFirstControls();
         RegisterEventTriggers();
@@ -140,7 +140,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
     private void RegisterButtonListeners()
     {
         RegisterButtonEvent("Tx_Notice", new SUIFW.EventTriggerListener.ClickHandler(HandleWolfManClick));
-        RegisterButtonEvent2("UI/Btn/Btn_User", new SUIFW.EventTriggerListener.ClickHandler(ShowPreviousCard));
+        RegisterButtonObjectEvent("UI/Btn/Btn_User", new SUIFW.EventTriggerListener.ClickHandler(ShowPreviousCard));
         RegisterButtonEvent("Tx_Describe_02", new SUIFW.EventTriggerListener.ClickHandler(OnClipNextClicked));
     }
     #endregion

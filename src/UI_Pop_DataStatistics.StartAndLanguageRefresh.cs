@@ -43,8 +43,8 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         // The screen opens as a see-through pop-up over the current form in normal show mode.
         // Controls are bound before the listeners that use them are registered.
         GetCurrentUIType().UIFormsType = PanelMode.PopUp;
-        GetCurrentShowType().UIFormsShowMode = ChangeMode.Normal;
-        GetCurrentLucencyType().UIFormLucencyType = TransparencyLevel.Lucency;
+        UIFormConfig.UIFormsShowMode = ChangeMode.Normal;
+        UIFormConfig.UIFormLucencyType = TransparencyLevel.Lucency;
         BindUiControls();
         RegisterResultButtonListeners();
     }

@@ -123,14 +123,14 @@ public class UI_Pop_GameOver : BaseUIForm
     {
         string str = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         ServiceLocator.AudioService.AudioManager.PlayAudioEffect(str);
-        OnClickShowBtn("UI_Pop_IfCheck");
+        OpenUIForm("UI_Pop_IfCheck");
     }
 
     private void OnCloseBtn(GameObject go)
     {
         string str = "Audio/" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
         ServiceLocator.AudioService.AudioManager.PlayAudioEffect(str);
-        OnClickShowBtn("UI_Pop_IfCheck");
+        OpenUIForm("UI_Pop_IfCheck");
     }
     #endregion
 

@@ -37,8 +37,8 @@ public class UI_Pop_HdpNotActivated : BaseUIForm {
     }
 
     private void AddEventRegister () {
-        E_Click ( "Btn_Close", OnCloseClick );
-        E_Click ( "Btn_Option", OnOptionClick );
+        RegisterButtonObjectEvent ( "Btn_Close", OnCloseClick );
+        RegisterButtonObjectEvent ( "Btn_Option", OnOptionClick );
     }
 
     private void RegisterHdpMessage() {

@@ -45,8 +45,8 @@ public class UI_Pop_Story : BaseUIForm
         UI_Pop_Story.PageNavigator navigator = new UI_Pop_Story.PageNavigator();
         navigator.PageCount = pageCount;
         navigator.Owner = this;
-        base.SetButtonState(UI_Pop_Story.PrevButtonName);
-        base.SetButtonState(UI_Pop_Story.NextButtonName);
+        base.RemoveButtonObjectEvent(UI_Pop_Story.PrevButtonName);
+        base.RemoveButtonObjectEvent(UI_Pop_Story.NextButtonName);
         base.RegisterButtonObjectEvent(UI_Pop_Story.PrevButtonName, new EventTriggerListener.ClickHandler(navigator.HideLastAndStepBackWrap));
         base.RegisterButtonObjectEvent(UI_Pop_Story.NextButtonName, new EventTriggerListener.ClickHandler(navigator.HideLastAndStepForward));
     }

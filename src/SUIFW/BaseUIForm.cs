@@ -80,17 +80,12 @@ namespace SUIFW
 		protected UIType GetFormConfig() { return this._CurrentUIType; }
 		protected UIType GetCurrentUIType() { return this._CurrentUIType; }
 		protected UIType GetUIType() { return this._CurrentUIType; }
-		protected UIType GetUIType2() { return this._CurrentUIType; }
-		protected UIType GetUIType3() { return this._CurrentUIType; }
-		protected UIType GetUIType4() { return this._CurrentUIType; }
 		protected UIType GetFormOptions() { return this._CurrentUIType; }
 		protected UIType GetFormSettings() { return this._CurrentUIType; }
 		protected UIType GetFormSetup() { return this._CurrentUIType; }
 		protected UIType GetFormData() { return this._CurrentUIType; }
 		protected UIType GetFormState() { return this._CurrentUIType; }
 		protected UIType GetFormInfo() { return this._CurrentUIType; }
-		protected UIType GetCurrentShowType() { return this._CurrentUIType; }
-		protected UIType GetCurrentLucencyType() { return this._CurrentUIType; }
 		protected UIType ResolveFormConfig() { return this._CurrentUIType; }
 		protected UIType QueryFormConfig() { return this._CurrentUIType; }
 		protected UIType LocateFormConfig() { return this._CurrentUIType; }
@@ -100,7 +95,6 @@ namespace SUIFW
 		protected UIType ActiveFormConfig() { return this._CurrentUIType; }
 		protected UIType CurrentFormConfig() { return this._CurrentUIType; }
 		protected UIType FormConfig() { return this._CurrentUIType; }
-		protected UIType MyData() { return this._CurrentUIType; }
 		protected UIType FetchUIType() { return this._CurrentUIType; }
 		protected UIType FetchCurrentUIType() { return this._CurrentUIType; }
 		protected UIType ObtainCurrentUIType() { return this._CurrentUIType; }
@@ -109,15 +103,8 @@ namespace SUIFW
 		protected void RegisterTextButtonEvent(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
 		protected void RegisterChildButtonEvent(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
 		protected void RegisterImageButtonEvent(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
-		protected void RegisterButtonEvent2(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
-		protected void E_Click(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
-		protected void Btn_ClickEvent(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
-		protected void _ClickEventListener(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
 		protected void AddHandler(string buttonName, EventTriggerListener.ClickHandler h) { this.RegisterButtonObjectEvent(buttonName, h); }
-		protected void SetButtonState(string buttonName) { this.RemoveButtonObjectEvent(buttonName); }
-		protected void GetItemEffect(string buttonName) { this.RemoveButtonObjectEvent(buttonName); }
 		protected void OpenForm(string uiFormName) { this.OpenUIForm(uiFormName); }
-		protected void OnClickShowBtn(string uiFormName) { this.OpenUIForm(uiFormName); }
 		protected void ShowUIForm(string uiFormName) { this.OpenUIForm(uiFormName); }
 		protected void DisplayUIForm(string uiFormName) { this.OpenUIForm(uiFormName); }
 		protected void LoadUIForm(string uiFormName) { this.OpenUIForm(uiFormName); }
@@ -129,12 +116,10 @@ namespace SUIFW
 		protected void ClosePopUpForm() { this.CloseUIForm(); }
 		protected void CloseCurrentForm() { this.CloseUIForm(); }
 		protected void Close() { this.CloseUIForm(); }
-		protected void PopUpWindow() { this.CloseUIForm(); }
 		protected void SendFormMessage(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
 		protected void SendMsg(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
 		protected void DispatchMessage(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
 		protected void BroadcastMsg(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
-		protected void ActiveAchievement(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
 		protected void PostMessage(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
 		protected void SendUIMessage(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
 		protected void SendMessageToUI(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
