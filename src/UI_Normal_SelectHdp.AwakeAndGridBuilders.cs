@@ -218,7 +218,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 {
                     hdp4.transform.Find("Pics/UI/Icon/Role/").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp4.transform.Find(": ").GetComponent<Text>().color = Color.red;
-                    hdp4.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ShowCloseButtonText));
+                    hdp4.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
             }
         }
@@ -311,7 +311,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 {
                     hdp6.transform.Find("ChooseRole").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdp6.transform.Find("Coins").GetComponent<Text>().color = Color.green;
-                    hdp6.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ShowIdentityTitle));
+                    hdp6.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
                 else
                 {
@@ -456,7 +456,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 {
                     hdp7.transform.Find("Tx_Num").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp7.transform.Find("Pics/UI/Icon/User/Hd/").GetComponent<Text>().color = Color.red;
-                    hdp7.GetComponent<Button>().onClick.AddListener(new UnityAction(entry.ShowDescribeBox));
+                    hdp7.GetComponent<Button>().onClick.AddListener(new UnityAction(entry.OnHdpDescribeClick));
                 }
             }
         }
@@ -490,13 +490,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 {
                     hdp8.transform.Find("玩家的位置序号为：").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdp8.transform.Find("UI_Pop_HdpPurchase").GetComponent<Text>().color = Color.green;
-                    hdp8.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ResetMoveOut));
+                    hdp8.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
                 else
                 {
                     hdp8.transform.Find("Pl_Role/Btn_Plr0").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp8.transform.Find("E010").GetComponent<Text>().color = Color.red;
-                    hdp8.GetComponent<Button>().onClick.AddListener(new UnityAction(card.ShowCloseButtonText));
+                    hdp8.GetComponent<Button>().onClick.AddListener(new UnityAction(card.OnHdpDescribeClick));
                 }
             }
         }

@@ -121,14 +121,14 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				{
 					btnHdp.transform.Find("Btn_Close").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
 					btnHdp.transform.Find("Leave").GetComponent<Text>().color = Color.green;
-					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowGuardWinNotice);
+					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 
 				}
 				else
 				{
 					btnHdp.transform.Find("Audio/").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
 					btnHdp.transform.Find("Btn_WolfMan").GetComponent<Text>().color = Color.red;
-					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowSuccessResult);
+					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 				}
 			}
 		}
@@ -231,14 +231,14 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				{
 					btnHdp.transform.Find("Im_Hdp").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
 					btnHdp.transform.Find("A010").GetComponent<Text>().color = Color.green;
-					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowLoginHdp);
+					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 
 				}
 				else
 				{
 					btnHdp.transform.Find("UI_Pop_HdpDescribe").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
 					btnHdp.transform.Find("Seer_Describe_03").GetComponent<Text>().color = Color.red;
-					btnHdp.GetComponent<Button>().onClick.AddListener(con.ShowHdpDescribeBox);
+					btnHdp.GetComponent<Button>().onClick.AddListener(con.OnHdpDescribeClick);
 				}
 
 			}

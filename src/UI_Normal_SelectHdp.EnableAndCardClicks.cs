@@ -210,13 +210,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 {
                     goUser.transform.Find("Null").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     goUser.transform.Find("/").GetComponent<Text>().color = Color.green;
-                    goUser.GetComponent<Button>().onClick.AddListener(card.ShowIdentityTitle);
+                    goUser.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
                 else
                 {
                     goUser.transform.Find("HaventLogon").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     goUser.transform.Find("Tx_Ctt").GetComponent<Text>().color = Color.red;
-                    goUser.GetComponent<Button>().onClick.AddListener(card.ShowHdpDescribeBox);
+                    goUser.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
             }
 
@@ -306,13 +306,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 {
                     goUser.transform.Find("UI_Pop_Quit").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     goUser.transform.Find("UI_Pop_HdpDescribe").GetComponent<Text>().color = Color.green;
-                    goUser.GetComponent<Button>().onClick.AddListener(card.ResetMoveOut);
+                    goUser.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
                 else
                 {
                     goUser.transform.Find("WolfWinNum").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     goUser.transform.Find("Props").GetComponent<Text>().color = Color.red;
-                    goUser.GetComponent<Button>().onClick.AddListener(card.ShowSuccessResult);
+                    goUser.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
             }
         }
@@ -401,7 +401,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 {
                     goUser.transform.Find("Pics/UI/Icon/Role/").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     goUser.transform.Find("Tx_Version").GetComponent<Text>().color = Color.green;
-                    goUser.GetComponent<Button>().onClick.AddListener(card.ResetMoveOut);
+                    goUser.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
                 else
                 {
@@ -423,16 +423,6 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     {
         internal HdpModel Hdp;
         internal UI_Normal_SelectHdp Form;
-        internal void ShowDescribeBox() { OnHdpDescribeClick(); }
-        internal void ShowHdpDescribeBox() { OnHdpDescribeClick(); }
-        internal void ShowCloseButtonText() { OnHdpDescribeClick(); }
-        internal void ShowIdentityTitle() { OnHdpDescribeClick(); }
-        internal void ResetMoveOut() { OnHdpDescribeClick(); }
-        internal void ShowVampireNickName() { OnHdpDescribeClick(); }
-        internal void ShowNumberHint() { OnHdpDescribeClick(); }
-        internal void ShowGuardWinNotice() { OnHdpDescribeClick(); }
-        internal void ShowSuccessResult() { OnHdpDescribeClick(); }
-        internal void ShowLoginHdp() { OnHdpDescribeClick(); }
 
         /// <summary>
         /// The not-activated handlers show the localized hint first, then open a form and pass Hdp

@@ -199,7 +199,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 {
                     hdpObject.transform.Find("AWSD = Move | Spacebar = Jump | Mouse = Turn | Q/E = Prev/Next Skybox").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdpObject.transform.Find("Tx_RsrAcs").GetComponent<Text>().color = Color.green;
-                    hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.ShowVampireNickName);
+                    hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.OnHdpDescribeClick);
                 }
                 else
                 {
@@ -343,7 +343,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 {
                     hdpObject.transform.Find("_Hdp_Main").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     hdpObject.transform.Find("Text").GetComponent<Text>().color = Color.green;
-                    hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.ShowVampireNickName);
+                    hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.OnHdpDescribeClick);
                 }
                 else
                 {
@@ -351,7 +351,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                         ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdpObject.transform.Find("Im_GetFrom/Tx_GetFromCtt").GetComponent<Text>().color = Color.red;
 
-                    hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.ShowNumberHint);
+                    hdpObject.GetComponent<Button>().onClick.AddListener(hdpBind.OnHdpDescribeClick);
                 }
             }
         }
@@ -448,7 +448,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 {
                     hdp.transform.Find("Tx_Notice").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hdp.transform.Find("Tx_Notice").GetComponent<Text>().color = Color.red;
-                    hdp.GetComponent<Button>().onClick.AddListener(hdpBind.ShowDescribeBox);
+                    hdp.GetComponent<Button>().onClick.AddListener(hdpBind.OnHdpDescribeClick);
                 }
             }
         }
@@ -503,7 +503,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 {
                     hObj.transform.Find("Tx_Notice").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     hObj.transform.Find("Tx_Notice").GetComponent<Text>().color = Color.red;
-                    hObj.GetComponent<Button>().onClick.AddListener(hdpBind.ShowHdpDescribeBox);
+                    hObj.GetComponent<Button>().onClick.AddListener(hdpBind.OnHdpDescribeClick);
                 }
             }
 

@@ -253,13 +253,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 {
                     obj.transform.Find("Im_Page_02/Im_IdentifyPerfectNum/Tx_Tt").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     obj.transform.Find("EarnCoinNum").GetComponent<Text>().color = Color.green;
-                    obj.GetComponent<Button>().onClick.AddListener(card.ShowLoginHdp);
+                    obj.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
                 else
                 {
                     obj.transform.Find(":").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     obj.transform.Find("Audio/").GetComponent<Text>().color = Color.red;
-                    obj.GetComponent<Button>().onClick.AddListener(card.ShowSuccessResult);
+                    obj.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
 
             }
@@ -383,13 +383,13 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 {
                     obj.transform.Find("Tx_DPty").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpActivated;
                     obj.transform.Find("Stars").GetComponent<Text>().color = Color.green;
-                    obj.GetComponent<Button>().onClick.AddListener(card.ShowGuardWinNotice);
+                    obj.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
                 else
                 {
                     obj.transform.Find("/Image").GetComponent<Text>().text = ServiceLocator.AudioService.LanguageManager.HdpNotActivated;
                     obj.transform.Find("Im_Page_02/Im_EarnStarNum/Tx_Tt").GetComponent<Text>().color = Color.red;
-                    obj.GetComponent<Button>().onClick.AddListener(card.ShowNumberHint);
+                    obj.GetComponent<Button>().onClick.AddListener(card.OnHdpDescribeClick);
                 }
 
             }

@@ -120,7 +120,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         GetCurrentUIType().ShowMode = ChangeMode.ReverseChange;
         GetCurrentUIType().Transparency = TransparencyLevel.Translucence;
         BindSecondControls();
-        RegisterResultButtonListeners();
+        RegisterButtonListeners();
     }
 
     void RefreshLayout()

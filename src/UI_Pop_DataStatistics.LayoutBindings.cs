@@ -68,7 +68,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
 
     private void OnFormOpened()
     {
-        RefreshExtendedStats();
+        RefreshOtherStats();
     }
 
     /// <summary>

@@ -120,7 +120,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void OnPageTwoEnabled()
     {
         // Page two is refreshed each time it is enabled.
-        RefreshExtendedStats();
+        RefreshOtherStats();
     }
 
     void OnPageOneShown()

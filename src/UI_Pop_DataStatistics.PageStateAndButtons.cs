@@ -141,7 +141,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
     {
         RegisterButtonEvent("Tx_Notice", new SUIFW.EventTriggerListener.ClickHandler(HandleWolfManClick));
         RegisterButtonObjectEvent("UI/Btn/Btn_User", new SUIFW.EventTriggerListener.ClickHandler(ShowPreviousCard));
-        RegisterButtonEvent("Tx_Describe_02", new SUIFW.EventTriggerListener.ClickHandler(OnClipNextClicked));
+        RegisterButtonEvent("Tx_Describe_02", new SUIFW.EventTriggerListener.ClickHandler(OnNextPageClicked));
     }
     #endregion
 

@@ -114,7 +114,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     }
     void RegisterButtonEvents2() {
         RegisterButtonEvent("Tx_Cnnt", OnAchievementClicked);
-        RegisterChildButtonEvent("A012", ShowDeadPreviousPage);
+        RegisterChildButtonEvent("A012", ShowPreviousPage);
         RegisterTextButtonEvent("|   ", OnNextPage);
     }
     void OnCloseClicked2() {
@@ -203,7 +203,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     void RegisterAchievementEvents() {
         RegisterImageButtonEvent("AchsAchieved", OnAudioButtonClick);
         RegisterChildButtonEvent("了", SelectPreviousPage);
-        RegisterTextButtonEvent("MutantPerfect", OnClipNextClicked);
+        RegisterTextButtonEvent("MutantPerfect", OnNextPageClicked);
     }
     /// <summary>
     /// ApplyStatisticTexts runs once right away, and the handler added next repeats the refresh on

@@ -46,7 +46,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         UIFormConfig.UIFormsShowMode = ChangeMode.Normal;
         UIFormConfig.UIFormLucencyType = TransparencyLevel.Lucency;
         BindUiControls();
-        RegisterResultButtonListeners();
+        RegisterButtonListeners();
     }
 
     private void Start()
@@ -95,8 +95,4 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         CloseUIForm();
     }
 
-    private void RegisterResultButtonListeners() { RegisterButtonListeners(); }
-    private void RefreshExtendedStats() { RefreshOtherStats(); }
-    private void ShowDeadPreviousPage(GameObject go) { ShowPreviousPage(go); }
-    private void OnClipNextClicked(GameObject go) { OnNextPageClicked(go); }
 }

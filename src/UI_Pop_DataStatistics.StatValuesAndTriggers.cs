@@ -84,7 +84,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
     void RegisterSecondTriggers() {
         // Registered through RegisterButtonObjectEvent, like the controls below.
         RegisterButtonObjectEvent("Achieved", OnNoMaterialClicked);
-        RegisterButtonObjectEvent("Btn_GetReward", ShowDeadPreviousPage);
+        RegisterButtonObjectEvent("Btn_GetReward", ShowPreviousPage);
         RegisterButtonObjectEvent("Pl_ActNotice", OnNextPageClicked);
     }
 
