@@ -67,8 +67,6 @@ public class CommonHintDlg:MonoBehaviour
     public void ShowTip(string message) { OpenHintBox(message); }
     public void PopTip(string message) { OpenHintBox(message); }
     public void ShowMessageBox(string message) { OpenHintBox(message); }
-    public void ChangeBtnInitialResource(string message) { OpenHintBoxOK(message); }
-    public void SetTrue(string message) { OpenHintBoxOK(message); }
 
     //获得成就弹框
     public void OpenHintGetAch(string message)

@@ -15,7 +15,7 @@ public class test1 : MonoBehaviour {
         // Opening and pushing go through different accessors, GetUIManager and Instance. Keep them
         // if both must reach the same manager.
         UIManager.GetUIManager().OPenUIForms("D001");
-        UIManager.Instance().PushUIForms("Im_Describe/Text", string.Empty, "Props");
+        UIManager.Instance().SendMessage("Im_Describe/Text", string.Empty, "Props");
     }
     void OpenSettings()
     {
@@ -47,13 +47,13 @@ public class test1 : MonoBehaviour {
     private void ReturnToRoomReady()
     {
        
-        UIManager.GetCurrent().ReTrunUIForms(":4");
+        UIManager.GetCurrent().CloseUIForms(":4");
         UIManager.Instance().PostMessage("Btn_User(Clone)", string.Empty, "Guard_Describe_02");
     }
     private void ReturnToRoomSelect()
     {
        
-        UIManager.GetCurrent().ReTrunUIForms("Audio/");
+        UIManager.GetCurrent().CloseUIForms("Audio/");
     UIManager.GetInstance().PostMessage("QuitGame", string.Empty, "Text");
     }
     private void CloseGameRules()
@@ -99,8 +99,8 @@ public class test1 : MonoBehaviour {
     private void OpenRoleSelect()
     {
        
-        UIManager.GetUIManager().PushMessage("号玩家对应根节点的名称是");
-    UIManager.GetUIManager().PushUIForms("Night", string.Empty, "Btn_Civilian");
+        UIManager.GetUIManager().ShowUIForms("号玩家对应根节点的名称是");
+    UIManager.GetUIManager().SendMessage("Night", string.Empty, "Btn_Civilian");
     
     }
     // Use this for initialization
@@ -117,14 +117,14 @@ public class test1 : MonoBehaviour {
     private void HandleDigits()
     {
        
-        UIManager.GetCurrent().PushMessage("00");
-    UIManager.GetShared().PushUIForms("Day_VotTt", string.Empty, "Way");
+        UIManager.GetCurrent().ShowUIForms("00");
+    UIManager.GetShared().SendMessage("Day_VotTt", string.Empty, "Way");
     }
     private void HandleNotice()
     {
        
-        UIManager.GetCurrent().ReTrunUIForms("Tx_Num");
-        UIManager.GetDefault().SetMusicData("PVENotice", string.Empty, "Tx_Notice");
+        UIManager.GetCurrent().CloseUIForms("Tx_Num");
+        UIManager.GetDefault().SendMessage("PVENotice", string.Empty, "Tx_Notice");
     }
     private void HandleAttackFail()
     {

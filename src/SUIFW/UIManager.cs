@@ -179,11 +179,7 @@ namespace SUIFW
 		public static UIManager GetShared() { return UIManager.GetInstance(); }
 		public static UIManager GetDefault() { return UIManager.GetInstance(); }
 		public void OPenUIForms(string uiFormName) { this.ShowUIForms(uiFormName); }
-		public void PushMessage(string uiFormName) { this.ShowUIForms(uiFormName); }
-		public void ReTrunUIForms(string uiFormName) { this.CloseUIForms(uiFormName); }
 		public void CancelUIForms(string uiFormName) { this.CloseUIForms(uiFormName); }
-		public void PushUIForms(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
 		public void PostMessage(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
-		public void SetMusicData(string msgType, string msgName, object msgContent) { this.SendMessage(msgType, msgName, msgContent); }
 	}
 }

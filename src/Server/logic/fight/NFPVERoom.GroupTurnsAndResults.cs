@@ -284,7 +284,7 @@ namespace Server.logic.fight {
                 ServiceLocator.AudioService.DataStore.Change_IdentifyAllRight(1);
                 ServiceLocator.AudioService.CurrencyManager.ChangeGold(-71);
                 ServiceLocator.AudioService.CurrencyManager.Change_StarRainPower(1);
-                ServiceLocator.AudioService.CommonHintDlg.SetTrue("Im_IfCheck");
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK("Im_IfCheck");
                 FightPlayer actor = Ins_Cache_Fight.AllRoleFightModels[CurrentActor];
                 // The perfect-identify record depends on the actor's role and on IdentifyStage:
                 // stage 0 for Corn, Sun and Moon, stage 1 for the two mutant roles.
@@ -482,7 +482,7 @@ namespace Server.logic.fight {
             context.Player = Ins_Cache_Fight.AllRoleFightModels[context.Index];
             bool ifSelfLive = context.Player.IsActive;
             if (!ifSelfLive) {
-                ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ApplyResultJ), 100L);
+                ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ApplyBuffAndCheckFight), 100L);
                 return;
             }
             if (context.Player.Role == Enum_Role.RoleType.CornRole || context.Player.Role == Enum_Role.RoleType.SunRole) {
@@ -532,7 +532,7 @@ namespace Server.logic.fight {
             context.Player = Ins_Cache_Fight.AllRoleFightModels[context.Index];
             bool ifSelfLive = context.Player.IsAlive();
             if (!ifSelfLive) {
-                ServiceLocator.AudioService.Scheduler.ScheduleTaskSeven(new TimeManager.ScheduledCallback(context.ApplyResultD), -16L);
+                ServiceLocator.AudioService.Scheduler.ScheduleTaskSeven(new TimeManager.ScheduledCallback(context.ApplyBuffAndCheckFight), -16L);
                 return;
             }
             if (context.Player.Role == Enum_Role.RoleType.CornRole || context.Player.Role == Enum_Role.RoleType.SunRole) {

@@ -72,7 +72,7 @@ namespace Server.logic.fight
                 ServiceLocator.AudioService.DataStore.Change_IdentifyPerfectNum(0);
                 ServiceLocator.AudioService.CurrencyManager.Change_checkresult(5);
                 ServiceLocator.AudioService.CurrencyManager.Change_Checktimes(1);
-                ServiceLocator.AudioService.CommonHintDlg.ChangeBtnInitialResource("UI/Btn/Btn_User");
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK("UI/Btn/Btn_User");
                 FightPlayer plrm = Ins_Cache_Fight.Slots[CurrentActor];
                 switch (plrm.Role)
                 {

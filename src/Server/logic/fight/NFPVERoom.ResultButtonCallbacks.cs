@@ -16,8 +16,6 @@ namespace Server.logic.fight
 			internal ShowResultModel ResultModel;
 			internal SkillResult[] Results;
 			// A seat that is out records no result and the fight moves on.
-			internal void ApplyResultJ() { ApplyBuffAndCheckFight(); }
-			internal void ApplyResultD() { ApplyBuffAndCheckFight(); }
 			internal void BroadcastResultOrForwardFirst()
 			{
 				// Seat 0 is shown on this screen; every other seat is handed to the room instead.
