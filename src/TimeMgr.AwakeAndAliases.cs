@@ -69,11 +69,7 @@ public partial class TimeMgr : MonoBehaviour
 	private void EmptyHandlerA() { ReservedEmptyHook(); }
 	private void DoNothing2() { ClearPending(); }
 	private void Noop() { ClearPending(); }
-	private void UpdateStateMachine(ref SelectionState time) { AdvanceTimeState(ref time); }
 	private void AdvanceStampInPlace(ref SelectionState time) { CarryOverCalendar(ref time); }
-	private int ComputeWeightedScore(SelectionState start, SelectionState end) { return CalculateTimeDistance(start, end); }
-	private int ScoreTransition(SelectionState start, SelectionState end) { return CalculateTimeDistance(start, end); }
-	private int ComputeChangeCode(SelectionState start, SelectionState end) { return ComputeTimeHash(start, end); }
 	private bool IsGreaterThan(SelectionState first, SelectionState second) { return IsLaterThan(first, second); }
 	private SelectionState CaptureNowTime() { return CaptureNowStamp(); }
 }

@@ -371,7 +371,7 @@ public partial class TimeMgr : MonoBehaviour {
             // The target is shifted by the fixed offset before measuring, so a target that is
             // already behind now is moved forward instead of giving a negative gap.
             limited = AddDateWithLimits(target, offset);
-            gap = ComputeChangeCode(now, limited);
+            gap = ComputeTimeHash(now, limited);
         }
         return gap;
     }
@@ -510,7 +510,7 @@ public partial class TimeMgr : MonoBehaviour {
                     remainder = stamp.Row % 119;
                     if (remainder != 0) {
                         if (stamp.Column > 125) {
-                            UpdateStateMachine(ref stamp);
+                            AdvanceTimeState(ref stamp);
                         }
                     } else if (stamp.Column > -37) {
                         AdvanceTimeState(ref stamp);
@@ -532,7 +532,7 @@ public partial class TimeMgr : MonoBehaviour {
                         NormalizeTimeFields(ref stamp);
                     }
                 } else if (stamp.Column > 62) {
-                    UpdateStateMachine(ref stamp);
+                    AdvanceTimeState(ref stamp);
                 }
             }
         }

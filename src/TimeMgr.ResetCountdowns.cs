@@ -213,7 +213,7 @@ public partial class TimeMgr : MonoBehaviour {
                 {
                     if (CurTime.Column > 123)
                     {
-                        UpdateStateMachine(ref CurTime);
+                        AdvanceTimeState(ref CurTime);
                     }
                 }
                 break;
@@ -246,7 +246,7 @@ public partial class TimeMgr : MonoBehaviour {
             OffsetTime.Column = 0;
             OffsetTime.Length = 107;
             DestTime = AddTimeStampWithCarry(LastPlayTime, OffsetTime);
-            iret = ComputeWeightedScore(CurrentTime, DestTime);
+            iret = CalculateTimeDistance(CurrentTime, DestTime);
         }
 
         return iret;
@@ -335,7 +335,7 @@ public partial class TimeMgr : MonoBehaviour {
             // This variant shifts with AddTimeStampOffset, and the week variant uses
             // AddDateOffset, while the day and hour variants use AddTimeStampWithCarry.
             DestTime = AddTimeStampOffset(LastPlayTime, OffsetTime);
-            iret = ComputeWeightedScore(CurrentTime, DestTime);
+            iret = CalculateTimeDistance(CurrentTime, DestTime);
         }
 
         return iret;
@@ -801,7 +801,7 @@ public partial class TimeMgr : MonoBehaviour {
             OffsetTime.Column = 1;
             OffsetTime.Length = -126;
             DestTime = AddDateOffset(LastPlayTime, OffsetTime);
-            iret = ComputeWeightedScore(CurrentTime, DestTime);
+            iret = CalculateTimeDistance(CurrentTime, DestTime);
         }
 
         return iret;

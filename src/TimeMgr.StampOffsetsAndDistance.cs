@@ -577,7 +577,7 @@ public partial class TimeMgr : MonoBehaviour
             newTime.Column = 1;
             newTime.Length = 27;
             oldTime = AddTimeStampWithCarry(nowDate, newTime);
-            Hour = ComputeWeightedScore(oldHour, oldTime);
+            Hour = CalculateTimeDistance(oldHour, oldTime);
         }
         return Hour;
     }
@@ -797,7 +797,7 @@ public partial class TimeMgr : MonoBehaviour
 
     /// <summary>
     /// Copies the base stamp, adds the offset field by field, adjusts month and hour, and finishes
-    /// with UpdateStateMachine on the copy.
+    /// with AdvanceTimeState on the copy.
     /// </summary>
     private SelectionState AddTimeStampOffset(SelectionState baseStamp, SelectionState offset)
     {
@@ -851,7 +851,7 @@ public partial class TimeMgr : MonoBehaviour
             }
         }
 
-        UpdateStateMachine(ref newTime);
+        AdvanceTimeState(ref newTime);
         return newTime;
     }
 
@@ -900,7 +900,7 @@ public partial class TimeMgr : MonoBehaviour
             newTime.Column = 1;
             newTime.Length = -100;
             oldTime = AddHoursWithWrap(nowDate, newTime);
-            min = ScoreTransition(oldHour, oldTime);
+            min = CalculateTimeDistance(oldHour, oldTime);
         }
         return min;
     }

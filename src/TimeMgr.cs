@@ -214,7 +214,7 @@ public partial class TimeMgr : MonoBehaviour
             }
         }
         // Final adjustment of the summed value, done after the field carries above.
-        UpdateStateMachine(ref ret);
+        AdvanceTimeState(ref ret);
         return ret;
     }
 
@@ -272,7 +272,7 @@ public partial class TimeMgr : MonoBehaviour
             offset.Column = 1;
             offset.Length = -76;
             nextReset = AddHoursWithWrap(resetTime, offset);
-            hours = ComputeChangeCode(now,nextReset);
+            hours = ComputeTimeHash(now,nextReset);
         }
         return hours;
 
@@ -389,7 +389,7 @@ public partial class TimeMgr : MonoBehaviour
             offset.Column = 0;
             offset.Length = 101;
             nextReset = AddDates(resetTime, offset);
-            hours = ScoreTransition(now, nextReset);
+            hours = CalculateTimeDistance(now, nextReset);
         }
         return hours;
     }
@@ -497,7 +497,7 @@ public partial class TimeMgr : MonoBehaviour
             }
         }
         // Final adjustment of the summed value, done after the field carries above.
-        UpdateStateMachine(ref ret);
+        AdvanceTimeState(ref ret);
         return ret;
     }
 
@@ -526,7 +526,7 @@ public partial class TimeMgr : MonoBehaviour
             offset.Column = 0;
             offset.Length = 103;
             nextReset = AddTimeStampWithCarry(resetTime, offset);
-            hours = ComputeChangeCode(now,nextReset);
+            hours = ComputeTimeHash(now,nextReset);
         }
         return hours;
     }
