@@ -67,16 +67,6 @@ public class MusicManger : MonoBehaviour
     }
     // Other names the statistics screens play effects under.
     public void PlayEffectAudio(string path) { PlayAudioEffect(path); }
-    public void PlayEffectAudio2(string path) { PlayAudioEffect(path); }
-    public void PlayEffectAudio3(string path) { PlayAudioEffect(path); }
-    public void PlayEffectAudio4(string path) { PlayAudioEffect(path); }
-    public void PlayEffectAudio5(string path) { PlayAudioEffect(path); }
-    public void PlayEffectAudio6(string path) { PlayAudioEffect(path); }
-    public void PlayAudioEffect1(string path) { PlayAudioEffect(path); }
-    public void PlayAudioEffect2(string path) { PlayAudioEffect(path); }
-    public void PlayAudioEffect3(string path) { PlayAudioEffect(path); }
-    public void PlayAudioEffect4(string path) { PlayAudioEffect(path); }
-    public void PlayAudioEffect5(string path) { PlayAudioEffect(path); }
     #endregion
 
     #region Settings

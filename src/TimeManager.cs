@@ -51,12 +51,6 @@ public class TimeManager : MonoBehaviour {
     }
 
     // Other names the fight code schedules under, and the server time TimeMgr asks the clock for.
-    public int ScheduleTaskSix(TimeManager.ScheduledCallback callback, long delayMs) { return AddSchedule(callback, delayMs); }
-    public int ScheduleTaskSeven(TimeManager.ScheduledCallback callback, long delayMs) { return AddSchedule(callback, delayMs); }
-    public int ScheduleTaskEight(TimeManager.ScheduledCallback callback, long delayMs) { return AddSchedule(callback, delayMs); }
-    public int ScheduleTaskEleven(TimeManager.ScheduledCallback callback, long delayMs) { return AddSchedule(callback, delayMs); }
-    public int ScheduleTaskSeventeen(TimeManager.ScheduledCallback callback, long delayMs) { return AddSchedule(callback, delayMs); }
-    public int ScheduleTaskEighteen(TimeManager.ScheduledCallback callback, long delayMs) { return AddSchedule(callback, delayMs); }
     public SelectionState GetServerTime() { return TimeMgr.Instance.GetCurrentTime(); }
     public SelectionState GetServerStamp() { return TimeMgr.Instance.GetCurrentTime(); }
     public SelectionState GetServerDate() { return TimeMgr.Instance.GetCurrentTime(); }

@@ -208,7 +208,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
     private void HandleUserIconClick(GameObject go)
     {
         string audioStr = "Pics/UI/Icon/User/Hd" + ResourceRegistry.GetInstance4().ScreenTitlesByKey[UiTextConfig.AudioKind.Recharge];
-        ServiceLocator.AudioService.AudioManager.PlayEffectAudio2(audioStr);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioStr);
 
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex >= pageCount - 1)
@@ -227,7 +227,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
     {
         // The click sound is started before the wolf-man panel opens.
         string audioStr = "Btn_WolfMan" + ResourceRegistry.GetInstance41().ScreenTitlesByKey[UiTextConfig.AudioKind.NULL];
-        ServiceLocator.AudioService.AudioManager.PlayEffectAudio3(audioStr);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioStr);
         InitializeWolfManLanguage();
     }
 
@@ -236,7 +236,7 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
         // The sound is played before the page switch, so it still plays if the page lookup below
         // fails.
         string audioStr = "Audio/" + ResourceRegistry.GetInstance16().ScreenTitlesByKey[UiTextConfig.AudioKind.Recharge];
-        ServiceLocator.AudioService.AudioManager.PlayEffectAudio4(audioStr);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioStr);
 
         // The current page is hidden before the index moves, so only one page is active after the
         // click.
@@ -259,14 +259,14 @@ public partial class UI_Pop_DataStatistics : SUIFW.BaseUIForm
     {
         // The click sound is started before the audio panel opens.
         string audioStr = "Audio/" + ResourceRegistry.GetInstance30().ScreenTitlesByKey[UiTextConfig.AudioKind.Level_Fail];
-        ServiceLocator.AudioService.AudioManager.PlayEffectAudio5(audioStr);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioStr);
         HandleRecordsRefreshOnShow();
     }
 
     private void HandleGuardDescribeClick(GameObject go)
     {
         string audioStr = "Guard_Describe_03" + ResourceRegistry.GetInstance27().ScreenTitlesByKey[UiTextConfig.AudioKind.GETACH];
-        ServiceLocator.AudioService.AudioManager.PlayEffectAudio6(audioStr);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(audioStr);
 
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex >= pageCount - 1)

@@ -78,7 +78,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
         // The clip name is a fixed prefix joined to the entry stored under BUTTONCLIP. Indexing
         // the dictionary throws if that key is absent, and then the page does not turn.
         string clipName = "Im_Reward/Tx_RewardTt" + ResourceRegistry.GetInstance35().ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.AudioManager.PlayAudioEffect1(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clipName);
         // The old page is hidden before the index changes, because afterwards the index refers
         // only to the new page.
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
@@ -95,7 +95,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// </summary>
     void OnPreviousPageClicked(GameObject go) {
         string clipName = "Btn_Vampire" + ResourceRegistry.Instance.ScreenTitlesByKey[UiTextConfig.AudioKind.PAGEBACK];
-        ServiceLocator.AudioService.AudioManager.PlayAudioEffect2(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clipName);
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex == 0) {
             currentPageIndex = pageCount - 1;
@@ -109,7 +109,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// </summary>
     void OnNoMaterialClicked(GameObject go) {
         string clipName = "There is no material attached to this object." + ResourceRegistry.GetInstance10().ScreenTitlesByKey[UiTextConfig.AudioKind.BUTTONCLIP];
-        ServiceLocator.AudioService.AudioManager.PlayAudioEffect3(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clipName);
         CloseUIForm();
     }
     void RegisterButtonEvents2() {
@@ -125,7 +125,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// </summary>
     void OnTextPageBackClicked(GameObject go) {
         string clipName = "Text" + ResourceRegistry.GetInstance8().ScreenTitlesByKey[UiTextConfig.AudioKind.PAGETURN];
-        ServiceLocator.AudioService.AudioManager.PlayAudioEffect4(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clipName);
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex == 0) {
             currentPageIndex = pageCount - 1;
@@ -220,7 +220,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// </summary>
     void OnGuardButtonClicked(GameObject go) {
         string clipName = "Btn_Guard" + ResourceRegistry.GetInstance29().ScreenTitlesByKey[UiTextConfig.AudioKind.GAMEEND];
-        ServiceLocator.AudioService.AudioManager.PlayAudioEffect5(clipName);
+        ServiceLocator.AudioService.AudioManager.PlayAudioEffect(clipName);
         pageTransforms[currentPageIndex].gameObject.SetActive(false);
         if (currentPageIndex >= pageCount - 1) {
             currentPageIndex = 0;

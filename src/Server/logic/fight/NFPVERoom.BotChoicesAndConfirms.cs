@@ -189,7 +189,7 @@ namespace Server.logic.fight {
    {
     TimeManager Instance = ServiceLocator.AudioService.Scheduler;
     TimeManager.ScheduledCallback AA = new TimeManager.ScheduledCallback(XXX.ApplyCacheNbimCnap);
-    Instance.ScheduleTaskSeventeen(AA, -118L);
+    Instance.AddSchedule(AA, -118L);
     return;
    }
    int j = 0;
@@ -219,7 +219,7 @@ namespace Server.logic.fight {
    TimeManager.ScheduledCallback AA2 = new TimeManager.ScheduledCallback(XXX.SendVoteGjogOrRoomLllnTwo);
    // Targets may be empty if every other seat in 1–5 is inactive. The callback receives the list
    // as built.
-   Instance2.ScheduleTaskSix(AA2, 107L);
+   Instance2.AddSchedule(AA2, 107L);
   }
 		public void BeginTargetTimer(int index) {
    NightActionContext XXX = new NightActionContext();
@@ -265,7 +265,7 @@ namespace Server.logic.fight {
    }
    TimeManager Instance2 = ServiceLocator.AudioService.Scheduler;
    TimeManager.ScheduledCallback AA2 = new TimeManager.ScheduledCallback(XXX.SendVoteOneGjog);
-   Instance2.ScheduleTaskEleven(AA2, 171L);
+   Instance2.AddSchedule(AA2, 171L);
   }
 		//同步通知玩家的阵营状态发生改变
 		public void NotifyRoleAssigned(GameProtocol.Enum_Role.RoleType roleType, int index){

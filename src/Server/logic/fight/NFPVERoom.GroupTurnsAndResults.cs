@@ -532,7 +532,7 @@ namespace Server.logic.fight {
             context.Player = Ins_Cache_Fight.AllRoleFightModels[context.Index];
             bool ifSelfLive = context.Player.IsAlive();
             if (!ifSelfLive) {
-                ServiceLocator.AudioService.Scheduler.ScheduleTaskSeven(new TimeManager.ScheduledCallback(context.ApplyBuffAndCheckFight), -16L);
+                ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ApplyBuffAndCheckFight), -16L);
                 return;
             }
             if (context.Player.Role == Enum_Role.RoleType.CornRole || context.Player.Role == Enum_Role.RoleType.SunRole) {
@@ -540,7 +540,7 @@ namespace Server.logic.fight {
                 task.Context = context;
                 int round = Ins_Cache_Fight.Round;
                 task.Result = context.Player.LastResults[round - 1];
-                ServiceLocator.AudioService.Scheduler.ScheduleTaskEight(new TimeManager.ScheduledCallback(task.BroadcastSingleResultFifth), 103L);
+                ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(task.BroadcastSingleResultFifth), 103L);
                 return;
             }
             if (context.Player.Role == Enum_Role.RoleType.MutantRole) {
@@ -550,7 +550,7 @@ namespace Server.logic.fight {
                     ResultDispatcher dispatcher = new ResultDispatcher();
                     dispatcher.Context = context;
                     dispatcher.Result = context.Player.LastResults[num - 1];
-                    ServiceLocator.AudioService.Scheduler.ScheduleTaskSix(new TimeManager.ScheduledCallback(dispatcher.SendResultKindTwentyFive), 123L);
+                    ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(dispatcher.SendResultKindTwentyFive), 123L);
                     return;
                 }
             }
@@ -559,7 +559,7 @@ namespace Server.logic.fight {
             Enum_Skill.SkillActiveType type3 = context.Player.EquippedSkills[num2];
             SkillOutcomeBase model = DicSkill[type3];
             context.Results = model.Outcomes;
-            ServiceLocator.AudioService.Scheduler.ScheduleTaskEighteen(new TimeManager.ScheduledCallback(context.BroadcastResultOrForwardSixth), 65L);
+            ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.BroadcastResultOrForwardSixth), 65L);
         }
         #endregion
         /// <summary>
