@@ -65,7 +65,7 @@ public partial class FightMgrSA : MonoBehaviour
 		}
 		// A new label prefab is created on every call, so calling this twice for the same player
 		// attaches two labels; nothing here removes an earlier one.
-		GameObject gameObject = ServiceLocator.AudioService.UIManager.CreatePrefab("IdentifyNum");
+		GameObject gameObject = ServiceLocator.AudioService.UIManager.GetPrefab("IdentifyNum");
 		Text component = gameObject.transform.Find("VNum").GetComponent<Text>();
 		component.text = this.GetRoleName(roleType);
 		// Players is sized for eight seats, so playerIndex must lie in 0..7 and that slot must
@@ -73,8 +73,8 @@ public partial class FightMgrSA : MonoBehaviour
 		// created, leaving it unattached.
 		Transform father = this.Players[playerIndex].transform;
 		// The label is parented under the player's transform so it follows that player; the last
-		// argument is handed through unchanged to AttachToPlayer.
-		ServiceLocator.AudioService.UIManager.AttachToPlayer(father, gameObject.transform, playerIndex, 1);
+		// argument is handed through unchanged to SetTransform.
+		ServiceLocator.AudioService.UIManager.SetTransform(father, gameObject.transform, playerIndex, 1);
 		string text = "返回主菜单" + playerIndex + "Pics/UI/Icon/Skill/" + roleType.ToString();
 		Debug.Log(text);
 	}

@@ -108,7 +108,7 @@ public partial class FightMgrSA : MonoBehaviour {
     {
         Debug.Log("UI_Prefabs/CreateUIItem/Btn_User" + index.ToString());
         string resultString = GetSkillResultPath(index);
-        GameObject resultDisplayPanel = ServiceLocator.AudioService.UIManager.CreatePrefab("CivilianWinNum");//挂载生成预制件
+        GameObject resultDisplayPanel = ServiceLocator.AudioService.UIManager.GetPrefab("CivilianWinNum");//挂载生成预制件
         Text resultText = resultDisplayPanel.transform.Find("Wolfman_Describe_03").GetComponent<Text>();
         resultText.text = GetResultText(index);
 
@@ -338,7 +338,7 @@ public partial class FightMgrSA : MonoBehaviour {
         {
             return;
         }
-        GameObject tagText = ServiceLocator.AudioService.UIManager.CreatePrefab("Tx_Title");
+        GameObject tagText = ServiceLocator.AudioService.UIManager.GetPrefab("Tx_Title");
         Text Tx_Title = tagText.transform.Find("AudioEffect/Tx_AudioEffect").GetComponent<Text>();
         // Like the other labels, this adds 1, so the number shown is BtnOrder + 1.
         Tx_Title.text = NumLabel + (BtnOrder + 1).ToString();
@@ -527,7 +527,7 @@ public partial class FightMgrSA : MonoBehaviour {
         {
             return;
         }
-        GameObject checkBtn = ServiceLocator.AudioService.UIManager.LoadPrefab("Btn_Vampire");
+        GameObject checkBtn = ServiceLocator.AudioService.UIManager.GetPrefab("Btn_Vampire");
         Text numText = checkBtn.transform.Find("UI_Pop_CheckRoleSA").GetComponent<Text>();
         // One-based display again: BtnOrder 2 shows as NumLabel followed by "3".
         numText.text = NumLabel + (BtnOrder + 1).ToString();

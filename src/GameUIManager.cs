@@ -432,9 +432,6 @@ public class GameUIManager : MonoBehaviour
         return obj;
     }
 
-    // Other names the fight panels load prefabs under.
-    public GameObject CreatePrefab(string path) => GetPrefab(path);
-    public GameObject LoadPrefab(string path) => GetPrefab(path);
 
     public GameObject SpawnPrefabInstance(string path)
     {
@@ -530,5 +527,4 @@ public class GameUIManager : MonoBehaviour
         }
         newItem.transform.SetParent(parent, false);
     }
-    public void AttachToPlayer(Transform parent, Transform newItem, int id, int index) { SetTransform(parent, newItem, id, index); }
 }

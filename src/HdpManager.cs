@@ -158,12 +158,6 @@ public class HdpManager : MonoBehaviour
             }
         }
     }
-    // Other names the fight code and the Hdp screens read or set the equipped Hdp under.
-    public string CurrentHdpID { get { return CurrentHdp; } set { CurrentHdp = value; } }
-    public string HdpCode => CurrentHdp;
-    public string ChoosedHdp => CurrentHdp;
-    public string GetHdpId() => CurrentHdp;
-    public string GetTitle() => CurrentHdp;
 
 
     #endregion
@@ -213,13 +207,6 @@ public class HdpManager : MonoBehaviour
         return bIfAlreadyHave;
     }
     #endregion
-    // Ownership tests the Hdp screens call under other names.
-    public bool IsThemeOwned(string id) => IfHdpAlreadyHave(id);
-    public bool IsPriceNotLocked(string id) => IfHdpAlreadyHave(id);
-    public bool IsAchievementLocked(string id) => IfHdpAlreadyHave(id);
-    public bool IsLeftVoteButton(string id) => IfHdpAlreadyHave(id);
-    public bool IsHdpOwnedOrBackground(string id) => IfHdpAlreadyHave(id);
-    public bool IsTextOwned(string id) => IfHdpAlreadyHave(id);
 
     #region 添加头像框ID
     /// <summary>

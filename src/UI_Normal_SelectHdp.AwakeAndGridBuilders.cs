@@ -46,7 +46,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 GameObject hdp = transform.GetComponent<Im_HdpRow>().HdpObjects[num4];
                 // This one flag drives three things together: which sprite path is built, the
                 // label text and colour, and which click handler is attached.
-                bool flag = ServiceLocator.AudioService.HdpManager.IsLeftVoteButton(entry.Hdp.ID);
+                bool flag = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
                 string path = UiResourceKeys.GetInstance().BuildSeerOrPriceKey(entry.Hdp.ID, flag);
                 // Resources.Load gives null for a missing path rather than throwing. What this
                 // catch absorbs is a missing child name or a missing Image component, so one
@@ -93,7 +93,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 // here is the leftover offset within hdpList.
                 card.Model = hdpList[num * 3 + i];
                 GameObject hdp2 = transform2.GetComponent<Im_HdpRow>().HdpObjects[i];
-                bool flag2 = ServiceLocator.AudioService.HdpManager.IsLeftVoteButton(card.Model.ID);
+                bool flag2 = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string path2 = UiResourceKeys.ResolveInstance().BuildUserHeadPath(card.Model.ID, flag2);
                 try
                 {
@@ -155,7 +155,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 entry.Form = this;
                 entry.Hdp = hdpList[num3 * 7 + i];
                 GameObject hdp3 = transform.GetComponent<Im_HdpRow>().HdpObjects[i];
-                bool flag3 = ServiceLocator.AudioService.HdpManager.IsHdpOwnedOrBackground(entry.Hdp.ID);
+                bool flag3 = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
                 string path3 = UiResourceKeys.GetInstance().BuildUserHeadPath(entry.Hdp.ID, flag3);
                 try
                 {
@@ -195,7 +195,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 card.Form = this;
                 card.Model = hdpList[num * 5 + j];
                 GameObject hdp4 = transform2.GetComponent<Im_HdpRow>().HdpObjects[j];
-                bool flag4 = ServiceLocator.AudioService.HdpManager.IsHdpOwnedOrBackground(card.Model.ID);
+                bool flag4 = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string path4 = UiResourceKeys.FetchInstance().BuildIdentifyImagePath(card.Model.ID, flag4);
                 try
                 {
@@ -254,9 +254,9 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 entry.Form = this;
                 entry.Hdp = hdpList[num3 * 2 + num4];
                 GameObject hdp5 = transform.GetComponent<Im_HdpRow>().HdpObjects[num4];
-                // Ownership here is read through IsTextOwned for full rows and IsThemeOwned for
+                // Ownership here is read through IfHdpAlreadyHave for full rows and IfHdpAlreadyHave for
                 // the leftover row, so the two kinds of card can disagree for the same ID.
-                bool flag5 = ServiceLocator.AudioService.HdpManager.IsTextOwned(entry.Hdp.ID);
+                bool flag5 = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
                 string path5 = UiResourceKeys.RetrieveInstance().BuildSeerOrPriceKey(entry.Hdp.ID, flag5);
                 try
                 {
@@ -294,7 +294,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 card.Form = this;
                 card.Model = hdpList[num * 2 + k];
                 GameObject hdp6 = transform2.GetComponent<Im_HdpRow>().HdpObjects[k];
-                bool flag6 = ServiceLocator.AudioService.HdpManager.IsThemeOwned(card.Model.ID);
+                bool flag6 = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string path6 = UiResourceKeys.ObtainInstance().BuildIdentifyImagePath(card.Model.ID, flag6);
                 try
                 {
@@ -431,9 +431,9 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 entry.Form = this;
                 entry.Hdp = hdpList[i * 4 + num3];
                 GameObject hdp7 = transform.GetComponent<Im_HdpRow>().HdpObjects[num3];
-                // Here the flag comes from IsAchievementLocked, yet it still picks the green
+                // Here the flag comes from IfHdpAlreadyHave, yet it still picks the green
                 // activated text exactly as ownership does in the other builders.
-                bool flag7 = ServiceLocator.AudioService.HdpManager.IsAchievementLocked(entry.Hdp.ID);
+                bool flag7 = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
                 string path7 = UiResourceKeys.ResolveInstance().BuildSeerOrPriceKey(entry.Hdp.ID, flag7);
                 try
                 {
@@ -473,7 +473,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 // two index ranges in hdpList come from different formulas.
                 card.Model = hdpList[num * 2 + j];
                 GameObject hdp8 = transform2.GetComponent<Im_HdpRow>().HdpObjects[j];
-                bool flag8 = ServiceLocator.AudioService.HdpManager.IsThemeOwned(card.Model.ID);
+                bool flag8 = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string path8 = UiResourceKeys.ResolveInstance().BuildIdentifyImagePath(card.Model.ID, flag8);
                 try
                 {

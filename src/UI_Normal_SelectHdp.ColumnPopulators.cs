@@ -52,7 +52,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
 				// The owned flag picks the icon key, the label text, the label colour and which
 				// handler the card gets, so all four must agree on the same ID.
-				bool isgot = ServiceLocator.AudioService.HdpManager.IsLeftVoteButton(con.Hdp.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(con.Hdp.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.LocateInstance().BuildRightButtonKey(con.Hdp.ID, isgot);
 				///机甲图标
 				try
@@ -102,7 +102,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 Im_HdpRow rss = Ui_Seer_Server_PrefabG.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
 
-				bool isgot = ServiceLocator.AudioService.HdpManager.IsAchievementLocked(con.Model.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(con.Model.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.ObtainInstance().BuildIdentifyImagePath(con.Model.ID, isgot);
 				///机甲图标
 				try
@@ -212,7 +212,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 Im_HdpRow rss = Ui_Seer_ServerPre.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
 
-				bool isgot = ServiceLocator.AudioService.HdpManager.IsThemeOwned(con.Model.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(con.Model.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.ObtainInstance().BuildRightButtonKey(con.Model.ID, isgot);
 				///机甲图标
 				try
@@ -280,7 +280,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 Im_HdpRow rss = Ui_Seer_Server_PrefabG.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
 
-				bool isgot = ServiceLocator.AudioService.HdpManager.IsThemeOwned(con.Model.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(con.Model.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.LocateInstance().BuildIdentifyImagePath(con.Model.ID, isgot);
 				///机甲图标
 				try
@@ -364,7 +364,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				Im_HdpRow rss = Ui_Seer_Server_Prefab.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
 
-				bool isgot = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(con.Hdp.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(con.Hdp.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.AcquireInstance().BuildSeerOrPriceKey(con.Hdp.ID, isgot);
 				///机甲图标
 				try
@@ -408,7 +408,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 				Im_HdpRow rss = Ui_Seer_Server_PrefabG.GetComponent<Im_HdpRow>();
 				GameObject btnHdp = rss.HdpObjects[lie];
 
-				bool isgot = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(con.Model.ID);
+				bool isgot = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(con.Model.ID);
 				string hdpIconLocalPath_DLD = UiResourceKeys.GetInstance().BuildRightButtonKey(con.Model.ID, isgot);
 				///机甲图标
 				try

@@ -139,7 +139,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 GameObject goUser = rankRow.HdpObjects[j];
                 // This flag drives everything below: which picture key is built, the status text,
                 // the green or red colour, and which click action is wired.
-                bool isActive = ServiceLocator.AudioService.HdpManager.IsAchievementLocked(entry.Hdp.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
                 string picPath = UiResourceKeys.FetchInstance().BuildUserHeadPath(entry.Hdp.ID, isActive);
                 // Resources.Load returns null for a path it cannot find and does not throw. What
                 // this catch mainly absorbs is a NullReferenceException when Find finds no child
@@ -192,7 +192,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 card.Model = hdpList[p * 5 + i];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[i];
-                bool isActive = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(card.Model.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string picPath = UiResourceKeys.ObtainInstance().BuildSeerOrPriceKey(card.Model.ID, isActive);
                 try
                 {
@@ -245,7 +245,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 entry.Hdp = hdpList[i * 2 + j];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[j];
-                bool isActive = ServiceLocator.AudioService.HdpManager.IsLeftVoteButton(entry.Hdp.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
                 string picPath = UiResourceKeys.AcquireInstance().BuildSeerOrPriceKey(entry.Hdp.ID, isActive);
                 try
                 {
@@ -288,7 +288,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 card.Model = hdpList[p * 2 + i];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[i];
-                bool isActive = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(card.Model.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string picPath = UiResourceKeys.LocateInstance().BuildRightButtonKey(card.Model.ID, isActive);
                 try
                 {
@@ -340,7 +340,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 entry.Hdp = hdpList[i * 8 + j];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[j];
-                bool isActive = ServiceLocator.AudioService.HdpManager.IsTextOwned(entry.Hdp.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
                 string picPath = UiResourceKeys.RetrieveInstance().BuildUserHeadPath(entry.Hdp.ID, isActive);
                 try
                 {
@@ -381,7 +381,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 card.Model = hdpList[p * 3 + i];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[i];
-                bool isActive = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(card.Model.ID);
+                bool isActive = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string picPath = UiResourceKeys.GetInstance().BuildRightButtonKey(card.Model.ID, isActive);
                 try
                 {

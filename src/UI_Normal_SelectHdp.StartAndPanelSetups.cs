@@ -177,7 +177,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 Im_HdpRow hRow = hdpRowMiss.GetComponent<Im_HdpRow>();
                 GameObject hdpObject = hRow.HdpObjects[i];
 
-                bool ifHave = ServiceLocator.AudioService.HdpManager.IsLeftVoteButton(hdpBind.Model.ID);
+                bool ifHave = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(hdpBind.Model.ID);
 
                 //获得头像路径
                 string path = UiResourceKeys.LocateInstance().BuildRightButtonKey(hdpBind.Model.ID, ifHave);
@@ -269,7 +269,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 Im_HdpRow hRow = hdpRow.GetComponent<Im_HdpRow>();
                 GameObject hdpObject = hRow.HdpObjects[j];
 
-                bool ifHave = ServiceLocator.AudioService.HdpManager.IsThemeOwned(hdpBind.Hdp.ID);
+                bool ifHave = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(hdpBind.Hdp.ID);
 
                 //获得头像路径
                 string path = UiResourceKeys.GetInstance().BuildUserHeadPath(hdpBind.Hdp.ID, ifHave);
@@ -320,7 +320,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 Im_HdpRow hRow = hdpRowMiss.GetComponent<Im_HdpRow>();
                 GameObject hdpObject = hRow.HdpObjects[i];
 
-                bool ifHave = ServiceLocator.AudioService.HdpManager.IsHdpOwnedOrBackground(hdpBind.Model.ID);
+                bool ifHave = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(hdpBind.Model.ID);
 
                 //获得头像路径
                 string path = UiResourceKeys.ResolveInstance().BuildUserHeadPath(hdpBind.Model.ID, ifHave);

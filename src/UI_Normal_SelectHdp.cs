@@ -54,7 +54,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 GameObject obj = pic.HdpObjects[j];
                 // This one flag picks the icon variant, the status text, its colour and which
                 // click handler the cell gets.
-                bool isHas = ServiceLocator.AudioService.HdpManager.IsAchievementLocked(entry.Hdp.ID);
+                bool isHas = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
                 string SkillBorderIconName = UiResourceKeys.RetrieveInstance().BuildUserHeadPath(entry.Hdp.ID, isHas);
                 // Only the icon step is guarded. Resources.Load returns null for a missing sprite
                 // rather than throwing. A wrong child path here makes Find return null, and the
@@ -115,7 +115,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 card.Model = hdpList[num * 0 + i]; //当前下标
                 Im_HdpRow pic = pic_go.GetComponent<Im_HdpRow>();
                 GameObject obj = pic.HdpObjects[i];
-                bool isHas = ServiceLocator.AudioService.HdpManager.IsThemeOwned(card.Model.ID);
+                bool isHas = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string SkillBorderIconName = UiResourceKeys.FetchInstance().BuildUserHeadPath(card.Model.ID, isHas);
                 try
                 {
@@ -185,7 +185,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 entry.Hdp = hdpList[i * 2 + j]; //当前下标
                 Im_HdpRow pic = pic_go.GetComponent<Im_HdpRow>();
                 GameObject obj = pic.HdpObjects[j];
-                bool isHas = ServiceLocator.AudioService.HdpManager.IsThemeOwned(entry.Hdp.ID);
+                bool isHas = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
                 string hdpFlamePath = UiResourceKeys.ResolveInstance().BuildIdentifyImagePath(entry.Hdp.ID, isHas);
                 try
                 {
@@ -318,7 +318,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 entry.Hdp = hdpList[i * 2 + j]; //当前下标
                 Im_HdpRow pic = pic_go.GetComponent<Im_HdpRow>();
                 GameObject obj = pic.HdpObjects[j];
-                bool isHas = ServiceLocator.AudioService.HdpManager.IsAchievementLocked(entry.Hdp.ID);
+                bool isHas = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
                 string hdpFlamePath = UiResourceKeys.ResolveInstance().BuildRightButtonKey(entry.Hdp.ID, isHas);
                 try
                 {
@@ -365,7 +365,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 Im_HdpRow pic = pic_go.GetComponent<Im_HdpRow>();
                 GameObject obj = pic.HdpObjects[i];
 
-                bool isHas = ServiceLocator.AudioService.HdpManager.IsPriceNotLocked(card.Model.ID);
+                bool isHas = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string hdpIconPath = UiResourceKeys.ObtainInstance().BuildRightButtonKey(card.Model.ID, isHas);
                 try
                 {

@@ -90,7 +90,7 @@ public class UI_Pop_HdpNotActivated : BaseUIForm {
         // Reads hdpModel without a null check, so this needs a message to have arrived before the
         // button is pressed.
         if (ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(hdpModel.ID)) {
-            ServiceLocator.AudioService.HdpManager.CurrentHdpID = hdpModel.ID;
+            ServiceLocator.AudioService.HdpManager.CurrentHdp = hdpModel.ID;
         }
         else if (!GameSessionState.IsActive) {
             ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HaventLogon);

@@ -747,7 +747,7 @@ namespace Server.logic.fight
 				// The GUIDE test is repeated, so only CIVILIAN and GUIDE pass in stage 0.
 				if (player.Role == Enum_Role.RoleType.CIVILIAN || player.Role == Enum_Role.RoleType.GUIDE || player.Role == Enum_Role.RoleType.GUIDE)
 				{
-					if (ServiceLocator.AudioService.HdpManager.GetTitle() == "Im_Ro_04/Im_Num/Tx_Num")
+					if (ServiceLocator.AudioService.HdpManager.CurrentHdp == "Im_Ro_04/Im_Num/Tx_Num")
 					{
 						ServiceLocator.AudioService.AchManager.CheckSpecialTitle();
 					}
@@ -757,7 +757,7 @@ namespace Server.logic.fight
 			{
 				if (player.Role == Enum_Role.RoleType.JUDGE || player.Role == Enum_Role.RoleType.GUARDIAN)
 				{
-					if (ServiceLocator.AudioService.HdpManager.GetTitle() == "年")
+					if (ServiceLocator.AudioService.HdpManager.CurrentHdp == "年")
 					{
 						ServiceLocator.AudioService.AchManager.Check_E010();
 					}

@@ -403,7 +403,7 @@ namespace Server.logic.fight
                 // only the human is sent its own role and seat through ShowSelfInfo.
                 if (plrm.PlayerId==0)
                 {
-                    fum.hdpID = ServiceLocator.AudioService.HdpManager.ChoosedHdp;
+                    fum.hdpID = ServiceLocator.AudioService.HdpManager.CurrentHdp;
                 }
                 else
                 {

@@ -81,7 +81,7 @@ namespace Server.logic.fight
                     int hdpMarkID = 0;
                     // 角色头像名
                     string hdpResourceName = "_Hdp_Main";
-                    if (ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(ServiceLocator.AudioService.HdpManager.HdpCode))
+                    if (ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(ServiceLocator.AudioService.HdpManager.CurrentHdp))
                     {
                         hdpResourceName = ServiceLocator.AudioService.HdpManager.GetHdpResourceName();
                     }
@@ -172,7 +172,7 @@ namespace Server.logic.fight
                     // The local player's avatar comes from the profile. Every other slot uses the
                     // avatar list by slot position, so that list needs at least one entry per slot
                     // or indexing throws.
-                    fightUserModel.hdpID = ServiceLocator.AudioService.HdpManager.GetHdpId();
+                    fightUserModel.hdpID = ServiceLocator.AudioService.HdpManager.CurrentHdp;
                 }
                 else
                 {
@@ -259,7 +259,7 @@ namespace Server.logic.fight
             {
                 if (player.Role == Enum_Role.RoleType.Prophet || player.Role == Enum_Role.RoleType.PingMin || player.Role == Enum_Role.RoleType.Guard)
                 {
-                    if (ServiceLocator.AudioService.HdpManager.HdpCode == "0000")
+                    if (ServiceLocator.AudioService.HdpManager.CurrentHdp == "0000")
                     {
                         ServiceLocator.AudioService.AchManager.Check_E010();
                     }
@@ -269,7 +269,7 @@ namespace Server.logic.fight
             {
                 if (player.Role == Enum_Role.RoleType.Vampire || player.Role == Enum_Role.RoleType.WolfMan)
                 {
-                    if (ServiceLocator.AudioService.HdpManager.HdpCode == "0000")
+                    if (ServiceLocator.AudioService.HdpManager.CurrentHdp == "0000")
                     {
                         ServiceLocator.AudioService.AchManager.Check_E010();
                     }
