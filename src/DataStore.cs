@@ -1497,65 +1497,6 @@ public class DataStore : MonoBehaviour {
         humanPerfect = num;
     }
 
-    // Other names the statistics screens and fight code read or change the counters under.
-    public int ImageValue => TotalNum;
-    public int GetImageValue() => TotalNum;
-    public int TotalWinValue => TotalWinNum;
-    public int WolfManIdleCount => WolfManNum;
-    public int WolfManWinValue => WolfManWinNum;
-    public int GetVampireNum2() => VampireNum;
-    public int GetVampireNum3() => VampireNum;
-    public int GetVampireCurrency() => VampireNum;
-    public int GetVampireWinPl() => VampireWinNum;
-    public int GetVampireWinCount() => VampireWinNum;
-    public int GetSeerNum2() => SeerNum;
-    public int GetSeerTheme() => SeerNum;
-    public int SeerVote => SeerWinNum;
-    public int GetSeerVoteCount() => SeerWinNum;
-    public int GetGuardReward() => GuardNum;
-    public int GuardReward => GuardNum;
-    public int GetGuardTarget() => GuardWinNum;
-    public int GetGuardTargetCount() => GuardWinNum;
-    public int CivilianUser => CivilianNum;
-    public int GetCivilianUserCount() => CivilianNum;
-    public int GetCivilianWinNum2() => CivilianWinNum;
-    public int GetCivilianHdp() => CivilianWinNum;
-    public int IdentifyResult => IdentifyNum;
-    public int GetIdentifyPerfectLabel() => IdentifyPerfectNum;
-    public int GetIdentifyPerfectCount() => IdentifyPerfectNum;
-    public int GetIdentifyRoleWait() => IdentifyRoleNum;
-    public int GetIdentifyRoleTeaching() => IdentifyRoleCorrectNum;
-    public int GetAchNum2() => AchNum;
-    public int AchProgress => AchNum;
-    public int GetAchProgress() => AchNum;
-    public int GetHdpEarnCoin() => HdpNum;
-    public int DeadPrice => DeadNum;
-    public int GetEnterGameCancel() => EnterGameNum;
-    public int EnterGameCancelCount => EnterGameNum;
-    public int EarnCoinJson => EarnCoinNum;
-    public int EarnStarHour => EarnStarNum;
-    public int GetHumanPerfectMode() => HumanPerfect;
-    public int GetMutantPerfectIndex() => MutantPerfect;
-    public void ChangeLineChecknum(int num) => Change_IdentifyNum(num);
-    public void Change_IdentifyTimes(int num) => Change_IdentifyNum(num);
-    public void Change_IdentifyAllRight(int num) => Change_IdentifyPerfectNum(num);
-    public void Change_Rolenum(int num) => Change_IdentifyRoleCorrectNum(num);
-    public void Change_IdentifyRightNum(int num) => Change_IdentifyRoleCorrectNum(num);
-    public void MinusName_DoubtHalf(int num) => Change_HumanPerfect(num);
-    public void Change_MoonPerfect(int num) => Change_HumanPerfect(num);
-    public void AddWins(int num) => Change_TotalWinNum(num);
-    public void AddTeamWins(int num) => Change_TotalWinNum(num);
-    public void AddCivilianWins(int num) => Change_CivilianWinNum(num);
-    public void AddGuideWins(int num) => Change_GuardWinNum(num);
-    public void AddGuideStreak(int num) => Change_GuardNum(num);
-    public void AddGuideLosses(int num) => Change_GuardNum(num);
-    public void AddLosses(int num) => Change_TotalNum(num);
-    public void AddTeamLosses(int num) => Change_TotalNum(num);
-    public void AddTeamStreak(int num) => Change_TotalNum(num);
-    public void AddHunterStreak(int num) => Change_SeerWinNum(num);
-    public void AddVampireResult(int num) => Change_VampireWinNum(num);
-    public void AddVampireStreak(int num) => Change_VampireNum(num);
-
     /// <summary>
     /// Listeners get no arguments and must read the new value back from the store.
     /// </summary>

@@ -179,14 +179,14 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         TotalWinValueText.text = ServiceLocator.AudioService.DataStore.GetTotalWinNum().ToString();
         WolfManIdleText.text = ServiceLocator.AudioService.DataStore.WolfManNum.ToString();
         WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.WolfManWinNum.ToString();
-        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.GetVampireNum2().ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.VampireNum.ToString();
         VampireWinPlText.text = ServiceLocator.AudioService.DataStore.VampireWinNum.ToString();
-        SeerThemeText.text = ServiceLocator.AudioService.DataStore.GetSeerNum2().ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.SeerNum.ToString();
         SeerVoteText.text = ServiceLocator.AudioService.DataStore.GetSeerWinNum().ToString();
         GuardRewardText.text = ServiceLocator.AudioService.DataStore.GetGuardNum().ToString();
         GuardTargetText.text = ServiceLocator.AudioService.DataStore.GetGuardWinNum().ToString();
         CivilianUserText.text = ServiceLocator.AudioService.DataStore.CivilianNum.ToString();
-        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.GetCivilianWinNum2().ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.CivilianWinNum.ToString();
         IdentifyResultText.text = ServiceLocator.AudioService.DataStore.IdentifyNum.ToString();
         IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.IdentifyPerfectNum.ToString();
         IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.IdentifyRoleNum.ToString();
@@ -251,7 +251,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         TotalWinValueText.text = ServiceLocator.AudioService.DataStore.TotalWinNum.ToString();
         WolfManIdleText.text = ServiceLocator.AudioService.DataStore.WolfManNum.ToString();
         WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.WolfManWinNum.ToString();
-        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.GetVampireNum3().ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.VampireNum.ToString();
         VampireWinPlText.text = ServiceLocator.AudioService.DataStore.GetVampireWinNum().ToString();
         SeerThemeText.text = ServiceLocator.AudioService.DataStore.SeerNum.ToString();
         SeerVoteText.text = ServiceLocator.AudioService.DataStore.GetSeerWinNum().ToString();
@@ -263,7 +263,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.GetIdentifyPerfectNum().ToString();
         IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.IdentifyRoleNum.ToString();
         IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.IdentifyRoleCorrectNum.ToString();
-        AchProgressText.text = ServiceLocator.AudioService.DataStore.GetAchNum2().ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.AchNum.ToString();
         HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.HdpNum.ToString();
         DeadPriceText.text = ServiceLocator.AudioService.DataStore.GetDeadNum().ToString();
         EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.GetEnterGameNum().ToString();

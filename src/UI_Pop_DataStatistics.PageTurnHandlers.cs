@@ -160,30 +160,30 @@ public partial class UI_Pop_DataStatistics : BaseUIForm {
     /// throws on null.
     /// </summary>
     void RefreshStatistics3() {
-        ImageValueText.text = ServiceLocator.AudioService.DataStore.ImageValue.ToString();
-        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.TotalWinValue.ToString();
-        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.WolfManIdleCount.ToString();
-        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.WolfManWinValue.ToString();
-        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.GetVampireCurrency().ToString();
-        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.GetVampireWinPl().ToString();
-        SeerThemeText.text = ServiceLocator.AudioService.DataStore.GetSeerTheme().ToString();
-        SeerVoteText.text = ServiceLocator.AudioService.DataStore.SeerVote.ToString();
-        GuardRewardText.text = ServiceLocator.AudioService.DataStore.GetGuardReward().ToString();
-        GuardTargetText.text = ServiceLocator.AudioService.DataStore.GetGuardTarget().ToString();
-        CivilianUserText.text = ServiceLocator.AudioService.DataStore.CivilianUser.ToString();
-        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.GetCivilianHdp().ToString();
-        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.IdentifyResult.ToString();
-        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.GetIdentifyPerfectLabel().ToString();
-        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.GetIdentifyRoleWait().ToString();
-        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.GetIdentifyRoleTeaching().ToString();
-        AchProgressText.text = ServiceLocator.AudioService.DataStore.AchProgress.ToString();
-        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.GetHdpEarnCoin().ToString();
-        DeadPriceText.text = ServiceLocator.AudioService.DataStore.DeadPrice.ToString();
-        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.GetEnterGameCancel().ToString();
-        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.EarnCoinJson.ToString();
-        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.EarnStarHour.ToString();
-        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.GetHumanPerfectMode().ToString();
-        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.GetMutantPerfectIndex().ToString();
+        ImageValueText.text = ServiceLocator.AudioService.DataStore.TotalNum.ToString();
+        TotalWinValueText.text = ServiceLocator.AudioService.DataStore.TotalWinNum.ToString();
+        WolfManIdleText.text = ServiceLocator.AudioService.DataStore.WolfManNum.ToString();
+        WolfManWinValueText.text = ServiceLocator.AudioService.DataStore.WolfManWinNum.ToString();
+        VampireCurrencyText.text = ServiceLocator.AudioService.DataStore.VampireNum.ToString();
+        VampireWinPlText.text = ServiceLocator.AudioService.DataStore.VampireWinNum.ToString();
+        SeerThemeText.text = ServiceLocator.AudioService.DataStore.SeerNum.ToString();
+        SeerVoteText.text = ServiceLocator.AudioService.DataStore.SeerWinNum.ToString();
+        GuardRewardText.text = ServiceLocator.AudioService.DataStore.GuardNum.ToString();
+        GuardTargetText.text = ServiceLocator.AudioService.DataStore.GuardWinNum.ToString();
+        CivilianUserText.text = ServiceLocator.AudioService.DataStore.CivilianNum.ToString();
+        CivilianHdpText.text = ServiceLocator.AudioService.DataStore.CivilianWinNum.ToString();
+        IdentifyResultText.text = ServiceLocator.AudioService.DataStore.IdentifyNum.ToString();
+        IdentifyPerfectLabelText.text = ServiceLocator.AudioService.DataStore.IdentifyPerfectNum.ToString();
+        IdentifyRoleWaitText.text = ServiceLocator.AudioService.DataStore.IdentifyRoleNum.ToString();
+        IdentifyRoleTeachingText.text = ServiceLocator.AudioService.DataStore.IdentifyRoleCorrectNum.ToString();
+        AchProgressText.text = ServiceLocator.AudioService.DataStore.AchNum.ToString();
+        HdpEarnCoinText.text = ServiceLocator.AudioService.DataStore.HdpNum.ToString();
+        DeadPriceText.text = ServiceLocator.AudioService.DataStore.DeadNum.ToString();
+        EnterGameCancelText.text = ServiceLocator.AudioService.DataStore.EnterGameNum.ToString();
+        EarnCoinJsonText.text = ServiceLocator.AudioService.DataStore.EarnCoinNum.ToString();
+        EarnStarHourText.text = ServiceLocator.AudioService.DataStore.EarnStarNum.ToString();
+        HumanPerfectModeText.text = ServiceLocator.AudioService.DataStore.HumanPerfect.ToString();
+        MutantPerfectIndexText.text = ServiceLocator.AudioService.DataStore.MutantPerfect.ToString();
     }
     /// <summary>
     /// On the last page the index wraps to 0. On any other page it adds 1, so the next page is

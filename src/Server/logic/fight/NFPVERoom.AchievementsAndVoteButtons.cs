@@ -334,61 +334,61 @@ namespace Server.logic.fight
 			case Enum_Role.RoleType.CIVILIAN:
 				if (result == 0)
 				{
-					ServiceLocator.AudioService.DataStore.AddWins(0);
-					ServiceLocator.AudioService.DataStore.AddCivilianWins(0);
+					ServiceLocator.AudioService.DataStore.Change_TotalWinNum(0);
+					ServiceLocator.AudioService.DataStore.Change_CivilianWinNum(0);
 				}
 				else
 				{
-					ServiceLocator.AudioService.DataStore.AddWins(4);
-					ServiceLocator.AudioService.DataStore.AddLosses(-1);
+					ServiceLocator.AudioService.DataStore.Change_TotalWinNum(4);
+					ServiceLocator.AudioService.DataStore.Change_TotalNum(-1);
 				}
 				break;
 			case Enum_Role.RoleType.GUIDE:
 				if (result == 0)
 				{
-					ServiceLocator.AudioService.DataStore.AddGuideWins(0);
-					ServiceLocator.AudioService.DataStore.AddGuideStreak(0);
+					ServiceLocator.AudioService.DataStore.Change_GuardWinNum(0);
+					ServiceLocator.AudioService.DataStore.Change_GuardNum(0);
 				}
 				else
 				{
-					ServiceLocator.AudioService.DataStore.AddGuideLosses(5);
-					ServiceLocator.AudioService.DataStore.AddLosses(-1);
+					ServiceLocator.AudioService.DataStore.Change_GuardNum(5);
+					ServiceLocator.AudioService.DataStore.Change_TotalNum(-1);
 				}
 				break;
 			case Enum_Role.RoleType.GUIDE2:
 				if (result == 0)
 				{
-					ServiceLocator.AudioService.DataStore.AddGuideWins(1);
-					ServiceLocator.AudioService.DataStore.AddTeamWins(1);
+					ServiceLocator.AudioService.DataStore.Change_GuardWinNum(1);
+					ServiceLocator.AudioService.DataStore.Change_TotalWinNum(1);
 				}
 				else
 				{
-					ServiceLocator.AudioService.DataStore.AddTeamLosses(1);
-					ServiceLocator.AudioService.DataStore.AddTeamStreak(-1);
+					ServiceLocator.AudioService.DataStore.Change_TotalNum(1);
+					ServiceLocator.AudioService.DataStore.Change_TotalNum(-1);
 				}
 				break;
 			case Enum_Role.RoleType.HUNTER:
 				if (result == 0)
 				{
-					ServiceLocator.AudioService.DataStore.AddWins(0);
-					ServiceLocator.AudioService.DataStore.AddHunterStreak(1);
+					ServiceLocator.AudioService.DataStore.Change_TotalWinNum(0);
+					ServiceLocator.AudioService.DataStore.Change_SeerWinNum(1);
 				}
 				else
 				{
-					ServiceLocator.AudioService.DataStore.AddGuideWins(1);
-					ServiceLocator.AudioService.DataStore.AddHunterStreak(-1);
+					ServiceLocator.AudioService.DataStore.Change_GuardWinNum(1);
+					ServiceLocator.AudioService.DataStore.Change_SeerWinNum(-1);
 				}
 				break;
 			case Enum_Role.RoleType.VAMPIRE:
 				if (result == 1)
 				{
-					ServiceLocator.AudioService.DataStore.AddVampireResult(7);
-					ServiceLocator.AudioService.DataStore.AddTeamWins(0);
+					ServiceLocator.AudioService.DataStore.Change_VampireWinNum(7);
+					ServiceLocator.AudioService.DataStore.Change_TotalWinNum(0);
 				}
 				else
 				{
-					ServiceLocator.AudioService.DataStore.AddVampireResult(3);
-					ServiceLocator.AudioService.DataStore.AddVampireStreak(-1);
+					ServiceLocator.AudioService.DataStore.Change_VampireWinNum(3);
+					ServiceLocator.AudioService.DataStore.Change_VampireNum(-1);
 				}
 				break;
 			case Enum_Role.RoleType.JUDGE:

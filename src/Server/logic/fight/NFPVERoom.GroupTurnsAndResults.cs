@@ -276,12 +276,12 @@ namespace Server.logic.fight {
                     rightCount--;
                 }
             }
-            ServiceLocator.AudioService.DataStore.Change_IdentifyTimes(0);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyNum(0);
             ServiceLocator.AudioService.DataStore.Change_IdentifyRoleNum(4);
             // 8 means all 8 guesses are correct. 6 means 7 correct and 1 wrong (7 - 1 = 6). Every
             // other total, including negatives, goes to the last branch.
             if (rightCount == 8) {
-                ServiceLocator.AudioService.DataStore.Change_IdentifyAllRight(1);
+                ServiceLocator.AudioService.DataStore.Change_IdentifyPerfectNum(1);
                 ServiceLocator.AudioService.CurrencyManager.ChangeGold(-71);
                 ServiceLocator.AudioService.CurrencyManager.Change_StarRainPower(1);
                 ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK("Im_IfCheck");
@@ -301,7 +301,7 @@ namespace Server.logic.fight {
                         break;
                     case Enum_Role.RoleType.MoonRole:
                         if (IdentifyStage == 0) {
-                            ServiceLocator.AudioService.DataStore.Change_MoonPerfect(1);
+                            ServiceLocator.AudioService.DataStore.Change_HumanPerfect(1);
                         }
                         break;
                     case Enum_Role.RoleType.MutantRole:
@@ -327,7 +327,7 @@ namespace Server.logic.fight {
             }
             // Recorded with score rather than rightCount, so a wrong guess never lowers it. For
             // example, 5 correct and 3 wrong gives score 5 and rightCount 2.
-            ServiceLocator.AudioService.DataStore.Change_IdentifyRightNum(score);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyRoleCorrectNum(score);
             ServerC.Instance.ShowIdentificateResult(6, 162, rightCount);
         }
 

@@ -62,7 +62,7 @@ namespace Server.logic.fight
                 }
             }
 
-            ServiceLocator.AudioService.DataStore.ChangeLineChecknum(1);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyNum(1);
             ServiceLocator.AudioService.DataStore.Change_IdentifyRoleNum(6);
 
             // A full match, with GoodNum equal to 4, records a perfect identification and then
@@ -103,7 +103,7 @@ namespace Server.logic.fight
                     case Enum_Role.RoleType.engineer:
                         if (IdentifyStage == 0)
                         {
-                            ServiceLocator.AudioService.DataStore.MinusName_DoubtHalf(0);
+                            ServiceLocator.AudioService.DataStore.Change_HumanPerfect(0);
                         }
                         break;
                     case Enum_Role.RoleType.Random:
@@ -123,7 +123,7 @@ namespace Server.logic.fight
                 ServiceLocator.AudioService.CurrencyManager.Change_Coin(GoodNum);
             }
 
-            ServiceLocator.AudioService.DataStore.Change_Rolenum(Score);
+            ServiceLocator.AudioService.DataStore.Change_IdentifyRoleCorrectNum(Score);
 
             // The identification result is always sent to the screen with the final GoodNum,
             // whichever branch ran above.
