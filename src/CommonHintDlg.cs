@@ -50,23 +50,6 @@ public class CommonHintDlg:MonoBehaviour
         //展示提示框
         ShowHintBoxOK();
     }
-    // Other names the fight and Hdp screens show hints under.
-    public void QueueDescribePageHint(string message) { OpenHintBox(message); }
-    public void QueueGameOverNoticeHint(string message) { OpenHintBox(message); }
-    public void QueueGameOverNoticeHintAlt(string message) { OpenHintBox(message); }
-    public void QueueGameRulesHint(string message) { OpenHintBox(message); }
-    public void QueueRuleHint(string message) { OpenHintBox(message); }
-    public void QueueVampireDescribeHint(string message) { OpenHintBox(message); }
-    public void ShowHint(string message) { OpenHintBox(message); }
-    public void DisplayHint(string message) { OpenHintBox(message); }
-    public void PopHint(string message) { OpenHintBox(message); }
-    public void DisplayTip(string message) { OpenHintBox(message); }
-    public void ShowNotice(string message) { OpenHintBox(message); }
-    public void DisplayNotice(string message) { OpenHintBox(message); }
-    public void PopNotice(string message) { OpenHintBox(message); }
-    public void ShowTip(string message) { OpenHintBox(message); }
-    public void PopTip(string message) { OpenHintBox(message); }
-    public void ShowMessageBox(string message) { OpenHintBox(message); }
 
     //获得成就弹框
     public void OpenHintGetAch(string message)

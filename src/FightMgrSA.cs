@@ -150,7 +150,7 @@ public partial class FightMgrSA : MonoBehaviour {
         Debug.Log("page" + (BtnOrder + 1).ToString() + "Btn_User(Clone)");
         // The hint shows BtnOrder + 1, so vote slot 0 reads as "1", while SubmitVote below still
         // receives the zero-based BtnOrder.
-        ServiceLocator.AudioService.CommonHintDlg.QueueGameOverNoticeHint((BtnOrder + 1).ToString() + TargetLabel + "Im_Page_01/Im_SeerWinNum/Tx_Tt");
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox((BtnOrder + 1).ToString() + TargetLabel + "Im_Page_01/Im_SeerWinNum/Tx_Tt");
         ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(selectedResultBtn.transform);//摧毁多余技能图标
         ActionPanel.gameObject.SetActive(false);
         Debug.Log(": " + MyIndex);
@@ -170,12 +170,12 @@ public partial class FightMgrSA : MonoBehaviour {
     {
         if (isSkip)
         {
-            ServiceLocator.AudioService.CommonHintDlg.QueueDescribePageHint(StartText + CheckText);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(StartText + CheckText);
             StartPanel.gameObject.SetActive(false);
         }
         else
         {
-            ServiceLocator.AudioService.CommonHintDlg.QueueGameRulesHint("UI_LogonInputPl");
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("UI_LogonInputPl");
         }
     }
     /// <summary>
@@ -257,10 +257,10 @@ public partial class FightMgrSA : MonoBehaviour {
         if (optionIndex == -1)
         {
             Debug.Log("Json/HdpJSONConfig_CN");
-            ServiceLocator.AudioService.CommonHintDlg.QueueVampireDescribeHint("Pics/UI/Effect/BG/A/04/");
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("Pics/UI/Effect/BG/A/04/");
             return;
         }
-        ServiceLocator.AudioService.CommonHintDlg.QueueGameOverNoticeHintAlt("CastSkills");//选择类别后，注销当前面板显示区域
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBox("CastSkills");//选择类别后，注销当前面板显示区域
         // The panel is hidden before its title is set. The title text is ready for the next time
         // the panel is shown.
         ResultPanel.gameObject.SetActive(false);
@@ -286,11 +286,11 @@ public partial class FightMgrSA : MonoBehaviour {
         switch (MsgNum)
         {
             case 0:
-                ServiceLocator.AudioService.CommonHintDlg.QueueRuleHint(roleName + "VWinNum" + BehaviorFinishText);
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(roleName + "VWinNum" + BehaviorFinishText);
                 Debug.Log("UI_Pop_LoadingPanel");
                 break;
             case 1:
-                ServiceLocator.AudioService.CommonHintDlg.QueueDescribePageHint(roleName + "UI_Pop_LoadingPanel" + StartBehaviorText);
+                ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(roleName + "UI_Pop_LoadingPanel" + StartBehaviorText);
                 Debug.Log("Tx_Index");
                 break;
         }

@@ -21,7 +21,6 @@ public class GameTextLookup
         }
         return Instance;
     }
-    public static GameTextLookup GetGlobalInstance() { return GetInstance(); }
 
     /// <summary>
     /// The value comes straight from the language table, so if an entry is null or empty, that is

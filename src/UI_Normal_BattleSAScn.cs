@@ -150,7 +150,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     /// </summary>
     public void ShowIdentifyBtnConfirm(GameObject btn,RoleType role,int ID)
     {
-        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(show+this.identification+":"+GameTextLookup.GetGlobalInstance().GetRoleCivilianName(role));
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(show+this.identification+":"+GameTextLookup.GetInstance().GetRoleCivilianName(role));
 
         // Removes the other choice buttons and keeps the chosen one, which is then moved onto the
         // seat.
@@ -366,7 +366,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
             // The skill is copied per pass for the same reason, so each button sends its own
             // skill.
             SkillActiveType model = SkillList[i];
-            string url= GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model);
+            string url= GameTextLookup.GetInstance().GetSkillActiveNoActionText(model);
             string url2 = UiResourceKeys.FetchInstance().BuildSkillIconPath(SkillList[i]);
             GameObject btnCloned = ServiceLocator.AudioService.UIManager.CreateBattleIcon(
                 url, url2, i, Pl_Cnt);
@@ -397,7 +397,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         }
         GameObject item = ServiceLocator.AudioService.UIManager.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
         Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
-        text.text = GameTextLookup.GetGlobalInstance().GetRoleCivilianName(role);
+        text.text = GameTextLookup.GetInstance().GetRoleCivilianName(role);
         Transform trans = Players[ID].transform;
         ServiceLocator.AudioService.UIManager.SetTransform(trans, item.transform, ID, 0);
 
@@ -414,7 +414,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         string url = UiResourceKeys.FetchInstance().BuildResultIconPath(result);
         GameObject item = ServiceLocator.AudioService.UIManager.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
         Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
-        text.text = GameTextLookup.GetGlobalInstance().GetSkillResultNoSkillText(result);
+        text.text = GameTextLookup.GetInstance().GetSkillResultNoSkillText(result);
         Transform trans = Players[ID].transform;
         Debug.Log(trans.name);
         // The result marker sits two clone levels down, so a skill and a target marker must
@@ -449,14 +449,14 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     /// </summary>
     public void CastSkillBtnConfirm(GameObject btn, SkillActiveType model,int Index)
     {
-        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(select+action+GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model));
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(select+action+GameTextLookup.GetInstance().GetSkillActiveNoActionText(model));
 
         //摧毁无效的按钮
         ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
         Pl.gameObject.SetActive(false);
         CastSkillConfirmModel model1 = new CastSkillConfirmModel();
         model1.CastSkill = model;
-        skil = GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model);
+        skil = GameTextLookup.GetInstance().GetSkillActiveNoActionText(model);
         //生成显示该玩家施放技能确认的对象，放在玩家头像的下方
 
         Transform trans = Players[Index].transform;
@@ -565,7 +565,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
 
         Text playerIdentification = transform.Find("Pl_Cnt").Find("Im_Ro").Find("Tx_Ro").GetComponent<Text>();
         playerIdentification.text = identification
-            + ":" + GameTextLookup.GetGlobalInstance().GetRoleCivilianName(Selfrole);
+            + ":" + GameTextLookup.GetInstance().GetRoleCivilianName(Selfrole);
     }
 
     /// <summary>
@@ -574,7 +574,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     public void ShowSkillBtnConfirm(GameObject btn, SkillActiveType model, int ID)
     {
         ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(show + 
-            action + ":" + GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model));
+            action + ":" + GameTextLookup.GetInstance().GetSkillActiveNoActionText(model));
         //摧毁无效的按钮
         ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
         Pl.gameObject.SetActive(false);
@@ -657,7 +657,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         for (int i = 0; i < SkillList.Length; i++)
         {
             SkillActiveType model = SkillList[i];
-            string url = GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model);
+            string url = GameTextLookup.GetInstance().GetSkillActiveNoActionText(model);
             string url2 = UiResourceKeys.FetchInstance().BuildSkillIconPath(model);
             GameObject btnCloned = ServiceLocator.AudioService.UIManager.CreateBattleIcon(
                 url, url2, i, Pl_Cnt);
@@ -675,7 +675,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         for (int i = 0; i < ResultList.Length; i++)
         {
             SkillResult model = ResultList[i];
-            string url = GameTextLookup.GetGlobalInstance().GetSkillResultNoSkillText(model);
+            string url = GameTextLookup.GetInstance().GetSkillResultNoSkillText(model);
             string url2 = UiResourceKeys.FetchInstance().BuildResultIconPath(ResultList[i]);
             GameObject btnCloned = ServiceLocator.AudioService.UIManager.CreateBattleIcon(
                 url, url2, i, Pl_Cnt);
@@ -688,7 +688,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     /// </summary>
     public void ShowResultBtnConfirm(GameObject btn, SkillResult Result, int ID)
     {
-        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(confirm + result+":" + GameTextLookup.GetGlobalInstance().GetSkillResultNoSkillText(Result));
+        ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK(confirm + result+":" + GameTextLookup.GetInstance().GetSkillResultNoSkillText(Result));
 
         //摧毁无效的按钮
         ServiceLocator.AudioService.UIManager.DestroyInvalidBtns(btn.transform);
@@ -837,7 +837,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         }
         GameObject item= ServiceLocator.AudioService.UIManager.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
         Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
-        text.text = GameTextLookup.GetGlobalInstance().GetSkillActiveNoActionText(model);
+        text.text = GameTextLookup.GetInstance().GetSkillActiveNoActionText(model);
         Transform trans = Players[PositiionId].transform;
         // Other players' choices use the same nesting depth as the local player's own
         // confirmations, so every seat's chain lines up.
@@ -907,7 +907,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         }
         GameObject item= ServiceLocator.AudioService.UIManager.GetPrefab("UI_Prefabs/CreateUIItem/Btn_User");
         Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
-        text.text = GameTextLookup.GetGlobalInstance().GetSkillResultNoSkillText(Result);
+        text.text = GameTextLookup.GetInstance().GetSkillResultNoSkillText(Result);
         Transform trans = Players[PositiionId].transform;
         trans = trans.Find("Btn_User(Clone)");
         trans = trans.Find("Btn_User(Clone)");
@@ -926,7 +926,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         }
         string url = string.Empty, url2 = string.Empty;
         url = UiResourceKeys.FetchInstance().BuildRoleIconPath(Role0);
-        url2 = GameTextLookup.GetGlobalInstance().GetRoleCivilianName(Role0);
+        url2 = GameTextLookup.GetInstance().GetRoleCivilianName(Role0);
         // Check slots are named from 1 and padded with "0", so target 2 maps to
         // "Pl_Role/Btn_Plr03".
         Image img = Check.transform.Find("Pl_Role/Btn_Plr0" + (TargetID + 1).ToString() + "/Image").GetComponent<Image>();
@@ -937,7 +937,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
     }
     public void ShowRoleBehaviourState(int state, RoleType roleID)
     {
-        string roleType = GameTextLookup.GetGlobalInstance().GetRoleCivilianName(roleID);
+        string roleType = GameTextLookup.GetInstance().GetRoleCivilianName(roleID);
         // State 0 announces that the role has finished acting and 1 that it has started. Any other
         // value is ignored.
         switch (state)
@@ -1019,7 +1019,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         // marker in place instead of adding a new one.
         GameObject item = trans.Find("Btn_User(Clone)").Find("Btn_User(Clone)").Find("Btn_User(Clone)").gameObject;
         Text text = item.transform.Find("Tx_Num").GetComponent<Text>();
-        text.text = GameTextLookup.GetGlobalInstance().GetSkillResultNoSkillText(result);
+        text.text = GameTextLookup.GetInstance().GetSkillResultNoSkillText(result);
         string url = UiResourceKeys.FetchInstance().BuildResultIconPath(result);
         GameObject img = item.transform.Find("Im_Hdp").gameObject;
         ServiceLocator.AudioService.UIManager.SetSprite(img, url);
@@ -1044,7 +1044,7 @@ public class UI_Normal_BattleSAScn : SUIFW.BaseUIForm
         for (int i = 0; i < IdentifyPlrs.Length; i++)
         {
             RoleType model = IdentifyPlrs[i];
-            string url= GameTextLookup.GetGlobalInstance().GetRoleCivilianName(model);
+            string url= GameTextLookup.GetInstance().GetRoleCivilianName(model);
             string url2 = UiResourceKeys.FetchInstance().BuildRoleIconPath(IdentifyPlrs[i]);
             GameObject btnCloned = ServiceLocator.AudioService.UIManager.CreateBattleIcon(
                 url, url2, i, Pl_Cnt); 

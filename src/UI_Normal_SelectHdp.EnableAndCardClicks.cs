@@ -430,7 +430,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
         /// </summary>
         internal void OnNotActivatedRuleClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.ShowHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.ShowUIForm("UI_Pop_HdpDescribe");
             Form.SendMessage("Btn_SwLgn", string.Empty, Hdp);
         }
@@ -444,7 +444,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
         internal void OnOptionClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.DisplayHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.PushUIForm("Btn_Option");
             Form.SendFormMessage(":", string.Empty, Hdp);
         }
@@ -461,42 +461,42 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
         internal void OnSeerNumClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.PopHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.ShowForm("Btn_Option");
             Form.PostMessage("SeerNum", string.Empty, Hdp);
         }
 
         internal void OnWinStarClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.ShowHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.PushUIForm("Im_IdentificationWinStar/Text");
             Form.SendMsg("Result/AttackSuccess/00", string.Empty, Hdp);
         }
 
         internal void OnSeerButtonClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.DisplayHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.LoadUIForm("年");
             Form.BroadcastMsg("Btn_Seer", string.Empty, Hdp);
         }
 
         internal void OnCloseAchievementClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.ShowNotice(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.OpenUIForm("Btn_Close");
             Form.DispatchMessage("UI_Pop_AchDetail", string.Empty, Hdp);
         }
 
         internal void OnDescribeClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.DisplayNotice(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.OpenUIForm("_TraCanvasTransform==null Or goClonePrefabs==null,PleaseCheck!,parameters uiFormName==");
             Form.BroadcastMsg("UI_Pop_HdpDescribe", string.Empty, Hdp);
         }
 
         internal void OnRoleIconClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.PopHint(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.ShowForm("Image");
             Form.DispatchMessage("Pics/UI/Icon/Role/", string.Empty, Hdp);
         }
@@ -518,7 +518,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
         internal void OnProtectClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.PopNotice(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.LoadUIForm("完美复盘！！！");
             Form.SendMessage("Protect", string.Empty, Hdp);
         }
@@ -537,28 +537,28 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
         internal void OnUserCloneClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.ShowTip(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.OpenPanel("Btn_User(Clone)");
             Form.BroadcastMsg("Im_Ro_03/Im_Num/Tx_Num", string.Empty, Hdp);
         }
 
         internal void OnSceneCountClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.DisplayTip(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.OpenForm("?tag=sceneObjectCount");
             Form.SendMsg("Audio/", string.Empty, Hdp);
         }
 
         internal void OnIdentificationClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.PopTip(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.LoadUIForm("http://www.server.com/ES2.php");
             Form.DispatchMessage("Tx_Identification", string.Empty, Hdp);
         }
 
         internal void OnRandomClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.DisplayTip(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.PushUIForm("游戏结果统计错误");
             Form.SendFormMessage("Btn_Random", string.Empty, Hdp);
         }
@@ -571,7 +571,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
         internal void OnResultPeaceClick()
         {
-            ServiceLocator.AudioService.CommonHintDlg.ShowMessageBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
+            ServiceLocator.AudioService.CommonHintDlg.OpenHintBox(ServiceLocator.AudioService.LanguageManager.HdpNotActivated);
             Form.OpenUIForm("ResultPeace");
             Form.SendMsg("E004", string.Empty, Hdp);
         }

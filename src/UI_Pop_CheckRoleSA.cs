@@ -209,7 +209,7 @@ public class UI_Pop_CheckRoleSA : BaseUIForm
         string spriteName = string.Empty;
         string text = string.Empty;
         spriteName = UiResourceKeys.FetchInstance().BuildRoleIconPath(role);
-        text = GameTextLookup.GetGlobalInstance().GetRoleCivilianName(role);
+        text = GameTextLookup.GetInstance().GetRoleCivilianName(role);
         Image u = this.transform.Find("Pl_Role/Btn_Plr0" + (targetIndex + 1) + "/Image").GetComponent<Image>();
         Text u1 = this.transform.Find("Pl_Role/Btn_Plr0" + (targetIndex + 1) + "/Text").GetComponent<Text>();
         ServiceLocator.AudioService.UIManager.SetSprite(u.gameObject, spriteName);

@@ -55,7 +55,7 @@ public class MatchTests
         var c = room.Ins_Cache_Fight;
         c.MoonDoneCount = c.ReserveList.Count - 1;
         room.CheckRolesFinish(Array.FindIndex(c.Slots, s => s.Role == Enum_Role.RoleType.Guard));
-        Assert.Contains(GameTextLookup.GetGlobalInstance().GetRoleCivilianName(Enum_Role.RoleType.Guard) + " " + ServiceLocator.AudioService.LanguageManager.BehaviorFinish, Player.Screen());
+        Assert.Contains(GameTextLookup.GetInstance().GetRoleCivilianName(Enum_Role.RoleType.Guard) + " " + ServiceLocator.AudioService.LanguageManager.BehaviorFinish, Player.Screen());
     }
 
     // A robot's skill target and vote can fall on any candidate, the first one too, and one candidate is enough.
