@@ -65,7 +65,7 @@ public class Prop_SdPsnDsr : BaseUIForm
         // Pop-up, reverse-change and translucent mode must be set before the framework shows the
         // form.
         UIFormConfig.UIShowType = PanelMode.PopUp;
-        UIFormConfig.UIFormType = ChangeMode.ReverseChange;
+        UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
         UIFormConfig.UILucenyType = TransparencyLevel.Translucence;
         FindComponents();
         AddHandler("BtnClose", OnCloseClick);

@@ -10,7 +10,7 @@ public class UI_Fix_MScnTopBanner : BaseUIForm
 
     void Awake()
     {
-        UIFormConfig.Mode = PanelMode.Fixed;
+        UIFormConfig.PanelMode = PanelMode.Fixed;
         InitComponents();
         RegisterButtons();
     }

@@ -6,7 +6,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 {
     private void InitLayoutDefault()
     {
-        UIFormConfig.Layer = PanelMode.Normal;
+        UIFormConfig.PanelMode = PanelMode.Normal;
         UIFormConfig.Animation_Exit = ChangeMode.ReverseChange;
         UIFormConfig.MaskCfg = TransparencyLevel.Translucence;
         ListRoot = transform.Find("D008");
@@ -14,7 +14,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     }
     private void InitLayoutAudio()
     {
-        UIFormConfig.Layer = PanelMode.Normal;
+        UIFormConfig.PanelMode = PanelMode.Normal;
         GetFormConfig().Animation_Exit = ChangeMode.Normal;
         FormConfig().MaskCfg = TransparencyLevel.Lucency;
         ListRoot = transform.Find("Audio/");
@@ -358,7 +358,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     /// </summary>
     private void Awake()
     {
-        UIFormConfig.Layer = PanelMode.Normal;
+        UIFormConfig.PanelMode = PanelMode.Normal;
         UIFormConfig.Animation_Exit = ChangeMode.Normal;
         UIFormConfig.MaskCfg = TransparencyLevel.Lucency;
         // Every clear and build method searches and parents under this transform, so it must
@@ -388,7 +388,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     {
         // Unlike the other layout setups, this one puts the form on the Fixed layer rather than
         // Normal.
-        CurrentFormConfig().Layer = PanelMode.Fixed;
+        CurrentFormConfig().PanelMode = PanelMode.Fixed;
         UIFormConfig.Animation_Exit = ChangeMode.Normal;
         ActiveFormConfig().MaskCfg = TransparencyLevel.Lucency;
         ListRoot = transform.Find("Way");

@@ -158,7 +158,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
     private void InitLastGetView()
     {
         GetFormConfig().ShowMode = PanelMode.Normal;
-        GetFormSettings().ScaleMode = ChangeMode.ReverseChange;
+        GetFormSettings().ChangeMode = ChangeMode.ReverseChange;
         GetFormSettings().Transparency = TransparencyLevel.Translucence;
         ListRoot = transform.Find("LastGetDSMonth");
         // The logged text ends with the concrete form type, which tells apart which screen ran
@@ -275,7 +275,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
     private void InitPicsIconView()
     {
         GetFormConfig().ShowMode = PanelMode.Normal;
-        GetFormOptions().ScaleMode = ChangeMode.Normal;
+        GetFormOptions().ChangeMode = ChangeMode.Normal;
         GetFormOptions().Transparency = TransparencyLevel.Translucence;
         ListRoot = transform.Find("Pics/UI/Icon/Skill/Bite/00");
         Debug.Log("UI_Pop_HdpDescribe" + GetType().ToString());
@@ -284,7 +284,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
     private void InitUserClonedView()
     {
         GetFormConfig().ShowMode = PanelMode.Normal;
-        UIFormConfig.ScaleMode = ChangeMode.ReverseChange;
+        UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
         GetFormInfo().Transparency = TransparencyLevel.Lucency;
         ListRoot = transform.Find("Btn_User(Clone)");
         Debug.Log("Im_Notice/Text" + GetType().ToString());
@@ -294,7 +294,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
     {
         // Fixed show mode, unlike the Normal mode used by the other views.
         GetFormSettings().ShowMode = PanelMode.Fixed;
-        GetFormOptions().ScaleMode = ChangeMode.ReverseChange;
+        GetFormOptions().ChangeMode = ChangeMode.ReverseChange;
         GetFormSetup().Transparency = TransparencyLevel.Lucency;
         ListRoot = transform.Find("Btn_User(Clone)");
         Debug.Log("Im_Ro_04/Im_Num/Tx_Num" + GetType().ToString());
@@ -404,7 +404,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
     private void InitCttView()
     {
         UIFormConfig.ShowMode = PanelMode.Normal;
-        GetFormState().ScaleMode = ChangeMode.Normal;
+        GetFormState().ChangeMode = ChangeMode.Normal;
         GetFormSetup().Transparency = TransparencyLevel.Lucency;
         ListRoot = transform.Find("Tx_Ctt");
         Debug.Log("VNum" + GetType().ToString());
@@ -496,7 +496,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
     private void InitRoleCivilianView()
     {
         GetFormData().ShowMode = PanelMode.Fixed;
-        GetFormData().ScaleMode = ChangeMode.Normal;
+        GetFormData().ChangeMode = ChangeMode.Normal;
         GetFormOptions().Transparency = TransparencyLevel.Lucency;
         ListRoot = transform.Find("Btn_User(Clone)");
         Debug.Log("Role/Civilian/00" + GetType().ToString());

@@ -108,7 +108,7 @@ public class UI_Pop_AchDetail : BaseUIForm
 
     void Awake()
     {
-        UIFormConfig.Layer = PanelMode.PopUp;
+        UIFormConfig.PanelMode = PanelMode.PopUp;
         UIFormConfig.ShowMode = ChangeMode.ReverseChange;
         UIFormConfig.Shade = TransparencyLevel.ImPenetrable;
         BindUI();

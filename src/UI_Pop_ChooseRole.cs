@@ -127,9 +127,9 @@ public class UI_Pop_ChooseRole : BaseUIForm {
     void Awake()
     {
         //DisplaySetting
-        UIFormConfig.cacheUIFormShowMode = PanelMode.PopUp;
-        UIFormConfig.cacheUIFormLucencyType = ChangeMode.ReverseChange;
-        UIFormConfig.cacheUIFormSpecialLogicControllType = TransparencyLevel.ImPenetrable;
+        UIFormConfig.PanelMode = PanelMode.PopUp;
+        UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
+        UIFormConfig.TransparencyLevel = TransparencyLevel.ImPenetrable;
         // Every later step reads the fields found here, so this call must run first.
         findOutUI();
         addButtonFunc();

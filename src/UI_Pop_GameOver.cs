@@ -29,8 +29,8 @@ public class UI_Pop_GameOver : BaseUIForm
     {
         // Popup settings are set in Awake so they are in place before the framework first shows
         // the form.
-        UIFormConfig.OpenWay = PanelMode.PopUp;
-        UIFormConfig.OpenPosition = ChangeMode.ReverseChange;
+        UIFormConfig.PanelMode = PanelMode.PopUp;
+        UIFormConfig.ChangeMode = ChangeMode.ReverseChange;
         UIFormConfig.Transparent = TransparencyLevel.ImPenetrable;
         InitTransformTips();
         RegisterButtons();

@@ -16,7 +16,7 @@ public class UI_Pop_GetAchShow : SUIFW.BaseUIForm {
 
 	private void Awake()
 	{
-		UIFormConfig.Mode = PanelMode.PopUp;
+		UIFormConfig.PanelMode = PanelMode.PopUp;
 		UIFormConfig.ShowMode = ChangeMode.ReverseChange;
 		UIFormConfig.Transparency = TransparencyLevel.ImPenetrable;
 		FindComponents();

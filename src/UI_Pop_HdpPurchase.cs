@@ -20,7 +20,7 @@ public class UI_Pop_HdpPurchase : BaseUIForm
     {
         // The form is an impenetrable pop-up, so input cannot pass through to the screens behind
         // it while it is open.
-        UIFormConfig.UIFormType = PanelMode.PopUp;
+        UIFormConfig.PanelMode = PanelMode.PopUp;
         UIFormConfig.UIFormChangeMode = ChangeMode.ReverseChange;
         UIFormConfig.UIFormTransparency = TransparencyLevel.ImPenetrable;
         InitUI();

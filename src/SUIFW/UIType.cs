@@ -20,7 +20,6 @@ namespace SUIFW
 		public System.Enum UIFormsType { set { this.Set(value); } }
 		public System.Enum UIFormsShowMode { set { this.Set(value); } }
 		public System.Enum UIFormLucencyType { set { this.Set(value); } }
-		public System.Enum UIFormType { set { this.Set(value); } }
 		public System.Enum UIFormChangeMode { set { this.Set(value); } }
 		public System.Enum UIFormTransparency { set { this.Set(value); } }
 		public System.Enum UIShowType { set { this.Set(value); } }
@@ -35,17 +34,9 @@ namespace SUIFW
 		public System.Enum Transparency { set { this.Set(value); } }
 		public System.Enum Transparent { set { this.Set(value); } }
 		public System.Enum Lucency { set { this.Set(value); } }
-		public System.Enum Layer { set { this.Set(value); } }
-		public System.Enum Mode { set { this.Set(value); } }
-		public System.Enum ScaleMode { set { this.Set(value); } }
 		public System.Enum Shade { set { this.Set(value); } }
 		public System.Enum MaskCfg { set { this.Set(value); } }
 		public System.Enum Animation_Exit { set { this.Set(value); } }
-		public System.Enum OpenWay { set { this.Set(value); } }
-		public System.Enum OpenPosition { set { this.Set(value); } }
 		public System.Enum CurrentChangeMode { set { this.Set(value); } }
-		public System.Enum cacheUIFormShowMode { set { this.Set(value); } }
-		public System.Enum cacheUIFormLucencyType { set { this.Set(value); } }
-		public System.Enum cacheUIFormSpecialLogicControllType { set { this.Set(value); } }
 	}
 }
