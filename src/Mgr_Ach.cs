@@ -41,7 +41,6 @@ public class Mgr_Ach : MonoBehaviour
     public List<string> UnlockedIds => AchievedIds;
     public List<string> Completed => AchievedIds;
     public List<string> DoneList => AchievedIds;
-    public List<string> RoleTag => AchievedIds;
     public List<string> GetUnlockedIds() => AchievedIds;
     public List<string> GetCompletedIds() => AchievedIds;
     public List<string> GetCompletedKeys() => AchievedIds;
@@ -49,7 +48,6 @@ public class Mgr_Ach : MonoBehaviour
     public List<string> ListUnlocked() => AchievedIds;
     public List<string> GetDoneList() => AchievedIds;
     public List<string> GetDoneNames() => AchievedIds;
-    public List<string> GetCommand() => AchievedIds;
     List<string> alreadyAchieveAchieve = new List<string>();
     /// <summary>
     /// 判断  已经解锁
@@ -521,7 +519,6 @@ public class Mgr_Ach : MonoBehaviour
     // Other names the fight code calls the event checks under.
     public void CheckSpecialTitle() => Check_E010();
     public void CheckDevelopReward() => Check_D003();
-    public void Letdancepause() => Check_D003();
     public void CheckTargetAchievement() => Check_B008();
     public void CheckVoteKill() => Check_B008();
     public void CheckWinAchievement() => Check_B010();
@@ -529,6 +526,4 @@ public class Mgr_Ach : MonoBehaviour
     public void Check_Seer() => Check_C004();
     public void CheckSeerReward() => Check_C004();
     public void Check_AttackFail() => Check_C006();
-    public void COD_Finish() => Check_B012();
-    public void UseFaultTolerantEffect() => Check_B002();
 }

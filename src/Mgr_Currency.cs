@@ -144,24 +144,6 @@ public class Mgr_Currency : MonoBehaviour {
     }
 
     // Other names the fight code pays coins and stars under, and the balances other screens read.
-    public void Change_checkresult(int amount) => Change_Coin(amount);
-    public void ChangeCheckresult(int amount) => Change_Coin(amount);
-    public void CastSunShine(int amount) => Change_Coin(amount);
-    public void CastRedHot(int amount) => Change_Coin(amount);
-    public void CastCryRain(int amount) => Change_Coin(amount);
-    public void CastWind(int amount) => Change_Coin(amount);
-    public void CastStar(int amount) => Change_Coin(amount);
-    public void EffectWindPower(int amount) => Change_Coin(amount);
-    public void ChangeGold(int amount) => Change_Coin(amount);
-    public void Change_Checktimes(int amount) => Change_Star(amount);
-    public void ChangeResult(int amount) => Change_Star(amount);
-    public void AddDualBless(int amount) => Change_Star(amount);
-    public void EffectRainRedHotPower(int amount) => Change_Star(amount);
-    public void ChangeRedHotPower(int amount) => Change_Star(amount);
-    public void Change_WindPower(int amount) => Change_Star(amount);
-    public void Change_EvilPower(int amount) => Change_Star(amount);
-    public void Change_StarRainPower(int amount) => Change_Star(amount);
-    public void CastEvilSatelliteFire(int amount) => Change_Star(amount);
     public int Coins { get { return Coin; } set { Coin = value; } }
     public int UserMoney => Coin;
     public SelectionState SupplyTime => GetDailyResetTime();

@@ -124,7 +124,7 @@ namespace Server.logic.fight {
         /// the paired groups.
         /// </summary>
         void CheckIdentifyChainTarget(int role) {
-            if (ServiceLocator.AudioService.AchManager.GetCommand().Contains("客户端请求返回主菜单")) {
+            if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("客户端请求返回主菜单")) {
                 return;
             }
 
@@ -165,47 +165,47 @@ namespace Server.logic.fight {
             switch (mTarget.Role) {
                 case Enum_Role.RoleType.CornRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.AudioService.CurrencyManager.CastSunShine(1);
-                        ServiceLocator.AudioService.CurrencyManager.AddDualBless(1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
                     } else {
-                        ServiceLocator.AudioService.CurrencyManager.CastRedHot(5);
-                        ServiceLocator.AudioService.CurrencyManager.AddDualBless(-1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(5);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                     }
                     break;
                 case Enum_Role.RoleType.SunRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.AudioService.CurrencyManager.CastCryRain(8);
-                        ServiceLocator.AudioService.CurrencyManager.EffectRainRedHotPower(1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(8);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
                     } else {
-                        ServiceLocator.AudioService.CurrencyManager.CastSunShine(8);
-                        ServiceLocator.AudioService.CurrencyManager.ChangeRedHotPower(-1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(8);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                     }
                     break;
                 case Enum_Role.RoleType.MoonRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.AudioService.CurrencyManager.CastWind(6);
-                        ServiceLocator.AudioService.CurrencyManager.Change_WindPower(0);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(6);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(0);
                     } else {
-                        ServiceLocator.AudioService.CurrencyManager.EffectWindPower(5);
-                        ServiceLocator.AudioService.CurrencyManager.Change_EvilPower(-1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(5);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                     }
                     break;
                 case Enum_Role.RoleType.MutantRole:
                     if (role_client_index == 0) {
-                        ServiceLocator.AudioService.CurrencyManager.CastCryRain(7);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(7);
                         ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
                     } else {
-                        ServiceLocator.AudioService.CurrencyManager.CastWind(7);
-                        ServiceLocator.AudioService.CurrencyManager.Change_EvilPower(-1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(7);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                     }
                     break;
                 case Enum_Role.RoleType.NormalMutant:
                     if (role_client_index == 1) {
-                        ServiceLocator.AudioService.CurrencyManager.CastStar(8);
-                        ServiceLocator.AudioService.CurrencyManager.Change_StarRainPower(0);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(8);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(0);
                     } else {
-                        ServiceLocator.AudioService.CurrencyManager.EffectWindPower(8);
-                        ServiceLocator.AudioService.CurrencyManager.CastEvilSatelliteFire(-1);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Coin(8);
+                        ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                     }
                     break;
                 default:
@@ -229,7 +229,7 @@ namespace Server.logic.fight {
         /// IsAlive.
         /// </summary>
         void CheckMutantTargetChain(int role) {
-            if (ServiceLocator.AudioService.AchManager.RoleTag.Contains("B011")) {
+            if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("B011")) {
                 return;
             }
 
@@ -282,8 +282,8 @@ namespace Server.logic.fight {
             // other total, including negatives, goes to the last branch.
             if (rightCount == 8) {
                 ServiceLocator.AudioService.DataStore.Change_IdentifyPerfectNum(1);
-                ServiceLocator.AudioService.CurrencyManager.ChangeGold(-71);
-                ServiceLocator.AudioService.CurrencyManager.Change_StarRainPower(1);
+                ServiceLocator.AudioService.CurrencyManager.Change_Coin(-71);
+                ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
                 ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK("Im_IfCheck");
                 FightPlayer actor = Ins_Cache_Fight.AllRoleFightModels[CurrentActor];
                 // The perfect-identify record depends on the actor's role and on IdentifyStage:
@@ -318,12 +318,12 @@ namespace Server.logic.fight {
                         break;
                 }
             } else if (rightCount == 6) {
-                ServiceLocator.AudioService.CurrencyManager.CastCryRain(rightCount);
-                ServiceLocator.AudioService.CurrencyManager.Change_WindPower(-1);
+                ServiceLocator.AudioService.CurrencyManager.Change_Coin(rightCount);
+                ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                 // Only the near-perfect result refreshes the identification data.
                 NoOpRefresh();
             } else {
-                ServiceLocator.AudioService.CurrencyManager.EffectWindPower(rightCount);
+                ServiceLocator.AudioService.CurrencyManager.Change_Coin(rightCount);
             }
             // Recorded with score rather than rightCount, so a wrong guess never lowers it. For
             // example, 5 correct and 3 wrong gives score 5 and rightCount 2.
@@ -614,7 +614,7 @@ namespace Server.logic.fight {
         /// Applies only when the owner is EvilMutant and at least 5 other seats are GoodMutant.
         /// </summary>
         void CheckSevenRoleBonus() {
-            if (ServiceLocator.AudioService.AchManager.RoleTag.Contains("Pics/UI/Icon/Null/00")) {
+            if (ServiceLocator.AudioService.AchManager.AchievedIds.Contains("Pics/UI/Icon/Null/00")) {
                 return;
             }
             if (OwnRole != Enum_Role.RoleType.EvilMutant) {
@@ -628,7 +628,7 @@ namespace Server.logic.fight {
                 }
             }
             if (count >= 5) {
-                ServiceLocator.AudioService.AchManager.UseFaultTolerantEffect();
+                ServiceLocator.AudioService.AchManager.Check_B002();
             }
         }
 

@@ -70,8 +70,8 @@ namespace Server.logic.fight
             if (GoodNum == 4)//全对
             {
                 ServiceLocator.AudioService.DataStore.Change_IdentifyPerfectNum(0);
-                ServiceLocator.AudioService.CurrencyManager.Change_checkresult(5);
-                ServiceLocator.AudioService.CurrencyManager.Change_Checktimes(1);
+                ServiceLocator.AudioService.CurrencyManager.Change_Coin(5);
+                ServiceLocator.AudioService.CurrencyManager.Change_Star(1);
                 ServiceLocator.AudioService.CommonHintDlg.OpenHintBoxOK("UI/Btn/Btn_User");
                 FightPlayer plrm = Ins_Cache_Fight.Slots[CurrentActor];
                 switch (plrm.Role)
@@ -114,8 +114,8 @@ namespace Server.logic.fight
             }
             else if (GoodNum == 117)
             {
-                ServiceLocator.AudioService.CurrencyManager.ChangeCheckresult(GoodNum);
-                ServiceLocator.AudioService.CurrencyManager.ChangeResult(-1);
+                ServiceLocator.AudioService.CurrencyManager.Change_Coin(GoodNum);
+                ServiceLocator.AudioService.CurrencyManager.Change_Star(-1);
                 CheckD003ButtonClick();
             }
             else
@@ -258,7 +258,7 @@ namespace Server.logic.fight
             {
                 if (plr.Role == Enum_Role.RoleType.immortal || plr.Role == Enum_Role.RoleType.police)
                 {
-                    ServiceLocator.AudioService.AchManager.Letdancepause();
+                    ServiceLocator.AudioService.AchManager.Check_D003();
                 }
             }
             else if (IdentifyStage == 1)
@@ -827,7 +827,7 @@ namespace Server.logic.fight
             }
             if (plritarget.ExtraLives > 0)
             {
-                ServiceLocator.AudioService.AchManager.COD_Finish();
+                ServiceLocator.AudioService.AchManager.Check_B012();
             }
         }
 
