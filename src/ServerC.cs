@@ -16,7 +16,6 @@ public class ServerC : MonoBehaviour {
 		RoleType roleType = stateModel.RoleType;
 		ServiceLocator.AudioService.NormalBattleScn.ShowRoleBehaviourState(state,roleType);
 	}
-	public void ApplyVoteConfirmForOtherPlayer (int type ,int area , ShowVoteConfirmModel m) => RobotVote(type,area,m);
 	public void RobotVote (int type ,int area , ShowVoteConfirmModel voteConfirmModel)
 	{
 		int index = voteConfirmModel.Index;
@@ -83,7 +82,6 @@ public class ServerC : MonoBehaviour {
 			ServiceLocator.AudioService.NormalBattleScn.OpenIfCheckPl();
 		}
 	}
-	public void ApplyNightStartMain (int type ,int area , NightIniModel m) => IniNight(type,area,m);
 	public void IniNight (int type ,int area , NightIniModel nightModel)
 	{
 		ServiceLocator.AudioService.UIManager.ClearBtns();
@@ -108,7 +106,6 @@ public class ServerC : MonoBehaviour {
 		{return;}
 		ServiceLocator.AudioService.CommonHintDlg.OpenHintBox ("Error");
 	}
-	public void OpenWayHint (int type ,int area , int m) => IfShowTargetSuc(type,area,m);
 	public void IfShowTargetSuc (int type ,int area , int code)
 	{
 		if (code==1)
@@ -120,7 +117,6 @@ public class ServerC : MonoBehaviour {
 		bool canCheck = canCheckRole;
 		ServiceLocator.AudioService.NormalBattleScn.StartCheck(canCheck);
 	}
-	public void OpenPurchaseHint (int type ,int area , int m) => IfCastTargetSuc(type,area,m);
 	public void IfCastTargetSuc (int type ,int area , int code)
 	{
 		if (code==1)

@@ -628,7 +628,7 @@ namespace Server.logic.fight
 		{
 			int playerIndex = PlayerIndex;
 			ExecuteSkillCast(playerIndex, target);
-			ServerC.Instance.OpenPurchaseHint(1, -45, 1);
+			ServerC.Instance.IfCastTargetSuc(1, -45, 1);
 		}
 
 		public void CastTargetBtns(int seat)

@@ -87,7 +87,7 @@ namespace Server.logic.fight {
 			temp2.Index = index;//写入投票角色下标
 			// The view is told before the vote is recorded, so listeners see the vote before
 			// ApplyValueToPlayer runs.
-			ServerC.Instance.ApplyVoteConfirmForOtherPlayer (1, -147 ,temp2);
+			ServerC.Instance.RobotVote (1, -147 ,temp2);
 
 			//数据层的投票记入
 			ApplyValueToPlayer (index, vote_select);
@@ -752,7 +752,7 @@ namespace Server.logic.fight {
 			int num2 = model.TargetIndex;
 			this.ApplyFightAction(num1, num2);
 
-			ServerC.Instance.OpenWayHint(8, 129, 0);
+			ServerC.Instance.IfShowTargetSuc(8, 129, 0);
 		}
 		//身份认证的选择制作，给数据部分注入
 		public void ShowIdentifyBtns(int index) {

@@ -440,7 +440,7 @@ namespace Server.logic.fight
             showIdentifyConfirmModel.TargetIndex = targetIndex;
             showIdentifyConfirmModel.Index = Index;
 
-            ServerC.Instance.ApplyVoteConfirmForOtherPlayer(
+            ServerC.Instance.RobotVote(
                     4,
                     -85,
                     showIdentifyConfirmModel);
@@ -505,7 +505,7 @@ namespace Server.logic.fight
 
             ExecuteSkillCast(index, ApplyId);
 
-            ServerC.Instance.OpenPurchaseHint(
+            ServerC.Instance.IfCastTargetSuc(
                     4,
                     182,
                     1);

@@ -593,7 +593,7 @@ namespace Server.logic.fight {
             int player_pos = PlayerIndex;
             int target_pos = model.TargetIndex;
             ApplyFightAction(player_pos, target_pos);
-            ServerC.Instance.OpenWayHint(1, -122, 1);
+            ServerC.Instance.IfShowTargetSuc(1, -122, 1);
         }
 
         /// <summary>

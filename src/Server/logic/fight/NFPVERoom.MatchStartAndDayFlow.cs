@@ -674,7 +674,7 @@ namespace Server.logic.fight
                 nim.NightIndex = Ins_Cache_Fight.ReadyCount;
                 List<int> deadPlrs = GetDeadPlrs();
                 nim.DeadPlrs = deadPlrs;
-                ServerC.Instance.ApplyNightStartMain(0, -120, nim);
+                ServerC.Instance.IniNight(0, -120, nim);
                 Ins_Cache_Fight.ApplyRoundPreset7();
                 ProcessRoleSkillStage();
             }

@@ -492,7 +492,7 @@ namespace Server.logic.fight
                 List<int> deadPlrs = GetDeadPlrs();
                 nightIniModel.DeadPlrs = deadPlrs;
                 
-                ServerC.Instance.ApplyNightStartMain(0, 41, nightIniModel);
+                ServerC.Instance.IniNight(0, 41, nightIniModel);
 
 
                 // 先把上一个循环的死亡玩家调整为死亡
