@@ -117,7 +117,7 @@ namespace Server.logic.fight
                 {
                     int targetIndex = context.Player.TargetIds[roundIndex - 1];
                     context.TargetIndices.Add(targetIndex);
-                    ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ShowTargetsA), 500L);
+                    ServiceLocator.AudioService.Scheduler.AddSchedule(new TimeManager.ScheduledCallback(context.ShowTargetsC), 500L);
                     return;
                 }
             }

@@ -43,7 +43,6 @@ namespace Server.logic.fight
                 ServerC.Instance.RobotShowTarget(4, 4122, new ShowTargetConfirmModel { TargetIndex = TargetIndices[0], Index = Index });
                 Room.ApplyFightAction(Index, TargetIndices[0]);
             }
-            internal void ShowTargetsA() => ShowTargetsC();
             internal void ShowTargetsP()
             {
                 if (Player.PlayerId == 0)
