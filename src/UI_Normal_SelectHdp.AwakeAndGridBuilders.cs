@@ -254,8 +254,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
                 entry.Form = this;
                 entry.Hdp = hdpList[num3 * 2 + num4];
                 GameObject hdp5 = transform.GetComponent<Im_HdpRow>().HdpObjects[num4];
-                // Ownership here is read through IfHdpAlreadyHave for full rows and IfHdpAlreadyHave for
-                // the leftover row, so the two kinds of card can disagree for the same ID.
+                // Ownership is read through IfHdpAlreadyHave for full rows and for the leftover row alike.
                 bool flag5 = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
                 string path5 = UiResourceKeys.RetrieveInstance().BuildSeerOrPriceKey(entry.Hdp.ID, flag5);
                 try
