@@ -30,14 +30,12 @@ public partial class DraftRoomState {
      public bool IfNight { get { return IsActive; } set { IsActive = value; } }
      public bool IsNight { get { return IsActive; } set { IsActive = value; } }
      public int CurExecuteStepIndex { get { return TurnOrder; } set { TurnOrder = value; } }
-     public System.Collections.Generic.List<int> MutantIndexes = new System.Collections.Generic.List<int>();
+     public System.Collections.Generic.List<int> NormalMutantList = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> CivilianIndexes = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> CornClodList { get { return CivilianIndexes; } }
-     public System.Collections.Generic.List<int> WitchIndexes = new System.Collections.Generic.List<int>();
+     public System.Collections.Generic.List<int> MutantList = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> GuardIndexes { get { return ReserveList; } }
      public System.Collections.Generic.List<int> MoonClodList { get { return ReserveList; } }
-     public System.Collections.Generic.List<int> MutantList { get { return WitchIndexes; } }
-     public System.Collections.Generic.List<int> NormalMutantList { get { return MutantIndexes; } }
      public System.Collections.Generic.List<int> Role6Seats = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> SeerIndexes = new System.Collections.Generic.List<int>();
      public System.Collections.Generic.List<int> SelectedSeats = new System.Collections.Generic.List<int>();

@@ -56,7 +56,7 @@ namespace Server.logic.fight {
 				// calling this twice adds each seat twice.
 				if (get_r2[i].Role != (GameProtocol.Enum_Role.RoleType)8) {continue;}
 				int num1 = i;
-				Ins_Cache_Fight.WitchIndexes.Add(num1);
+				Ins_Cache_Fight.MutantList.Add(num1);
 			}
 		}
 
@@ -453,9 +453,9 @@ namespace Server.logic.fight {
 			){
 				if (get_r2[i].Role != GameProtocol.Enum_Role.RoleType.Mutant) {continue;}//跳过不是魔狼的情况
 				int num1 = i;
-				// Mutant seats go into MutantIndexes, the same list CheckRolesFinish reads for
+				// Mutant seats go into NormalMutantList, the same list CheckRolesFinish reads for
 				// Mutant.
-				Ins_Cache_Fight.MutantIndexes.Add(num1);
+				Ins_Cache_Fight.NormalMutantList.Add(num1);
 			}
 		}
 		//成就机制BEGIN
@@ -537,9 +537,9 @@ namespace Server.logic.fight {
 			case GameProtocol.Enum_Role.RoleType.Witch:
 				{
 					Ins_Cache_Fight.MutantDoneCount++;
-					// WitchIndexes holds seats from FindVampires (Witch) and from
+					// MutantList holds seats from FindVampires (Witch) and from
 					// CollectSpecialRoleIndexes (role 8). Calling both adds to the same count.
-					int witch_num1 = Ins_Cache_Fight.WitchIndexes.Count;//巫的数量
+					int witch_num1 = Ins_Cache_Fight.MutantList.Count;//巫的数量
 					if (Ins_Cache_Fight.MutantDoneCount == witch_num1) {
 						GameProtocol.model.fight.RoleBehaviourStateModel temp1 = new GameProtocol.model.fight.RoleBehaviourStateModel();//实例传递对象
 
@@ -554,7 +554,7 @@ namespace Server.logic.fight {
 			case GameProtocol.Enum_Role.RoleType.Mutant:
 				{
 					Ins_Cache_Fight.NormalMutantDoneCount++;
-					int md_num1 = Ins_Cache_Fight.MutantIndexes.Count;//魔狼的数量
+					int md_num1 = Ins_Cache_Fight.NormalMutantList.Count;//魔狼的数量
 					if (Ins_Cache_Fight.NormalMutantDoneCount == md_num1) {
 						GameProtocol.model.fight.RoleBehaviourStateModel temp1 = new GameProtocol.model.fight.RoleBehaviourStateModel();//实例传递对象
 
@@ -590,9 +590,9 @@ namespace Server.logic.fight {
 			){
 				if (get_r2[i].Role != (GameProtocol.Enum_Role.RoleType)5) {continue;}
 				int num1 = i;
-				// Role 5 seats are appended to MutantIndexes, the same list FindWolfMen fills. Using
+				// Role 5 seats are appended to NormalMutantList, the same list FindWolfMen fills. Using
 				// both affects the Mutant finish count.
-				Ins_Cache_Fight.MutantIndexes.Add(num1);
+				Ins_Cache_Fight.NormalMutantList.Add(num1);
 			}
 		}
 		//数据层释放技能的注入实例成员
@@ -839,7 +839,7 @@ namespace Server.logic.fight {
 			){
 				if (get_r2[i].Role != GameProtocol.Enum_Role.RoleType.Witch) {continue;}//跳过不是巫的情况
 				int num1 = i;
-				Ins_Cache_Fight.WitchIndexes.Add(num1);
+				Ins_Cache_Fight.MutantList.Add(num1);
 			}
 		}
 		//数据层身份认证的身份注入部分
