@@ -5,61 +5,26 @@ public class ServiceLocator
     private static ServiceLocator hub;
     public static ServiceLocator AudioService { get { if (hub == null) hub = new ServiceLocator(); return hub; } }
 
-    private Mgr_Language _lang;
-    public Mgr_Language LanguageManager { get => _lang; set => _lang = value; }
-
-    private DataStore _data;
-    public DataStore DataStore { get => _data; set => _data = value; }
-
-    private Mgr_Save _save;
-    public Mgr_Save SaveManager { get => _save; set => _save = value; }
-
-    private Mgr_Currency _currency;
-    public Mgr_Currency CurrencyManager { get => _currency; set => _currency = value; }
-
-    private Mgr_Ach _ach;
-    public Mgr_Ach AchManager { get => _ach; set => _ach = value; }
-
-    private HdpManager _hdp;
-    public HdpManager HdpManager { get => _hdp; set => _hdp = value; }
-
-    private GameUIManager _ui;
-    public GameUIManager UIManager { get => _ui; set => _ui = value; }
-
-    private CommonHintDlg _hint;
-    public CommonHintDlg CommonHintDlg { get => _hint; set => _hint = value; }
-
-    private TimeManager _time;
-    public TimeManager Scheduler { get => _time; set => _time = value; }
-
-    private MusicManger _music;
-    public MusicManger AudioManager { get => _music; set => _music = value; }
-
-    private ResourcesManager _res;
-    public ResourcesManager ResourcesManager { get => _res; set => _res = value; }
-
-    private Mgr_LoadScn _loadScn;
-    public Mgr_LoadScn SceneLoader { get => _loadScn; set => _loadScn = value; }
-
-    private GameLevelManager _level;
-    public GameLevelManager LevelManager { get => _level; set => _level = value; }
-
-    private DataPlayer _player;
-    public DataPlayer DataPlayer { get => _player; set => _player = value; }
-
-    private UI_Normal_BattleSAScn _battle;
-    public UI_Normal_BattleSAScn NormalBattleScn { get => _battle; set => _battle = value; }
-
-    private UI_Head _head;
-    public UI_Head head { get => _head; set => _head = value; }
-
-    private GameOther _other;
-    public GameOther gameOther { get => _other; set => _other = value; }
+    public Mgr_Language LanguageManager { get; set; }
+    public DataStore DataStore { get; set; }
+    public Mgr_Save SaveManager { get; set; }
+    public Mgr_Currency CurrencyManager { get; set; }
+    public Mgr_Ach AchManager { get; set; }
+    public HdpManager HdpManager { get; set; }
+    public GameUIManager UIManager { get; set; }
+    public CommonHintDlg CommonHintDlg { get; set; }
+    public TimeManager Scheduler { get; set; }
+    public MusicManger AudioManager { get; set; }
+    public ResourcesManager ResourcesManager { get; set; }
+    public Mgr_LoadScn SceneLoader { get; set; }
+    public GameLevelManager LevelManager { get; set; }
+    public DataPlayer DataPlayer { get; set; }
+    public UI_Normal_BattleSAScn NormalBattleScn { get; set; }
+    public UI_Head head { get; set; }
+    public GameOther gameOther { get; set; }
 
     // Nothing registers this one; the main scene only destroys its object when it is set.
-    private UnityEngine.MonoBehaviour _mainAudio;
-    public UnityEngine.MonoBehaviour MainAudio { get => _mainAudio; set => _mainAudio = value; }
+    public UnityEngine.MonoBehaviour MainAudio { get; set; }
 
-    private BuildInfo _build = new BuildInfo();
-    public BuildInfo Build { get => _build; set => _build = value; }
+    public BuildInfo Build { get; set; } = new BuildInfo();
 }
