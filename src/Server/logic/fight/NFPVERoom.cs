@@ -443,7 +443,7 @@ namespace Server.logic.fight
                 ShowIdentifyBtns(index);
                 return;
             }
-            if (Ins_Cache_Fight.TurnOrder == 0)
+            if (Ins_Cache_Fight.TurnOrder == 1)
             {
                 // 如果是技能选择阶段
                 ShowSkillBtns(index);
