@@ -137,15 +137,15 @@ namespace Server.logic.fight
 		public void ApplyIdentificationRoles(GameProtocol.model.fight.IdentificationModel model)
 		{
 			int playerIndex = PlayerIndex;
-			// The roles are applied only when the flag for this player is already set; setting it
-			// again afterwards leaves it unchanged.
+			// The roles are applied only when the flag for this player is set, and the flag is
+			// cleared afterwards, so one identification goes through.
 			if (!Ins_Identifications.Flags[playerIndex])
 			{
 				return;
 			}
 			Enum_Role.RoleType[] roles = model.Roles;
 			SettleIdentification(roles, ActiveSeat);
-			Ins_Identifications.Flags[playerIndex] = true;
+			Ins_Identifications.Flags[playerIndex] = false;
 		}
 
 		private void CheckRole1Achievement()
@@ -202,14 +202,14 @@ namespace Server.logic.fight
 			GameProtocol.model.fight.GameSettlementModel gameSettlementModel = new GameProtocol.model.fight.GameSettlementModel();
 			gameSettlementModel.FightResult = result;
 			ServerC.Instance.ShowGameSettlemen(4, 114, gameSettlementModel);
-			// The statistics, rewards and round checks below run only when this seat's flag is not
-			// already set. The result is shown before this guard, so it is displayed whether or
+			// The statistics, rewards and round checks below run once: the seat's flag is set
+			// before them. The result is shown before this guard, so it is displayed whether or
 			// not they run.
 			if (ConfirmedFlags[CurrentActor])
 			{
 				return;
 			}
-			ConfirmedFlags[CurrentActor] = false;
+			ConfirmedFlags[CurrentActor] = true;
 			UpdateRoleStatistics(result);
 			ApplyVoteRewards(result);
 			RunRoundChecks();

@@ -505,7 +505,7 @@ namespace Server.logic.fight {
 			case GameProtocol.Enum_Role.RoleType.Hunter:
 				{
 					Ins_Cache_Fight.SunDoneCount++;
-					// SelectedSeats is the list CollectRole0Indexes fills with Civilian seats.
+					// SelectedSeats holds the Hunter seats: StatisticsAllRoles fills it through FindSeers.
 					int hunter_num1 = Ins_Cache_Fight.SelectedSeats.Count;//猎魔人的数量
 					if (Ins_Cache_Fight.SunDoneCount == hunter_num1) {
 						GameProtocol.model.fight.RoleBehaviourStateModel temp1 = new GameProtocol.model.fight.RoleBehaviourStateModel();//实例传递对象
