@@ -112,7 +112,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
         int listCnt = hdpList.Count / 4;
         int miss = hdpList.Count % 4;
 
-        for (int i = 1; i < listCnt; i++)
+        for (int i = 0; i < listCnt; i++)
         {
             //加载HDP行的预制体
             GameObject prefabHdpRow = Resources.Load<GameObject>(UiResourceKeys.AcquireInstance().CountTextName());
@@ -120,11 +120,11 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
             //将HDP行设置在滚动条里
             hdpRow.SetParent(ListRoot, true);
 
-            for (int j = 0; j < 6; j++)
+            for (int j = 0; j < 4; j++)
             {
                 GridHdpEntry hdpBind = new GridHdpEntry();
                 hdpBind.Form = this;
-                hdpBind.Hdp = hdpList[i * 5 + j];
+                hdpBind.Hdp = hdpList[i * 4 + j];
                 Im_HdpRow hRow = hdpRow.GetComponent<Im_HdpRow>();
                 GameObject hdpObject = hRow.HdpObjects[j];
 
@@ -169,11 +169,11 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
             GameObject prefabHdpRowMiss = Resources.Load<GameObject>("Pl/Btn_Seer");
             Transform hdpRowMiss = GameObject.Instantiate<GameObject>(prefabHdpRowMiss).transform;
             hdpRowMiss.SetParent(ListRoot, true);
-            for (int i = 1; i < miss; i++)
+            for (int i = 0; i < miss; i++)
             {
                 HdpCardActions hdpBind = new HdpCardActions();
                 hdpBind.Form = this;
-                hdpBind.Model = hdpList[listCnt * 1 + i];
+                hdpBind.Model = hdpList[listCnt * 4 + i];
                 Im_HdpRow hRow = hdpRowMiss.GetComponent<Im_HdpRow>();
                 GameObject hdpObject = hRow.HdpObjects[i];
 
