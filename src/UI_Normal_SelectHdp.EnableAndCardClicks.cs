@@ -114,7 +114,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
         // hdpList is replaced on every build, so entries created earlier keep their own model
         // reference, not the list.
         hdpList = HdpConfigCache.RequireInstance().GetModelItems();
-        int p = hdpList.Count / 3;
+        int p = hdpList.Count / 5;
         int y = hdpList.Count % 5;
         for (int i = 0; i < p; i++)
         {
@@ -126,13 +126,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
             // With worldPositionStays true, the row keeps its world placement instead of adopting
             // the list's layout space.
             trans.SetParent(ListRoot, true);
-            for (int j = 0; j < 8; j++)
+            for (int j = 0; j < 5; j++)
             {
                 // One entry object per cell carries that cell's model and this form, so the shared
                 // click methods know which portrait was tapped.
                 GridHdpEntry entry = new GridHdpEntry();
                 entry.Form = this;
-                entry.Hdp = hdpList[i * 1 + j];
+                entry.Hdp = hdpList[i * 5 + j];
                 // HdpObjects must have an element for every column index the loop reaches, or the
                 // lookup throws.
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
