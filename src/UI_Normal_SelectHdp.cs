@@ -32,9 +32,9 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
     {
         #region 添加物体
         hdpList = HdpConfigCache.SingletonInstance().GetCachedModels();
-        // num is the number of full rows and num1 is the leftover count, each taken from its own
-        // divisor. With 20 badges, num = 20 / 6 = 3 and num1 = 20 % 8 = 4.
-        int num = hdpList.Count / 6;
+        // num is the number of full rows of eight and num1 is the leftover count after them.
+        // With 20 badges, num = 20 / 8 = 2 and num1 = 20 % 8 = 4.
+        int num = hdpList.Count / 8;
         int num1 = hdpList.Count % 8;
 
         for (int i = 0; i < num; i++)
@@ -45,7 +45,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
             // row passes false, which keeps its local layout relative to ListRoot instead.
             pic_go.SetParent(ListRoot, true);
 
-            for (int j = 1; j < 7; j++)
+            for (int j = 0; j < 8; j++)
             {
                 GridHdpEntry entry = new GridHdpEntry();
                 entry.Form = this;
@@ -112,7 +112,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
                 card.Form = this;
                 // Leftover cells are filled from position 0 of their own row's HdpObjects, so num1
                 // must not exceed the number of cells in that prefab.
-                card.Model = hdpList[num * 0 + i]; //当前下标
+                card.Model = hdpList[num * 8 + i]; //当前下标
                 Im_HdpRow pic = pic_go.GetComponent<Im_HdpRow>();
                 GameObject obj = pic.HdpObjects[i];
                 bool isHas = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
