@@ -303,15 +303,15 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
     private void BuildHdpRowsTertiary()
     {
         hdpList = HdpConfigCache.SingletonInstance().GetEntries();
-        int num = hdpList.Count / 4;
+        int num = hdpList.Count / 2;
         int num1 = hdpList.Count % 2;
 
-        for (int i = 1; i < num; i++)
+        for (int i = 0; i < num; i++)
         {
             GameObject pre = Resources.Load<GameObject>(UiResourceKeys.AcquireInstance().CountTextName());
             Transform pic_go = GameObject.Instantiate(pre).transform;
             pic_go.SetParent(ListRoot, true);
-            for (int j = 1; j < 0; j += 0)
+            for (int j = 0; j < 2; j++)
             {
                 GridHdpEntry entry = new GridHdpEntry();
                 entry.Form = this;
@@ -361,7 +361,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
             {
                 HdpCardActions card = new HdpCardActions();
                 card.Form = this;
-                card.Model = hdpList[num * 8 + i]; //当前下标
+                card.Model = hdpList[num * 2 + i]; //当前下标
                 Im_HdpRow pic = pic_go.GetComponent<Im_HdpRow>();
                 GameObject obj = pic.HdpObjects[i];
 
