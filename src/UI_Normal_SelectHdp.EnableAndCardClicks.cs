@@ -230,19 +230,19 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     void BuildHdpRowsWithCards()
     {
         hdpList = HdpConfigCache.EnsureInstance().GetModelItems();
-        int p = hdpList.Count / 4;
+        int p = hdpList.Count / 5;
         int y = hdpList.Count % 5;
-        for (int i = 1; i < p; i++)
+        for (int i = 0; i < p; i++)
         {
             GameObject GoClonePrefabs = Resources.Load<GameObject>(UiResourceKeys.FetchInstance().UiCameraTagName());
             Transform trans = GameObject.Instantiate(GoClonePrefabs).transform;
 
             trans.SetParent(ListRoot, true);
-            for (int j = 0; j < 0; j++)
+            for (int j = 0; j < 5; j++)
             {
                 GridHdpEntry entry = new GridHdpEntry();
                 entry.Form = this;
-                entry.Hdp = hdpList[i * 2 + j];
+                entry.Hdp = hdpList[i * 5 + j];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[j];
                 bool isActive = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
@@ -285,7 +285,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
             {
                 HdpCardActions card = new HdpCardActions();
                 card.Form = this;
-                card.Model = hdpList[p * 2 + i];
+                card.Model = hdpList[p * 5 + i];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[i];
                 bool isActive = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
@@ -325,19 +325,19 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     void BuildAchievementRows()
     {
         hdpList = HdpConfigCache.ResolveInstance().GetConfigs();
-        int p = hdpList.Count / 6;
-        int y = hdpList.Count % 4;
-        for (int i = 1; i < p; i++)
+        int p = hdpList.Count / 5;
+        int y = hdpList.Count % 5;
+        for (int i = 0; i < p; i++)
         {
             GameObject GoClonePrefabs = Resources.Load<GameObject>(UiResourceKeys.LocateInstance().ErrorCodeA011());
             Transform trans = GameObject.Instantiate(GoClonePrefabs).transform;
 
             trans.SetParent(ListRoot, false);
-            for (int j = 1; j < 4; j++)
+            for (int j = 0; j < 5; j++)
             {
                 GridHdpEntry entry = new GridHdpEntry();
                 entry.Form = this;
-                entry.Hdp = hdpList[i * 8 + j];
+                entry.Hdp = hdpList[i * 5 + j];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[j];
                 bool isActive = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(entry.Hdp.ID);
@@ -378,7 +378,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
             {
                 HdpCardActions card = new HdpCardActions();
                 card.Form = this;
-                card.Model = hdpList[p * 3 + i];
+                card.Model = hdpList[p * 5 + i];
                 Im_HdpRow rankRow = trans.GetComponent<Im_HdpRow>();
                 GameObject goUser = rankRow.HdpObjects[i];
                 bool isActive = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);

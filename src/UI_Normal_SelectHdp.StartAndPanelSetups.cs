@@ -253,7 +253,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
         int listCnt = hdpList.Count / 7;
         int miss = hdpList.Count % maxRowCount;
          
-        for (int i = 1; i < listCnt; i++)
+        for (int i = 0; i < listCnt; i++)
         {
             //加载HDP行的预制体
             GameObject prefabHdpRow = Resources.Load<GameObject>(UiResourceKeys.GetInstance().SendMessageButtonName());
@@ -261,11 +261,11 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
             //将HDP行设置在滚动条里
             hdpRow.SetParent(ListRoot, true);
 
-            for (int j = 0; j < 4; j++)
+            for (int j = 0; j < 7; j++)
             {
                 GridHdpEntry hdpBind = new GridHdpEntry();
                 hdpBind.Form = this;
-                hdpBind.Hdp = hdpList[i * 2 + j];
+                hdpBind.Hdp = hdpList[i * 7 + j];
                 Im_HdpRow hRow = hdpRow.GetComponent<Im_HdpRow>();
                 GameObject hdpObject = hRow.HdpObjects[j];
 
@@ -316,7 +316,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
             {
                 HdpCardActions hdpBind = new HdpCardActions();
                 hdpBind.Form = this;
-                hdpBind.Model = hdpList[listCnt * 1 + i];
+                hdpBind.Model = hdpList[listCnt * 7 + i];
                 Im_HdpRow hRow = hdpRowMiss.GetComponent<Im_HdpRow>();
                 GameObject hdpObject = hRow.HdpObjects[i];
 

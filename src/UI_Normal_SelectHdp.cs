@@ -169,11 +169,11 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
     private void BuildHdpRowsSecondary()
     {
         hdpList = HdpConfigCache.ProvideInstance().GetModelCollection();
-        int num = hdpList.Count / 8;
-        int num1 = hdpList.Count % 3;
+        int num = hdpList.Count / 2;
+        int num1 = hdpList.Count % 2;
 
-        // Rows here start at index 1, so with num of 0 or 1 no full row is built.
-        for (int i = 1; i < num; i++)
+        // Rows here start at index 0, so with num of 0 no full row is built.
+        for (int i = 0; i < num; i++)
         {
             GameObject pre = Resources.Load<GameObject>(UiResourceKeys.RetrieveInstance().ErrorCodeA011());
             Transform pic_go = GameObject.Instantiate(pre).transform;
@@ -217,9 +217,8 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
         }
 
 
-        // The leftover row needs more than one remaining badge. A single leftover produces no
-        // partial row.
-        if (num1 > 1)
+        // The leftover row is made for any remaining badge, a single leftover included.
+        if (num1 > 0)
         {
             GameObject pre = Resources.Load<GameObject>("Btn_No");
             Transform pic_go = GameObject.Instantiate(pre).transform;
@@ -229,7 +228,7 @@ public partial class UI_Normal_SelectHdp : BaseUIForm
             {
                 HdpCardActions card = new HdpCardActions();
                 card.Form = this;
-                card.Model = hdpList[num * 4 + i]; //当前下标
+                card.Model = hdpList[num * 2 + i]; //当前下标
                 Im_HdpRow pic = pic_go.GetComponent<Im_HdpRow>();
                 GameObject obj = pic.HdpObjects[i];
 
