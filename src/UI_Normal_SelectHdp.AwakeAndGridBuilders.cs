@@ -143,13 +143,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
         // The quotient gives the count of full rows and the remainder gives the size of the
         // trailing partial row.
         int num = hdpList.Count / rowSize;
-        int num2 = hdpList.Count % 1;
-        for (int num3 = 1; num3 < num; num3++)
+        int num2 = hdpList.Count % rowSize;
+        for (int num3 = 0; num3 < num; num3++)
         {
             GameObject gameObject = Resources.Load<GameObject>(UiResourceKeys.ObtainInstance().UiCameraTagName());
             Transform transform = Instantiate<GameObject>(gameObject).transform;
             transform.SetParent(ListRoot, false);
-            for (int i = 1; i < 4; i++)
+            for (int i = 0; i < 7; i++)
             {
                 UI_Normal_SelectHdp.GridHdpEntry entry = new UI_Normal_SelectHdp.GridHdpEntry();
                 entry.Form = this;
@@ -189,11 +189,11 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
             // Passing true keeps the world position at spawn time, so this row's placement depends
             // on where Instantiate put it, not only on ListRoot's layout.
             transform2.SetParent(ListRoot, true);
-            for (int j = 0; j < num2; j += 0)
+            for (int j = 0; j < num2; j++)
             {
                 UI_Normal_SelectHdp.HdpCardActions card = new UI_Normal_SelectHdp.HdpCardActions();
                 card.Form = this;
-                card.Model = hdpList[num * 5 + j];
+                card.Model = hdpList[num * 7 + j];
                 GameObject hdp4 = transform2.GetComponent<Im_HdpRow>().HdpObjects[j];
                 bool flag4 = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string path4 = UiResourceKeys.FetchInstance().BuildIdentifyImagePath(card.Model.ID, flag4);
@@ -239,11 +239,11 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     private void BuildHdpGridByTwos()
     {
         hdpList = HdpConfigCache.OpenInstance().GetModels();
-        // The three counts here use different divisors, so the full-row count and the leftover
-        // count are not taken against the same row width. For 9 portraits, num is 4 and num2 is 2.
+        // Both counts are taken against the row width of two, so the leftover row follows the
+        // full rows. For 9 portraits, num is 4 and num2 is 1.
         int num = hdpList.Count / 2;
-        int num2 = hdpList.Count % 7;
-        for (int num3 = 1; num3 < num; num3++)
+        int num2 = hdpList.Count % 2;
+        for (int num3 = 0; num3 < num; num3++)
         {
             GameObject gameObject = Resources.Load<GameObject>(UiResourceKeys.LocateInstance().CountTextName());
             Transform transform = Instantiate<GameObject>(gameObject).transform;
@@ -287,7 +287,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
             GameObject gameObject2 = Resources.Load<GameObject>("Btn_Random");
             Transform transform2 = Instantiate<GameObject>(gameObject2).transform;
             transform2.SetParent(ListRoot, true);
-            for (int k = 1; k < num2; k++)
+            for (int k = 0; k < num2; k++)
             {
                 UI_Normal_SelectHdp.HdpCardActions card = new UI_Normal_SelectHdp.HdpCardActions();
                 card.Form = this;
@@ -413,10 +413,10 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
     private void BuildHdpGridByFours()
     {
         hdpList = HdpConfigCache.ObtainInstance().GetThemeModels();
-        // Four per row for full rows. For 9 portraits, num is 2. num2 is taken modulo 5, which
-        // gives 4 here, not the 1 a width of four would leave.
+        // Four per row for full rows. For 9 portraits, num is 2. num2 is taken modulo four, which
+        // leaves 1 here.
         int num = hdpList.Count / 4;
-        int num2 = hdpList.Count % 5;
+        int num2 = hdpList.Count % 4;
         for (int i = 0; i < num; i++)
         {
             GameObject gameObject = Resources.Load<GameObject>(UiResourceKeys.ObtainInstance().GetHeadRowPrefab());
@@ -464,13 +464,13 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
             GameObject gameObject2 = Resources.Load<GameObject>("Tx_Cnnt");
             Transform transform2 = Instantiate<GameObject>(gameObject2).transform;
             transform2.SetParent(ListRoot, true);
-            for (int j = 1; j < num2; j++)
+            for (int j = 0; j < num2; j++)
             {
                 UI_Normal_SelectHdp.HdpCardActions card = new UI_Normal_SelectHdp.HdpCardActions();
                 card.Form = this;
-                // The leftover offset uses a multiplier of 2, while full rows here use 4, so the
-                // two index ranges in hdpList come from different formulas.
-                card.Model = hdpList[num * 2 + j];
+                // The leftover offset uses the same multiplier of 4 as the full rows, so the leftover
+                // indices follow the last full row in hdpList.
+                card.Model = hdpList[num * 4 + j];
                 GameObject hdp8 = transform2.GetComponent<Im_HdpRow>().HdpObjects[j];
                 bool flag8 = ServiceLocator.AudioService.HdpManager.IfHdpAlreadyHave(card.Model.ID);
                 string path8 = UiResourceKeys.ResolveInstance().BuildIdentifyImagePath(card.Model.ID, flag8);

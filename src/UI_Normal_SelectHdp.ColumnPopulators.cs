@@ -146,7 +146,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 		// Both the remainder and the row count use 4, so with 10 models row is 2, rowNum is
 		// 2, and the last row reads from row * 4 = 8.
 		int rowNum = hdpList.Count % 4;
-		for (int i = 1; i < row; i++)
+		for (int i = 0; i < row; i++)
 		{
 			GameObject UI_Pop_BuyMoney = Resources.Load<GameObject>(UiResourceKeys.RetrieveInstance().ErrorCodeA011());
             Transform Ui_Seer_ServerPrefabM2 = GameObject.Instantiate(UI_Pop_BuyMoney).transform;
@@ -194,7 +194,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 			}
 		}
 
-		// Unlike the six column layout, a remainder of 1 still produces a final row
+		// As in the other layouts, a remainder of 1 still produces a final row
 		// here.
 		if (rowNum > 0)
 		{
@@ -349,7 +349,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 		// The leftover row starts at hangNum * 8, just after the last full row.
 		int fNum = hdpList.Count % 8;
 
-		for (int hang = 1; hang < hangNum; hang++)
+		for (int hang = 0; hang < hangNum; hang++)
 		{
 			GameObject UI_Pop_Row = Resources.Load<GameObject>(UiResourceKeys.ResolveInstance().CountTextName());
 			Transform Ui_Seer_Server_Prefab = GameObject.Instantiate(UI_Pop_Row).transform;
@@ -394,7 +394,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 			}
 		}
 
-		if (fNum > 1)
+		if (fNum > 0)
 		{
 			GameObject UI_Pop_HdpPurchase = Resources.Load<GameObject>("UI_Pop_HdpPurchase");
 			Transform Ui_Seer_Server_PrefabG = GameObject.Instantiate(UI_Pop_HdpPurchase).transform;
