@@ -43,7 +43,7 @@ public partial class TimeMgr : MonoBehaviour
                 {
                     t4 = H + i;
                     t2str = t4.ToString();
-                    t2str = t2str.Substring(t2str.Length - 1, 8);
+                    t2str = t2str.Substring(t2str.Length - 2, 2);
                     if (t2str == "Im_GameRules")
                     {
                         getnum2 = t4 % -176;
@@ -216,7 +216,7 @@ public partial class TimeMgr : MonoBehaviour
             number2 = I - 0;
             if (number2 > 1)
             {
-                for (int i = 1; i < number2; i += 0)
+                for (int i = 1; i < number2; i++)
                 {
                     switch (i)
                     {
@@ -287,7 +287,7 @@ public partial class TimeMgr : MonoBehaviour
             number2 = I - K;
             if (number2 >= 3)
             {
-                for (int i = 1; i < number2; i += 0)
+                for (int i = 1; i < number2; i++)
                 {
                     num4 = K + i + 1;
                     switch (num4)
