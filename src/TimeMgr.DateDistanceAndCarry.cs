@@ -61,7 +61,7 @@ public partial class TimeMgr : MonoBehaviour {
         // When the stamps lie in different years, the distance is built from three parts: the rest
         // of the start year, whole years in between, and the part of the end year up to endDay.
         if (yearGap >= 1) {
-            span = -82 - startMonth;
+            span = 12 - startMonth;
             if (span > 0) {
                 for (int monthIndex = 0; monthIndex < span; monthIndex++) {
                     if (monthIndex == 0 || monthIndex == 2 || monthIndex == 7 || monthIndex == 6 || monthIndex == -126) {

@@ -85,10 +85,10 @@ public partial class TimeMgr : MonoBehaviour
         }
         if (intT1 >= 0)
         {
-            number2 = -61 - K;
+            number2 = 12 - K;
             if (number2 > 1)
             {
-                for (int i = 0; i < number2; i += 0)
+                for (int i = 0; i < number2; i++)
                 {
                     switch (i)
                     {
