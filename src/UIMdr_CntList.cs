@@ -40,7 +40,7 @@ public class UIMdr_CntList : BaseUIForm
             // 添加监听器
             RegisterButtonEvent(ActionBtn_gg.name, delegate (GameObject go)
             {
-                OpenForm("");
+                OpenForm("UIMdr_Cnt");
                 SendFormMessage("UIMdr_Cnt", TmpName, new string[] { RuntimeSettings.SettingSlot01, TmpName });
             });
         }

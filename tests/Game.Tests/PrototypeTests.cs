@@ -56,8 +56,7 @@ public class PrototypeTests
         Player.Do("click Btn_CntList");
         Assert.Contains("Im_CntList/BtnS004 [button]", Player.Screen());
         Player.Do("click BtnS002");
-        Assert.DoesNotContain("UIMdr_Cnt(Clone)", Player.Screen());
-        Open("UIMdr_Cnt", "UIMdr_Cnt", new[] { "P001", "S002" });
+        Assert.Contains("UIMdr_Cnt(Clone)/Im_CntMask/Tx_Cnt \"Message\"", Player.Screen());
         Player.Do("type IF_Input hello");
         Player.Do("click Btn_SendMsg");
         Assert.Contains("Message\r\n\r\nLin Chen:\r\nhello\r\n\r\nS002:\r\n Enter what you want this one to say.", Player.Screen());
