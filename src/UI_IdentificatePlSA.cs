@@ -103,10 +103,11 @@ public class UI_IdentificatePlSA : MonoBehaviour
 
 	private void Close()
 	{
-		// Below seven, the panel is closed before the last seat was picked, so the partial guesses
-		// are sent here. Seats not yet picked still hold the placeholder role set when shown. At
-		// seven, SelectRole may already have sent the full set, and it is not sent again.
-		if (this.currentIndex < 7)
+		// While the eighth seat holds the placeholder, the panel is closed before the last seat was
+		// picked, so the partial guesses are sent here. Seats not yet picked still hold the
+		// placeholder role set when shown. Once the eighth is picked, SelectRole has sent the full
+		// set, and it is not sent again.
+		if (this.selectedRoles[7] == GameProtocol.Enum_Role.RoleType.SexPrefer)
 		{
 			GameProtocol.model.fight.IdentificationModel identificationModel = new GameProtocol.model.fight.IdentificationModel();
 			identificationModel.Roles = this.selectedRoles;

@@ -140,12 +140,14 @@ public class MatchEndTests
         }
         room = Over(NFPVERoom.Instance);
         Player.Do("click Btn_Identificate");
-        foreach (var r in Roles(room).Take(7)) Player.Do("click " + Btn(r));   // closed after seven picks
+        foreach (var r in Roles(room).Take(7)) Player.Do("click " + Btn(r));   // closed after seven picks: 7 right, 1 unpicked
+        int coins = Wallet.Coin;
         Player.Do("click Im_Identificate/Btn_Close");
+        Assert.Equal(coins + 6, Wallet.Coin);
         Player.Do("click Btn_ToMain"); Player.Do("wait 3");
         Player.Do("click Btn_NFPVE"); Player.Do("click Btn_Random");
         room = Over(NFPVERoom.Instance);
-        int coins = Wallet.Coin;
+        coins = Wallet.Coin;
         Player.Do("click Btn_Identificate");
         foreach (var r in Roles(room)) Player.Do("click " + Btn(r));
         Assert.Contains("Im_Identificate/Tx_Cnnt \"身份查驗已結束8\"", Player.Screen());
