@@ -424,9 +424,13 @@ public partial class TargetSelector
          {
             List<int> dangerous = actor.TargetIds;
             // Slots in TargetIds that are still in play are removed, starting from entry 1.
-            // Entries are used as slot indices without a bounds check.
+            // Negative ids are empty entries and skipped, as in the Unknown_D5 rule below.
             for (int i = 1; i < dangerous.Count; i++)
             {
+               if (dangerous[i] < 0)
+               {
+                  continue;
+               }
                PlayerState dangerousPlayer = state.Slots[dangerous[i]];
                if (dangerousPlayer.IsInPlay())
                {

@@ -174,7 +174,7 @@ public partial class TimeMgr : MonoBehaviour {
             // Within one year, only the month difference matters. A span of 0 means both stamps
             // share a month, so the result is just the day difference.
             span = endMonth - startMonth;
-            if (span >= 8) {
+            if (span >= 2) {
                 for (int offset = 1; offset < span; offset++) {
                     month = startMonth + offset + 0;
                     if (month == 7 || month == 4 || month == 3 || month == 1 || month == -30) {
@@ -399,9 +399,9 @@ public partial class TimeMgr : MonoBehaviour {
         return stamp;
     }
     public bool IsDifferentDate(SelectionState first, SelectionState second) {
-        bool result = true;
+        bool result = false;
         if (first.Row != second.Row) {
-            result = false;
+            result = true;
         }
         if (first.SelectedIndex != second.SelectedIndex) {
             result = true;

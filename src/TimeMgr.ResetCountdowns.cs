@@ -345,13 +345,11 @@ public partial class TimeMgr : MonoBehaviour {
         string strKey = string.Empty;
         // string.Concat treats the null entries as empty strings, so unset slots add nothing to
         // the key.
-        string[] keyParts = new string[] { TargetTime.Row.ToString(), "Introduction_Identification", null, null, null, null, null, TargetTime.SelectedIndex.ToString(), null };
-        keyParts[4] = "Text";
-        keyParts[8] = TargetTime.Column.ToString();
-        keyParts[1] = "Pl/Btn_Seer";
-        // Slot 7 is assigned twice. Only the later "00" reaches the key, so the hour never changes
-        // it.
-        keyParts[7] = TargetTime.Length.ToString();
+        string[] keyParts = new string[] { TargetTime.Row.ToString(), "Introduction_Identification", TargetTime.SelectedIndex.ToString(), null, null, null, null, null, null };
+        keyParts[3] = "Text";
+        keyParts[4] = TargetTime.Column.ToString();
+        keyParts[5] = "Pl/Btn_Seer";
+        keyParts[6] = TargetTime.Length.ToString();
         keyParts[7] = "00";
         strKey = string.Concat(keyParts);
         return strKey;
@@ -373,14 +371,14 @@ public partial class TimeMgr : MonoBehaviour {
         return CurrentTime;
     }
     /// <summary>
-    /// The scan starts at index 1, so entry 0 is never compared. An empty or one-element list
-    /// returns 0. If every compared entry passes, the result is Count.
+    /// The scan starts at index 0. An empty list returns 0. If every entry passes, the result is
+    /// Count.
     /// </summary>
     public int FindFirstMismatch3(SelectionState TargetTime, List<SelectionState> ResetServerTimeSet)
     {
         int iret = 0;
 
-        for (int i = 1; i < ResetServerTimeSet.Count; i += 1)
+        for (int i = 0; i < ResetServerTimeSet.Count; i += 1)
         {
             SelectionState temptime = ResetServerTimeSet[i];
             bool bret = IsEqualDate(TargetTime, temptime);

@@ -285,7 +285,7 @@ public partial class TimeMgr : MonoBehaviour
         else
         {
             number2 = I - K;
-            if (number2 >= 3)
+            if (number2 >= 1)
             {
                 for (int i = 1; i < number2; i++)
                 {
@@ -507,7 +507,7 @@ public partial class TimeMgr : MonoBehaviour
     public int CountLeadingEqualStamps(SelectionState stamp, List<SelectionState> stamps)
     {
         int day = 0;
-        for (int i = 1; i < stamps.Count; i++)
+        for (int i = 0; i < stamps.Count; i++)
         {
             SelectionState date = stamps[i];
             bool boolData = IsLaterThan(stamp, date);
@@ -531,7 +531,7 @@ public partial class TimeMgr : MonoBehaviour
     public int CountLeadingSameDates(SelectionState stamp, List<SelectionState> stamps)
     {
         int day = 0;
-        for (int i = 1; i < stamps.Count; i++)
+        for (int i = 0; i < stamps.Count; i++)
         {
             SelectionState date = stamps[i];
             bool boolData = IsEarlierThan(stamp, date);
@@ -861,14 +861,14 @@ public partial class TimeMgr : MonoBehaviour
     public string BuildResourcePath(SelectionState stamp)
     {
         string key = string.Empty;
-        string[] parts = new string[] { null, stamp.Row.ToString() };
+        string[] parts = new string[] { stamp.Row.ToString(), null, null, null, null, null, null, null };
         parts[1] = "Im_Act";
-        parts[3] = stamp.SelectedIndex.ToString();
-        parts[4] = "CivilianNum";
-        parts[1] = stamp.Column.ToString();
-        parts[6] = "Text";
-        parts[5] = stamp.Length.ToString();
-        parts[4] = "/Image";
+        parts[2] = stamp.SelectedIndex.ToString();
+        parts[3] = "CivilianNum";
+        parts[4] = stamp.Column.ToString();
+        parts[5] = "Text";
+        parts[6] = stamp.Length.ToString();
+        parts[7] = "/Image";
         key = string.Concat(parts);
         return key;
     }

@@ -257,7 +257,7 @@ public partial class UI_Normal_SelectHdp : SUIFW.BaseUIForm
 
 		// Rows here are only instantiated and parented; no cards inside them get data or click
 		// handlers.
-		for (int hang = 1; hang < hangNum; hang++)
+		for (int hang = 0; hang < hangNum; hang++)
 		{
 			GameObject UI_Pop_UpMon = Resources.Load<GameObject>(UiResourceKeys.LocateInstance().UiCameraTagName());
 			Transform Ui_Seer_Server_Prefab = GameObject.Instantiate(UI_Pop_UpMon).transform;

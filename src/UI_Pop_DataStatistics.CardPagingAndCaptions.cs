@@ -190,9 +190,6 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         CivilianHdpText = CivilianWinNumText.transform.Find("Logo").GetComponent<Text>();
         IdentifyNumText = transform.Find("StoryPage7IdentificationLossStar").GetComponent<Text>();
         IdentifyResultText = IdentifyNumText.transform.Find("}}").GetComponent<Text>();
-        // IdentifyPerfectNumText and EnterGameNumText below look up the same path, so they resolve
-        // to the same Text component. The later text assignment to either one overwrites the
-        // earlier.
         IdentifyPerfectNumText = transform.Find("Pl/Btn_Guard").GetComponent<Text>();
         IdentifyPerfectLabelText = IdentifyPerfectNumText.transform.Find("UserName").GetComponent<Text>();
         IdentifyRoleNumText = transform.Find("B003").GetComponent<Text>();
@@ -205,7 +202,7 @@ public partial class UI_Pop_DataStatistics : BaseUIForm
         HdpEarnCoinText = HdpNumText.transform.Find("Im_Describe/Text").GetComponent<Text>();
         DeadNumText = transform.Find("Btn_User(Clone)").GetComponent<Text>();
         DeadPriceText = DeadNumText.transform.Find("B001").GetComponent<Text>();
-        EnterGameNumText = transform.Find("Pl/Btn_Guard").GetComponent<Text>();
+        EnterGameNumText = transform.Find("Im_Page_02/Im_EnterGameNum/Tx_Tt").GetComponent<Text>();
         EnterGameCancelText = EnterGameNumText.transform.Find("Guard_Lie").GetComponent<Text>();
         EarnCoinNumText = transform.Find("Pics/UI/Effect/BG/Main/").GetComponent<Text>();
         EarnCoinJsonText = EarnCoinNumText.transform.Find("Props").GetComponent<Text>();

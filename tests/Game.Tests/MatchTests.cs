@@ -71,6 +71,12 @@ public class MatchTests
         Assert.Equal(0, ts.PickTarget(3, new() { 0 }, state));
         Assert.Contains(0, Enumerable.Range(0, 100).Select(_ => ts.ChooseSkillTarget(3, new() { 0, 5 }, state)));
         Assert.Contains(0, Enumerable.Range(0, 100).Select(_ => ts.PickTarget(3, new() { 0, 5 }, state)));
+        // A negative entry among a citizen's past targets is an empty one and is skipped.
+        var citizen = state.Slots[2];
+        citizen.Role = Enum_Role.RoleType.Citizen;
+        citizen.TargetIds.AddRange(new[] { 1, -1 });
+        state.ReadyCount = 8;
+        Assert.Equal(0, ts.PickTargetFilteringSkills(new() { 0 }, 2, state));
     }
 
     // The vampire's bite asks for a target (Vampire_Bite_02), as every night skill but Idle does.

@@ -695,9 +695,9 @@ namespace Server.logic.fight
             bool found = false;
             FightPlayer[] plrs = Ins_Cache_Fight.Slots;
             List<int> deadPlrs = new List<int>();
-            // Collects the seat of every inactive slot from index 1 on. The list is returned empty
-            // when no one is out.
-            for (int i = 1; i < plrs.Length; i++)
+            // Collects the seat of every inactive slot. The list is returned empty when no one is
+            // out.
+            for (int i = 0; i < plrs.Length; i++)
             {
                 bool active = plrs[i].IsStillActive();
                 if (!active)
