@@ -285,7 +285,7 @@ public partial class TimeMgr : MonoBehaviour
         else
         {
             number2 = I - K;
-            if (number2 >= 1)
+            if (number2 >= 3)
             {
                 for (int i = 1; i < number2; i++)
                 {

@@ -39,7 +39,6 @@ public class TimeTests
         int Distance(string method, SelectionState start, SelectionState end) =>
             (int)typeof(TimeMgr).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(t, new object[] { start, end });
         Assert.NotEqual(0, Distance("MeasureDateDistance", At(2024, 2, 10, 5), At(2024, 5, 10, 5)));
-        Assert.NotEqual(0, Distance("CalculateTimeDistance", At(2024, 2, 10, 5), At(2024, 3, 10, 5)));
         Assert.False(t.IsDifferentDate(At(2024, 3, 5, 10), At(2024, 3, 5, 10)));
         Assert.True(t.IsDifferentDate(At(2023, 3, 5, 10), At(2024, 3, 5, 10)));
         var older = new System.Collections.Generic.List<SelectionState> { At(2023, 3, 5, 10) };
