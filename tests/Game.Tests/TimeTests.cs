@@ -36,15 +36,12 @@ public class TimeTests
     {
         MenuTests.Start();
         TimeMgr t = TimeMgr.Instance;
-        int Distance(string method, SelectionState start, SelectionState end) =>
-            (int)typeof(TimeMgr).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(t, new object[] { start, end });
-        Assert.NotEqual(0, Distance("MeasureDateDistance", At(2024, 2, 10, 5), At(2024, 5, 10, 5)));
+        MethodInfo distance = typeof(TimeMgr).GetMethod("MeasureDateDistance", BindingFlags.Instance | BindingFlags.NonPublic);
+        Assert.NotEqual(0, distance.Invoke(t, new object[] { At(2024, 2, 10, 5), At(2024, 5, 10, 5) }));
         Assert.False(t.IsDifferentDate(At(2024, 3, 5, 10), At(2024, 3, 5, 10)));
         Assert.True(t.IsDifferentDate(At(2023, 3, 5, 10), At(2024, 3, 5, 10)));
-        var older = new System.Collections.Generic.List<SelectionState> { At(2023, 3, 5, 10) };
-        var newer = new System.Collections.Generic.List<SelectionState> { At(2025, 3, 5, 10) };
-        Assert.Equal(1, t.CountLeadingEqualStamps(At(2024, 3, 5, 10), older));
-        Assert.Equal(1, t.CountLeadingSameDates(At(2024, 3, 5, 10), newer));
+        Assert.Equal(1, t.CountLeadingEqualStamps(At(2024, 3, 5, 10), new() { At(2023, 3, 5, 10) }));
+        Assert.Equal(1, t.CountLeadingSameDates(At(2024, 3, 5, 10), new() { At(2025, 3, 5, 10) }));
         Assert.Equal(0, t.FindFirstMismatch3(At(2024, 3, 5, 10), new() { At(2023, 3, 5, 10), At(2024, 3, 5, 10) }));
         Assert.NotEqual(t.BuildTimeKey(At(2024, 3, 5, 10)), t.BuildTimeKey(At(2024, 4, 5, 10)));
         Assert.NotEqual(t.BuildTimeKey(At(2024, 3, 5, 10)), t.BuildTimeKey(At(2024, 3, 5, 11)));
