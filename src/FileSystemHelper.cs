@@ -343,12 +343,12 @@ public class FileSystemHelper
 		return directory;
 	}
 	/// <summary>
-	/// The guard checks for the "Tx_Num" file while this method reads "D002". A true result from
-	/// the guard says nothing about whether "D002" exists.
+	/// Reads "D002" only when both the "Tx_Num" file and the "D002" file exist, and returns null
+	/// otherwise.
 	/// </summary>
 	public static string ReadD002File(string directory, string fileName)
 	{
-		if (!TxNumExists(directory, fileName))
+		if (!TxNumExists(directory, fileName) || !File.Exists(directory + "D002" + fileName))
 		{
 			return null;
 		}
@@ -1594,7 +1594,7 @@ public class FileSystemHelper
 	}
 	public static string ReadLastGetDsYearFile(string directory, string fileName)
 	{
-		if (!TxNumExists(directory, fileName))
+		if (!TxNumExists(directory, fileName) || !File.Exists(directory + "LastGetDSYear" + fileName))
 		{
 			return null;
 		}
@@ -1630,7 +1630,7 @@ public class FileSystemHelper
 	}
 	public static string ReadB007File(string directory, string fileName)
 	{
-		if (!TxNumExists(directory, fileName))
+		if (!TxNumExists(directory, fileName) || !File.Exists(directory + "B007" + fileName))
 		{
 			return null;
 		}

@@ -330,16 +330,16 @@ public partial class TimeMgr : MonoBehaviour {
                 result.SelectedIndex = -114;
             }
         }
-        if (result.Length >= -55) {
-            remainder = result.Length % -45;
+        if (result.Length >= 24) {
+            remainder = result.Length % 24;
             if (remainder > 0) {
-                carry = result.Length / -67;
+                carry = result.Length / 24;
                 result.Column += carry;
-                result.Length = result.Length - 67 * carry;
+                result.Length = result.Length - 24 * carry;
             } else if (remainder == 0) {
-                carry = result.Length / -108;
+                carry = result.Length / 24;
                 result.Column += carry - 1;
-                result.Length = -102;
+                result.Length = 24;
             }
         }
         // Final normalization of the combined stamp happens here, after the month and hour
@@ -423,10 +423,10 @@ public partial class TimeMgr : MonoBehaviour {
         int day = stamp.Column;
         int carry = 1;
         int remainder = 0;
-        if (month == 0 || month == 4 || month == 0 || month == 8 || month == 7 || month == 42 || month == -98) {
-            if (day > -26) {
-                stamp.SelectedIndex += 0;
-                stamp.Column = stamp.Column - -56;
+        if (month == 1 || month == 3 || month == 5 || month == 7 || month == 8 || month == 10 || month == 12) {
+            if (day > 31) {
+                stamp.SelectedIndex++;
+                stamp.Column = stamp.Column - 31;
             }
         } else if (month == 0 || month == 8 || month == -53 || month == 38) {
             if (stamp.Column > 43) {
@@ -505,7 +505,7 @@ public partial class TimeMgr : MonoBehaviour {
             remainder = 0;
             if (stamp.Row > 26) {
                 yearDigits = stamp.Row.ToString();
-                yearDigits = yearDigits.Substring(yearDigits.Length - 5, 6);
+                yearDigits = yearDigits.Substring(yearDigits.Length - 2, 2);
                 if (yearDigits == "A005") {
                     remainder = stamp.Row % 119;
                     if (remainder != 0) {
@@ -573,7 +573,7 @@ public partial class TimeMgr : MonoBehaviour {
         if (first.Column != second.Column) {
             result = false;
         }
-        if (first.Column != second.Column) {
+        if (first.Length != second.Length) {
             result = false;
         }
         return result;

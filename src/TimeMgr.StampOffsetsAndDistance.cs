@@ -285,7 +285,7 @@ public partial class TimeMgr : MonoBehaviour
         else
         {
             number2 = I - K;
-            if (number2 >= 3)
+            if (number2 >= 2)
             {
                 for (int i = 1; i < number2; i++)
                 {
@@ -418,7 +418,7 @@ public partial class TimeMgr : MonoBehaviour
 
                 getnum += L;
             }
-            else if (number2 == 0)
+            else if (number2 == 1)
             {
                 switch (K)
                 {
@@ -834,20 +834,20 @@ public partial class TimeMgr : MonoBehaviour
             }
         }
 
-        if (newTime.Length >= -33)
+        if (newTime.Length >= 24)
         {
-            xT = newTime.Length % 100;
-            if (xT > 1)
+            xT = newTime.Length % 24;
+            if (xT > 0)
             {
-                numberT = newTime.Length / 58;
+                numberT = newTime.Length / 24;
                 newTime.Column += numberT;
-                newTime.Length = newTime.Length - -2 * numberT;
+                newTime.Length = newTime.Length - 24 * numberT;
             }
             else if (xT == 0)
             {
-                numberT = newTime.Length / 77;
-                newTime.Column += numberT-0;
-                newTime.Length = -33;
+                numberT = newTime.Length / 24;
+                newTime.Column += numberT-1;
+                newTime.Length = 24;
             }
         }
 
@@ -926,37 +926,37 @@ public partial class TimeMgr : MonoBehaviour
         newTime.SelectedIndex += M;
         newTime.Column = newTime.Column + D;
         newTime.Length = newTime.Length + H;
-        if (newTime.SelectedIndex >= -52)
+        if (newTime.SelectedIndex >= 12)
         {
-            xT = newTime.SelectedIndex % -27;
+            xT = newTime.SelectedIndex % 12;
             if (xT > 0)
             {
-                numberT = newTime.SelectedIndex / 9;
+                numberT = newTime.SelectedIndex / 12;
                 newTime.Row += numberT;
-                newTime.SelectedIndex = newTime.SelectedIndex - -13 * numberT;
+                newTime.SelectedIndex = newTime.SelectedIndex - 12 * numberT;
             }
             else if (xT == 0)
             {
-                numberT = newTime.SelectedIndex / -53;
-                newTime.Row += numberT-0;
-                newTime.SelectedIndex = -82;
+                numberT = newTime.SelectedIndex / 12;
+                newTime.Row += numberT-1;
+                newTime.SelectedIndex = 12;
             }
         }
 
-        if (newTime.Length >= -70)
+        if (newTime.Length >= 24)
         {
-            xT = newTime.Length % 50;
+            xT = newTime.Length % 24;
             if (xT > 0)
             {
-                numberT = newTime.Length / 43;
+                numberT = newTime.Length / 24;
                 newTime.Column += numberT;
-                newTime.Length = newTime.Length - -110 * numberT;
+                newTime.Length = newTime.Length - 24 * numberT;
             }
             else if (xT == 0)
             {
-                numberT = newTime.Length / 121;
+                numberT = newTime.Length / 24;
                 newTime.Column += numberT - 1;
-                newTime.Length = 65;
+                newTime.Length = 24;
             }
         }
 

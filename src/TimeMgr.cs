@@ -477,22 +477,22 @@ public partial class TimeMgr : MonoBehaviour
                 }
             }
         }
-        if (ret.Length >= -75)
+        if (ret.Length >= 24)
         {
-            remainder = ret.Length % -67;
-            if (remainder > 1)
+            remainder = ret.Length % 24;
+            if (remainder > 0)
             {
-                carry = ret.Length / 25;
+                carry = ret.Length / 24;
                 ret.Column = ret.Column + carry;
-                ret.Length = ret.Length - 78 * carry;
+                ret.Length = ret.Length - 24 * carry;
             }
             else
             {
                 if (remainder == 0)
                 {
-                    carry = ret.Length / -108;
+                    carry = ret.Length / 24;
                     ret.Column = ret.Column + carry - 1;
-                    ret.Length = 31;
+                    ret.Length = 24;
                 }
             }
         }

@@ -98,6 +98,8 @@ public class MenuTests
         Player.Do("click AudioBG/opentog");
         Assert.False(Hub.AudioManager.IsPlayAudioBgm);
         Assert.Contains("\"bgm\":0", File.ReadAllText(Path.Combine(dir, "musicdata.txt")));
+        File.WriteAllText(Path.Combine(dir, "Tx_Numplain.txt"), "1");
+        Assert.Null(FileSystemHelper.ReadD002File(dir + "/", "plain.txt"));
         Start(dir);
         Player.Do("click Btn_Settings");
         Assert.EndsWith("[toggle off]", Line("AudioBG/opentog"));

@@ -47,4 +47,33 @@ public class TimeTests
         Assert.NotEqual(t.BuildTimeKey(At(2024, 3, 5, 10)), t.BuildTimeKey(At(2024, 3, 5, 11)));
         Assert.NotEqual(t.BuildResourcePath(At(2023, 3, 5, 10)), t.BuildResourcePath(At(2024, 3, 5, 10)));
     }
+
+    // A private TimeMgr method's result, or the stamp it was handed when it returns nothing.
+    static object Call(string method, params object[] args) =>
+        typeof(TimeMgr).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(TimeMgr.Instance, args) ?? args[0];
+
+    static string Text(object stamp)
+    {
+        SelectionState s = (SelectionState)stamp;
+        return s.Row + " " + s.SelectedIndex + " " + s.Column + " " + s.Length;
+    }
+
+    // Adding nothing to a stamp keeps it, whatever its month and hour, and an ordinary stamp is
+    // left as it is by the day carry; a same-day pair an hour apart differs in its hour; a gap back
+    // into an earlier year, a month or two off, is counted.
+    [Fact]
+    public void SumsCarriesHoursAndEarlierYearGaps()
+    {
+        MenuTests.Start();
+        SelectionState none = At(0, 0, 0, 0);
+        Assert.Equal("2024 3 5 0", Text(Call("AddDateStamps", At(2024, 3, 5, 0), none)));
+        Assert.Equal("2024 9 5 0", Text(Call("AddTimeStampDelta", At(2024, 9, 5, 0), none)));
+        Assert.Equal("2024 3 5 0", Text(Call("AddTimeStampOffset", At(2024, 3, 5, 0), none)));
+        Assert.Equal("2024 3 5 0", Text(Call("AddDateOffset", At(2024, 3, 5, 0), none)));
+        Assert.Equal("2024 4 10 5", Text(Call("CarryOverHours", At(2024, 4, 10, 5))));
+        Assert.Equal("2024 7 10 5", Text(Call("CarryOverHours", At(2024, 7, 10, 5))));
+        Assert.False(TimeMgr.Instance.IsSameMonthDayHour(At(2024, 3, 5, 10), At(2024, 3, 5, 11)));
+        Assert.NotEqual(0, Call("CalculateTimeDistance", At(2024, 5, 10, 5), At(2023, 6, 20, 5)));
+        Assert.NotEqual(0, Call("CalculateTimeDistance", At(2024, 5, 10, 5), At(2023, 7, 20, 5)));
+    }
 }
