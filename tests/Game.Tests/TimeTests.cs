@@ -10,11 +10,14 @@ public class TimeTests
     static SelectionState At(int year, int month, int day, int hour) =>
         new SelectionState { Row = year, SelectedIndex = month, Column = day, Length = hour };
 
+    // A private TimeMgr method's result, or the stamp it was handed when it returns nothing.
+    static object Call(string method, params object[] args) =>
+        typeof(TimeMgr).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(TimeMgr.Instance, args) ?? args[0];
+
     // Fails when the method throws or has not returned within five seconds.
     static void Returns(string method, SelectionState start, SelectionState end)
     {
-        MethodInfo m = typeof(TimeMgr).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic);
-        Task run = Task.Run(() => m.Invoke(TimeMgr.Instance, new object[] { start, end }));
+        Task run = Task.Run(() => Call(method, start, end));
         Assert.True(run.Wait(TimeSpan.FromSeconds(5)), method + " does not return");
     }
 
@@ -36,8 +39,7 @@ public class TimeTests
     {
         MenuTests.Start();
         TimeMgr t = TimeMgr.Instance;
-        MethodInfo distance = typeof(TimeMgr).GetMethod("MeasureDateDistance", BindingFlags.Instance | BindingFlags.NonPublic);
-        Assert.NotEqual(0, distance.Invoke(t, new object[] { At(2024, 2, 10, 5), At(2024, 5, 10, 5) }));
+        Assert.NotEqual(0, Call("MeasureDateDistance", At(2024, 2, 10, 5), At(2024, 5, 10, 5)));
         Assert.False(t.IsDifferentDate(At(2024, 3, 5, 10), At(2024, 3, 5, 10)));
         Assert.True(t.IsDifferentDate(At(2023, 3, 5, 10), At(2024, 3, 5, 10)));
         Assert.Equal(1, t.CountLeadingEqualStamps(At(2024, 3, 5, 10), new() { At(2023, 3, 5, 10) }));
@@ -47,10 +49,6 @@ public class TimeTests
         Assert.NotEqual(t.BuildTimeKey(At(2024, 3, 5, 10)), t.BuildTimeKey(At(2024, 3, 5, 11)));
         Assert.NotEqual(t.BuildResourcePath(At(2023, 3, 5, 10)), t.BuildResourcePath(At(2024, 3, 5, 10)));
     }
-
-    // A private TimeMgr method's result, or the stamp it was handed when it returns nothing.
-    static object Call(string method, params object[] args) =>
-        typeof(TimeMgr).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(TimeMgr.Instance, args) ?? args[0];
 
     static string Text(object stamp)
     {
